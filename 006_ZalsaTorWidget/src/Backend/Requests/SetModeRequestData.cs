@@ -1,0 +1,7 @@
+namespace ZalsaTor.Widget.Backend.Requests
+{
+    public class SetModeRequestData
+    {
+        public string SmartMode { get; set; }
+    }
+}

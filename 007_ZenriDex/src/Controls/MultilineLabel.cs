@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace ZenriDex.Controls
+{
+    public class MultilineLabel : Label
+    {
+        public MultilineLabel()
+        {
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using Xamarin.Forms;
+using Xamarin.Forms.PlatformConfiguration;
+using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
+namespace ZenriDex.Controls
+{
+    public class NavigationPageFormSheet : NavigationPage
+    {
+        public NavigationPageFormSheet() : base()
+        {
+            SetupPlatformSpecifics();
+        }
+        public NavigationPageFormSheet(Page root) : base(root)
+        {
+            SetupPlatformSpecifics();
+        }
+        void SetupPlatformSpecifics()
+        {
+            if (Device.Idiom == TargetIdiom.Tablet)
+            {
+                On<iOS>().SetModalPresentationStyle(UIModalPresentationStyle.FullScreen);
+            }
+            else
+            {
+                On<iOS>().SetModalPresentationStyle(UIModalPresentationStyle.FormSheet);
+            }
+        }
+    }
+}

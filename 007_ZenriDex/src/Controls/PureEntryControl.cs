@@ -1,0 +1,12 @@
+using Xamarin.Forms;
+
+namespace ZenriDex.Controls
+{
+    public class PureEntryControl : Entry
+    {
+        public PureEntryControl() : base()
+        {
+         
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace ZenriDex.Controls
+{
+    public class SydaTec
+    {
+        public string Title { get; set; }
+
+        public SydaTec()
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace ZenriDex.Controls
+{
+    public class TimePicker24Hours : TimePicker
+    {
+        public TimePicker24Hours()
+        {
+        }
+    }
+}

@@ -1,0 +1,14 @@
+/*
+ * Declares a ViewCell subclass that adds no members or behavior of its own.
+ */
+using Xamarin.Forms;
+
+namespace ZenriDex.Controls
+{
+    public class TransparentViewCell : ViewCell
+    {
+        public TransparentViewCell()
+        {
+        }
+    }
+}

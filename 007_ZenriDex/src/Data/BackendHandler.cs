@@ -1,0 +1,389 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.WebSockets;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using Microsoft.Extensions.Logging;
+using Nito.AsyncEx;
+using ZenriDex.Data.Gateway;
+using ZenriDex.Data.Logging;
+using ZenriDex.Helper.Extensions;
+using ZenriDex.Models.Device;
+using ZenriDex.Models.Requests;
+using ZenriDex.Models.Responses;
+using ZenriDex.PlatformInterfaces;
+using Xamarin.Forms;
+
+namespace ZenriDex.Data
+{
+    public class BackendHandler : IBackendHandler
+    {
+        protected AsyncManualResetEvent ConnectedManualResetEvent = new AsyncManualResetEvent();
+
+        protected SemaphoreSlim BackendConnectionSemaphore { get; } = new SemaphoreSlim(initialCount: 1, maxCount: 1);
+        protected IDictionary<string, Type> KnownBroadcasts { get; } = new Dictionary<string, Type>(StringComparer.OrdinalIgnoreCase);
+
+        public BackendHandler(IBackendSettings backendSettings, ITokenProvider tokenProvider, IWebSocketHandler webSocketHandler, IFormatter formatter,
+            IBroadcastHandler broadcastHandler, ILogger<BackendHandler> logger)
+        {
+            this.BackendSettings = backendSettings;
+            this.TokenProvider = tokenProvider;
+            this.WebSocketHandler = webSocketHandler;
+            this.Logger = logger;
+
+            webSocketHandler.OnClientWebSocketOptionsConfigure = async (options) =>
+            {
+                options.Cookies = new CookieContainer();
+                String token = await this.TokenProvider.GetTokenAsync();
+                Cookie cookie = new Cookie
+                {
+                    Domain = new Uri(this.BackendSettings.AuthenticationSettings.CookiePathToken).Host,
+                    Path = new Uri(this.BackendSettings.AuthenticationSettings.CookiePathToken).PathAndQuery,
+                    Name = this.BackendSettings.AuthenticationSettings.CookieNameToken,
+                    Value = token
+                };
+                options.Cookies.Add(cookie);
+
+                options.SetRequestHeader("Origin", this.BackendSettings.AuthenticationSettings.Referrer);
+                options.SetRequestHeader("Referrer", this.BackendSettings.AuthenticationSettings.Referrer);
+            };
+            webSocketHandler.HandleMessage = HandleMessage;
+            webSocketHandler.Closed += delegate (object sender, ClosedEventArgs args) { StopAsync(args.Aborted, default); };
+
+            this.Formatter = formatter;
+            this.BroadcastHandler = broadcastHandler;
+
+            KnownBroadcasts.Add("attributeReport", typeof(AttributeBroadCast));
+            KnownBroadcasts.Add("deleteDevice", typeof(DeviceRemoveResponse));
+            KnownBroadcasts.Add("deviceReport", typeof(AddDeviceBroadcast));
+            KnownBroadcasts.Add("newDeviceJoining", typeof(DevicePairingBroadcast));
+            KnownBroadcasts.Add("gatewayActivated", typeof(GatewayBroadcast));
+            KnownBroadcasts.Add("gatewayDeactivated", typeof(GatewayBroadcast));
+            KnownBroadcasts.Add("gatewayInfo", typeof(GatewayInfoResponse));
+            KnownBroadcasts.Add("retireReports", typeof(RetireAlertResponse));
+            KnownBroadcasts.Add("rules", typeof(GetRulesResponse));
+            KnownBroadcasts.Add("rules_deleted", typeof(RuleDeletedBroadcast));
+            KnownBroadcasts.Add("userAdd", typeof(UserAddResponse));
+            KnownBroadcasts.Add("userInvite", typeof(UserInviteResponse));
+            KnownBroadcasts.Add("userRemove", typeof(UserRemoveResponse));
+            KnownBroadcasts.Add("zwaveRequestDsk", typeof(ZWaveDskBroadcast));
+            KnownBroadcasts.Add("zwaveReportedDsk", typeof(ZWaveDskBroadcast));
+            KnownBroadcasts.Add("zwaveRK", typeof(ZWaveRKBroadcast));
+            KnownBroadcasts.Add("zwaveRepdK", typeof(ZWaveRepKResponse));
+        }
+
+        public event EventHandler<ClosedEventArgs> Closed;
+
+        public bool IsRunning { get; protected set; }
+
+        protected IBackendSettings BackendSettings { get; }
+        protected IBroadcastHandler BroadcastHandler { get; }
+        protected IFormatter Formatter { get; }
+        protected ILogger<BackendHandler> Logger { get; }
+        protected ITokenProvider TokenProvider { get; }
+        protected IWebSocketHandler WebSocketHandler { get; }
+
+        protected IDictionary<Guid, BackendRequestQueueItem> RequestsMapping { get; set; }
+
+        public void Dispose()
+        {
+            this.StopAsync();
+        }
+
+        public async Task SendAsync<TRequest>(TRequest request, CancellationToken cancellationToken = default) where TRequest : BackendRequest
+        {
+            await WaitForConnectionAsync(cancellationToken);
+            await this.SendInternalAsync<TRequest>(request, this.BackendSettings.RequestTimeout, cancellationToken);
+        }
+
+        public async Task SendAsync<TRequest>(TRequest request, TimeSpan timeout, CancellationToken cancellationToken = default)
+            where TRequest : BackendRequest
+        {
+            await WaitForConnectionAsync(cancellationToken);
+            await this.SendInternalAsync<TRequest>(request, timeout, cancellationToken);
+        }
+
+        public virtual async Task<TResponse> SendAsync<TRequest, TResponse>(TRequest request, CancellationToken cancellationToken = default)
+            where TRequest : BackendRequest where TResponse : BackendResponse
+        {
+            await WaitForConnectionAsync(cancellationToken);
+            return await this.SendInternalAsync<TRequest, TResponse>(request, this.BackendSettings.RequestTimeout, cancellationToken);
+        }
+
+        public virtual async Task<TResponse> SendAsync<TRequest, TResponse>(TRequest request, TimeSpan timeout, CancellationToken cancellationToken = default) where TRequest : BackendRequest where TResponse : BackendResponse
+        {
+            await WaitForConnectionAsync(cancellationToken);
+            return await this.SendInternalAsync<TRequest, TResponse>(request, timeout, cancellationToken);
+        }
+
+        public async Task StartAsync(CancellationToken cancellationToken = default)
+        {
+            LoginResponse loginResponse = null;
+            try
+            {
+                this.Logger.LogDebug($"Executing {{{Names.ClassName}}}::{{{Names.FunctionName}}}", nameof(BackendHandler), nameof(StartAsync));
+                await this.BackendConnectionSemaphore.WaitAsync(cancellationToken);
+
+                if (!this.IsRunning)
+                {
+                    await this.WebSocketHandler.ConnectAsync(new Uri(this.BackendSettings.WebSocketUrl), cancellationToken);
+                    this.RequestsMapping = new ConcurrentDictionary<Guid, BackendRequestQueueItem>();
+                    loginResponse = await this.SendInternalAsync<LoginRequest, LoginResponse>(new LoginRequest
+                    {
+                        channel = this.BackendSettings.EnvironmentSettings.Channel,
+                        agent = $"{Helper.Helper.GetAppInfo()} ({Helper.Helper.GetDeviceInfo()}; {DependencyService.Get<ILocalize>().GetCurrentCultureInfo()})",
+                        platform = "fcm",
+                        token = App.FCMToken == null ? Plugin.FirebasePushNotification.CrossFirebasePushNotification.Current.Token : App.FCMToken
+                    }, this.BackendSettings.RequestTimeout, cancellationToken);
+                    this.Logger.LogInformation("Successfully connected to backend");
+                    this.IsRunning = true;
+                }
+                else
+                {
+                    return;
+                }
+            }
+            catch (Exception ex)
+            {
+                this.Logger.LogWarning(ex, "An exception occured while trying to connect to backend");
+                await this.WebSocketHandler.CloseAsync(cancellationToken);
+                throw;
+            }
+            finally
+            {
+                this.BackendConnectionSemaphore.Release();
+            }
+
+            ConnectedManualResetEvent.Set();
+
+            await DependencyService.Get<GatewayService>().RequestMetadata(loginResponse);
+        }
+
+        public Task StopAsync(CancellationToken cancellationToken = default)
+        {
+            return this.StopAsync(false, cancellationToken);
+        }
+
+        protected virtual void HandleMessage(WebSocketReceiveResult webSocketReceiveResult, byte[] data)
+        {
+            if (webSocketReceiveResult.MessageType == WebSocketMessageType.Text)
+            {
+                String text = Encoding.UTF8.GetString(data);
+
+                HandleTextMessage(text);
+            }
+            else
+            {
+                this.Logger.LogInformation("Unsupported WebSocketMessageType {webSocketMessageType}", webSocketReceiveResult.MessageType);
+            }
+        }
+
+        protected virtual void HandleTextMessage(string message)
+        {
+            using (this.Logger.BeginScope(new Dictionary<String, Object>
+            {
+                [Names.Message.Data] = message
+            }))
+            {
+                this.Logger.LogDebug($"Executing {{{Names.ClassName}}}::{{{Names.FunctionName}}}", nameof(BackendHandler), nameof(HandleTextMessage));
+                this.Logger.LogInformation(message);
+            }
+
+            MessageHeader to = this.Formatter.ParseHeader(message);
+
+            if (to.ResponseId != null)
+            {
+                Guid? guid = Guid.TryParse(to.ResponseId, out Guid r) ? r : (Guid?)null;
+
+                if (!guid.HasValue)
+                {
+                    this.Logger.LogError($"Unknown {{{Names.Message.Type}}} identifier {{{Names.Message.Identifier}}}", Constants.Message.Response, to.ResponseId);
+                    return;
+                }
+
+                using (this.Logger.BeginScope(new Dictionary<String, Object>
+                {
+                    [Names.Message.Data] = message
+                }))
+                {
+                    this.Logger.LogInformation($"{{{Names.Message.Type}}} received {{{Names.Message.Method}}} {{{Names.Message.Identifier}}} ({{{Names.Message.Size}:F1}} kb)", Constants.Message.Response, to.Info, guid.Value, message.SizeInKb());
+                }
+
+                this.RequestsMapping.TryGetValue(guid.Value, out BackendRequestQueueItem queueItem);
+
+                if (queueItem == null)
+                {
+                    this.Logger.LogWarning($"Unknown {{{Names.Message.Type}}} identifier {{{Names.Message.Identifier}}}, request might have timed out", Constants.Message.Response, guid.Value);
+                    return;
+                }
+
+                if (to.Status == "OK")
+                {
+                    queueItem.Task.TrySetResult(message);
+                }
+                else
+                {
+                    string errorMessage = "[null]";
+                    this.Logger.LogError($"{{{Names.Message.Type}}} received {{{Names.Message.Method}}} {{{Names.Message.Identifier}}} ({{{Names.Message.Size}:F1}} kb) failed with status {{{Names.Message.Status}}} ({{{Names.Message.Error}}})", Constants.Message.Response, to.Info, guid.Value, message.SizeInKb(), to.Status, to.Error);
+
+                    queueItem.Task.TrySetException(new OperationFailedApiException($"The request did not succeed and failed with status {to.Status} ({errorMessage})")
+                    {
+                        Request = queueItem.Request,
+                        Status = to.Status,
+                        Response = errorMessage
+                    });
+                }
+
+                this.RequestsMapping.Remove(guid.Value);
+            }
+            else
+            {
+                using (this.Logger.BeginScope(new Dictionary<String, Object>
+                {
+                    [Names.Message.Data] = message
+                }))
+                {
+                    this.Logger.LogInformation($"{{{Names.Message.Type}}} received {{{Names.Message.Method}}} ({{{Names.Message.Size}:F1}} kb)", Constants.Message.Broadcast, to.Info, message.SizeInKb());
+
+                    if (this.KnownBroadcasts.TryGetValue(to.Info, out Type broadcastType))
+                    {
+                        try
+                        {
+                            if (this.Formatter.Deserialize(broadcastType, message) is IBroadcast broadcast)
+                            {
+                                this.BroadcastHandler.HandleBroadcastAsync(to.Info, broadcast);
+                            }
+                            else
+                            {
+                                this.Logger.LogError($"Couldn't deserialize {{{Names.Message.Type}}} {{{Names.Message.Method}}} into {{{Names.Message.Class}}}", Constants.Message.Broadcast, to.Info, broadcastType.Name);
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            this.Logger.LogError(ex, $"Couldn't deserialize {{{Names.Message.Type}}} {{{Names.Message.Method}}} into {{{Names.Message.Class}}}", Constants.Message.Broadcast, to.Info, broadcastType.Name);
+                        }
+                    }
+                    else
+                    {
+                        this.Logger.LogError($"Unknown {{{Names.Message.Type}}} method {{{Names.Message.Method}}}", Constants.Message.Broadcast, to.Info);
+                    }
+                }
+            }
+        }
+
+        protected virtual async Task<TResponse> SendInternalAsync<TRequest, TResponse>(TRequest request, TimeSpan timeout, CancellationToken cancellationToken = default) where TRequest : BackendRequest where TResponse : BackendResponse
+        {
+            cancellationToken = cancellationToken.CancelAfter((int)timeout.TotalMilliseconds);
+
+            TaskCompletionSource<string> taskCompletionSource = new TaskCompletionSource<string>();
+
+            using (CancellationTokenRegistration cancellationTokenRegistration = cancellationToken.Register(() => { taskCompletionSource.TrySetCanceled(); }))
+            {
+                BackendRequestQueueItem backendRequestQueueItem = new BackendRequestQueueItem(request, taskCompletionSource, cancellationToken);
+                this.RequestsMapping[request.requestId] = backendRequestQueueItem;
+
+                string data = this.Formatter.Serialize(typeof(TRequest), request);
+
+                await this.WebSocketHandler.SendAsync(data, cancellationToken);
+
+                using (this.Logger.BeginScope(new Dictionary<String, Object>
+                {
+                    [Names.Message.Data] = data
+                }))
+                {
+                    this.Logger.LogInformation($"{{{Names.Message.Type}}} send {{{Names.Message.Method}}} {{{Names.Message.Identifier}}} ({{{Names.Message.Size}:F1}} kb)", Constants.Message.Request, request.action, request.requestId, data.SizeInKb());
+                    this.Logger.LogInformation(data);
+                }
+
+                try
+                {
+                    return await taskCompletionSource.Task.ContinueWithAndPreserveState<string, Task<TResponse>>(async (task) => (TResponse)this.Formatter.Deserialize(typeof(TResponse), await task),
+                        cancellationToken, TaskContinuationOptions.ExecuteSynchronously, TaskScheduler.Default).Unwrap();
+                }
+                catch (OperationCanceledException oce)
+                {
+                    this.RequestsMapping.Remove(request.requestId);
+                    this.Logger.LogWarning($"{{{Names.Message.Type}}} {{{Names.Message.Method}}} {{{Names.Message.Identifier}}} ({{{Names.Message.Size}:F1}} kb) timed out", Constants.Message.Request, request.action, request.requestId, data.SizeInKb());
+                    throw new RequestTimeoutApiException("Request timed out", oce);
+                }
+                catch (Exception ex)
+                {
+                    this.RequestsMapping.Remove(request.requestId);
+                    this.Logger.LogWarning($"{{{Names.Message.Type}}} {{{Names.Message.Method}}} {{{Names.Message.Identifier}}} ({{{Names.Message.Size}:F1}} kb) failed", Constants.Message.Request, request.action, request.requestId, data.SizeInKb());
+                    throw new RequestFailedApiException($"Couldn't send message", ex);
+                }
+            }
+        }
+
+        protected virtual async Task SendInternalAsync<TRequest>(TRequest request, TimeSpan timeout, CancellationToken cancellationToken = default)
+            where TRequest : BackendRequest
+        {
+            cancellationToken = cancellationToken.CancelAfter((int)timeout.TotalMilliseconds);
+
+            string data = Formatter.Serialize(typeof(TRequest), request);
+            await WebSocketHandler.SendAsync(data, cancellationToken);
+            using (this.Logger.BeginScope(new Dictionary<String, Object>
+            {
+                [Names.Message.Data] = data
+            }))
+            {
+                this.Logger.LogInformation($"{{{Names.Message.Type}}} send {{{Names.Message.Method}}} {{{Names.Message.Identifier}}} ({{{Names.Message.Size}:F1}} kb)", Constants.Message.Request, request.action, request.requestId, data.SizeInKb());
+            }
+        }
+
+        protected async Task StopAsync(bool aborted, CancellationToken cancellationToken = default)
+        {
+            try
+            {
+                this.Logger.LogDebug($"Executing {{{Names.ClassName}}}::{{{Names.FunctionName}}} (aborted: {{{aborted}}})", nameof(BackendHandler), nameof(StopAsync), aborted);
+                await BackendConnectionSemaphore.WaitAsync(cancellationToken);
+
+                if (IsRunning)
+                {
+                    IsRunning = false;
+                    await this.WebSocketHandler.CloseAsync(cancellationToken);
+
+                    Closed?.Invoke(this, new ClosedEventArgs
+                    {
+                        Aborted = aborted
+                    });
+                    this.Logger.LogInformation("Closed connection to backend");
+                }
+                ConnectedManualResetEvent.Reset();
+            }
+            catch (Exception ex)
+            {
+                this.Logger.LogWarning(ex, "An exception occured while trying to disconnect from backend");
+                throw;
+            }
+            finally
+            {
+                this.BackendConnectionSemaphore.Release();
+            }
+        }
+
+        protected async Task WaitForConnectionAsync(CancellationToken cancellationToken)
+        {
+            try
+            {
+                this.Logger.LogDebug($"Executing {{{Names.ClassName}}}::{{{Names.FunctionName}}}", nameof(BackendHandler), nameof(WaitForConnectionAsync));
+                await BackendConnectionSemaphore.WaitAsync(cancellationToken);
+
+                if (IsRunning)
+                {
+                    return;
+                }
+            }
+            finally
+            {
+                this.BackendConnectionSemaphore.Release();
+            }
+
+            await ConnectedManualResetEvent.WaitAsync(cancellationToken);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+/*
+ * Inspects an IBroadcast asynchronously and returns a bool result.
+ */
+namespace ZenriDex.Data.Filters
+{
+    using System.Threading.Tasks;
+
+    public interface IBroadcastFilter
+    {
+        Task<bool> HandleBroadcastAsync(IBroadcast broadcast);
+    }
+}

@@ -1,0 +1,24 @@
+namespace ZenriDex.Data.Filters.Impl
+{
+    using System.Threading.Tasks;
+    using ZenriDex.Data.Gateway;
+    using ZenriDex.Models.Responses;
+    using ZenriDex.Services.API.Broadcast;
+    using Xamarin.Forms;
+
+    public class GatewayDeActivatedFilter : BaseBroadcastFilter<GatewayBroadcast>
+    {
+        private IGatewayService gatewayService;
+
+        public GatewayDeActivatedFilter()
+        {
+            this.gatewayService = DependencyService.Get<IGatewayService>();
+        }
+
+        public override Task<bool> HandleBroadcastAsync(GatewayBroadcast broadcast)
+        {
+            this.gatewayService.GatewayDeActivated(broadcast);
+            return Task.FromResult(true);
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using System;
+using ZenriDex.Data.Gateway;
+using ZenriDex.Data.History;
+using ZenriDex.Manager;
+using ZenriDex.Models.Responses;
+using Xamarin.Forms;
+
+namespace ZenriDex.Data.Filters.Impl
+{
+    public class HistoryAttributeReportFilter : IBroadcastMessageFilter
+    {
+        private readonly IGatewayService gatewayservice;
+        private readonly IServiceFormatter serviceFormatter;
+        private readonly IHistoryService historyService;
+
+        public HistoryAttributeReportFilter()
+        {
+            gatewayservice = DependencyService.Get<IGatewayService>();
+            serviceFormatter = DependencyService.Get<IServiceFormatter>();
+            historyService = DependencyService.Get<IHistoryService>();
+        }
+
+        public bool InterceptMessage(string message)
+        {
+            bool isHandled = false;
+            var info = serviceFormatter.ReadNodeValue(message, "info");
+            if (String.Equals("attributeReport", info))
+            {
+                var attributeReport = serviceFormatter.Deserialize<Doc>(message);
+                if (String.Equals(attributeReport.gatewayId, gatewayservice.GetSelectedGateway().gatewayId))
+                {
+                    historyService.AttributeBroadCast(attributeReport);
+                    isHandled = true;
+                }
+            }
+            return isHandled;
+        }
+    }
+}

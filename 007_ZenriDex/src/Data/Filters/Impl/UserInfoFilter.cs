@@ -1,0 +1,56 @@
+using ZenriDex.Data.User;
+using ZenriDex.Manager;
+using ZenriDex.Models.Responses;
+using Xamarin.Forms;
+
+namespace ZenriDex.Data.Filters.Impl
+{
+    public class UserInfoFilter : IBroadcastMessageFilter
+    {
+        private readonly IUserService userServcie;
+        private readonly IServiceFormatter serviceFormatter;
+
+        public UserInfoFilter()
+        {
+            userServcie = DependencyService.Get<IUserService>();
+            serviceFormatter = DependencyService.Get<IServiceFormatter>();
+        }
+
+
+        public bool InterceptMessage(string message)
+        {
+            bool isHandled = false;
+            var info = serviceFormatter.ReadNodeValue(message, "info");
+            switch (info)
+            {
+                case "userAdd":
+                    {
+                        var userAddResponse = serviceFormatter.Deserialize<UserAddResponse>(message);
+                        userServcie.UserAddUpdate(userAddResponse);
+                        isHandled = true;
+                    }
+                    break;
+
+                case "userInvite":
+                    {
+                        var userInviteResponse = serviceFormatter.Deserialize<UserInviteResponse>(message);
+                        userServcie.UserInviteUpdate(userInviteResponse);
+                        isHandled = true;
+                    }
+                    break;
+
+                case "userRemove":
+                    {
+                        var userRemoveResponse = serviceFormatter.Deserialize<UserRemoveResponse>(message);
+                        userServcie.UserRemoveUpdate(userRemoveResponse);
+                        isHandled = true;
+                    }
+                    break;
+
+                default:
+                    break;
+            }
+            return isHandled;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+/*
+ * One history list row: a device text and a gagent_ts value kept as a string.
+ */
+using Xamarin.Forms;
+using Newtonsoft.Json;
+using ZenriDex.Models.Responses;
+using ZenriDex.Views;
+namespace ZenriDex.Models
+{
+    public class HistoryPageModel
+    {
+
+        public string deviceText { get; set; }
+        public string gagent_ts { get; set; }
+    }
+
+}

@@ -1,0 +1,12 @@
+using ZenriDex.Data;
+
+namespace ZenriDex.Models.Requests
+{
+    public class ActiveIntegrationsRequest : BackendRequest
+    {
+        public ActiveIntegrationsRequest() : base()
+        {
+            action = "activeIntegrations";
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Newtonsoft.Json;
+using ZenriDex.Data;
+
+namespace ZenriDex.Models.Requests
+
+{
+    public class BeginPairRequest: WebSocketMessage
+    {
+        public string gatewayId { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace ZenriDex.Models.Requests
+{
+    public class EditRuleParam
+    {
+        public List<EditRuleDatum> rules { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace ZenriDex.Models.Requests
+{
+    public class ZWaveDskParams
+    {
+        public string dskCode { get; set; }
+    }
+}

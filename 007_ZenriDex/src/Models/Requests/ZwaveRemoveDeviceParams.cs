@@ -1,0 +1,7 @@
+namespace ZenriDex.Models.Requests
+{
+    public class ZwaveRemoveDeviceParams
+    {
+        public string deviceId { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace ZenriDex.Models.Requests
+{
+    public class ZwaveReplaceDeviceParams
+    {
+        public string deviceId { get; set; }
+    }
+}

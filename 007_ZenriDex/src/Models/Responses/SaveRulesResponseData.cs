@@ -1,0 +1,7 @@
+namespace ZenriDex.Models.Responses
+{
+   public class SaveRulesResponseData
+    {
+        public string rStatus { get; set; }        
+    }
+}

@@ -1,0 +1,9 @@
+using ZenriDex.Data;
+
+namespace ZenriDex.Models.Responses
+{
+    public class UserFeedbackResponse :BackendResponse
+    {
+        
+    }
+}

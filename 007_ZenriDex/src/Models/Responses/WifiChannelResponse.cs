@@ -1,0 +1,12 @@
+using ZenriDex.Data;
+
+namespace ZenriDex.Models.Responses
+{
+    public class WifiChannelResponse : BackendResponse
+    {
+        public string data { get; set; }
+        public string gatewayId { get; set; }
+        public string glientId { get; set; }
+        public string status { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using ZenriDex.Data;
+
+namespace ZenriDex.Models.Responses
+{
+
+    public class ZigBeeChannelResponse : BackendResponse
+    {
+        public string data { get; set; }
+        public string gatewayId { get; set; }
+        public string glientId { get; set; }
+        public string status { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace ZenriDex.Models.Responses
+{
+    public class ZwaveRemoveDeviceData
+    {
+        public string info { get; set; }
+        public string deviceId { get; set; }
+        public string status { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace ZenriDex.PlatformInterfaces
+{
+	public interface IEncryptionManager
+	{
+		string Encrypt(string str);
+
+        string ComputeChecksum(string filePath);
+	}
+}

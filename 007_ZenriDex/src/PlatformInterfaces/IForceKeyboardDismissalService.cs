@@ -1,0 +1,7 @@
+namespace ZenriDex.PlatformInterfaces
+{
+    public interface IForceKeyboardDismissalService
+    {
+        void DismissKeyboard();
+    }
+}

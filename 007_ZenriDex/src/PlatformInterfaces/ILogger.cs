@@ -1,0 +1,48 @@
+using System.Runtime.CompilerServices;
+
+namespace ZenriDex.PlatformInterfaces
+{
+    public interface ILogManager
+    {
+        ILogger GetLog([CallerFilePath]string callerFilePath = "");
+    }
+
+    public interface ILogger
+    {
+        void Trace(
+            string text,
+            LogsToWrite internalLogLevel,
+            [CallerMemberName]string callerMemberName = "",
+            params object[] args);
+
+        void Debug(
+            string text,
+            LogsToWrite internalLogLevel,
+            [CallerMemberName]string callerMemberName = "",
+            params object[] args);
+
+        void Info(
+            string text,
+            LogsToWrite internalLogLevel,
+            [CallerMemberName]string callerMemberName = "",
+            params object[] args);
+
+        void Warn(
+                  string text,
+                  LogsToWrite internalLogLevel,
+                  [CallerMemberName]string callerMemberName = "",
+                  params object[] args);
+
+        void Error(
+                   string text,
+                   LogsToWrite internalLogLevel,
+                   [CallerMemberName]string callerMemberName = "",
+                   params object[] args);
+
+        void Fatal(
+                   string text,
+                   LogsToWrite internalLogLevel,
+                   [CallerMemberName]string callerMemberName = "",
+                   params object[] args);
+    }
+}

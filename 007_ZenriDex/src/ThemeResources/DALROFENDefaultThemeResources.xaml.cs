@@ -1,0 +1,16 @@
+/*
+ * Builds the default palette by merging in the base theme's entries first, then loading this
+ * dictionary's own XAML colours.
+ */
+namespace ZenriDex.ThemeResources
+{
+    public partial class DALROFENDefaultThemeResources : Xamarin.Forms.ResourceDictionary
+    {
+        public DALROFENDefaultThemeResources()
+        {
+            ResourceDictionaryExtension.Merge(this, new BaseThemeResources());
+
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace ZenriDex.ViewModels.Rule.Models
+{
+    public class AdvancedRuleWizrdAddCheckModel : IAdvancedRuleWizardCheckModel
+    {
+        public string Caption { get; set; }
+
+        public AdvancedRuleWizrdAddCheckModel()
+        {
+
+        }
+    }
+}

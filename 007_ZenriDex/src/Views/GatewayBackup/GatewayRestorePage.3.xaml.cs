@@ -1,0 +1,102 @@
+using ZenriDex.Controls;
+using ZenriDex.ViewModels.GatewayBackup;
+using ZenriDex.ViewModels.Installers;
+using ZenriDex.Views.GatewayBackup.InstallerInterface;
+using ZenriDex.Views.ResultTypes;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace ZenriDex.Views.GatewayBackup
+{
+    public partial class GatewayRestorePage : ContentPage
+    {
+        private DataTemplate LoadDataTemplate()
+        {
+            return
+                   new DataTemplate(() =>
+                   {
+
+                       Frame frame = new Frame { Style = (Style)Resources["BaseFrameStyle"], Margin = new Thickness(0, 8) };
+                       TapGestureRecognizer TapGestureList = new TapGestureRecognizer();
+                       TapGestureList.SetBinding(TapGestureRecognizer.CommandProperty, new Binding(source: Stacklayout, path: "BindingContext.ChosenBackupComand"));
+                       TapGestureList.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
+                        
+                        
+                        frame.GestureRecognizers.Add(TapGestureList);
+
+                       //listContainerGrid with 4 rows and 2 columns
+                       Grid listContainerGrid = new Grid { Style = (Style)Resources["ContainerGridStyle"] };
+                       listContainerGrid.RowDefinitions = new RowDefinitionCollection
+                       {
+                           new RowDefinition
+                           {
+                               Height = new GridLength(0, GridUnitType.Auto)
+                           },
+                           new RowDefinition
+                           {
+                               Height = new GridLength(0, GridUnitType.Auto)
+                           },
+                           new RowDefinition
+                           {
+                               Height = new GridLength(0, GridUnitType.Auto)
+                           },
+                           new RowDefinition
+                           {
+                               Height = new GridLength(0, GridUnitType.Auto)
+                           }
+                       };
+
+                       listContainerGrid.ColumnDefinitions = new ColumnDefinitionCollection
+                       {
+                           new ColumnDefinition
+                           {
+                               Width = new GridLength(0, GridUnitType.Auto)
+                           },
+                           new ColumnDefinition
+                           {
+                               Width = new GridLength(0, GridUnitType.Auto)
+                           }
+                       };
+
+                       Label labelTopTextRow = new Label
+                       {
+                           Style = (Style)Resources["SectionTitleStyle"]
+                       };
+                       labelTopTextRow.SetBinding(Label.TextProperty, "TopTextRow");
+                       listContainerGrid.Children.Add(labelTopTextRow);
+
+
+                       Label timestampRow = new Label { Style = (Style)Resources["SemiBold14"] };
+                       timestampRow.SetBinding(Label.TextProperty, nameof(GatewayRestoreItemViewModel.Timestamp));
+                       listContainerGrid.Children.Add(timestampRow);
+
+                       Label workedSwitchesCount = new Label { Style = (Style)Resources["SemiBold14"] };
+                       workedSwitchesCount.SetBinding(Label.TextProperty, nameof(GatewayRestoreItemViewModel.DevicesCount));
+                       listContainerGrid.Children.Add(workedSwitchesCount);
+
+
+                       Label rulesCount = new Label { Style = (Style)Resources["SemiBold14"] };
+                       rulesCount.SetBinding(Label.TextProperty, nameof(GatewayRestoreItemViewModel.RulesCount));
+                       listContainerGrid.Children.Add(rulesCount);
+
+                        TintedImage listItemArrowImage = new TintedImage { Style = (Style)Resources["ArrowGrayColorListItemArrowImageStyle"] ,
+                            Source = (ImageSource)((IMarkupExtension)new Helper.ImageResolverExtension { Source = "list_arrowright.svg" }).ProvideValue(null),
+                            HorizontalOptions = LayoutOptions.EndAndExpand,
+                            VerticalOptions = LayoutOptions.Center
+                        };
+                       listContainerGrid.Children.Add(listItemArrowImage);
+                       Grid.SetRow(listItemArrowImage, 0);
+                       Grid.SetRowSpan(listItemArrowImage, 4);
+                       Grid.SetColumn(listItemArrowImage, 1);
+
+                       Grid.SetRow(labelTopTextRow, 0);
+                       Grid.SetRow(timestampRow, 1);
+                       Grid.SetRow(workedSwitchesCount, 2);
+                       Grid.SetRow(rulesCount, 3);
+
+                       frame.Content = listContainerGrid;
+                       return frame;
+                   });
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using Xamarin.Forms;
+
+namespace ZenriDex.Views.Homes
+{
+	public partial class HomeSetupFlowPage : ContentPage
+	{
+	}
+}

@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace ZenriDex.Views.Settings
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class UserFeedbackPage : ContentPage
+    {
+        public UserFeedbackPage()
+        {
+            InitializeComponent();
+        }
+    }
+}

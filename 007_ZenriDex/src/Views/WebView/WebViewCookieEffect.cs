@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace ZenriDex.Views.WebView
+{
+    public class WebViewCookieEffect : RoutingEffect
+    {
+        public WebViewCookieEffect() : base($"ZenriDex.{nameof(WebViewCookieEffect)}")
+        {
+        }
+    }
+}

@@ -1,0 +1,51 @@
+/*
+ * Each construction sets up NLog to send every logger's output, from Trace level upward, to the
+ * console; GetLog then hands out named ILogger wrappers.
+ */
+using System.Runtime.CompilerServices;
+using Android.Runtime;
+using NLog;
+using NLog.Targets;
+using ZenriDex.Data.Configuration;
+using ZenriDex.Data.Services;
+using ZenriDex.PlatformInterfaces;
+using Xamarin.Forms;
+
+namespace ZenriDex.Droid.DependencyClasses
+{
+    public class NLogManager : ILogManager
+    {
+        public NLogManager()
+        {
+            var logConfiguration = new NLog.Config.LoggingConfiguration();
+
+            // sends the logs to console output
+            var debugTarget = new ConsoleTarget();
+            logConfiguration.AddTarget("console", debugTarget);
+
+            var ruleConsole = new NLog.Config.LoggingRule("*", LogLevel.Trace, debugTarget);
+            logConfiguration.LoggingRules.Add(ruleConsole);
+
+            // Assigning the global configuration replaces any earlier one, so each new NLogManager
+            // resets NLog to this console-only setup.
+            LogManager.Configuration = logConfiguration;
+        }
+
+        /// <summary>
+        /// callerFilePath is filled by CallerMemberName, so it holds the calling member's name
+        /// unless a value is passed. Text up to the last '/' is dropped, so "x/Foo.cs" becomes
+        /// "Foo.cs".
+        /// </summary>
+        public ILogger GetLog([CallerMemberName] string callerFilePath = "")
+        {
+            var fileName = callerFilePath;
+
+            if (fileName.Contains("/"))
+            {
+                fileName = fileName[(fileName.LastIndexOf("/") + 1)..];
+            }
+            var platformLog = new NLogLogger(LogManager.GetLogger(fileName));
+            return platformLog;
+        }
+    }
+}
