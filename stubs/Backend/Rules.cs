@@ -1,0 +1,120 @@
+// Stands in for the cloud backend (which can't be had here): rule checks and the execution of rule and
+// scene actions (sendActionCmd, sendGeneralCmd, extendDelayedAction, gatewayAction; others raise an alert).
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Text.Json.Nodes;
+
+namespace Backend
+{
+    public static class Rules
+    {
+        /// <summary>Something changed (deviceId "TIME" = the clock): fire each enabled rule that checks it and whose checks all hold.</summary>
+        public static void OnChange(Store s, Gw gw, string deviceId, string cluster, string attr, int depth)
+        {
+            if (depth > 3) return;
+            foreach (var rule in gw.Rules.Where(r => (bool?)r["enabled"] == true).ToList())
+            {
+                var checks = (rule["checks"] as JsonArray)?.OfType<JsonObject>().ToList();
+                if (checks == null || checks.Count == 0) continue;
+                var touched = checks.Any(c => (string)c["deviceId"] == deviceId &&
+                    (deviceId == "TIME" || ((string)c["clusterId"] == cluster && (string)c["attributeId"] == attr)));
+                if (touched && checks.All(c => Holds(s, gw, c))) Fire(s, gw, rule, depth);
+            }
+        }
+
+        static void Fire(Store s, Gw gw, JsonObject rule, int depth)
+        {
+            rule["state"] = "triggered";
+            s.AddDoc(gw, new JsonObject
+            {
+                ["tags"] = new JsonArray("rule"), ["ruleId"] = (string)rule["id"], ["ruleName"] = (string)rule["name"], ["linkId"] = (string)rule["linkId"],
+                ["deviceId"] = gw.DocId, ["endpoint"] = "00", ["cluster_id"] = "0000", ["defaultText"] = "Rule {RULENAME} ran", ["defaultTextKey"] = "rule_fired"
+            });
+            foreach (var action in (rule["actions"] as JsonArray ?? new JsonArray()).OfType<JsonObject>()) Execute(s, gw, action, depth + 1, (string)rule["name"]);
+        }
+
+        public static void Execute(Store s, Gw gw, JsonObject a, int depth, string source)
+        {
+            if (int.TryParse(Ctx.Str(a["delayed"]), out var delayed) && delayed > 0 && (string)a["action"] != "extendDelayedAction")
+            {
+                var now = (JsonObject)a.DeepClone();
+                now.Remove("delayed");
+                s.Later(delayed, () => Execute(s, gw, now, depth, source));
+                return;
+            }
+            var target = s.Gateway(Ctx.Str(a["gatewayId"])) ?? gw;
+            switch ((string)a["action"])
+            {
+                case "sendActionCmd":
+                case "sendGeneralCmd":
+                    Handlers.Command(s, target, a, depth);
+                    break;
+                case "extendDelayedAction":
+                    Handlers.Delayed(s, target, a, depth);
+                    break;
+                case "gatewayAction":
+                    var p = a["params"] is JsonArray arr ? arr.FirstOrDefault() as JsonObject : a["params"] as JsonObject;
+                    if ((string)a["function"] == "setMode" && Ctx.Str(p?["mode"]) is string mode)
+                        s.SetGatewayAttribute(target, "mode", "FFF1", mode, depth);
+                    break;
+                default:
+                    s.AddDoc(gw, new JsonObject
+                    {
+                        ["tags"] = new JsonArray("alert"), ["alertMsg"] = Ctx.Str(a["value"]) ?? source, ["deviceId"] = gw.DocId,
+                        ["endpoint"] = "00", ["cluster_id"] = "0000", ["defaultText"] = source, ["defaultTextKey"] = "alert", ["retired"] = false
+                    });
+                    break;
+            }
+        }
+
+        static bool Holds(Store s, Gw gw, JsonObject check)
+        {
+            var deviceId = (string)check["deviceId"];
+            var attr = (string)check["attributeId"];
+            JsonNode current;
+            if (deviceId == "TIME")
+            {
+                var local = Local(gw, s.Now());
+                current = attr == "0004" ? local.Hour : attr == "0005" ? local.Minute : attr == "0007" ? (int)local.DayOfWeek : (JsonNode)null;
+            }
+            else if (deviceId == gw.DocId)
+                current = attr == "FFF1" ? gw.Info["mode"] : attr == "FFF2" ? gw.Info["timezone"] : attr == "FFF3" ? gw.Info["tempUnit"] : null;
+            else
+                current = Store.Incap(gw.Device(deviceId) ?? new JsonObject(), (string)check["endpoint"] ?? "01", (string)check["clusterId"])?[attr];
+            return Match(current, check["value"]);
+        }
+
+        static DateTime Local(Gw gw, DateTime utc)
+        {
+            try { return TimeZoneInfo.ConvertTimeFromUtc(utc, TimeZoneInfo.FindSystemTimeZoneById((string)gw.Info["tz_iana"])); }
+            catch (Exception) { return utc; }
+        }
+
+        /// <summary>["is",x], ["gt",x] ..., or [cond,"or"|"and",cond,...]; a plain value means equality.</summary>
+        static bool Match(JsonNode current, JsonNode condition)
+        {
+            if (condition is not JsonArray a || a.Count == 0) return Compare(current, condition) == 0;
+            if (a[0] is JsonArray)
+            {
+                var result = Match(current, a[0]);
+                for (var i = 1; i + 1 < a.Count; i += 2)
+                    result = (string)a[i] == "or" ? result || Match(current, a[i + 1]) : result && Match(current, a[i + 1]);
+                return result;
+            }
+            var c = Compare(current, a.Count > 1 ? a[1] : null);
+            return (string)a[0] switch
+            {
+                "not" or "isnot" or "ne" => c != 0, "gt" => c > 0, "lt" => c < 0, "gte" or "ge" => c >= 0, "lte" or "le" => c <= 0, _ => c == 0
+            };
+        }
+
+        static int Compare(JsonNode x, JsonNode y)
+        {
+            string a = Ctx.Str(x)?.ToLowerInvariant(), b = Ctx.Str(y)?.ToLowerInvariant();
+            if (double.TryParse(a, NumberStyles.Float, CultureInfo.InvariantCulture, out var da) &&
+                double.TryParse(b, NumberStyles.Float, CultureInfo.InvariantCulture, out var db)) return da.CompareTo(db);
+            return string.CompareOrdinal(a, b) switch { 0 => 0, < 0 => -1, _ => 1 };
+        }
+    }
+}

@@ -1,0 +1,127 @@
+// Stands in for the cloud backend (which can't be had here): the starting state - users demo/demo and
+// anna/anna, two homes with devices, rooms, a rule and a scene, an unactivated gateway (code 1234-5678)
+// and the meta tables.
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.Json.Nodes;
+
+namespace Backend
+{
+    public static class Seed
+    {
+        public const string Home = "aa:bb:cc:00:00:01", Holiday = "aa:bb:cc:00:00:02", Spare = "aa:bb:cc:00:00:03";
+
+        public static void Fill(Store s)
+        {
+            s.Users.Add(new UserAccount { Sub = "u-demo", Username = "demo", Password = "demo", Name = "Demo User", GivenName = "Demo", FamilyName = "User", CustomerId = "c-1001" });
+            s.Users.Add(new UserAccount { Sub = "u-anna", Username = "anna", Password = "anna", Name = "Anna Berg", GivenName = "Anna", FamilyName = "Berg", CustomerId = "c-1002" });
+
+            var home = Gateway(Home, "Home", "Main street 1", "ready", "home", "physical");
+            home.Members["demo"] = "owner"; home.Members["anna"] = "user";
+            home.Rooms.Add(new JsonObject { ["room_id"] = "r1", ["name"] = "Living room", ["icon_id"] = "living" });
+            home.Rooms.Add(new JsonObject { ["room_id"] = "r2", ["name"] = "Bedroom", ["icon_id"] = "bed" });
+            home.Seq = 2;
+            home.Devices.Add(Device("000d6f0000000001", "Ceiling light", "DALROFEN0101", "0100", "r1", Cap("0006", ("0000", false))));
+            home.Devices.Add(Device("000d6f0000000002", "Dimmer", "DALROFEN0102", "0101", "r2", Cap("0006", ("0000", true)), Cap("0008", ("0000", 128))));
+            home.Devices.Add(Device("000d6f0000000003", "Thermostat", "DALROFEN0201", "0301", "r1",
+                Cap("0201", ("0000", 2150), ("0012", 2100)), Cap("FF80", ("0000", "heat"), ("0001", "21.0"))));
+            home.Devices.Add(Device("000d6f0000000004", "Motion sensor", "DALROFEN0301", "0402", "r1",
+                Cap("0406", ("0000", false)), Cap("0402", ("0000", 2100)), Cap("0001", ("0021", 200))));
+            home.Devices.Add(Device("000d6f0000000005", "Smart plug", "DALROFEN0401", "0051", null, Cap("0006", ("0000", false)), Cap("0702", ("0400", 0))));
+            home.Devices.Add(Device("000d6f0000000006", "Front door camera", "DALROFEN0501", "0000", null, Cap("C38A", ("0000", false))));
+            home.Rules.Add(JsonNode.Parse(@"{""id"":""rule1"",""name"":""Motion turns on the ceiling light"",""type"":""template"",""templateId"":""motion_light"",
+                ""enabled"":true,""state"":""idle"",""linkId"":null,""timezone"":""Europe/Berlin"",
+                ""checks"":[{""deviceId"":""000d6f0000000004"",""clusterId"":""0406"",""endpoint"":""01"",""attributeId"":""0000"",""value"":[""is"",true]}],
+                ""actions"":[{""action"":""sendActionCmd"",""deviceId"":""000d6f0000000001"",""gatewayId"":""aa:bb:cc:00:00:01"",""clusterId"":""0006"",""endpoint"":""01"",""cmdId"":""01""}]}").AsObject());
+            home.Scenes.Add(JsonNode.Parse(@"{""id"":""scene1"",""name"":""Good night"",""icon_id"":""night"",""actions"":[
+                {""action"":""sendActionCmd"",""deviceId"":""000d6f0000000001"",""gatewayId"":""aa:bb:cc:00:00:01"",""clusterId"":""0006"",""endpoint"":""01"",""cmdId"":""00""},
+                {""action"":""sendActionCmd"",""deviceId"":""000d6f0000000005"",""gatewayId"":""aa:bb:cc:00:00:01"",""clusterId"":""0006"",""endpoint"":""01"",""cmdId"":""00""},
+                {""action"":""gatewayAction"",""gatewayId"":""aa:bb:cc:00:00:01"",""module"":""gateway"",""function"":""setMode"",""params"":[{""mode"":""night""}]}]}").AsObject());
+            home.Bridges.Add(new JsonObject { ["id"] = "hue-1", ["model"] = "BSB002", ["name"] = "Hue bridge", ["paired"] = true });
+
+            var holiday = Gateway(Holiday, "Holiday house", "Lake road 7", "ready", "away", "virtual_gateway");
+            holiday.Members["demo"] = "owner";
+            holiday.Rooms.Add(new JsonObject { ["room_id"] = "r1", ["name"] = "Kitchen", ["icon_id"] = "kitchen" });
+            holiday.Seq = 1;
+            holiday.Devices.Add(Device("000d6f0000000101", "Kitchen light", "DALROFEN0101", "0100", "r1", Cap("0006", ("0000", false))));
+            holiday.Devices.Add(Device("000d6f0000000102", "Temperature sensor", "DALROFEN0302", "0302", "r1", Cap("0402", ("0000", 1850))));
+
+            var spare = Gateway(Spare, "New gateway", "", "ready", "home", "physical");
+            spare.Code = "1234-5678";
+
+            foreach (var gw in new[] { home, holiday, spare }) s.Gateways[gw.Id] = gw;
+
+            s.Tables["rocid_dict"] = new JsonArray(new[]
+            {
+                Rocid("DALROFEN0101", "dc_lights", "light", "light"), Rocid("DALROFEN0102", "dc_lights", "dimmer", "light_dimmable"),
+                Rocid("DALROFEN0201", "dc_comfort", "thermostat", "thermostat"), Rocid("DALROFEN0301", "dc_access", "motion_sensor", "motion"),
+                Rocid("DALROFEN0302", "dc_comfort", "temperature_sensor", "temperature"), Rocid("DALROFEN0401", "dc_smart_plugs", "plug", "plug"),
+                Rocid("DALROFEN0501", "dc_cameras", "camera", "camera"), Rocid("DALROFEN0003", "dc_pom", "phone", "phone"),
+                Rocid("DALROFEN0005", "dc_groups", "group", "group")
+            });
+            ((JsonObject)s.Tables["rocid_dict"][8]["data"])["is_group"] = true;
+            s.Tables["grules"] = new JsonArray(JsonNode.Parse(@"{""id"":""motion_light"",""data"":{""id"":""motion_light"",""title"":""Light on motion"",
+                ""body"":""When {sensor} sees motion, turn on {light}"",""defaultTitle"":""Light on motion"",""defaultBody"":""When {sensor} sees motion, turn on {light}"",
+                ""category"":""comfort"",""categoryIcon"":""comfort"",""params"":[
+                {""id"":""sensor"",""category"":""check"",""type"":""device"",""config"":""0406"",""ruleJson"":{""clusterId"":""0406"",""attributeId"":""0000"",""endpoint"":""01"",""value"":[""is"",true]}},
+                {""id"":""light"",""category"":""action"",""type"":""device"",""config"":""0006"",""ruleJson"":{""action"":""sendActionCmd"",""clusterId"":""0006"",""endpoint"":""01"",""cmdId"":""01""}}]}}"));
+            s.Integrations.Add(new JsonObject { ["id"] = "int-1", ["partnerId"] = "voice-assistant", ["username"] = "demo", ["email"] = "demo@example.com", ["valid"] = true, ["type"] = "oauth2" });
+            s.OAuthIntegrations.Add(new JsonObject { ["id"] = "voice-assistant", ["type"] = "oauth2", ["url"] = "/oauth/partner/voice-assistant" });
+            s.OAuthIntegrations.Add(new JsonObject { ["id"] = "weather", ["type"] = "oauth2", ["url"] = "/oauth/partner/weather" });
+        }
+
+        static Gw Gateway(string id, string name, string location, string status, string mode, string kind) => new Gw
+        {
+            Info = new JsonObject
+            {
+                ["id"] = id, ["name"] = name, ["location"] = location, ["status"] = status, ["mode"] = mode, ["kind"] = kind, ["channel"] = "brivalia",
+                ["tempUnit"] = "c", ["timezone"] = "Europe/Berlin", ["tz"] = "CET-1CEST,M3.5.0,M10.5.0/3", ["tz_iana"] = "Europe/Berlin",
+                ["sun_rise_offset"] = 0, ["sun_set_offset"] = 0, ["latitude"] = 52.52, ["longitude"] = 13.40, ["geofence_status"] = "off", ["geofence_radius"] = 200,
+                ["wifi_channel"] = "6", ["wifi_power"] = "true", ["zigbee_channel"] = "15", ["zigbee_power"] = "true", ["otaAutoUpgrade"] = "true",
+                ["zwave"] = true, ["zwaveLearnMode"] = false, ["zwaveExclusionMode"] = false, ["pairing"] = false,
+                ["mac"] = id, ["zigbee_mac"] = "000d6f00000" + id.Replace(":", "").Substring(7), ["release"] = "4.2.0", ["build_id"] = "4200",
+                ["build_date"] = "2026-01-15", ["branch"] = "stable", ["zigbee_Version"] = "6.10", ["wifi_name"] = "HomeNet", ["internal_ip"] = "192.168.1.2",
+                ["public_ip"] = "127.0.0.1", ["gagent_api"] = "2", ["update_available"] = false
+            }
+        };
+
+        public static JsonObject Cap(string cluster, params (string attr, object value)[] attrs)
+        {
+            var cap = new JsonObject { ["cluster_id"] = cluster };
+            foreach (var (attr, value) in attrs) cap[attr] = JsonValue.Create(value);
+            cap["groups"] = new JsonArray();
+            return cap;
+        }
+
+        public static JsonObject Device(string id, string name, string rocid, string deviceType, string room, params JsonObject[] caps) => new JsonObject
+        {
+            ["id"] = id, ["mac"] = id, ["name"] = name, ["dalrofenId"] = rocid, ["profileId"] = "0104", ["device_type"] = deviceType,
+            ["status"] = "online", ["lqi"] = "255", ["rssi"] = "-52", ["power"] = "mains", ["FF00"] = "1.0.0", ["FF01"] = "Zalsa",
+            ["genieCount"] = 0, ["schedulesCount"] = 0, ["timersCount"] = 0, ["presenceCount"] = 0, ["attributes"] = new JsonObject(), ["IsGroup"] = false,
+            ["endpoints"] = new JsonArray(new JsonObject
+            {
+                ["endpoint"] = "01", ["endpointName"] = name, ["appID"] = "0", ["appVer"] = "1", ["room_id"] = room, ["schedulesCount"] = 0,
+                ["timersCount"] = 0, ["presenceCount"] = 0, ["incaps"] = new JsonArray(caps.Cast<JsonNode>().ToArray()), ["outcaps"] = new JsonArray()
+            })
+        };
+
+        static JsonNode Rocid(string rocid, string category, string type, string icon) => new JsonObject
+        {
+            ["id"] = rocid,
+            ["data"] = new JsonObject
+            {
+                ["rocid"] = rocid, ["category"] = category, ["type"] = type, ["icon"] = icon, ["icon_a"] = icon + "_on", ["icon_b"] = icon + "_off",
+                ["is_group"] = false, ["quickview_category"] = category, ["pairing_name"] = type, ["pairing_category"] = category, ["tags"] = type,
+                ["staticEndpointData"] = new JsonArray()
+            }
+        };
+
+        /// <summary>Devices a pairing window "finds", in turn.</summary>
+        public static readonly List<(string rocid, string name, string type, JsonObject[] caps)> Joinable = new List<(string, string, string, JsonObject[])>
+        {
+            ("DALROFEN0101", "New light", "0100", new[] { Cap("0006", ("0000", false)) }),
+            ("DALROFEN0401", "New plug", "0051", new[] { Cap("0006", ("0000", false)), Cap("0702", ("0400", 0)) }),
+            ("DALROFEN0301", "New motion sensor", "0402", new[] { Cap("0406", ("0000", false)), Cap("0001", ("0021", 200)) })
+        };
+    }
+}
