@@ -81,7 +81,7 @@ namespace Backend
             foreach (var value in new[] { request.Cookies[AccessCookie] }.Concat(request.Cookies.Select(c => c.Value)))
             {
                 var claims = Tokens.Read(value, "access");
-                if (claims != null) return Store.UserBySub((string)claims["sub"]);
+                if (claims != null) return Store.UserBySub(Ctx.Str(claims["sub"]));
             }
             return null;
         }
@@ -92,7 +92,7 @@ namespace Backend
             var refresh = ctx.Request.Cookies[RefreshCookie];
             if (refresh == null) return Page(200, LoginForm(ctx.Request.Query["state"], ctx.Request.Query["channel"], null));
             var claims = Tokens.Read(refresh, "refresh");
-            var user = claims == null ? null : Store.UserBySub((string)claims["sub"]);
+            var user = claims == null ? null : Store.UserBySub(Ctx.Str(claims["sub"]));
             if (user == null)
             {
                 ExpireCookies(ctx.Response);
@@ -131,9 +131,9 @@ namespace Backend
             var body = await JsonNode.ParseAsync(ctx.Request.Body) as JsonObject;
             lock (Store)
             {
-                var gw = Store.Gateway((string)body?["gwId"]);
-                var user = Store.UserBySub((string)claims["sub"]);
-                var phone = gw?.Device((string)body["id"]);
+                var gw = Store.Gateway(Ctx.Str(body?["gwId"]));
+                var user = Store.UserBySub(Ctx.Str(claims["sub"]));
+                var phone = gw?.Device(Ctx.Str(body["id"]));
                 if (phone == null || !gw.Members.ContainsKey(user.Username)) return Results.NotFound();
                 Store.SetAttribute(gw, phone, "01", "FFAD", "0002", body["loc"]?.DeepClone());
                 Store.Flush();

@@ -30,7 +30,7 @@ namespace Backend
         {
             t["login"] = c =>
             {
-                c.User.Registrations.RemoveAll(r => (string)r["token"] == c.S("token"));
+                c.User.Registrations.RemoveAll(r => Ctx.Str(r["token"]) == c.S("token"));
                 if (c.S("token") != null)
                     c.User.Registrations.Add(new JsonObject { ["token"] = c.S("token"), ["platform"] = c.S("platform"), ["agent"] = c.S("agent"), ["channel"] = c.S("channel") });
                 c.Session.LoggedIn = true;
@@ -53,13 +53,13 @@ namespace Backend
                 c.Data = c.Store.Tables.TryGetValue(c.S("tableName") ?? "", out var rows) ? rows.DeepClone() : new JsonArray();
             };
             t["getUserList"] = c => c.Data = new JsonArray(c.Gw.Members.Select(m => (JsonNode)UserData(c.Store, c.Store.UserByName(m.Key), m.Value))
-                .Concat(c.Gw.Invites.Select(i => (JsonNode)new JsonObject { ["id"] = (string)i["username"], ["username"] = (string)i["username"], ["level"] = "pending", ["created"] = (long)i["since"] }))
+                .Concat(c.Gw.Invites.Select(i => (JsonNode)new JsonObject { ["id"] = Ctx.Str(i["username"]), ["username"] = Ctx.Str(i["username"]), ["level"] = "pending", ["created"] = (long)i["since"] }))
                 .ToArray());
             t["invite"] = c =>
             {
                 Owner(c);
                 var name = c.S("username") ?? throw new BackendError("missing_username");
-                if (c.Gw.Members.ContainsKey(c.Store.UserByName(name)?.Username ?? name) || c.Gw.Invites.Any(i => (string)i["username"] == name)) throw new BackendError("already_invited");
+                if (c.Gw.Members.ContainsKey(c.Store.UserByName(name)?.Username ?? name) || c.Gw.Invites.Any(i => Ctx.Str(i["username"]) == name)) throw new BackendError("already_invited");
                 var since = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
                 c.Gw.Invites.Add(new JsonObject { ["username"] = name, ["since"] = since, ["rsaKey"] = Guid.NewGuid().ToString("N") });
                 c.Store.Broadcast(c.Gw.Id, "userInvite", new JsonObject { ["gatewayId"] = c.Gw.Id, ["data"] = new JsonObject { ["username"] = name, ["since"] = since } });
@@ -71,7 +71,7 @@ namespace Backend
                 var member = c.Store.UserByName(name)?.Username ?? name;
                 if (member != c.User.Username) Owner(c);
                 if (c.Gw.Members.GetValueOrDefault(member) == "owner") throw new BackendError("cannot_remove_owner");
-                if (!c.Gw.Members.Remove(member) && c.Gw.Invites.RemoveAll(i => (string)i["username"] == name) == 0) throw new BackendError("unknown_user");
+                if (!c.Gw.Members.Remove(member) && c.Gw.Invites.RemoveAll(i => Ctx.Str(i["username"]) == name) == 0) throw new BackendError("unknown_user");
                 c.Store.Broadcast(c.Gw.Id, "userRemove", new JsonObject { ["gatewayId"] = c.Gw.Id, ["data"] = new JsonObject { ["username"] = name } });
                 c.Store.Broadcast(c.Gw.Id, "userRemove", new JsonObject { ["gatewayId"] = c.Gw.Id, ["data"] = new JsonObject { ["username"] = name } }, member);
                 c.Data = name;
@@ -103,25 +103,25 @@ namespace Backend
                 c.Data = "ok";
             };
 
-            t["activeIntegrations"] = c => c.Data = Clone(c.Store.Integrations.Where(i => (string)i["username"] == c.User.Username));
+            t["activeIntegrations"] = c => c.Data = Clone(c.Store.Integrations.Where(i => Ctx.Str(i["username"]) == c.User.Username));
             t["getOauthIntegrations"] = c => c.Data = new JsonArray(c.Store.OAuthIntegrations.Select(i =>
             {
-                var o = (JsonObject)i.DeepClone(); o["url"] = c.Store.Server.Url + (string)o["url"]; return (JsonNode)o;
+                var o = (JsonObject)i.DeepClone(); o["url"] = c.Store.Server.Url + Ctx.Str(o["url"]); return (JsonNode)o;
             }).ToArray());
             t["removeIntegration"] = c =>
             {
-                if (c.Store.Integrations.RemoveAll(i => (string)i["id"] == c.S("data") && (string)i["username"] == c.User.Username) == 0) throw new BackendError("unknown_integration");
+                if (c.Store.Integrations.RemoveAll(i => Ctx.Str(i["id"]) == c.S("data") && Ctx.Str(i["username"]) == c.User.Username) == 0) throw new BackendError("unknown_integration");
             };
             t["cloud2cloud/refresh_devices"] = c =>
             {
-                if (!c.Store.Integrations.Any(i => (string)i["id"] == c.S("id"))) throw new BackendError("unknown_integration");
+                if (!c.Store.Integrations.Any(i => Ctx.Str(i["id"]) == c.S("id"))) throw new BackendError("unknown_integration");
                 c.Data = "ok";
             };
             t["getIntegrationForObrobexCar"] = c =>
             {
                 c.Top("rapp", c.S("rapp"));
-                c.Top("integrations", new JsonArray(c.Store.Integrations.Where(i => (string)i["partnerId"] == c.S("rapp") && (string)i["username"] == c.User.Username)
-                    .Select(i => (JsonNode)new JsonObject { ["id"] = (string)i["id"], ["partnerId"] = (string)i["partnerId"], ["vendor"] = (string)i["partnerId"], ["gatewayId"] = c.GatewayId }).ToArray()));
+                c.Top("integrations", new JsonArray(c.Store.Integrations.Where(i => Ctx.Str(i["partnerId"]) == c.S("rapp") && Ctx.Str(i["username"]) == c.User.Username)
+                    .Select(i => (JsonNode)new JsonObject { ["id"] = Ctx.Str(i["id"]), ["partnerId"] = Ctx.Str(i["partnerId"]), ["vendor"] = Ctx.Str(i["partnerId"]), ["gatewayId"] = c.GatewayId }).ToArray()));
             };
             t["tuya/get_pair_token"] = c => c.Data = Random(8);
             t["ecron_gw_offline/enableCheck"] = c => { c.Gw.OfflineCheck = new JsonObject { ["online"] = c.S("online"), ["offline"] = c.S("offline") }; c.Data = "ok"; };
@@ -134,7 +134,7 @@ namespace Backend
                 foreach (var key in new[] { "location", "tempUnit", "tz_iana" }) if (c.S(key) != null) gw.Info[key] = c.S(key);
                 if (c.P["geolocation"] is JsonObject geo) { gw.Info["latitude"] = geo["latitude"]?.DeepClone(); gw.Info["longitude"] = geo["longitude"]?.DeepClone(); }
                 foreach (var room in (c.P["rooms"] as JsonArray ?? new JsonArray()))
-                    gw.Rooms.Add(new JsonObject { ["room_id"] = gw.NextId("r"), ["name"] = Ctx.Str(room) ?? Ctx.Str(room?["name"]), ["icon_id"] = Ctx.Str(room?["icon_id"]) });
+                    gw.Rooms.Add(new JsonObject { ["room_id"] = gw.NextId("r"), ["name"] = Ctx.Str(room) ?? Ctx.Str((room as JsonObject)?["name"]), ["icon_id"] = Ctx.Str((room as JsonObject)?["icon_id"]) });
                 c.Top("gatewayId", gw.Id);
                 c.Data = c.Store.GatewayForUser(gw, c.User);
             };
@@ -142,7 +142,7 @@ namespace Backend
             {
                 var source = c.Store.Gateway(c.S("source")) ?? throw new BackendError("unknown_gateway");
                 if (source.Members.GetValueOrDefault(c.User.Username) != "owner") throw new BackendError("not_owner");
-                var target = c.S("destination") != null ? c.Store.Gateway(c.S("destination")) ?? throw new BackendError("unknown_gateway") : NewHome(c, (string)source.Info["name"]);
+                var target = c.S("destination") != null ? c.Store.Gateway(c.S("destination")) ?? throw new BackendError("unknown_gateway") : NewHome(c, Ctx.Str(source.Info["name"]));
                 target.Devices.AddRange(source.Devices.Select(d => (JsonObject)d.DeepClone()));
                 target.Rooms.AddRange(source.Rooms.Select(d => (JsonObject)d.DeepClone()));
                 target.Rules.AddRange(source.Rules.Select(d => (JsonObject)d.DeepClone()));
@@ -153,7 +153,7 @@ namespace Backend
             t["virtual_gateway/delete"] = c =>
             {
                 var gw = c.Store.Gateway(c.S("id")) ?? throw new BackendError("unknown_gateway");
-                if ((string)gw.Info["kind"] != "virtual_gateway" || gw.Members.GetValueOrDefault(c.User.Username) != "owner") throw new BackendError("not_allowed");
+                if (Ctx.Str(gw.Info["kind"]) != "virtual_gateway" || gw.Members.GetValueOrDefault(c.User.Username) != "owner") throw new BackendError("not_allowed");
                 foreach (var member in gw.Members.Keys)
                     c.Store.Broadcast(gw.Id, "gatewayDeactivated", new JsonObject { ["gatewayId"] = gw.Id, ["data"] = gw.Info.DeepClone(), ["status"] = "ok" }, member);
                 c.Store.Gateways.Remove(gw.Id);
@@ -164,8 +164,9 @@ namespace Backend
         static Gw NewHome(Ctx c, string name)
         {
             var n = c.Store.Gateways.Count + 1;
+            while (c.Store.Gateways.ContainsKey($"ee:ee:ee:00:00:{n:x2}")) n++;
             var gw = new Gw { Info = (JsonObject)c.Store.Gateway(Seed.Holiday)?.Info.DeepClone() ?? new JsonObject() };
-            gw.Info["id"] = gw.Info["mac"] = $"ee:ee:ee:00:00:{n:x2}";
+            gw.Info["id"] = $"ee:ee:ee:00:00:{n:x2}"; gw.Info["mac"] = gw.Id;
             gw.Info["name"] = name; gw.Info["kind"] = "virtual_gateway"; gw.Info["status"] = "ready"; gw.Info["mode"] = "home";
             gw.Members[c.User.Username] = "owner";
             c.Store.Gateways[gw.Id] = gw;
@@ -182,7 +183,7 @@ namespace Backend
         {
             foreach (var gw in c.Store.Gateways.Values)
                 foreach (var invite in gw.Invites)
-                    if ((string)invite["rsaKey"] == c.S("rsaKey")) return (gw, invite);
+                    if (Ctx.Str(invite["rsaKey"]) == c.S("rsaKey")) return (gw, invite);
             throw new BackendError("invalid_invitation");
         }
 

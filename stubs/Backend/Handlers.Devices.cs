@@ -21,23 +21,23 @@ namespace Backend
             t["writeAttributes"] = c =>
             {
                 var device = DeviceOf(c);
-                foreach (var v in Values(c.Req)) c.Store.SetAttribute(c.Gw, device, c.S("endpoint") ?? "01", c.S("clusterId"), (string)v["id"], v["value"]);
+                foreach (var v in Values(c.Req)) c.Store.SetAttribute(c.Gw, device, c.S("endpoint") ?? "01", c.S("clusterId"), Ctx.Str(v["id"]), v["value"]);
                 c.Data = new JsonObject { ["status"] = 0 };
             };
             t["extendDelayedAction"] = c => { Delayed(c.Store, c.Gw, c.Req, 0); c.Top("sourceAction", SourceAction(c)); };
             t["updateDevice"] = c =>
             {
                 var p = c.Req["device"] as JsonObject ?? c.P;
-                var device = c.Gw.Device((string)p["id"]) ?? throw new BackendError("unknown_device");
+                var device = c.Gw.Device(Ctx.Str(p["id"])) ?? throw new BackendError("unknown_device");
                 var ep = Endpoint(device, Ctx.Str(p["endpointId"]) ?? Ctx.Str(p["endpoint"]));
-                if (p["name"] != null) { if (ep != null && p["endpointId"] != null) ep["endpointName"] = (string)p["name"]; else device["name"] = (string)p["name"]; }
+                if (p["name"] != null) { if (ep != null && p["endpointId"] != null) ep["endpointName"] = Ctx.Str(p["name"]); else device["name"] = Ctx.Str(p["name"]); }
                 if (p["groups"] != null && ep != null) ep["groups"] = p["groups"].DeepClone();
-                c.Data = new JsonObject { ["id"] = (string)device["id"], ["name"] = (string)device["name"] };
+                c.Data = new JsonObject { ["id"] = Ctx.Str(device["id"]), ["name"] = Ctx.Str(device["name"]) };
                 DeviceReport(c.Store, c.Gw, device);
             };
             t["deleteDevice"] = t["zwaveRemoveFailing"] = c =>
             {
-                var id = c.S("deviceId") ?? Ctx.Str(c.Req["device"]?["id"]);
+                var id = c.S("deviceId") ?? Ctx.Str((c.Req["device"] as JsonObject)?["id"]);
                 RemoveDevice(c.Store, c.Gw, id);
                 c.Top("deviceId", id);
                 c.Data = new JsonObject { ["deviceId"] = id };
@@ -61,13 +61,13 @@ namespace Backend
                 group["IsGroup"] = true;
                 group["children"] = children.DeepClone();
                 c.Gw.Devices.Add(group);
-                c.Top("id", (string)group["id"]);
+                c.Top("id", Ctx.Str(group["id"]));
                 DeviceReport(c.Store, c.Gw, group);
             };
             t["getSnapshotMediaUrl"] = c =>
             {
                 var media = c.Store.Server.Url + "/media/" + c.S("deviceId") + "/";
-                c.Data = new JsonObject { ["video"] = media + Ctx.Str(c.Req["data"]?["video"]), ["thumbnail"] = media + Ctx.Str(c.Req["data"]?["thumbnail"]) };
+                c.Data = new JsonObject { ["video"] = media + Ctx.Str((c.Req["data"] as JsonObject)?["video"]), ["thumbnail"] = media + Ctx.Str((c.Req["data"] as JsonObject)?["thumbnail"]) };
             };
 
             t["rooms/get_rooms"] = c => c.Data = Clone(c.Gw.Rooms);
@@ -75,26 +75,26 @@ namespace Backend
             {
                 var room = new JsonObject { ["room_id"] = c.Gw.NextId("r"), ["name"] = c.S("name"), ["icon_id"] = c.S("icon_id") };
                 c.Gw.Rooms.Add(room);
-                MoveDevices(c, (string)room["room_id"], (string)room["room_id"]);
-                c.Data = new JsonObject { ["room_id"] = (string)room["room_id"], ["room"] = room.DeepClone() };
+                MoveDevices(c, Ctx.Str(room["room_id"]), Ctx.Str(room["room_id"]));
+                c.Data = new JsonObject { ["room_id"] = Ctx.Str(room["room_id"]), ["room"] = room.DeepClone() };
             };
             t["rooms/edit_room"] = c =>
             {
                 var room = Room(c);
                 if (c.P["name"] != null) room["name"] = c.S("name");
                 if (c.P["icon_id"] != null) room["icon_id"] = c.S("icon_id");
-                c.Data = new JsonObject { ["name"] = (string)room["name"], ["icon_id"] = (string)room["icon_id"] };
+                c.Data = new JsonObject { ["name"] = Ctx.Str(room["name"]), ["icon_id"] = Ctx.Str(room["icon_id"]) };
             };
             t["rooms/delete_room"] = c =>
             {
                 var room = Room(c);
                 c.Gw.Rooms.Remove(room);
-                foreach (var d in c.Gw.Devices.Where(d => Endpoints(d).Any(e => (string)e["room_id"] == (string)room["room_id"])).ToList())
+                foreach (var d in c.Gw.Devices.Where(d => Endpoints(d).Any(e => Ctx.Str(e["room_id"]) == Ctx.Str(room["room_id"]))).ToList())
                 {
-                    foreach (var e in Endpoints(d).Where(e => (string)e["room_id"] == (string)room["room_id"])) e["room_id"] = null;
+                    foreach (var e in Endpoints(d).Where(e => Ctx.Str(e["room_id"]) == Ctx.Str(room["room_id"]))) e["room_id"] = null;
                     DeviceReport(c.Store, c.Gw, d);
                 }
-                c.Data = new JsonObject { ["room_id"] = (string)room["room_id"] };
+                c.Data = new JsonObject { ["room_id"] = Ctx.Str(room["room_id"]) };
             };
             t["rooms/add_room_devices"] = c => c.Data = MoveDevices(c, (string)Room(c)["room_id"], (string)Room(c)["room_id"]);
             t["rooms/remove_room_devices"] = c => c.Data = MoveDevices(c, (string)Room(c)["room_id"], null);
@@ -106,7 +106,7 @@ namespace Backend
                 if (phone == null)
                     c.Gw.Devices.Add(phone = Seed.Device(id, c.S("name") ?? "Phone", "DALROFEN0003", "phone", null,
                         Seed.Cap("FFAD", ("0000", c.S("enabled") != "false"), ("0001", c.S("mode") ?? "0"), ("0002", "unknown"))));
-                else phone["name"] = c.S("name") ?? (string)phone["name"];
+                else phone["name"] = c.S("name") ?? Ctx.Str(phone["name"]);
                 c.Data = id;
                 DeviceReport(c.Store, c.Gw, phone);
             };
@@ -131,7 +131,7 @@ namespace Backend
                 {
                     var each = (JsonObject)a.DeepClone();
                     each["deviceId"] = Ctx.Str(child["deviceId"]); each["endpoint"] = Ctx.Str(child["endpoint"]) ?? "01";
-                    if (gw.Device((string)each["deviceId"]) != null) Command(s, gw, each, depth);
+                    if (gw.Device(Ctx.Str(each["deviceId"])) != null) Command(s, gw, each, depth);
                 }
             }
             var values = Values(a).ToList();
@@ -144,7 +144,7 @@ namespace Backend
             switch (cluster)
             {
                 case "0006":
-                    s.SetAttribute(gw, device, ep, cluster, "0000", cmd == "02" ? !((bool?)current?["0000"] ?? false) : cmd == "01", depth);
+                    s.SetAttribute(gw, device, ep, cluster, "0000", cmd == "02" ? Ctx.Str(current?["0000"]) != "true" : cmd == "01", depth);
                     break;
                 case "0101":
                     s.SetAttribute(gw, device, ep, cluster, "0000", cmd == "00", depth);
@@ -191,8 +191,8 @@ namespace Backend
         static JsonObject DeviceOf(Ctx c) => c.Gw.Device(c.S("deviceId")) ?? throw new BackendError("unknown_device");
         static JsonObject Phone(Ctx c) => c.Gw.Device(c.S("id")) ?? throw new BackendError("unknown_device");
         static IEnumerable<JsonObject> Endpoints(JsonObject d) => (d["endpoints"] as JsonArray ?? new JsonArray()).OfType<JsonObject>();
-        static JsonObject Endpoint(JsonObject d, string ep) => Endpoints(d).FirstOrDefault(e => ep == null || (string)e["endpoint"] == ep);
-        static JsonObject Room(Ctx c) => c.Gw.Rooms.FirstOrDefault(r => (string)r["room_id"] == c.S("room_id")) ?? throw new BackendError("unknown_room");
+        static JsonObject Endpoint(JsonObject d, string ep) => Endpoints(d).FirstOrDefault(e => ep == null || Ctx.Str(e["endpoint"]) == ep);
+        static JsonObject Room(Ctx c) => c.Gw.Rooms.FirstOrDefault(r => Ctx.Str(r["room_id"]) == c.S("room_id")) ?? throw new BackendError("unknown_room");
 
         /// <summary>Put the request's devices into toRoom (null = out of fromRoom); answers {room_id, devices}.</summary>
         static JsonObject MoveDevices(Ctx c, string fromRoom, string toRoom)
@@ -202,7 +202,7 @@ namespace Backend
             {
                 var device = c.Gw.Device(Ctx.Str(d["deviceId"]));
                 var ep = device == null ? null : Endpoint(device, Ctx.Str(d["endpointId"]));
-                if (ep == null || (toRoom == null && (string)ep["room_id"] != fromRoom)) continue;
+                if (ep == null || (toRoom == null && Ctx.Str(ep["room_id"]) != fromRoom)) continue;
                 ep["room_id"] = toRoom;
                 moved.Add(d.DeepClone());
                 DeviceReport(c.Store, c.Gw, device);

@@ -50,7 +50,7 @@ namespace Backend
             t["pair"] = c => { Pair(c.Store, c.Gw); c.Data = "pairing"; };
             t["zwaveLearnMode"] = c => ZWave(c, "zwaveLearnMode");
             t["zwaveExclusionMode"] = c => ZWave(c, "zwaveExclusionMode");
-            t["zwaveControllerReset"] = c => { c.Gw.Info["zwaveLearnMode"] = c.Gw.Info["zwaveExclusionMode"] = false; ZWave(c, null); };
+            t["zwaveControllerReset"] = c => { c.Gw.Info["zwaveLearnMode"] = false; c.Gw.Info["zwaveExclusionMode"] = false; ZWave(c, null); };
 
             t["hue/bridgeList"] = c => c.Data = Clone(c.Gw.Bridges);
             t["hue/bridgeDiscover"] = c =>
@@ -61,7 +61,7 @@ namespace Backend
             };
             t["hue/bridgeRemove"] = c =>
             {
-                if (c.Gw.Bridges.RemoveAll(b => (string)b["id"] == c.S("bridgeId")) == 0) throw new BackendError("unknown_bridge");
+                if (c.Gw.Bridges.RemoveAll(b => Ctx.Str(b["id"]) == c.S("bridgeId")) == 0) throw new BackendError("unknown_bridge");
             };
             t["coulisse/pair"] = c =>
             {
@@ -78,19 +78,19 @@ namespace Backend
                 c.Top("failedAttempt", attempts);
                 c.Data = "ok";
             };
-            t["wifi/get_channel"] = c => c.Data = (string)c.Gw.Info["wifi_channel"];
+            t["wifi/get_channel"] = c => c.Data = Ctx.Str(c.Gw.Info["wifi_channel"]);
             t["wifi/set_channel"] = c => c.Data = Set(c, "wifi_channel", c.S("channel"));
             t["wifi/available_channels"] = c => c.Data = new JsonArray(Enumerable.Range(1, 13).Select(i => (JsonNode)i.ToString()).ToArray());
-            t["zigbee/get_channel"] = c => c.Data = (string)c.Gw.Info["zigbee_channel"];
+            t["zigbee/get_channel"] = c => c.Data = Ctx.Str(c.Gw.Info["zigbee_channel"]);
             t["zigbee/set_channel"] = c => c.Data = Set(c, "zigbee_channel", c.S("channel"));
             t["*/wifiPower"] = c => c.Data = Set(c, "wifi_power", c.S("status"));
             t["*/zigbeePower"] = c => c.Data = Set(c, "zigbee_power", c.S("status"));
-            t["ota/get_auto_upgrade"] = c => c.Data = (string)c.Gw.Info["otaAutoUpgrade"] == "true";
+            t["ota/get_auto_upgrade"] = c => c.Data = Ctx.Str(c.Gw.Info["otaAutoUpgrade"]) == "true";
             t["ota/set_auto_upgrade"] = c => c.Data = Set(c, "otaAutoUpgrade", c.S("status")) == "true";
             t["ota/check_device_firmware"] = c =>
             {
                 var device = c.Gw.Device(c.S("id")) ?? throw new BackendError("unknown_device");
-                c.Data = new JsonObject { ["deviceId"] = (string)device["id"], ["status"] = 0 };
+                c.Data = new JsonObject { ["deviceId"] = Ctx.Str(device["id"]), ["status"] = 0 };
             };
 
             t["gateway_backup/export_cloud"] = c =>
@@ -99,8 +99,8 @@ namespace Backend
                 var file = $"backup-{gw.DocId}-{gw.Backups.Count + 1}.bak";
                 gw.Backups.Add(new JsonObject
                 {
-                    ["backup"] = file, ["date"] = c.Store.Now().ToString("o"), ["description"] = (string)gw.Info["name"], ["devices"] = gw.Devices.Count,
-                    ["mac"] = gw.Id, ["name"] = (string)gw.Info["name"], ["rules"] = gw.Rules.Count, ["passphrase"] = c.S("passphrase"),
+                    ["backup"] = file, ["date"] = c.Store.Now().ToString("o"), ["description"] = Ctx.Str(gw.Info["name"]), ["devices"] = gw.Devices.Count,
+                    ["mac"] = gw.Id, ["name"] = Ctx.Str(gw.Info["name"]), ["rules"] = gw.Rules.Count, ["passphrase"] = c.S("passphrase"),
                     ["snapshot"] = new JsonObject { ["devices"] = Clone(gw.Devices), ["rooms"] = Clone(gw.Rooms), ["rules"] = Clone(gw.Rules), ["scenes"] = Clone(gw.Scenes) }
                 });
                 c.Data = file;
@@ -111,8 +111,8 @@ namespace Backend
             }).ToArray());
             t["gateway_backup/restore_cloud"] = c =>
             {
-                var backup = c.Store.Gateways.Values.SelectMany(g => g.Backups).FirstOrDefault(b => (string)b["backup"] == c.S("file")) ?? throw new BackendError("unknown_backup");
-                if ((string)backup["passphrase"] != c.S("passphrase")) throw new BackendError("wrong_passphrase");
+                var backup = c.Store.Gateways.Values.SelectMany(g => g.Backups).FirstOrDefault(b => Ctx.Str(b["backup"]) == c.S("file")) ?? throw new BackendError("unknown_backup");
+                if (Ctx.Str(backup["passphrase"]) != c.S("passphrase")) throw new BackendError("wrong_passphrase");
                 var snap = backup["snapshot"];
                 List<JsonObject> Items(string key) => ((JsonArray)snap[key]).Select(n => (JsonObject)n.DeepClone()).ToList();
                 c.Gw.Devices = Items("devices"); c.Gw.Rooms = Items("rooms"); c.Gw.Rules = Items("rules"); c.Gw.Scenes = Items("scenes");
@@ -122,11 +122,11 @@ namespace Backend
             };
             t["*/get_pairing_history"] = c => c.Data = Clone(c.Gw.PairingLog);
 
-            t["geofence/get_status"] = c => c.Data = (string)c.Gw.Info["geofence_status"];
+            t["geofence/get_status"] = c => c.Data = Ctx.Str(c.Gw.Info["geofence_status"]);
             t["geofence/set_status"] = c => c.Data = Set(c, "geofence_status", c.S("status") == "true" || c.S("status") == "on" ? "on" : "off");
             t["geofence/get_radius"] = c => c.Data = (int)c.Gw.Info["geofence_radius"];
             t["geofence/set_radius"] = c => { c.Gw.Info["geofence_radius"] = Int(c, "radius"); c.Data = Int(c, "radius"); };
-            t["geofence/get_location"] = c => c.Data = Fields(c.Gw, "latitude", "longitude");
+            t["geofence/get_location"] = c => c.Data = c.Gw.Info["latitude"] == null ? null : Fields(c.Gw, "latitude", "longitude");
             t["geofence/set_location"] = c =>
             {
                 c.Gw.Info["latitude"] = double.Parse(c.S("latitude"), System.Globalization.CultureInfo.InvariantCulture);

@@ -19,36 +19,36 @@ namespace Backend
             t["delete_rules"] = c =>
             {
                 var ids = (c.Req["data"] as JsonArray ?? new JsonArray()).Select(d => Ctx.Str(d?["id"])).ToList();
-                var gone = c.Gw.Rules.Where(r => ids.Contains((string)r["id"])).ToList();
+                var gone = c.Gw.Rules.Where(r => ids.Contains(Ctx.Str(r["id"]))).ToList();
                 if (gone.Count == 0) throw new BackendError("unknown_rule");
                 c.Gw.Rules.RemoveAll(gone.Contains);
                 c.Store.Broadcast(c.Gw.Id, "rules_deleted", new JsonObject
                 {
-                    ["gatewayId"] = c.Gw.Id, ["data"] = new JsonArray(gone.Select(r => (JsonNode)new JsonObject { ["id"] = (string)r["id"] }).ToArray())
+                    ["gatewayId"] = c.Gw.Id, ["data"] = new JsonArray(gone.Select(r => (JsonNode)new JsonObject { ["id"] = Ctx.Str(r["id"]) }).ToArray())
                 });
             };
 
-            t["scenes/get_scenes"] = c => c.Data = Clone(c.S("id") == null ? c.Gw.Scenes : c.Gw.Scenes.Where(s => (string)s["id"] == c.S("id")));
+            t["scenes/get_scenes"] = c => c.Data = Clone(c.S("id") == null ? c.Gw.Scenes : c.Gw.Scenes.Where(s => Ctx.Str(s["id"]) == c.S("id")));
             t["scenes/create_scene"] = t["scenes/edit_scene"] = c =>
             {
-                var scene = c.S("id") == null ? null : c.Gw.Scenes.FirstOrDefault(s => (string)s["id"] == c.S("id"));
+                var scene = c.S("id") == null ? null : c.Gw.Scenes.FirstOrDefault(s => Ctx.Str(s["id"]) == c.S("id"));
                 if (scene == null)
                 {
                     if (c.Function == "edit_scene") throw new BackendError("unknown_scene");
                     c.Gw.Scenes.Add(scene = new JsonObject { ["id"] = c.Gw.NextId("scene") });
                 }
                 foreach (var key in new[] { "name", "icon_id", "actions" }) if (c.P[key] != null) scene[key] = c.P[key].DeepClone();
-                c.Data = new JsonObject { ["rStatus"] = "ok", ["id"] = (string)scene["id"], ["name"] = (string)scene["name"] };
+                c.Data = new JsonObject { ["rStatus"] = "ok", ["id"] = Ctx.Str(scene["id"]), ["name"] = Ctx.Str(scene["name"]) };
             };
             t["scenes/delete_scene"] = c =>
             {
-                if (c.Gw.Scenes.RemoveAll(s => (string)s["id"] == c.S("id")) == 0) throw new BackendError("unknown_scene");
+                if (c.Gw.Scenes.RemoveAll(s => Ctx.Str(s["id"]) == c.S("id")) == 0) throw new BackendError("unknown_scene");
                 c.Data = new JsonObject { ["id"] = c.S("id") };
             };
             t["scenes/run_scene"] = c =>
             {
-                var scene = c.Gw.Scenes.FirstOrDefault(s => (string)s["id"] == c.S("id")) ?? throw new BackendError("unknown_scene");
-                RunActions(c, scene["actions"] as JsonArray, (string)scene["name"]);
+                var scene = c.Gw.Scenes.FirstOrDefault(s => Ctx.Str(s["id"]) == c.S("id")) ?? throw new BackendError("unknown_scene");
+                RunActions(c, scene["actions"] as JsonArray, Ctx.Str(scene["name"]));
                 c.Data = new JsonObject { ["id"] = c.S("id") };
             };
             t["scenes/test_scene"] = c => { RunActions(c, c.P["actions"] as JsonArray, "test"); c.Data = new JsonObject { ["id"] = null }; };
@@ -62,10 +62,10 @@ namespace Backend
                 DateTime min = When(Ctx.Str(f["gagentTSMin"]), c.Store, DateTime.MinValue), max = When(Ctx.Str(f["gagentTSMax"]), c.Store, DateTime.MaxValue);
                 var docs = gateways.Select(id => c.Store.Gateway(id)).Where(g => g != null && g.Members.ContainsKey(c.User.Username)).SelectMany(g => g.History)
                     .Where(d => (L("tags") == null || ((JsonArray)d["tags"]).Any(tag => L("tags").Contains(Ctx.Str(tag))))
-                        && In(L("cluster_id"), d["cluster_id"]) && !(L("-cluster_id")?.Contains((string)d["cluster_id"]) ?? false)
+                        && In(L("cluster_id"), d["cluster_id"]) && !(L("-cluster_id")?.Contains(Ctx.Str(d["cluster_id"])) ?? false)
                         && In(L("id"), d["id"]) && In(L("deviceId"), d["deviceId"]) && In(L("endpoint"), d["endpoint"]))
-                    .Where(d => { var ts = DateTime.Parse((string)d["_gagent_ts"], CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal); return ts >= min && ts <= max; })
-                    .OrderByDescending(d => (string)d["_gagent_ts"]).ToList();
+                    .Where(d => { var ts = DateTime.Parse(Ctx.Str(d["_gagent_ts"]), CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal); return ts >= min && ts <= max; })
+                    .OrderByDescending(d => Ctx.Str(d["_gagent_ts"])).ToList();
                 int start = int.TryParse(c.S("start"), out var s0) ? s0 : 0, rows = int.TryParse(c.S("rows"), out var r0) ? r0 : 50;
                 c.Data = new JsonObject
                 {
@@ -75,9 +75,9 @@ namespace Backend
             t["retireReports"] = c =>
             {
                 var ids = (c.Req["reportIds"] as JsonArray ?? new JsonArray()).Select(Ctx.Str).ToList();
-                var retired = c.Gw.History.Where(d => ids.Contains((string)d["id"])).ToList();
+                var retired = c.Gw.History.Where(d => ids.Contains(Ctx.Str(d["id"]))).ToList();
                 foreach (var d in retired) d["retired"] = true;
-                var data = new JsonArray(retired.Select(d => (JsonNode)(string)d["id"]).ToArray());
+                var data = new JsonArray(retired.Select(d => (JsonNode)Ctx.Str(d["id"])).ToArray());
                 c.Store.Broadcast(c.Gw.Id, "retireReports", new JsonObject { ["gatewayId"] = c.Gw.Id, ["data"] = data.DeepClone(), ["status"] = "ok" });
                 c.Data = data;
             };
@@ -96,14 +96,14 @@ namespace Backend
             foreach (var item in items.OfType<JsonObject>())
             {
                 var id = Ctx.Str(item["id"]) ?? Ctx.Str(item["ruleId"]);
-                var rule = id == null ? null : c.Gw.Rules.FirstOrDefault(r => (string)r["id"] == id);
+                var rule = id == null ? null : c.Gw.Rules.FirstOrDefault(r => Ctx.Str(r["id"]) == id);
                 if (rule == null)
                 {
                     if (item["checks"] == null && item["actions"] == null) throw new BackendError("unknown_rule");
                     c.Gw.Rules.Add(rule = new JsonObject { ["id"] = id ?? c.Gw.NextId("rule"), ["state"] = "idle", ["enabled"] = true });
                 }
                 foreach (var kv in item.Where(kv => kv.Key != "id" && kv.Key != "ruleId").ToList()) rule[kv.Key] = kv.Value?.DeepClone();
-                saved.Add(new JsonObject { ["id"] = (string)rule["id"] });
+                saved.Add(new JsonObject { ["id"] = Ctx.Str(rule["id"]) });
             }
             c.Data = new JsonObject { ["rStatus"] = "ok", ["rules"] = saved };
             c.Store.Broadcast(c.Gw.Id, "rules", new JsonObject { ["gatewayId"] = c.Gw.Id, ["data"] = Clone(c.Gw.Rules) });

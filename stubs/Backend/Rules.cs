@@ -13,12 +13,12 @@ namespace Backend
         public static void OnChange(Store s, Gw gw, string deviceId, string cluster, string attr, int depth)
         {
             if (depth > 3) return;
-            foreach (var rule in gw.Rules.Where(r => (bool?)r["enabled"] == true).ToList())
+            foreach (var rule in gw.Rules.Where(r => Ctx.Str(r["enabled"]) == "true").ToList())
             {
                 var checks = (rule["checks"] as JsonArray)?.OfType<JsonObject>().ToList();
                 if (checks == null || checks.Count == 0) continue;
-                var touched = checks.Any(c => (string)c["deviceId"] == deviceId &&
-                    (deviceId == "TIME" || ((string)c["clusterId"] == cluster && (string)c["attributeId"] == attr)));
+                var touched = checks.Any(c => Ctx.Str(c["deviceId"]) == deviceId &&
+                    (deviceId == "TIME" || (Ctx.Str(c["clusterId"]) == cluster && Ctx.Str(c["attributeId"]) == attr)));
                 if (touched && checks.All(c => Holds(s, gw, c))) Fire(s, gw, rule, depth);
             }
         }
@@ -28,15 +28,15 @@ namespace Backend
             rule["state"] = "triggered";
             s.AddDoc(gw, new JsonObject
             {
-                ["tags"] = new JsonArray("rule"), ["ruleId"] = (string)rule["id"], ["ruleName"] = (string)rule["name"], ["linkId"] = (string)rule["linkId"],
+                ["tags"] = new JsonArray("rule"), ["ruleId"] = Ctx.Str(rule["id"]), ["ruleName"] = Ctx.Str(rule["name"]), ["linkId"] = Ctx.Str(rule["linkId"]),
                 ["deviceId"] = gw.DocId, ["endpoint"] = "00", ["cluster_id"] = "0000", ["defaultText"] = "Rule {RULENAME} ran", ["defaultTextKey"] = "rule_fired"
             });
-            foreach (var action in (rule["actions"] as JsonArray ?? new JsonArray()).OfType<JsonObject>()) Execute(s, gw, action, depth + 1, (string)rule["name"]);
+            foreach (var action in (rule["actions"] as JsonArray ?? new JsonArray()).OfType<JsonObject>()) Execute(s, gw, action, depth + 1, Ctx.Str(rule["name"]));
         }
 
         public static void Execute(Store s, Gw gw, JsonObject a, int depth, string source)
         {
-            if (int.TryParse(Ctx.Str(a["delayed"]), out var delayed) && delayed > 0 && (string)a["action"] != "extendDelayedAction")
+            if (int.TryParse(Ctx.Str(a["delayed"]), out var delayed) && delayed > 0 && Ctx.Str(a["action"]) != "extendDelayedAction")
             {
                 var now = (JsonObject)a.DeepClone();
                 now.Remove("delayed");
@@ -44,7 +44,7 @@ namespace Backend
                 return;
             }
             var target = s.Gateway(Ctx.Str(a["gatewayId"])) ?? gw;
-            switch ((string)a["action"])
+            switch (Ctx.Str(a["action"]))
             {
                 case "sendActionCmd":
                 case "sendGeneralCmd":
@@ -55,7 +55,7 @@ namespace Backend
                     break;
                 case "gatewayAction":
                     var p = a["params"] is JsonArray arr ? arr.FirstOrDefault() as JsonObject : a["params"] as JsonObject;
-                    if ((string)a["function"] == "setMode" && Ctx.Str(p?["mode"]) is string mode)
+                    if (Ctx.Str(a["function"]) == "setMode" && Ctx.Str(p?["mode"]) is string mode)
                         s.SetGatewayAttribute(target, "mode", "FFF1", mode, depth);
                     break;
                 default:
@@ -70,8 +70,8 @@ namespace Backend
 
         static bool Holds(Store s, Gw gw, JsonObject check)
         {
-            var deviceId = (string)check["deviceId"];
-            var attr = (string)check["attributeId"];
+            var deviceId = Ctx.Str(check["deviceId"]);
+            var attr = Ctx.Str(check["attributeId"]);
             JsonNode current;
             if (deviceId == "TIME")
             {
@@ -81,13 +81,13 @@ namespace Backend
             else if (deviceId == gw.DocId)
                 current = attr == "FFF1" ? gw.Info["mode"] : attr == "FFF2" ? gw.Info["timezone"] : attr == "FFF3" ? gw.Info["tempUnit"] : null;
             else
-                current = Store.Incap(gw.Device(deviceId) ?? new JsonObject(), (string)check["endpoint"] ?? "01", (string)check["clusterId"])?[attr];
+                current = Store.Incap(gw.Device(deviceId) ?? new JsonObject(), Ctx.Str(check["endpoint"]) ?? "01", Ctx.Str(check["clusterId"]))?[attr];
             return Match(current, check["value"]);
         }
 
         static DateTime Local(Gw gw, DateTime utc)
         {
-            try { return TimeZoneInfo.ConvertTimeFromUtc(utc, TimeZoneInfo.FindSystemTimeZoneById((string)gw.Info["tz_iana"])); }
+            try { return TimeZoneInfo.ConvertTimeFromUtc(utc, TimeZoneInfo.FindSystemTimeZoneById(Ctx.Str(gw.Info["tz_iana"]))); }
             catch (Exception) { return utc; }
         }
 
@@ -99,11 +99,11 @@ namespace Backend
             {
                 var result = Match(current, a[0]);
                 for (var i = 1; i + 1 < a.Count; i += 2)
-                    result = (string)a[i] == "or" ? result || Match(current, a[i + 1]) : result && Match(current, a[i + 1]);
+                    result = Ctx.Str(a[i]) == "or" ? result || Match(current, a[i + 1]) : result && Match(current, a[i + 1]);
                 return result;
             }
             var c = Compare(current, a.Count > 1 ? a[1] : null);
-            return (string)a[0] switch
+            return Ctx.Str(a[0]) switch
             {
                 "not" or "isnot" or "ne" => c != 0, "gt" => c > 0, "lt" => c < 0, "gte" or "ge" => c >= 0, "lte" or "le" => c <= 0, _ => c == 0
             };

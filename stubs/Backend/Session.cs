@@ -86,7 +86,11 @@ namespace Backend
                     c.CheckAccess();
                     handler(c);
                 }
-                catch (BackendError e) { c.Status = "error"; c.Data = e.Message; }
+                catch (Exception e)
+                {
+                    if (e is not BackendError) server.Log(e.ToString());
+                    c.Status = "error"; c.Data = e is BackendError ? e.Message : "internal_error";
+                }
                 Send(c.Reply());
                 server.Store.Flush();
             }
@@ -108,7 +112,7 @@ namespace Backend
         internal Ctx(Store store, Session session, JsonObject req)
         {
             Store = store; Session = session; Req = req;
-            Action = Str(req["action"]) ?? (session.LoggedIn ? "unknown" : "login");
+            Action = Str(req["action"]) ?? (session.LoggedIn ? "ping" : "login"); // the app's LoginRequest/KeepAliveRequest may lack action
             Module = Str(req["module"]); Function = Str(req["function"]);
         }
 

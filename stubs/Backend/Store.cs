@@ -22,10 +22,10 @@ namespace Backend
         public Dictionary<string, int> Timers = new Dictionary<string, int>();
         public int Seq;
 
-        public string Id => (string)Info["id"];
+        public string Id => Ctx.Str(Info["id"]);
         public string DocId => Id.Replace(":", "");
-        public bool Offline => (string)Info["status"] is "unreachable" or "gateway_offline";
-        public JsonObject Device(string id) => Devices.FirstOrDefault(d => (string)d["id"] == id);
+        public bool Offline => Ctx.Str(Info["status"]) is "unreachable" or "gateway_offline";
+        public JsonObject Device(string id) => Devices.FirstOrDefault(d => Ctx.Str(d["id"]) == id);
         public string NextId(string prefix) => prefix + (++Seq);
     }
 
@@ -106,8 +106,8 @@ namespace Backend
         }
 
         public static JsonObject Incap(JsonObject device, string endpoint, string cluster) =>
-            (device["endpoints"] as JsonArray)?.OfType<JsonObject>().Where(e => (string)e["endpoint"] == endpoint)
-                .SelectMany(e => ((JsonArray)e["incaps"]).OfType<JsonObject>()).FirstOrDefault(i => (string)i["cluster_id"] == cluster);
+            (device["endpoints"] as JsonArray)?.OfType<JsonObject>().Where(e => Ctx.Str(e["endpoint"]) == endpoint)
+                .SelectMany(e => ((JsonArray)e["incaps"]).OfType<JsonObject>()).FirstOrDefault(i => Ctx.Str(i["cluster_id"]) == cluster);
 
         /// <summary>A device attribute changed: store it, add an event doc, push attributeReport, run matching rules.</summary>
         public void SetAttribute(Gw gw, JsonObject device, string endpoint, string cluster, string attr, JsonNode value, int depth = 0)
@@ -115,19 +115,19 @@ namespace Backend
             var incap = Incap(device, endpoint, cluster);
             if (incap == null)
             {
-                var ep = (device["endpoints"] as JsonArray)?.OfType<JsonObject>().FirstOrDefault(e => (string)e["endpoint"] == endpoint);
+                var ep = (device["endpoints"] as JsonArray)?.OfType<JsonObject>().FirstOrDefault(e => Ctx.Str(e["endpoint"]) == endpoint);
                 if (ep == null) return;
                 ((JsonArray)ep["incaps"]).Add(incap = new JsonObject { ["cluster_id"] = cluster, ["groups"] = new JsonArray() });
             }
             incap[attr] = value?.DeepClone();
             AddDoc(gw, new JsonObject
             {
-                ["tags"] = new JsonArray("event"), ["deviceId"] = (string)device["id"], ["deviceName"] = (string)device["name"],
-                ["endpoint"] = endpoint, ["cluster_id"] = cluster, ["rocid"] = (string)device["dalrofenId"],
+                ["tags"] = new JsonArray("event"), ["deviceId"] = Ctx.Str(device["id"]), ["deviceName"] = Ctx.Str(device["name"]),
+                ["endpoint"] = endpoint, ["cluster_id"] = cluster, ["rocid"] = Ctx.Str(device["dalrofenId"]),
                 ["defaultText"] = "{DEVICENAME} changed", ["defaultTextKey"] = "attribute_" + cluster + "_" + attr,
                 ["_childDocuments_"] = new JsonArray(Child(attr, value))
             });
-            Rules.OnChange(this, gw, (string)device["id"], cluster, attr, depth);
+            Rules.OnChange(this, gw, Ctx.Str(device["id"]), cluster, attr, depth);
         }
 
         /// <summary>A gateway attribute (FFF1 mode, FFF2 time zone, FFF3 unit) changed.</summary>
@@ -136,8 +136,8 @@ namespace Backend
             gw.Info[field] = value;
             AddDoc(gw, new JsonObject
             {
-                ["tags"] = new JsonArray("gateway"), ["deviceId"] = gw.DocId, ["deviceName"] = (string)gw.Info["name"], ["endpoint"] = "00",
-                ["cluster_id"] = "0000", ["smart_mode"] = (string)gw.Info["mode"], ["status"] = (string)gw.Info["status"],
+                ["tags"] = new JsonArray("gateway"), ["deviceId"] = gw.DocId, ["deviceName"] = Ctx.Str(gw.Info["name"]), ["endpoint"] = "00",
+                ["cluster_id"] = "0000", ["smart_mode"] = Ctx.Str(gw.Info["mode"]), ["status"] = Ctx.Str(gw.Info["status"]),
                 ["defaultText"] = "{DEVICENAME} changed", ["defaultTextKey"] = "gateway_" + field, ["_childDocuments_"] = new JsonArray(Child(attr, value))
             });
             BroadcastGatewayInfo(gw);

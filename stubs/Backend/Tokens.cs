@@ -16,7 +16,8 @@ namespace Backend
     public class Tokens
     {
         public static TimeSpan AccessLifetime = TimeSpan.FromHours(1), RefreshLifetime = TimeSpan.FromDays(30);
-        readonly byte[] key = RandomNumberGenerator.GetBytes(32);
+        /// <summary>A fixed key, so tokens outlive a restart of the stand-in (its users are seeded the same each time).</summary>
+        readonly byte[] key = SHA256.HashData(Encoding.UTF8.GetBytes("backend stand-in signing key"));
         readonly HashSet<string> revoked = new HashSet<string>();
 
         public string Issue(UserAccount user, string type, TimeSpan? lifetime = null)
@@ -39,15 +40,15 @@ namespace Backend
             if (parts == null || parts.Length != 3 || Sign(parts[0] + "." + parts[1]) != parts[2]) return null;
             JsonObject claims;
             try { claims = JsonNode.Parse(Unb64(parts[1])) as JsonObject; } catch { return null; }
-            if (claims == null || (string)claims["typ"] != type || (long)claims["exp"] <= DateTimeOffset.UtcNow.ToUnixTimeSeconds()) return null;
-            lock (revoked) if (revoked.Contains((string)claims["jti"])) return null;
+            if (claims == null || Ctx.Str(claims["typ"]) != type || (long)claims["exp"] <= DateTimeOffset.UtcNow.ToUnixTimeSeconds()) return null;
+            lock (revoked) if (revoked.Contains(Ctx.Str(claims["jti"]))) return null;
             return claims;
         }
 
         public void Revoke(string token, string type)
         {
             var claims = Read(token, type);
-            if (claims != null) lock (revoked) revoked.Add((string)claims["jti"]);
+            if (claims != null) lock (revoked) revoked.Add(Ctx.Str(claims["jti"]));
         }
 
         string Sign(string data) => B64(new HMACSHA256(key).ComputeHash(Encoding.ASCII.GetBytes(data)));
