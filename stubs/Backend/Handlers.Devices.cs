@@ -102,13 +102,16 @@ namespace Backend
             t["geofence/create_phone"] = c =>
             {
                 var id = c.S("id") ?? throw new BackendError("missing_id");
-                var phone = c.Gw.Device(id);
-                if (phone == null)
-                    c.Gw.Devices.Add(phone = Seed.Device(id, c.S("name") ?? "Phone", "DALROFEN0003", "phone", null,
-                        Seed.Cap("FFAD", ("0000", c.S("enabled") != "false"), ("0001", c.S("mode") ?? "0"), ("0002", "unknown"))));
-                else phone["name"] = c.S("name") ?? Ctx.Str(phone["name"]);
+                foreach (var gw in c.GatewayId != null ? new[] { c.Gw } : c.Store.GatewaysOf(c.User).ToArray()) // no gatewayId: every home
+                {
+                    var phone = gw.Device(id);
+                    if (phone == null)
+                        gw.Devices.Add(phone = Seed.Device(id, c.S("name") ?? "Phone", "DALROFEN0003", "phone", null,
+                            Seed.Cap("FFAD", ("0000", c.S("enabled") != "false"), ("0001", c.S("mode") ?? "0"), ("0002", "unknown"))));
+                    else phone["name"] = c.S("name") ?? Ctx.Str(phone["name"]);
+                    DeviceReport(c.Store, gw, phone);
+                }
                 c.Data = id;
-                DeviceReport(c.Store, c.Gw, phone);
             };
             t["geofence/enable_phone"] = c => { c.Store.SetAttribute(c.Gw, Phone(c), "01", "FFAD", "0000", true); c.Data = c.S("id"); };
             t["geofence/disable_phone"] = c => { c.Store.SetAttribute(c.Gw, Phone(c), "01", "FFAD", "0000", false); c.Data = c.S("id"); };
