@@ -73,7 +73,9 @@ namespace Backend
             web.MapGet("/oauth/authorize", Authorize);
             web.MapPost("/oauth/login", Login);
             web.MapGet("/oauth/logout", Logout);
-            web.MapPost("/phone/status", PhoneStatus);
+            web.MapPost("/phone/status", (Func<HttpContext, Task<IResult>>)PhoneStatus);
+            web.MapPost("/admin/attribute", (Func<HttpContext, Task<IResult>>)Admin);
+            web.MapPost("/admin/gateway", (Func<HttpContext, Task<IResult>>)Admin);
         }
 
         UserAccount UserFromCookies(HttpRequest request)
@@ -136,6 +138,31 @@ namespace Backend
                 var phone = gw?.Device(Ctx.Str(body["id"]));
                 if (phone == null || !gw.Members.ContainsKey(user.Username)) return Results.NotFound();
                 Store.SetAttribute(gw, phone, "01", "FFAD", "0002", body["loc"]?.DeepClone());
+                Store.Flush();
+            }
+            return Results.Ok();
+        }
+
+        /// <summary>Test hooks: /admin/attribute {gatewayId,deviceId,endpoint,clusterId,attributeId,value} reports a device
+        /// attribute (e.g. motion); /admin/gateway {gatewayId,status} sets a gateway's status (e.g. unreachable).</summary>
+        async Task<IResult> Admin(HttpContext ctx)
+        {
+            var body = await JsonNode.ParseAsync(ctx.Request.Body) as JsonObject ?? new JsonObject();
+            lock (Store)
+            {
+                var gw = Store.Gateway(Ctx.Str(body["gatewayId"]));
+                if (gw == null) return Results.NotFound();
+                if (ctx.Request.Path == "/admin/gateway")
+                {
+                    gw.Info["status"] = Ctx.Str(body["status"]);
+                    Store.BroadcastGatewayInfo(gw);
+                }
+                else
+                {
+                    var device = gw.Device(Ctx.Str(body["deviceId"]));
+                    if (device == null) return Results.NotFound();
+                    Store.SetAttribute(gw, device, Ctx.Str(body["endpoint"]) ?? "01", Ctx.Str(body["clusterId"]), Ctx.Str(body["attributeId"]), body["value"]?.DeepClone());
+                }
                 Store.Flush();
             }
             return Results.Ok();
