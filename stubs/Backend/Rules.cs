@@ -9,7 +9,7 @@ namespace Backend
 {
     public static class Rules
     {
-        /// <summary>Something changed (deviceId "TIME" = the clock): fire each enabled rule that checks it and whose checks all hold.</summary>
+        /// <summary>Something changed (deviceId "TIME" = the clock): fire each enabled rule that checks it and whose checks now all hold.</summary>
         public static void OnChange(Store s, Gw gw, string deviceId, string cluster, string attr, int depth)
         {
             if (depth > 3) return;
@@ -19,7 +19,10 @@ namespace Backend
                 if (checks == null || checks.Count == 0) continue;
                 var touched = checks.Any(c => Ctx.Str(c["deviceId"]) == deviceId &&
                     (deviceId == "TIME" || (Ctx.Str(c["clusterId"]) == cluster && Ctx.Str(c["attributeId"]) == attr)));
-                if (touched && checks.All(c => Holds(s, gw, c))) Fire(s, gw, rule, depth);
+                if (!touched) continue;
+                var holds = checks.All(c => Holds(s, gw, c));
+                if (holds && Ctx.Str(rule["state"]) != "triggered") Fire(s, gw, rule, depth); // fires when its checks become true
+                else if (!holds) rule["state"] = "idle";
             }
         }
 
