@@ -6,7 +6,7 @@
  * size, control size, aspect ratio and scale are two-way bindable values, and of these the class
  * itself writes only the aspect ratio.
  */
-using ZenriDex.Helper.Constants.DevicesGroup;
+using static ZenriDex.Helper.Constants.DevicesGroup;
 using ZenriDex.WebRTC;
 using System;
 using System.Collections.Generic;

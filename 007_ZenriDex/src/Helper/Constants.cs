@@ -7,7 +7,11 @@
  * text, and because string equality is ordinal and case-sensitive, those compare equal while
  * values differing only in letter case do not.
  */
+using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Reflection;
+using Xamarin.Forms;
 
 namespace ZenriDex.Helper
 {
@@ -305,6 +309,8 @@ namespace ZenriDex.Helper
             public static string ZWAVE_DEVICE_FORCE_REMOVE_BR = "ZWAVE_DEVICE_FORCE_REMOVE_BR";
             public static string ZWAVE_EXCLUSION_MODE_STOPPED = "ZWAVE_EXCLUSION_MODE_STOPPED";
             public static string VIDEO_URL_FETCHED = "VIDEO_URL_FETCHED";
+            public static string CURRENT_GATEWAY_INFO_CHANGED = "CURRENT_GATEWAY_INFO_CHANGED";
+            public static string DYNAMIC_ALERT_TEXT = "DYNAMIC_ALERT_TEXT";
 
         }
 
@@ -547,6 +553,12 @@ namespace ZenriDex.Helper
             public const string RED_NAME = "RED";
             public const string YELLOW_NAME = "YELLOW";
             public const string GREEN_NAME = "GREEN";
+            // Colour temperature bounds in mireds, and the colour cluster attributes that carry
+            // a device's own bounds (ColorTempPhysicalMinMireds / ColorTempPhysicalMaxMireds).
+            public const int DEFAULT_TEMP_MIN_VALUE = 153;
+            public const int DEFAULT_TEMP_MAX_VALUE = 500;
+            public const string STATIC_ENDPOINT_TEMP_MIN_VALUE = "400B";
+            public const string STATIC_ENDPOINT_TEMP_MAX_VALUE = "400C";
             /// <summary>
             /// The six tunable colours pair by suffix with the six COLOR_TEMP numbers below: ONE
             /// with 500, TWO with 440, through SIX with 153, the numbers falling as the suffix
@@ -848,5 +860,295 @@ namespace ZenriDex.Helper
         /// </summary>
         internal const int DEFAULT_TOAST_DURATION = 1;
         public const int TOAST_DURATION = 2;
+            /// <summary>
+        /// Message names of the backend connection state.
+        /// </summary>
+        public static class BackendConnection
+        {
+            public const string CONNECTED_EVENT = "CONNECTED_EVENT";
+        }
+
+        /// <summary>
+        /// Values of a gateway's kind field.
+        /// </summary>
+        public enum GatewayKind
+        {
+            gateway,
+            gps,
+            virtual_gateway
+        }
+
+        /// <summary>
+        /// Attribute data types written with attribute values; the description is the ZCL type id
+        /// in hex, read through ToDescriptionString.
+        /// </summary>
+        public enum DataType
+        {
+            [Description("10")]
+            Boolean,
+            [Description("20")]
+            UInt8Bit,
+            [Description("21")]
+            UInt16Bit,
+            [Description("22")]
+            UInt24Bit,
+            [Description("30")]
+            Enum8Bit
+        }
+
+        /// <summary>
+        /// The Description attribute text of an enum member, or its name when it has none.
+        /// </summary>
+        public static string ToDescriptionString(this Enum value)
+        {
+            var field = value.GetType().GetRuntimeField(value.ToString());
+            var attribute = field?.GetCustomAttribute<DescriptionAttribute>();
+            return attribute != null ? attribute.Description : value.ToString();
+        }
+
+        /// <summary>
+        /// Property names of the check and action objects of a rule in JSON form.
+        /// </summary>
+        public static class JObjectConstants
+        {
+            public const string Config = "config";
+            public const string ParamId = "paramId";
+            public const string ParamValue = "paramValue";
+            public const string Value = "value";
+            public const string Timezone = "timezone";
+            public const string TimezoneReference = "timezoneReference";
+        }
+
+        /// <summary>
+        /// Values kept while the gateway settings pages are open.
+        /// </summary>
+        public static class Gateway
+        {
+            public static class Actions
+            {
+                public static string SelectedWifiChannel;
+                public static string SelectedZigBeeChannel;
+            }
+        }
+
+        public static class PairingDeviceCategoryConstants
+        {
+            public const string Zigbee = "zigbee";
+            public const string ZWave = "zwave";
+
+            /// <summary>
+            /// True for the pairing categories whose devices pair through a physical gateway.
+            /// </summary>
+            public static bool IsLocalDevice(string category)
+            {
+                return string.Equals(category, Zigbee) || string.Equals(category, ZWave);
+            }
+        }
+
+        public static class TimeFormats
+        {
+            public const string min = "min";
+        }
+
+        public static class PageConstants
+        {
+            public enum LandingPageCategory
+            {
+            }
+        }
+
+        public enum GroupPairingListByCategory
+        {
+            None,
+            DeviceType,
+            Manufacturer
+        }
+
+        public enum AdvancedRuleCategory
+        {
+            device,
+            device_action,
+            device_fact,
+            gateway,
+            gateway_check,
+            notification,
+            scene,
+            time,
+            virtual_device
+        }
+
+        public static class GeoFenceConstants
+        {
+            public static class CricleConstants
+            {
+                public const double StrokeWidth = 2;
+                public static readonly Color FillColor = Color.FromRgba(0, 0, 0, 0.1);
+            }
+        }
+
+        /// <summary>
+        /// Cluster specific values, grouped by the cluster they belong to.
+        /// </summary>
+        public static class DevicesGroup
+        {
+            public static class BoschLawnMowerCluster
+            {
+                public enum AvailableMowerModes
+                {
+                    Mow = 1,
+                    Dock = 2,
+                    Pause = 3
+                }
+
+                public enum AvailableMowerStates
+                {
+                    InLawn,
+                    InDock,
+                    Paused
+                }
+            }
+
+            public static class CameraCluster
+            {
+                public enum AspectRatio
+                {
+                    AspectFit,
+                    AspectFill
+                }
+
+                public static class C38A
+                {
+                    /// <summary>
+                    /// The stream source requested: "01" for Rtsp, "03" otherwise.
+                    /// </summary>
+                    public enum MobileStreamingCapabilitiesEnum
+                    {
+                        Rtsp = 1,
+                        Hls = 3
+                    }
+
+                    public enum TuyaNightMode
+                    {
+                        Auto,
+                        IRMode,
+                        ColorMode
+                    }
+                }
+            }
+
+            public static class GardenaNotificationCluster
+            {
+                public enum ValveActivity
+                {
+                }
+
+                public enum ValveState
+                {
+                }
+
+                public enum DeviceBatteryState
+                {
+                }
+            }
+
+            public static class GeofenceCluster
+            {
+                public enum PhoneModes
+                {
+                    realitime
+                }
+
+                public enum PhoneStatus
+                {
+                }
+
+                public enum PhonesStatus
+                {
+                    allPhonesHome
+                }
+            }
+
+            /// <summary>
+            /// Home appliance states in the order of their attribute values.
+            /// </summary>
+            public static class HomeConnectCluster
+            {
+                public enum AvailableOperationEnum
+                {
+                    Inactive,
+                    Ready,
+                    DelayedStart,
+                    Run,
+                    Pause,
+                    ActionRequired,
+                    Finished,
+                    Error,
+                    Aborting
+                }
+
+                public enum DoorStateEnum
+                {
+                    open,
+                    closed,
+                    locked
+                }
+            }
+
+            public static class TuyaRobotVaccumControlCluster
+            {
+                public enum AdvancedSettingsMenu
+                {
+                    None,
+                    BasicView,
+                    FullView
+                }
+
+                public enum Mode
+                {
+                    StandBy,
+                    Random,
+                    Auto,
+                    Walls,
+                    Mop,
+                    Spiral,
+                    LeftSpiral,
+                    RightSpiral,
+                    RightBow,
+                    LeftBow,
+                    PartialBow,
+                    ChargeGo
+                }
+
+                public enum Suction
+                {
+                    Strong,
+                    Normal,
+                    Quiet
+                }
+            }
+
+            /// <summary>
+            /// Z-Wave thermostat modes; the value is the mode number sent to the device.
+            /// </summary>
+            public static class Z_Wave_ThermostatCluster
+            {
+                public enum ThermostatSupportedModes
+                {
+                    OFF = 0,
+                    HEAT = 1,
+                    COOL = 2,
+                    AUTO = 3,
+                    AUXILIARY = 4,
+                    RESUME = 5,
+                    FAN = 6,
+                    FURNACE = 7,
+                    DRY = 8,
+                    MOIST = 9,
+                    DISINFECTION,
+                    STANDBY,
+                    NONE
+                }
+            }
+        }
     }
 }

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using ZenriDex.Models;
-using ZenriDex.Services;
 using System;
 using System.Collections.Generic;
 using System.Reflection;

@@ -6,7 +6,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using ZenriDex.Data.Stream;
 using ZenriDex.Helper;
-using ZenriDex.Helper.Constants.DevicesGroup.CameraCluster.C38A;
+using static ZenriDex.Helper.Constants.DevicesGroup.CameraCluster.C38A;
 using ZenriDex.Models.Responses;
 using ZenriDex.PlatformInterfaces;
 using Xamarin.Forms;

@@ -24,7 +24,7 @@ using ZenriDex.Data.Gateway.Model;
 using ZenriDex.Data.Gateway.Model.Sse;
 
 using ZenriDex.Helper;
-using ZenriDex.Helper.Constants;
+using static ZenriDex.Helper.Constants;
 using ZenriDex.Models;
 using ZenriDex.Models.Gateway;
 using ZenriDex.Models.Responses;

@@ -23,7 +23,7 @@ using ZenriDex.Data.Geo;
 using ZenriDex.Data.Gateway;
 using ZenriDex.Data.Phone.Model;
 using ZenriDex.Helper;
-using ZenriDex.Helper.Constants;
+using static ZenriDex.Helper.Constants;
 using ZenriDex.Models.Device;
 using ZenriDex.Models.Gateway;
 using ZenriDex.Models.Requests;

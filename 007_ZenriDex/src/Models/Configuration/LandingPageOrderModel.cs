@@ -1,7 +1,7 @@
 /*
  * Stores the landing page category order for one gateway, keyed by gatewayID.
  */
-using ZenriDex.Helper.Constants;
+using static ZenriDex.Helper.Constants;
 
 namespace ZenriDex.Models.Configuration
 {

@@ -2,7 +2,7 @@
  * Onboarding screen of template B with a title, a description and a GIF source string. The base
  * receives false and null for its remaining values.
  */
-using ZenriDex.Helper.Constants;
+using static ZenriDex.Helper.Constants;
 using Xamarin.Forms;
 
 namespace ZenriDex.Models.Configuration

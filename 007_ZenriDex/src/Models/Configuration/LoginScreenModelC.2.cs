@@ -2,7 +2,7 @@
  * Onboarding screen of template D listing entries, each with a title, description and icon. The
  * base receives null, false and null for its other values.
  */
-using ZenriDex.Helper.Constants;
+using static ZenriDex.Helper.Constants;
 using System.Collections.Generic;
 using System.Linq;
 using Xamarin.Forms;

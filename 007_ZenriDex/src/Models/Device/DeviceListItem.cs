@@ -22,7 +22,7 @@ using System.Windows.Input;
 using Xamarin.Forms;
 using Newtonsoft.Json;
 using System.Runtime.Serialization;
-using ZenriDex.Helper.Constants;
+using static ZenriDex.Helper.Constants;
 
 namespace ZenriDex.Models.Device
 {

@@ -3,7 +3,7 @@
  * Type and ClickedCommand notify on change, while Title does not.
  */
 using System;
-using ZenriDex.Helper.Constants;
+using static ZenriDex.Helper.Constants;
 using Xamarin.Forms;
 using static ZenriDex.Helper.Constants.PageConstants;
 

@@ -4,7 +4,7 @@ using ZenriDex.Data.Device;
 using ZenriDex.Data.Gateway;
 using ZenriDex.Data.MetaTables;
 using ZenriDex.Helper;
-using ZenriDex.Helper.Constants;
+using static ZenriDex.Helper.Constants;
 using ZenriDex.Models.Gateway;
 using ZenriDex.Models.Responses;
 using Xamarin.Forms;

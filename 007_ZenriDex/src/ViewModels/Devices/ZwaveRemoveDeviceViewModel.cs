@@ -2,7 +2,7 @@ using System;
 using System.Windows.Input;
 using ZenriDex.Data.Device;
 using ZenriDex.Helper;
-using ZenriDex.Helper.Constants;
+using static ZenriDex.Helper.Constants;
 using ZenriDex.Models.Gateway;
 using ZenriDex.Models.Responses;
 using Xamarin.Forms;

@@ -2,7 +2,7 @@ using ZenriDex.Controls.BottomSheetControl;
 using ZenriDex.Controls.BottomSheetControl.BottomSheetContentPresenter.Views;
 using ZenriDex.Data.Gateway;
 using ZenriDex.Helper;
-using ZenriDex.Helper.Constants;
+using static ZenriDex.Helper.Constants;
 using ZenriDex.Models.Responses;
 using ZenriDex.PlatformInterfaces;
 using Serilog;

@@ -18,7 +18,7 @@ using ZenriDex.Data.Gateway;
 using ZenriDex.Data.MetaTables;
 using ZenriDex.Data.Rules;
 using ZenriDex.Helper;
-using ZenriDex.Helper.Constants;
+using static ZenriDex.Helper.Constants;
 using ZenriDex.Models.Gateway;
 using ZenriDex.Models.Requests;
 using ZenriDex.Models.Responses;

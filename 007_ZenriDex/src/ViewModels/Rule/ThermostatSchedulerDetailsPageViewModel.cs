@@ -8,7 +8,7 @@ using ZenriDex.Data.Device;
 using ZenriDex.Data.Gateway;
 using ZenriDex.Data.Rules;
 using ZenriDex.Helper;
-using ZenriDex.Helper.Constants;
+using static ZenriDex.Helper.Constants;
 using ZenriDex.Models.Requests;
 using ZenriDex.Models.Responses;
 using ZenriDex.PlatformInterfaces;

@@ -6,7 +6,7 @@ using Xamarin.Forms.Xaml;
 using Xamarin.CommunityToolkit.ObjectModel;
 using ZenriDex.Controls;
 using ZenriDex.Models;
-using ZenriDex.Helper.Constants;
+using static ZenriDex.Helper.Constants;
 
 namespace ZenriDex.Views.Devices
 {

@@ -1,4 +1,4 @@
-using ZenriDex.Helper.Constants;
+using static ZenriDex.Helper.Constants;
 using ZenriDex.Manager.Theme;
 using ZenriDex.ViewModels;
 using ZenriDex.ViewModels.Homes;

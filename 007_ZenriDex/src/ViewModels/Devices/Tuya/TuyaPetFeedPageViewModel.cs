@@ -6,7 +6,7 @@ using ZenriDex.Controls.BottomSheetControl;
 using ZenriDex.Controls.BottomSheetControl.BottomSheetContentPresenter.Views;
 using ZenriDex.Data.Device;
 using ZenriDex.Helper;
-using ZenriDex.Helper.Constants;
+using static ZenriDex.Helper.Constants;
 using ZenriDex.Models.Requests;
 using ZenriDex.Models.Responses;
 using ZenriDex.PlatformInterfaces;

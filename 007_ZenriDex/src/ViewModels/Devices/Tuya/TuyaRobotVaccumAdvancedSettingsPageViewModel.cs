@@ -1,7 +1,7 @@
 using System;
 using ZenriDex.Data.Configuration;
 using ZenriDex.Helper;
-using ZenriDex.Helper.Constants.DevicesGroup;
+using static ZenriDex.Helper.Constants.DevicesGroup;
 using ZenriDex.PlatformInterfaces;
 using Xamarin.Forms;
 

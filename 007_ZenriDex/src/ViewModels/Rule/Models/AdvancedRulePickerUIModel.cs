@@ -1,7 +1,7 @@
 /*
  * Holds an id, display text and advanced rule category for one entry in a picker.
  */
-using ZenriDex.Helper.Constants;
+using static ZenriDex.Helper.Constants;
 namespace ZenriDex.ViewModels.Rule.Models
 {
     public class AdvancedRulePickerUIModel

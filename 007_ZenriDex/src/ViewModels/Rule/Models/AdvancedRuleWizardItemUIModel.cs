@@ -1,6 +1,6 @@
 using System.ComponentModel;
 using System.Linq;
-using ZenriDex.Helper.Constants;
+using static ZenriDex.Helper.Constants;
 using ZenriDex.Models.Responses;
 using Xamarin.Forms;
 

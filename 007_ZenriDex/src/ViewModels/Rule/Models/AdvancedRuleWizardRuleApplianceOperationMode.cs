@@ -1,4 +1,4 @@
-using ZenriDex.Helper.Constants.DevicesGroup.HomeConnectCluster;
+using static ZenriDex.Helper.Constants.DevicesGroup.HomeConnectCluster;
 
 namespace ZenriDex.ViewModels.Rule.Models
 {

@@ -1,5 +1,5 @@
 using System;
-using ZenriDex.Helper.Constants.DevicesGroup.Z_Wave_ThermostatCluster;
+using static ZenriDex.Helper.Constants.DevicesGroup.Z_Wave_ThermostatCluster;
 
 namespace ZenriDex.ViewModels.Rule.Models
 {

@@ -1,6 +1,6 @@
 using Newtonsoft.Json.Linq;
 using ZenriDex.Data.MetaTables;
-using ZenriDex.Helper.Constants;
+using static ZenriDex.Helper.Constants;
 using ZenriDex.Models.Responses;
 using System.Collections.Generic;
 using Xamarin.Forms;

@@ -7,7 +7,7 @@ using NodaTime;
 using ZenriDex.Data.Gateway;
 using ZenriDex.Data.MetaTables;
 using ZenriDex.Helper;
-using ZenriDex.Helper.Constants;
+using static ZenriDex.Helper.Constants;
 using ZenriDex.Models.Gateway;
 using ZenriDex.Models.MetaTable.Models;
 using ZenriDex.Models.Responses;

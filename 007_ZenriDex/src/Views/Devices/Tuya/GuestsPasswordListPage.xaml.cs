@@ -1,5 +1,5 @@
 using ZenriDex.Controls;
-using ZenriDex.Helper.Constants;
+using static ZenriDex.Helper.Constants;
 using ZenriDex.ViewModels.Devices.Tuya;
 using System;
 using Xamarin.Forms;

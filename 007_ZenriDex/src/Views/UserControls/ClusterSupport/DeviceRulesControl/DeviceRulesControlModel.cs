@@ -2,7 +2,7 @@ using System;
 using System.Windows.Input;
 using ZenriDex.Data.Rules;
 using ZenriDex.Helper;
-using ZenriDex.Helper.Constants;
+using static ZenriDex.Helper.Constants;
 using ZenriDex.Models.Responses;
 using ZenriDex.PlatformInterfaces;
 using ZenriDex.Views.Devices;

@@ -4,7 +4,7 @@
  * their enums, localizes them by enum name and joins them into StatusText.
  */
 using ZenriDex.Helper;
-using ZenriDex.Helper.Constants.DevicesGroup.GardenaNotificationCluster;
+using static ZenriDex.Helper.Constants.DevicesGroup.GardenaNotificationCluster;
 using ZenriDex.Models.Responses;
 using System;
 using System.ComponentModel;

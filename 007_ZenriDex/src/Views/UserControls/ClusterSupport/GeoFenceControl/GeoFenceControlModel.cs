@@ -18,7 +18,7 @@ using ZenriDex.Data.Phone;
 using ZenriDex.Data.Phone.Model;
 using ZenriDex.Data.Settings;
 using ZenriDex.Helper;
-using ZenriDex.Helper.Constants.DevicesGroup.GeofenceCluster;
+using static ZenriDex.Helper.Constants.DevicesGroup.GeofenceCluster;
 using ZenriDex.LocalizedResource;
 using ZenriDex.Models.Responses;
 using ZenriDex.Views.Geofencing;

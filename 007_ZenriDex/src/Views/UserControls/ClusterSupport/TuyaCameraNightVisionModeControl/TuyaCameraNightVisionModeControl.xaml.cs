@@ -8,7 +8,7 @@
 using ZenriDex.Controls.BottomSheetControl;
 using ZenriDex.Controls.BottomSheetControl.BottomSheetContentPresenter.Views;
 using ZenriDex.Helper;
-using ZenriDex.Helper.Constants.DevicesGroup.CameraCluster.C38A;
+using static ZenriDex.Helper.Constants.DevicesGroup.CameraCluster.C38A;
 using ZenriDex.Models.Requests;
 using ZenriDex.Models.Responses;
 using System;

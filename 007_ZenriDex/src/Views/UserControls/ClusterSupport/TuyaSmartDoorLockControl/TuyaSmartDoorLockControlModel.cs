@@ -12,7 +12,7 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using ZenriDex.Helper.Constants;
+using static ZenriDex.Helper.Constants;
 using ZenriDex.Data.Device;
 using ZenriDex.Helper;
 using ZenriDex.Models.Responses;

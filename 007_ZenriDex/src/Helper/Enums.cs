@@ -14,6 +14,10 @@ namespace ZenriDex.Helper
 		Power,
 		Humidity,
 		Luminance,
-		CarbonMonoxide
+		CarbonMonoxide,
+		CO2,
+		DewPoint,
+		TDS,
+		VOC
 	}
 }
