@@ -4,7 +4,9 @@
  * tap command, built in the constructor, which hands the whole model to the listener.
  */
 using ZenriDex.Models.Responses;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Input;
 using Xamarin.Forms;
@@ -27,6 +29,51 @@ namespace ZenriDex.Views.UserControls.ClusterSupport
         }
 
         public ControlModelBase()
+        {
+        }
+
+        public ControlModelBase(string clusterId, string endpoint, string deviceId, string gatewayId) : this(clusterId, endpoint)
+        {
+            DeviceID = deviceId;
+            GatewayID = gatewayId;
+        }
+
+        public string DeviceID { get; set; }
+        public string GatewayID { get; set; }
+
+        /// <summary>
+        /// Cluster ids in the order their controls are laid out; a cluster missing from it comes
+        /// first.
+        /// </summary>
+        public static List<string> ControlsPriorityCollection = new List<string>();
+
+        public virtual int GetLayoutPriority()
+        {
+            return ControlsPriorityCollection.IndexOf(clusterId);
+        }
+
+        public virtual void UpdateControl(Incap incap)
+        {
+        }
+
+        public virtual void UpdateControl(Outcap outcap)
+        {
+        }
+
+        /// <summary>
+        /// Passes the device's outcap of this control's endpoint and cluster to UpdateControl.
+        /// </summary>
+        public virtual void UpdateOutcapsControl(DeviceReportDatum device)
+        {
+            var outcap = device?.endpoints?.FirstOrDefault(e => e.endpoint == endpoint)?.outcaps?
+                .FirstOrDefault(o => o.TryGetValue("cluster_id", out var id) && Equals(id?.ToString(), clusterId));
+            if (outcap != null)
+            {
+                UpdateControl(outcap);
+            }
+        }
+
+        public virtual void Dispose()
         {
         }
 
