@@ -1,3 +1,4 @@
+using ZenriDex.Code.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,8 @@
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
+using NavigationPage = Xamarin.Forms.NavigationPage;
+using Page = Xamarin.Forms.Page;
 namespace ZenriDex.Controls
 {
     public class NavigationPageFormSheet : NavigationPage

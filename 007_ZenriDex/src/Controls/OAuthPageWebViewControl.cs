@@ -1,3 +1,4 @@
+using ZenriDex.Code.Helpers;
 using Xamarin.Forms;
 
 namespace ZenriDex.Controls

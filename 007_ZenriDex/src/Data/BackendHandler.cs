@@ -17,6 +17,7 @@ using ZenriDex.Models.Requests;
 using ZenriDex.Models.Responses;
 using ZenriDex.PlatformInterfaces;
 using Xamarin.Forms;
+using Type = System.Type;
 
 namespace ZenriDex.Data
 {

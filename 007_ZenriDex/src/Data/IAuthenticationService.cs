@@ -2,6 +2,7 @@
  * Sign-in contract: builds login requests, including from a deep-link Uri; logs out; checks token
  * and refresh-token validity; and attempts a refresh, reporting success as a bool.
  */
+using ZenriDex.Code.Helpers;
 namespace ZenriDex.Data
 {
     using System;

@@ -100,7 +100,7 @@ namespace ZenriDex.Data
 				ThrowErrorIfNotOpened(new TimeoutException(_openConnectionTimeoutExceptionMessage));
 			}
 			isConnectionOpened = true;
-			Device.StartTimer(TimeSpan.FromSeconds(configurationService.GetPingInterval()), () =>
+			Xamarin.Forms.Device.StartTimer(TimeSpan.FromSeconds(configurationService.GetPingInterval()), () =>
 					{
 						SendKeepAlive();
 						return (WebSocketState == WebSocketStates.Connecting || WebSocketState == WebSocketStates.Active || WebSocketState == WebSocketStates.Open);
@@ -323,7 +323,7 @@ namespace ZenriDex.Data
 						if (reconnectRetryCount >= configurationService.GetReconnectRetryCount())
 						{
 							logger.Info("Retry count: " + reconnectRetryCount + " has increased than configured value: " + configurationService.GetReconnectRetryCount() + ", going to open login screen.", LogsToWrite.WebSocketConnection);
-							Device.BeginInvokeOnMainThread (() =>
+							Xamarin.Forms.Device.BeginInvokeOnMainThread (() =>
 							{
 								if (DependencyService.Get<IGetApplicationState> ().GetState ().Equals (ApplicationState.Active))
 								{

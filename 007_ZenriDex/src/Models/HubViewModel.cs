@@ -15,7 +15,7 @@ using ZenriDex.Models.Responses;
 
 namespace ZenriDex.Models
 {
-    public class HubViewModel : ObservableCollection<Gateway>
+    public class HubViewModel : ObservableCollection<ZenriDex.Models.Responses.Gateway>
     {
         public string HubCategory { get; set; }
     }

@@ -42,7 +42,6 @@ using ZenriDex.Views.UserControls.ClusterSupport.TamperDetectionControl.ForceSen
 using ZenriDex.Views.UserControls.ClusterSupport.TamperDetectionControl.EnableForceSensorAlarmControl;
 using ZenriDex.Views.UserControls.ClusterSupport.TamperDetectionControl.ForceSensorControl;
 using ZenriDex.Views.UserControls.ClusterSupport.TamperDetectionControl.TamperDetectionTriggerControl.TrigerTamperDetectionControl;
-using ZenriDex.Views.UserControls.ClusterSupport.TemperatureControl;
 using ZenriDex.Views.UserControls.ClusterSupport.TuyaCameraNightVisionModeControl;
 using ZenriDex.Views.UserControls.ClusterSupport.WindowCoveringControl;
 using ZenriDex.Views.UserControls.ClusterSupport.WLAutoSwitchOffControl;

@@ -6,6 +6,7 @@
  * templates. A new request is only published when the address changes, and analytics record
  * whether the user is logged in.
  */
+using ZenriDex.Code.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

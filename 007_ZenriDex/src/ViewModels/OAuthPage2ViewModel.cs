@@ -6,6 +6,7 @@
  * in the token store and broadcasts an authenticated message. The close command instead drops the
  * pending deep link and dismisses the modal page.
  */
+using ZenriDex.Code.Helpers;
 using ZenriDex.Analytics;
 using ZenriDex.Data;
 using ZenriDex.PlatformInterfaces;

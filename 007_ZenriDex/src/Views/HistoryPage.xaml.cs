@@ -1,3 +1,4 @@
+using ZenriDex.Models;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,3 +1,4 @@
+using ZenriDex.Models;
 using ZenriDex.ViewModels;
 using System;
 using System.Collections.ObjectModel;

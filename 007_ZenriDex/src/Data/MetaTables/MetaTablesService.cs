@@ -65,7 +65,7 @@ namespace ZenriDex.Data.MetaTables
 
         public async Task GetAttributeReports(string start,string rows,string tag)
         {
-            Gateway SelectedGateway = DependencyService.Get<IROCState>().CurrentGateway;
+            ZenriDex.Models.Responses.Gateway SelectedGateway = DependencyService.Get<IROCState>().CurrentGateway;
             var loginresponse = DependencyService.Get<IROCState>().GetLoginResponse;
             switch (tag)
             {

@@ -11,7 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using Values = ZenriDex.Resources.Localization.AppResources;
+using Values = ZenriDex.Resx.AppResources;
 using Xamarin.CommunityToolkit.Core;
 using Xamarin.Forms;
 

@@ -1,6 +1,6 @@
 namespace ZenriDex.Models.Responses
 {
-   public class SetGatewayLocationResponse : Data.BackendResponse
+   public class SetGatewayLocationResponse : global::ZenriDex.Data.BackendResponse
     {   
         public string gatewayId { get; set; }
         public string status { get; set; }

@@ -1,6 +1,6 @@
 namespace ZenriDex.Models.Responses
 {
-    public class SetGeoFenceRadiusResponse : Data.BackendResponse
+    public class SetGeoFenceRadiusResponse : global::ZenriDex.Data.BackendResponse
     {
         public string gatewayId { get; set; }
         public string status { get; set; }

@@ -1,3 +1,4 @@
+using ZenriDex.ViewModels.Devices.Pairing.UIModels;
 using System;
 using System.Collections.Generic;
 using System.Windows.Input;

@@ -1,3 +1,4 @@
+using ZenriDex.ViewModels.Devices.Pairing.UIModels;
 using Acr.UserDialogs;
 using ZenriDex.Data.Device;
 using ZenriDex.Data.Gateway;

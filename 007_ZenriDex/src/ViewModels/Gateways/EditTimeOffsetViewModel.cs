@@ -1,3 +1,4 @@
+using ZenriDex.Models.Requests;
 using System;
 using System.Windows.Input;
 using Newtonsoft.Json;
@@ -7,7 +8,7 @@ using ZenriDex.Helper;
 using ZenriDex.Models.Responses;
 using ZenriDex.PlatformInterfaces;
 using Xamarin.Forms;
-using Logger = ZenriDex.Helper.Logging.Logger;
+using Logger = ZenriDex.Helper.Helper;
 
 namespace ZenriDex.ViewModels.Gateways
 {

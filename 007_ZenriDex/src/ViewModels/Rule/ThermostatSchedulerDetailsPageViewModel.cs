@@ -31,8 +31,8 @@ namespace ZenriDex.ViewModels.Rule
 		//
 
 		string scheduleId;
-		Models.Responses.GetRulesDatum schedule;
-		Models.Responses.GetRulesDatum originalschedule;
+		ZenriDex.Models.Responses.GetRulesDatum schedule;
+		ZenriDex.Models.Responses.GetRulesDatum originalschedule;
 		int hour;
 		int minutes;
 		List<int> days;

@@ -18,7 +18,7 @@ namespace ZenriDex.Views.Devices
             InitializeComponent();
             // The lifecycle overrides cast BindingContext back to AddTuyaDevicePageViewModel, so
             // assigning another type here would make them throw.
-            BindingContext = new AddTuyaDevicePageViewModel(DependencyService.Get<Tuya.ITuyaService>(), DependencyService.Get<BackendServicesFactory>().BackendHandler);
+            BindingContext = new AddTuyaDevicePageViewModel(DependencyService.Get<ZenriDex.Tuya.ITuyaService>(), DependencyService.Get<BackendServicesFactory>().BackendHandler);
         }
 
         /// <summary>

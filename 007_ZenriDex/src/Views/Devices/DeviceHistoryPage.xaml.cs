@@ -1,3 +1,4 @@
+using ZenriDex.Models;
 using System.Collections.ObjectModel;
 using System.Linq;
 using ZenriDex.ViewModels;

@@ -1,3 +1,4 @@
+using ZenriDex.Resx;
 using Newtonsoft.Json.Linq;
 using ZenriDex.Data.MetaTables;
 using ZenriDex.Helper;

@@ -1,3 +1,4 @@
+using ZenriDex.Resx;
 using ZenriDex.Controls.BottomSheetControl;
 using ZenriDex.Helper;
 using ZenriDex.Resources.Locales;

@@ -6,6 +6,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using Xamarin.Forms.Xaml;
+using Page = Xamarin.Forms.Page;
 
 namespace ZenriDex.Controls.BottomSheetControl.BottomSheetContentPresenter.Views
 {

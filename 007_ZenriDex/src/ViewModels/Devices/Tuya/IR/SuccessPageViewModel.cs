@@ -11,7 +11,6 @@ using ZenriDex.Views.Devices.Tuya.IR;
 using ZenriDex.Views.Gateway;
 using ZenriDex.Views.Modals;
 using Xamarin.Forms;
-using Device = ZenriDex.Models.Responses.Device;
 
 namespace ZenriDex.ViewModels.Devices.Tuya.IR
 {

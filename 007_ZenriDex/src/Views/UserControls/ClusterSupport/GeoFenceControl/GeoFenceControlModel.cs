@@ -7,6 +7,7 @@
  * phone service is asked to update the phone, while ModeValue and StatusValue hold the localized
  * text the view shows.
  */
+using ZenriDex.Resx;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-using ControlModelBase = ZenriDex.Views.UserControls.ClusterSupport.ControlModel.ControlModelBase;
+using ControlModelBase = ZenriDex.Views.UserControls.ClusterSupport.ControlModelBase;
 using System;
 using System.Windows.Input;
 using ZenriDex.Data.Device;

@@ -1,3 +1,4 @@
+using ZenriDex.Code.Helpers;
 using ZenriDex.Helper;
 using ZenriDex.ViewModels.Login;
 using ZenriDex.Views;
