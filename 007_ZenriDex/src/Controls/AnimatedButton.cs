@@ -51,9 +51,9 @@ namespace ZenriDex.Controls
             {
                 // Scales to 80% over 150 ms, holds for 100 ms, then returns to full size over 150
                 // ms, about 400 ms in all.
-                await ScaleTo(.8, 150, Easing.Linear);
+                await this.ScaleTo(.8, 150, Easing.Linear);
                 await System.Threading.Tasks.Task.Delay(100);
-                await ScaleTo(1, 150, Easing.Linear);
+                await this.ScaleTo(1, 150, Easing.Linear);
             });
         }
 

@@ -39,6 +39,11 @@ namespace ZenriDex.Controls.Models
         public SpanSelectedHandler OnSpanClick { get; }
 
         public string DefautText { get; }
+
+        /// <summary>
+        /// The collection the span was last added to.
+        /// </summary>
+        public SpanTextCollection SpanTextCollection { get; set; }
     }
 
     public class SpanClickEventArgs : EventArgs

@@ -6,6 +6,7 @@
  */
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
+using Xamarin.Forms;
 
 namespace ZenriDex.ViewModels
 {
@@ -35,6 +36,26 @@ namespace ZenriDex.ViewModels
             get;set;
         }
         public string dalrofenId
+        {
+            get; set;
+        }
+        /// <summary>
+        /// True for the entry that stands for the device itself rather than for one of its
+        /// endpoints.
+        /// </summary>
+        public bool IsRootEntryValid
+        {
+            get; set;
+        }
+        public ImageSource DeviceImageSource
+        {
+            get; set;
+        }
+        public bool CheckIconVisibility
+        {
+            get; set;
+        }
+        public Color TextColor
         {
             get; set;
         }

@@ -10,7 +10,7 @@ namespace ZenriDex.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class LoginPageV2 : ContentPage
 	{
-        public LoginPageV2 (LoginV2ViewModel viewModel)
+        public LoginPageV2 (LoginPageV2ViewModel viewModel)
 		{
 			InitializeComponent ();
             BindingContext = viewModel;
