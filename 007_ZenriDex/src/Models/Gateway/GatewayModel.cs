@@ -152,5 +152,14 @@ namespace ZenriDex.Models.Gateway
         public bool? zwaveExclusionMode { get; set; }
         public bool? zwaveLearnMode { get; set; }
         public bool pairing { get; set; }
+        public string sku { get; set; }
+        public string srcGw { get; set; }
+        public string tz_iana { get; set; }
+        public double latitude { get; set; }
+        public double longitude { get; set; }
+        public double geofence_radius { get; set; }
+        public bool? geofence_status { get; set; }
+        public bool? wireless { get; set; }
+        public bool? zigbee { get; set; }
     }
 }

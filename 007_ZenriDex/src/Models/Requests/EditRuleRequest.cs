@@ -12,6 +12,12 @@ namespace ZenriDex.Models.Requests
         public List<EditRuleDatum> data { get; set; }
 
         public string gatewayId { get; set; }
+
+        public string module { get; set; }
+
+        public string function { get; set; }
+
+        public List<EditRuleParam> @params { get; set; }
     }
 
     public class EditRuleDatum
@@ -31,5 +37,28 @@ namespace ZenriDex.Models.Requests
         public bool enabled { get; set; }
 
         public string ruleId { get; set; }
+
+        public string timezone { get; set; }
+
+        public string timezoneReference { get; set; }
+
+        /// <summary>
+        /// The same rule in the shape the rule lists hold.
+        /// </summary>
+        public GetRulesDatum ToGetRuleDatum()
+        {
+            return new GetRulesDatum
+            {
+                checks = checks,
+                actions = actions,
+                templateId = templateId,
+                id = id,
+                name = name,
+                type = type,
+                enabled = enabled,
+                timezone = timezone,
+                timezoneReference = timezoneReference
+            };
+        }
     }
 }

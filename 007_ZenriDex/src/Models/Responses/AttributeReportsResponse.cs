@@ -98,6 +98,7 @@ namespace ZenriDex.Models.Responses
 		public string endpoint { get; set; }
 		public string endpointName { get; set; }
 		public IList<Outcap> outcaps { get; set; }
+		public string room_id { get; set; }
 	}
 
 	public class DeviceReportDatum
@@ -131,6 +132,22 @@ namespace ZenriDex.Models.Responses
 		public List<string> updatedEndpointAndCluster { get; set; }
 
 		public bool IsGroup { get; set; }
+
+		public string gatewayId { get; set; }
+
+		/// <summary>
+		/// Copies every property value of this device onto target.
+		/// </summary>
+		public void CopyTo(ref DeviceReportDatum target)
+		{
+			foreach (var property in typeof(DeviceReportDatum).GetProperties())
+			{
+				if (property.CanRead && property.CanWrite)
+				{
+					property.SetValue(target, property.GetValue(this));
+				}
+			}
+		}
 
 		public DeviceReportDatum Clone()
 		{

@@ -41,6 +41,8 @@ namespace ZenriDex.Models.Responses
         public string name { get; set; }
 
         public string sub { get; set; }
+
+        public string country { get; set; }
     }
 
     public class Data

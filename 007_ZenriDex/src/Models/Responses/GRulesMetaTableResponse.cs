@@ -37,6 +37,7 @@ namespace ZenriDex.Models.Responses
         public object delayed { get; set; }
         public string module { get; set; }
         public string function { get; set; }
+        public string advancedParamCategory { get; set; }
 
 
         /// <summary>
@@ -60,6 +61,7 @@ namespace ZenriDex.Models.Responses
         public string id { get; set; }
         public RuleJson ruleJson { get; set; }
         public string type { get; set; }
+        public CategoryConfig categoryConfig { get; set; }
     }
 
     public class GRuleData

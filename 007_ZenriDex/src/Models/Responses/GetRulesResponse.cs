@@ -2,6 +2,8 @@ using Newtonsoft.Json;
 using ZenriDex.Data;
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json.Linq;
 
 namespace ZenriDex.Models.Responses
 {
@@ -100,6 +102,24 @@ namespace ZenriDex.Models.Responses
 
         [JsonProperty("templateParamValue")]
         public object templateParamValue { get; set; }
+
+        [JsonProperty("paramId")]
+        public string paramId { get; set; }
+
+        [JsonProperty("advancedParamId")]
+        public string advancedParamId { get; set; }
+
+        [JsonProperty("advancedParamCategory")]
+        public string advancedParamCategory { get; set; }
+
+        [JsonProperty("delayed")]
+        public object delayed { get; set; }
+
+        [JsonProperty("timezone")]
+        public string timezone { get; set; }
+
+        [JsonProperty("timezoneReference")]
+        public string timezoneReference { get; set; }
     }
 
     public class Action
@@ -146,12 +166,98 @@ namespace ZenriDex.Models.Responses
 
         [JsonProperty("params")]
         public List<Params> _params { get; set; }
+
+        [JsonProperty("advancedParamId")]
+        public string advancedParamId { get; set; }
+
+        [JsonProperty("advancedParamCategory")]
+        public string advancedParamCategory { get; set; }
+
+        [JsonProperty("values")]
+        public object values { get; set; }
     }
 
     public class GetRulesDatum
     {
+        private List<Check> _checks;
+        private List<Action> _actions;
+        private List<JObject> _jObjectChecks;
+        private List<JObject> _jObjectActions;
+
+        /// <summary>
+        /// The checks can be read and written typed (checks) or as raw JSON objects
+        /// (jObjectChecks); reading one form converts from the other, and the form last read or
+        /// written is the one that is kept and sent. The actions work the same way.
+        /// </summary>
+        [JsonIgnore]
+        public List<Check> checks
+        {
+            get
+            {
+                if (_checks == null && _jObjectChecks != null)
+                {
+                    _checks = _jObjectChecks.Select(c => c.ToObject<Check>()).ToList();
+                    _jObjectChecks = null;
+                }
+                return _checks;
+            }
+            set { _checks = value; _jObjectChecks = null; }
+        }
+
+        [JsonIgnore]
+        public List<JObject> jObjectChecks
+        {
+            get
+            {
+                if (_jObjectChecks == null && _checks != null)
+                {
+                    _jObjectChecks = _checks.Select(ToJObject).ToList();
+                    _checks = null;
+                }
+                return _jObjectChecks;
+            }
+            set { _jObjectChecks = value; _checks = null; }
+        }
+
+        [JsonIgnore]
+        public List<JObject> jObjectActions
+        {
+            get
+            {
+                if (_jObjectActions == null && _actions != null)
+                {
+                    _jObjectActions = _actions.Select(ToJObject).ToList();
+                    _actions = null;
+                }
+                return _jObjectActions;
+            }
+            set { _jObjectActions = value; _actions = null; }
+        }
+
         [JsonProperty("checks")]
-        public List<Check> checks { get; set; }
+        private List<JObject> ChecksJson
+        {
+            get => _checks != null ? _checks.Select(ToJObject).ToList() : _jObjectChecks;
+            set => jObjectChecks = value;
+        }
+
+        [JsonProperty("actions")]
+        private List<JObject> ActionsJson
+        {
+            get => _actions != null ? _actions.Select(ToJObject).ToList() : _jObjectActions;
+            set => jObjectActions = value;
+        }
+
+        private static JObject ToJObject(object value)
+        {
+            return JObject.FromObject(value, JsonSerializer.Create(new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore }));
+        }
+
+        [JsonProperty("timezone")]
+        public string timezone { get; set; }
+
+        [JsonProperty("timezoneReference")]
+        public string timezoneReference { get; set; }
 
         [JsonProperty("linkId")]
         public string linkId { get; set; }
@@ -168,8 +274,20 @@ namespace ZenriDex.Models.Responses
         [JsonProperty("templateId")]
         public string templateId { get; set; }
 
-        [JsonProperty("actions")]
-        public List<Action> actions { get; set; }
+        [JsonIgnore]
+        public List<Action> actions
+        {
+            get
+            {
+                if (_actions == null && _jObjectActions != null)
+                {
+                    _actions = _jObjectActions.Select(a => a.ToObject<Action>()).ToList();
+                    _jObjectActions = null;
+                }
+                return _actions;
+            }
+            set { _actions = value; _jObjectActions = null; }
+        }
 
         [JsonProperty("name")]
         public string name { get; set; }

@@ -1,0 +1,9 @@
+/*
+ * One entry of a connected module list section.
+ */
+namespace ZenriDex.ViewModels.ConnectedModules
+{
+    public class ConnectedModuleModel
+    {
+    }
+}
