@@ -8,5 +8,10 @@ namespace ZenriDex.PlatformInterfaces
         string GetBuild();
         string GetVersion();
         string GetUserAgernt();
+        bool IsPushNotificationEnabled();
+        void OpenPushNotificationSettings();
+        string GetAppStoreUrl();
+        System.Threading.Tasks.Task<(System.Uri uri, bool processed)> GetDynamicLinkAsync(System.Uri unprocessedUri);
+        void ExitApp();
     }
 }
