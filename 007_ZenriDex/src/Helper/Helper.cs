@@ -639,6 +639,42 @@ namespace ZenriDex.Helper
             return cookies;
         }
 
+        /// <summary>
+        /// Puts the value in place of the template's placeholder ("{...}"), e.g. "Now {VALUE}" and
+        /// "21 °C" give "Now 21 °C". The telemetry form styles the value span as a value.
+        /// </summary>
+        public static FormattedString ConvertToFormattedString(string template, string value, bool isTelemetry = false)
+        {
+            var formattedString = new FormattedString();
+            if (string.IsNullOrEmpty(template))
+            {
+                return formattedString;
+            }
+
+            var match = Regex.Match(template, @"\{[^}]*\}");
+            if (!match.Success)
+            {
+                formattedString.Spans.Add(new Span { Text = template });
+                return formattedString;
+            }
+
+            if (match.Index > 0)
+            {
+                formattedString.Spans.Add(new Span { Text = template.Substring(0, match.Index) });
+            }
+            var valueSpan = new Span { Text = value };
+            if (isTelemetry)
+            {
+                valueSpan.Style = GetStyle("SubTextValueSpanStyle");
+            }
+            formattedString.Spans.Add(valueSpan);
+            if (match.Index + match.Length < template.Length)
+            {
+                formattedString.Spans.Add(new Span { Text = template.Substring(match.Index + match.Length) });
+            }
+            return formattedString;
+        }
+
         public static ProgressWebViewRequest CreateWebviewRequest(string url, IDictionary<string, string> headers)
             => new ProgressWebViewRequest { url = url, headers = headers };
 
