@@ -134,6 +134,7 @@ namespace ZenriDex.Data
                     this.RequestsMapping = new ConcurrentDictionary<Guid, BackendRequestQueueItem>();
                     loginResponse = await this.SendInternalAsync<LoginRequest, LoginResponse>(new LoginRequest
                     {
+                        action = "login",
                         channel = this.BackendSettings.EnvironmentSettings.Channel,
                         agent = $"{Helper.Helper.GetAppInfo()} ({Helper.Helper.GetDeviceInfo()}; {DependencyService.Get<ILocalize>().GetCurrentCultureInfo()})",
                         platform = "fcm",
@@ -166,6 +167,26 @@ namespace ZenriDex.Data
         public Task StopAsync(CancellationToken cancellationToken = default)
         {
             return this.StopAsync(false, cancellationToken);
+        }
+
+        // The legacy IWebSocketOperationManager calls, served by this handler's own connection.
+        public bool IsOpen => IsRunning;
+
+        public WebSocketStates WebSocketState => IsRunning ? WebSocketStates.Active : WebSocketStates.Closed;
+
+        public void Open(string url, List<KeyValuePair<string, string>> headers, Cookie cookie) => Task.Run(() => StartAsync()).GetAwaiter().GetResult();
+
+        public Task<T> SendLoginMessageAsync<T>(WebSocketOperation webSocketOperation) where T : WebSocketResponse => SendMessageAsync<T>(webSocketOperation);
+
+        public Task<T> SendMessageAsync<T>(WebSocketOperation webSocketOperation) where T : WebSocketResponse
+            => SendAsync<WebSocketMessage, T>(webSocketOperation.Request, TimeSpan.FromMilliseconds(webSocketOperation.Timeout));
+
+        public void Close(bool implicitly = false) => StopAsync();
+
+        public async Task<bool> SendKeepAlive()
+        {
+            await SendAsync(new KeepAliveRequest { action = "ping" });
+            return true;
         }
 
         protected virtual void HandleMessage(WebSocketReceiveResult webSocketReceiveResult, byte[] data)

@@ -59,7 +59,7 @@ namespace ZenriDex.Data
 
                     if (this.BackendHandler.IsRunning)
                     {
-                        await this.BackendHandler.SendAsync(new KeepAliveRequest());
+                        await this.BackendHandler.SendAsync(new KeepAliveRequest { action = "ping" });
                     }
                     else
                     {

@@ -10,7 +10,7 @@ namespace ZenriDex.Data
     using System.Threading;
     using System.Threading.Tasks;
 
-    public interface IBackendHandler : IDisposable
+    public interface IBackendHandler : IDisposable, IWebSocketOperationManager
     {
         event EventHandler<ClosedEventArgs> Closed;
 

@@ -3,20 +3,11 @@ using Newtonsoft.Json;
 
 namespace ZenriDex.Data
 {
-    public class WebSocketMessage
+    public class WebSocketMessage : BackendRequest
 	{
-        public string requestId { get; set; }
-        public string action { get; set; }
-
-        public WebSocketMessage()
-        {
-            requestId = Guid.NewGuid().ToString();
-        }
 	}
 
-    public class WebSocketResponse
+    public class WebSocketResponse : BackendResponse
     {
-		public string responseId { get; set; }
-        public string info { get; set; }
     }
 }

@@ -9,4 +9,9 @@ namespace ZenriDex.Data.Filters
     {
         Task<bool> HandleBroadcastAsync(IBroadcast broadcast);
     }
+
+    public interface IBroadcastFilter<T> where T : IBroadcast
+    {
+        Task<bool> HandleBroadcastAsync(T broadcast);
+    }
 }
