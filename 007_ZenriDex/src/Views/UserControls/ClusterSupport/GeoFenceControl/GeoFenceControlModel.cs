@@ -7,6 +7,7 @@
  * phone service is asked to update the phone, while ModeValue and StatusValue hold the localized
  * text the view shows.
  */
+using ZenriDex.Resx;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,7 +19,7 @@ using ZenriDex.Data.Phone;
 using ZenriDex.Data.Phone.Model;
 using ZenriDex.Data.Settings;
 using ZenriDex.Helper;
-using ZenriDex.Helper.Constants.DevicesGroup.GeofenceCluster;
+using static ZenriDex.Helper.Constants.DevicesGroup.GeofenceCluster;
 using ZenriDex.LocalizedResource;
 using ZenriDex.Models.Responses;
 using ZenriDex.Views.Geofencing;
