@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ZenriDex.ThemeResources
 {
-    [XamlFilePath("ThemeResources/DALROFENStyles.xaml")]
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class DALROFENStyles : ResourceDictionary
     {
