@@ -6503,5 +6503,53 @@ namespace ZenriDex.Resx {
                 return ResourceManager.GetString("color_control_temp_title", resourceCulture);
             }
         }
+
+        internal static string advance_rule_command {
+            get {
+                return ResourceManager.GetString("advance_rule_command", resourceCulture);
+            }
+        }
+
+        internal static string advance_rule_notification {
+            get {
+                return ResourceManager.GetString("advance_rule_notification", resourceCulture);
+            }
+        }
+
+        internal static string application_settings_edit {
+            get {
+                return ResourceManager.GetString("application_settings_edit", resourceCulture);
+            }
+        }
+
+        internal static string bosch_mow {
+            get {
+                return ResourceManager.GetString("bosch_mow", resourceCulture);
+            }
+        }
+
+        internal static string bosch_pause {
+            get {
+                return ResourceManager.GetString("bosch_pause", resourceCulture);
+            }
+        }
+
+        internal static string bosch_return_to_dock {
+            get {
+                return ResourceManager.GetString("bosch_return_to_dock", resourceCulture);
+            }
+        }
+
+        internal static string enable_geofencing_owner_text {
+            get {
+                return ResourceManager.GetString("enable_geofencing_owner_text", resourceCulture);
+            }
+        }
+
+        internal static string enable_geofencing_user_text {
+            get {
+                return ResourceManager.GetString("enable_geofencing_user_text", resourceCulture);
+            }
+        }
     }
 }

@@ -32,7 +32,7 @@ namespace ZenriDex.Resx {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.Equals(null, resourceMan)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("ZenriDex.Resx.AppResources.de", typeof(AppResources_de).GetTypeInfo().Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("ZenriDex.Resx.AppResources", typeof(AppResources_de).GetTypeInfo().Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;
