@@ -1,7 +1,6 @@
 /*
  * Device helpers: the phone's own id, app and device info for the backend, device availability,
- * colour-light and thermostat attribute conversions, the door-lock unlock countdown and the
- * permission request flow.
+ * colour-light and thermostat attribute conversions and the door-lock unlock countdown.
  */
 using System;
 using System.Collections.Generic;
@@ -54,35 +53,6 @@ namespace ZenriDex.Helper
         {
             Application.Current.Properties.Clear();
             Application.Current.SavePropertiesAsync();
-        }
-
-        /// <summary>
-        /// Asks for the permission when not yet granted. When the system no longer shows its own
-        /// dialog (denied before), the user is offered the app settings instead; defaultValue is
-        /// then the answer.
-        /// </summary>
-        public static async Task<bool> RequestPermissionsAsync<T>(T permission, string title, string message, string openSettingsText, string cancelText, bool defaultValue) where T : Permissions.BasePermission
-        {
-            var status = await permission.CheckStatusAsync();
-            if (status == PermissionStatus.Granted)
-            {
-                return true;
-            }
-
-            if (status != PermissionStatus.Denied || Device.RuntimePlatform != Device.iOS)
-            {
-                status = await MainThread.InvokeOnMainThreadAsync(permission.RequestAsync);
-                if (status == PermissionStatus.Granted)
-                {
-                    return true;
-                }
-            }
-
-            if (await ShowConfirmDialog(title, message, openSettingsText, cancelText))
-            {
-                AppInfo.ShowSettingsUI();
-            }
-            return defaultValue;
         }
 
         #endregion

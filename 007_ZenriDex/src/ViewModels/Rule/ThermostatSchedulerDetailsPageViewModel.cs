@@ -8,7 +8,7 @@ using ZenriDex.Data.Device;
 using ZenriDex.Data.Gateway;
 using ZenriDex.Data.Rules;
 using ZenriDex.Helper;
-using ZenriDex.Helper.Constants;
+using static ZenriDex.Helper.Constants;
 using ZenriDex.Models.Requests;
 using ZenriDex.Models.Responses;
 using ZenriDex.PlatformInterfaces;
@@ -31,8 +31,8 @@ namespace ZenriDex.ViewModels.Rule
 		//
 
 		string scheduleId;
-		Models.Responses.GetRulesDatum schedule;
-		Models.Responses.GetRulesDatum originalschedule;
+		ZenriDex.Models.Responses.GetRulesDatum schedule;
+		ZenriDex.Models.Responses.GetRulesDatum originalschedule;
 		int hour;
 		int minutes;
 		List<int> days;
