@@ -10,7 +10,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ZenriDex.Views.Homes
 {
-    [XamlFilePath("Views/Homes/HomeSetupFlowPage.xaml")]
     public partial class HomeSetupFlowPage : ContentPage
     {
         new public HomeSetupFlowViewModel ViewModel => (HomeSetupFlowViewModel)BindingContext;

@@ -9,7 +9,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ZenriDex.Views.Homes
 {
-    [XamlFilePath("Views/Homes/PhysicalToVirtualGatewayConfirmPage.xaml")]
     public partial class PhysicalToVirtualGatewayConfirmPage : ContentPage
     {
         /// <summary>

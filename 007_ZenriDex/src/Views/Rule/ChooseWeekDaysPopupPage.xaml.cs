@@ -5,7 +5,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace ZenriDex.Views.Rule {
-    [XamlFilePath("Views/Rule/ChooseWeekDaysPopupPage.xaml")]
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ChooseWeekDaysPopupPage : PopupPage {
 
         public ChooseWeekDaysPopupPage() {

@@ -36,6 +36,7 @@ namespace ZenriDex.Views.Scenes
     using ZenriDex.Models.Download;
     using Newtonsoft.Json.Linq;
 
+    [global::Xamarin.Forms.Xaml.XamlCompilationAttribute(global::Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
 	public partial class ScenesWizardPage
 	{
         private sealed partial class ActionItemTemplate

@@ -7,6 +7,11 @@ namespace ZenriDex.Views.Devices.Tuya
 {
     public partial class AddTuyaDeviceAvailableModes : ContentPage
     {
+        public AddTuyaDeviceAvailableModes()
+        {
+            this.InitializeComponent();
+        }
+
         public AddTuyaDeviceAvailableModes(AddTuyaDeviceAvailableModesViewModel addTuyaDeviceAvailableModesViewModel)
         {
             InitializeComponent();

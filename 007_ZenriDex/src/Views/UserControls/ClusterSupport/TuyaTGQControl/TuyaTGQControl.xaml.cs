@@ -18,8 +18,13 @@ using Xamarin.Forms.Xaml;
 
 namespace ZenriDex.Views.UserControls.ClusterSupport.TuyaTGQControl
 {
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TuyaTGQControl : StackLayout
     {
+        public TuyaTGQControl()
+        {
+            InitializeComponent();
+        }
 
         public TuyaTGQControl(TuyaTGQControlModel tuyaTGQControlModel)
         {

@@ -1,8 +1,0 @@
-using Xamarin.Forms;
-
-namespace ZenriDex.Views.Homes
-{
-	public partial class HomeSetupFlowPage : ContentPage
-	{
-	}
-}
