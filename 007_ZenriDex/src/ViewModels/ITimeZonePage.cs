@@ -1,0 +1,7 @@
+namespace ZenriDex.ViewModels
+{
+    // A page whose view model takes a time zone back from ChangeTimeZonePage.
+    public interface ITimeZonePage
+    {
+    }
+}
