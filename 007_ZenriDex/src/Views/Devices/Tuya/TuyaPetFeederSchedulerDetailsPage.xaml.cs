@@ -2,15 +2,8 @@ using System;
 namespace ZenriDex.Views.Devices.Tuya {
     
     
-    [global::Xamarin.Forms.Xaml.XamlFilePathAttribute("Views/Devices/Tuya/TuyaPetFeederSchedulerDetailsPage.xaml")]
     public partial class TuyaPetFeederSchedulerDetailsPage : global::Xamarin.Forms.ContentPage, ZenriDex.ViewModels.ITimeZonePage {
         
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
-        private global::Xamarin.Forms.Label timerButton;
-        
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
-        private global::Xamarin.Forms.Button btnDuplicate;
-
         public TuyaPetFeederSchedulerDetailsPage(string scheduleId, string deviceId, string clusterId, string endpoint, bool fromDeviceDetails = false) {
             this.InitializeComponent();
             this.BindingContext = new ZenriDex.ViewModels.Devices.Tuya.TuyaPetFeederSchedulerDetailsPageViewModel(scheduleId, deviceId, clusterId, endpoint, fromDeviceDetails);
