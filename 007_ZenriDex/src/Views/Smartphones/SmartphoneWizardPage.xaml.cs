@@ -7,6 +7,10 @@ namespace ZenriDex.Views.Smartphones
 {
     public partial class SmartphoneWizardPage : ContentPage
     {
+        private CustomEntryView customEntryView;
+        private CustomSwitch customSwitch;
+        private StackLayout list;
+
         private void InitializeComponent()
         {
             Title = "Smartphone".Translate();

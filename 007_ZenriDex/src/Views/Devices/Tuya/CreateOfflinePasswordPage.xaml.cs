@@ -6,6 +6,11 @@ namespace ZenriDex.Views.Devices.Tuya
 {
     public partial class CreateOfflinePasswordPage : ContentPage
     {
+        private Label timerValidFromDateButton;
+        private Label timerValidFromTimeButton;
+        private Label timerValidToDateButton;
+        private Label timerValidToTimeButton;
+
         private void InitializeComponent()
         {
             IValueConverter inverseBooleanConverter = new InverseBoolConverter();
