@@ -62,7 +62,7 @@ namespace Com.Tuya.Sdk.Blelib
 			__this.Context = p0;
 		}
 
-		public static global::Com.Tuya.Sdk.Blelib.ContextAgent Instance {
+		public static unsafe global::Com.Tuya.Sdk.Blelib.ContextAgent Instance {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.tuya.sdk.blelib']/class[@name='ContextAgent']/method[@name='getInstance' and count(parameter)=0]"
 			[Register ("getInstance", "()Lcom/tuya/sdk/blelib/ContextAgent;", "")]
 			get {

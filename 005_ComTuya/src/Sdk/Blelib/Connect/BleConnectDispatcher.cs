@@ -18,7 +18,7 @@ using Java.Util;
 namespace Com.Tuya.Sdk.Blelib.Connect {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.tuya.sdk.blelib.connect']/class[@name='BleConnectDispatcher']"
 	[global::Android.Runtime.Register ("com/tuya/sdk/blelib/connect/BleConnectDispatcher", DoNotGenerateAcw=true)]
-	public class BleConnectDispatcher : global::Java.Lang.Object, global::Android.OS.Handler.ICallback, global::Com.Tuya.Sdk.Blelib.Connect.IBleConnectDispatcher, global::Com.Tuya.Sdk.Blelib.Utils.IRuntimeChecker {
+	public class BleConnectDispatcher : global::Java.Lang.Object, global::Android.OS.Handler.ICallback, global::Com.Tuya.Sdk.Blelib.Connect.IBleConnectDispatcher, global::Com.Tuya.Sdk.Blelib.IRuntimeChecker {
 		/// <summary>
 		/// One member table shared by every method and property here. It resolves Java method IDs
 		/// from the name.signature keys used below and caches them, and all instance and static

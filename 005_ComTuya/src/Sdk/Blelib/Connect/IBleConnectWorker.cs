@@ -5,7 +5,7 @@ using Java.Interop;
 namespace Com.Tuya.Sdk.Blelib.Connect {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.tuya.sdk.blelib.connect']/interface[@name='IBleConnectWorker']"
 	[Register ("com/tuya/sdk/blelib/connect/IBleConnectWorker", "", "Com.Tuya.Sdk.Blelib.Connect.IBleConnectWorkerInvoker")]
-	public partial interface IBleConnectWorker : global::Java.Interop.IJavaObject {
+	public partial interface IBleConnectWorker : global::Android.Runtime.IJavaObject {
 		int CurrentStatus {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.tuya.sdk.blelib.connect']/interface[@name='IBleConnectWorker']/method[@name='getCurrentStatus' and count(parameter)=0]"
 			[Register ("getCurrentStatus", "()I", "GetGetCurrentStatusHandler:Com.Tuya.Sdk.Blelib.Connect.IBleConnectWorkerInvoker, ZalsaTor.Droid.Tuya")]

@@ -8,7 +8,7 @@ namespace Com.Calrebex.Sdk.Blelib {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.calrebex.sdk.blelib']/class[@name='BluetoothClientImpl']"
 	[global::Android.Runtime.Register ("com/calrebex/sdk/blelib/BluetoothClientImpl", DoNotGenerateAcw=true)]
 	public class BluetoothClientImpl : global::Java.Lang.Object, global::Android.OS.Handler.ICallback, global::Com.Calrebex.Sdk.Blelib.IBluetoothClient, global::Com.Calrebex.Sdk.Blelib.Utils.Proxy.IProxyInterceptor {
-		static readonly global::Android.Runtime.JniPeerMembers _members = new global::Android.Runtime.XAPeerMembers ("com/calrebex/sdk/blelib/BluetoothClientImpl", typeof (BluetoothClientImpl));
+		static readonly global::Java.Interop.JniPeerMembers _members = new global::Android.Runtime.XAPeerMembers ("com/calrebex/sdk/blelib/BluetoothClientImpl", typeof (BluetoothClientImpl));
 
 		internal static new global::System.IntPtr class_ref {
 			get {

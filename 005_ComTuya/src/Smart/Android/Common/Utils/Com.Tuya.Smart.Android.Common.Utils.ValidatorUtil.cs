@@ -44,7 +44,7 @@ namespace Com.Tuya.Smart.Android.Common.Utils
         }
 
         [global::Android.Runtime.Register(".ctor", "()V", "")]
-        public ValidatorUtil() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe ValidatorUtil() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             if (Handle != IntPtr.Zero)
                 return;

@@ -46,7 +46,7 @@ namespace Com.Tuya.Smart.Android.Common.Utils
             }
         }
 
-        public static bool IsHardwareBackgroundConnectEnable {
+        public static unsafe bool IsHardwareBackgroundConnectEnable {
             // Metadata.xml XPath method reference: path="/api/package[@name='com.tuya.smart.android.common.utils']/class[@name='TuyaUtil']/method[@name='isHardwareBackgroundConnectEnable' and count(parameter)=0]"
             [global::Android.Runtime.Register ("isHardwareBackgroundConnectEnable", "()Z", "")]
             get {
@@ -59,7 +59,7 @@ namespace Com.Tuya.Smart.Android.Common.Utils
         }
 
 
-        public static bool IsMqttBackgroundConnectEnable {
+        public static unsafe bool IsMqttBackgroundConnectEnable {
             // Metadata.xml XPath method reference: path="/api/package[@name='com.tuya.smart.android.common.utils']/class[@name='TuyaUtil']/method[@name='isMqttBackgroundConnectEnable' and count(parameter)=0]"
             [global::Android.Runtime.Register ("isMqttBackgroundConnectEnable", "()Z", "")]
             get {
@@ -72,7 +72,7 @@ namespace Com.Tuya.Smart.Android.Common.Utils
         }
 
 
-        public static string ProcessNameFromActivityThread {
+        public static unsafe string ProcessNameFromActivityThread {
             // Metadata.xml XPath method reference: path="/api/package[@name='com.tuya.smart.android.common.utils']/class[@name='TuyaUtil']/method[@name='getProcessNameFromActivityThread' and count(parameter)=0]"
             [global::Android.Runtime.Register ("getProcessNameFromActivityThread", "()Ljava/lang/String;", "")]
             get {
@@ -85,7 +85,7 @@ namespace Com.Tuya.Smart.Android.Common.Utils
         }
 
 
-        public static global::Android.App.Application SystemApp {
+        public static unsafe global::Android.App.Application SystemApp {
             // Metadata.xml XPath method reference: path="/api/package[@name='com.tuya.smart.android.common.utils']/class[@name='TuyaUtil']/method[@name='getSystemApp' and count(parameter)=0]"
             [global::Android.Runtime.Register ("getSystemApp", "()Landroid/app/Application;", "")]
             get {

@@ -21,7 +21,7 @@ namespace Com.Tuya.Smart.Android.Common.Utils {
         /// <summary>
         /// Provides the single-instance access for <see cref="TuyaCache"/>.
         /// </summary>
-        public static TuyaCache Instance
+        public static unsafe TuyaCache Instance
         {
             // Metadata.xml XPath method reference: path="/api/package[@name='com.tuya.smart.android.common.utils']/class[@name='TuyaCache']/method[@name='getInstance' and count(parameter)=0]"
             [global::Android.Runtime.Register ("getInstance", "()Lcom/tuya/smart/android/common/utils/TuyaCache;", "")]

@@ -1,0 +1,68 @@
+// Stands in for the java.* types of Mono.Android (can't be had here) that the bindings only name:
+// Java.Util, Java.IO, Java.Math, Java.Security.
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Java.Util
+{
+	[Register ("java/util/UUID", DoNotGenerateAcw = true)]
+	public sealed class UUID : Java.Lang.Object { }
+
+	[Register ("java/util/Date", DoNotGenerateAcw = true)]
+	public class Date : Java.Lang.Object { }
+}
+
+namespace Java.Util.Concurrent
+{
+	[Register ("java/util/concurrent/ExecutorService", "", "Java.Util.Concurrent.IExecutorServiceInvoker")]
+	public interface IExecutorService : IJavaObject, IJavaPeerable { }
+}
+
+namespace Java.Util.Regex
+{
+	[Register ("java/util/regex/Pattern", DoNotGenerateAcw = true)]
+	public sealed class Pattern : Java.Lang.Object { }
+}
+
+namespace Java.IO
+{
+	[Register ("java/io/File", DoNotGenerateAcw = true)]
+	public class File : Java.Lang.Object { }
+
+	[Register ("java/io/FileDescriptor", DoNotGenerateAcw = true)]
+	public sealed class FileDescriptor : Java.Lang.Object { }
+}
+
+namespace Java.Math
+{
+	[Register ("java/math/BigInteger", DoNotGenerateAcw = true)]
+	public class BigInteger : Java.Lang.Object { }
+}
+
+namespace Java.Security
+{
+	[Register ("java/security/PrivateKey", "", "Java.Security.IPrivateKeyInvoker")]
+	public interface IPrivateKey : IJavaObject, IJavaPeerable { }
+
+	[Register ("java/security/PublicKey", "", "Java.Security.IPublicKeyInvoker")]
+	public interface IPublicKey : IJavaObject, IJavaPeerable { }
+
+	[Register ("java/security/Provider", DoNotGenerateAcw = true)]
+	public abstract class Provider : Java.Lang.Object
+	{
+		protected Provider (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
+	[Register ("java/security/SecureRandom", DoNotGenerateAcw = true)]
+	public class SecureRandom : Java.Lang.Object
+	{
+		protected SecureRandom (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+}
+
+namespace Java.Security.Interfaces
+{
+	[Register ("java/security/interfaces/RSAPublicKey", "", "Java.Security.Interfaces.IRSAPublicKeyInvoker")]
+	public interface IRSAPublicKey : Java.Security.IPublicKey { }
+}
