@@ -84,3 +84,9 @@ namespace Android.Views
 	[Register ("android/view/TextureView", DoNotGenerateAcw = true)]
 	public class TextureView : Java.Lang.Object { }
 }
+
+namespace Android.Widget
+{
+	[Register ("android/widget/TextView", DoNotGenerateAcw = true)]
+	public class TextView : Java.Lang.Object { }
+}

@@ -163,7 +163,7 @@ namespace Org.Videolan.Libvlc.Util {
 		static IntPtr id_getThumbnail_Lorg_videolan_libvlc_Media_II;
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.videolan.libvlc.util']/class[@name='VLCUtil']/method[@name='getThumbnail' and count(parameter)=4 and parameter[1][@type='org.videolan.libvlc.LibVLC'] and parameter[2][@type='android.net.Uri'] and parameter[3][@type='int'] and parameter[4][@type='int']]"
 		[Register ("getThumbnail", "(Lorg/videolan/libvlc/LibVLC;Landroid/net/Uri;II)[B", "")]
-		public static unsafe byte[] GetThumbnail (global::LibVLCLibVLC p0, global::Android.Net.Uri p1, int p2, int p3)
+		public static unsafe byte[] GetThumbnail (global::Org.Videolan.Libvlc.LibVLCLibVLC p0, global::Android.Net.Uri p1, int p2, int p3)
 		{
 			if (id_getThumbnail_Lorg_videolan_libvlc_LibVLC_Landroid_net_Uri_II == IntPtr.Zero)
 				id_getThumbnail_Lorg_videolan_libvlc_LibVLC_Landroid_net_Uri_II = JNIEnv.GetStaticMethodID (class_ref, "getThumbnail", "(Lorg/videolan/libvlc/LibVLC;Landroid/net/Uri;II)[B");
@@ -181,7 +181,7 @@ namespace Org.Videolan.Libvlc.Util {
 		
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.videolan.libvlc.util']/class[@name='VLCUtil']/method[@name='getThumbnail' and count(parameter)=3 and parameter[1][@type='org.videolan.libvlc.Media'] and parameter[2][@type='int'] and parameter[3][@type='int']]"
 		[Register ("getThumbnail", "(Lorg/videolan/libvlc/Media;II)[B", "")]
-		public static unsafe byte[] GetThumbnail (global::MediaLibVLC p0, int p1, int p2)
+		public static unsafe byte[] GetThumbnail (global::Org.Videolan.Libvlc.MediaLibVLC p0, int p1, int p2)
 		{
 			if (id_getThumbnail_Lorg_videolan_libvlc_Media_II == IntPtr.Zero)
 				id_getThumbnail_Lorg_videolan_libvlc_Media_II = JNIEnv.GetStaticMethodID (class_ref, "getThumbnail", "(Lorg/videolan/libvlc/Media;II)[B");
