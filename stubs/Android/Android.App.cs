@@ -1,8 +1,14 @@
-// Stands in for Android.App of Mono.Android (can't be had here): activities, services and the
-// application object as the code names them. Nothing reaches a device.
+// Stands in for Android.App of Mono.Android (can't be had here): activities, services, the
+// application object and the notification/alarm managers as the code uses them. Without a device,
+// the framework's part is done in-process: starting an activity or service creates it and runs its
+// lifecycle callbacks on the calling thread; notifications and alarms are not shown or set.
 using System;
+using System.Collections.Generic;
 using Android.Content;
+using Android.Content.PM;
+using Android.OS;
 using Android.Runtime;
+using Android.Views;
 
 namespace Android.App
 {
@@ -11,26 +17,201 @@ namespace Android.App
 	{
 		public Activity () { }
 		protected Activity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public Intent Intent { get; set; }
+		public Application Application => Application.Current;
+		public Window Window { get; } = new Window ();
+		public virtual ScreenOrientation RequestedOrientation { get; set; }
+
+		protected virtual void OnCreate (Bundle savedInstanceState) { }
+		protected virtual void OnStart () { }
+		protected virtual void OnResume () { }
+		protected virtual void OnPause () { }
+		protected virtual void OnNewIntent (Intent intent) { }
+		protected virtual void OnActivityResult (int requestCode, [GeneratedEnum] Result resultCode, Intent data) { }
+		public virtual void OnConfigurationChanged (Android.Content.Res.Configuration newConfig) { }
+		public virtual void OnRequestPermissionsResult (int requestCode, string [] permissions, [GeneratedEnum] Permission [] grantResults) { }
+		public virtual void OnBackPressed () => Finish ();
+		public virtual void SetContentView (int layoutResID) { }
+		public virtual void Finish () => OnPause ();
+		public virtual void FinishAndRemoveTask () => Finish ();
+		public void RequestPermissions (string [] permissions, int requestCode)
+		{
+			var granted = new Permission [permissions.Length];
+			for (int i = 0; i < granted.Length; i++)
+				granted [i] = Permission.Granted;
+			OnRequestPermissionsResult (requestCode, permissions, granted);
+		}
+
+		// What the framework does for Context.StartActivity: create, then create/start/resume.
+		internal static void Launch (Intent intent)
+		{
+			var activity = (Activity) Activator.CreateInstance (intent.Component);
+			activity.Intent = intent;
+			activity.OnCreate (null);
+			activity.OnStart ();
+			activity.OnResume ();
+		}
 	}
 
 	[Register ("android/app/Application", DoNotGenerateAcw = true)]
 	public class Application : ContextWrapper
 	{
-		public Application () { }
-		protected Application (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		internal static Application Current;
+		static Context context;
+		readonly List<IActivityLifecycleCallbacks> callbacks = new List<IActivityLifecycleCallbacks> ();
+
+		public Application () { Current = this; }
+		protected Application (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { Current = this; }
+
+		public static Context Context => Current ?? (context ?? (context = new ContextWrapper ()));
+
+		public virtual void OnCreate () { }
+		public virtual void OnTerminate () { }
+		public void RegisterActivityLifecycleCallbacks (IActivityLifecycleCallbacks callback) => callbacks.Add (callback);
+		public void UnregisterActivityLifecycleCallbacks (IActivityLifecycleCallbacks callback) => callbacks.Remove (callback);
+
+		[Register ("android/app/Application$ActivityLifecycleCallbacks", "", "Android.App.Application/IActivityLifecycleCallbacksInvoker")]
+		public interface IActivityLifecycleCallbacks : IJavaObject
+		{
+			void OnActivityCreated (Activity activity, Bundle savedInstanceState);
+			void OnActivityDestroyed (Activity activity);
+			void OnActivityPaused (Activity activity);
+			void OnActivityResumed (Activity activity);
+			void OnActivitySaveInstanceState (Activity activity, Bundle outState);
+			void OnActivityStarted (Activity activity);
+			void OnActivityStopped (Activity activity);
+		}
 	}
 
 	[Register ("android/app/Service", DoNotGenerateAcw = true)]
 	public abstract class Service : ContextWrapper
 	{
+		static readonly Dictionary<Type, Service> running = new Dictionary<Type, Service> ();
+		int lastStartId;
+
 		public Service () { }
 		protected Service (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 		public abstract Android.OS.IBinder OnBind (Intent intent);
+		public virtual void OnCreate () { }
+		public virtual void OnDestroy () { }
+		[return: GeneratedEnum]
+		public virtual StartCommandResult OnStartCommand (Intent intent, [GeneratedEnum] StartCommandFlags flags, int startId) => StartCommandResult.Sticky;
+		public void StartForeground (int id, Notification notification) { }
+		public void StopForeground (bool removeNotification) { }
+		public bool StopSelfResult (int startId)
+		{
+			if (startId != lastStartId)
+				return false;
+			running.Remove (GetType ());
+			OnDestroy ();
+			return true;
+		}
+
+		// What the framework does for Context.StartService: create the service once, then deliver the start.
+		internal static void Start (Intent intent)
+		{
+			if (!running.TryGetValue (intent.Component, out var service)) {
+				service = (Service) Activator.CreateInstance (intent.Component);
+				running [intent.Component] = service;
+				service.OnCreate ();
+			}
+			service.OnStartCommand (intent, 0, ++service.lastStartId);
+		}
 	}
+
+	[AttributeUsage (AttributeTargets.Class)]
+	public sealed class ActivityAttribute : Attribute
+	{
+		public string Label { get; set; }
+		public string Icon { get; set; }
+		public string Theme { get; set; }
+		public bool MainLauncher { get; set; }
+		public bool NoHistory { get; set; }
+		public ConfigChanges ConfigurationChanges { get; set; }
+		public ScreenOrientation ScreenOrientation { get; set; }
+		public LaunchMode LaunchMode { get; set; }
+	}
+
+	[AttributeUsage (AttributeTargets.Class)]
+	public sealed class ApplicationAttribute : Attribute { }
+
+	[AttributeUsage (AttributeTargets.Class)]
+	public sealed class ServiceAttribute : Attribute
+	{
+		public bool Exported { get; set; }
+		public bool Enabled { get; set; }
+		public ForegroundService ForegroundServiceType { get; set; }
+	}
+
+	[AttributeUsage (AttributeTargets.Class, AllowMultiple = true)]
+	public sealed class IntentFilterAttribute : Attribute
+	{
+		public IntentFilterAttribute (string [] actions) { Actions = actions; }
+		public string [] Actions { get; }
+		public string [] Categories { get; set; }
+		public string DataScheme { get; set; }
+		public string DataHost { get; set; }
+		public string DataPathPrefix { get; set; }
+		public bool AutoVerify { get; set; }
+	}
+
+	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Assembly, AllowMultiple = true)]
+	public sealed class MetaDataAttribute : Attribute
+	{
+		public MetaDataAttribute (string name) { Name = name; }
+		public string Name { get; }
+		public string Resource { get; set; }
+	}
+
+	public enum StartCommandResult { NotSticky = 2, Sticky = 1 }
+	[Flags] public enum StartCommandFlags { Redelivery = 1, Retry = 2 }
+	public enum Result { Canceled = 0, Ok = -1 }
+	public enum Importance { Foreground = 100 }
+	public enum NotificationImportance { Low = 2, Default = 3, High = 4 }
+	[Flags] public enum PendingIntentFlags { Immutable = 67108864, Mutable = 33554432 }
 
 	[Register ("android/app/Notification", DoNotGenerateAcw = true)]
 	public class Notification : Java.Lang.Object { }
 
+	[Register ("android/app/NotificationChannel", DoNotGenerateAcw = true)]
+	public sealed class NotificationChannel : Java.Lang.Object
+	{
+		public NotificationChannel (string id, string name, [GeneratedEnum] NotificationImportance importance) { }
+	}
+
+	[Register ("android/app/NotificationManager", DoNotGenerateAcw = true)]
+	public class NotificationManager : Java.Lang.Object
+	{
+		public void CreateNotificationChannel (NotificationChannel channel) { }
+	}
+
+	// A pending intent only carries the intent; nothing fires it here.
 	[Register ("android/app/PendingIntent", DoNotGenerateAcw = true)]
-	public sealed class PendingIntent : Java.Lang.Object { }
+	public sealed class PendingIntent : Java.Lang.Object
+	{
+		PendingIntent (Intent intent) { Intent = intent; }
+		internal Intent Intent { get; }
+		public static PendingIntent GetActivity (Context context, int requestCode, Intent intent, [GeneratedEnum] PendingIntentFlags flags) => new PendingIntent (intent);
+		public static PendingIntent GetBroadcast (Context context, int requestCode, Intent intent, [GeneratedEnum] PendingIntentFlags flags) => new PendingIntent (intent);
+		public static PendingIntent GetService (Context context, int requestCode, Intent intent, [GeneratedEnum] PendingIntentFlags flags) => new PendingIntent (intent);
+	}
+
+	[Register ("android/app/AlarmManager", DoNotGenerateAcw = true)]
+	public class AlarmManager : Java.Lang.Object
+	{
+		public void Cancel (PendingIntent operation) { }
+	}
+
+	[Register ("android/app/ActivityManager", DoNotGenerateAcw = true)]
+	public class ActivityManager : Java.Lang.Object
+	{
+		// This process runs in the foreground: it is the only thing running.
+		public static void GetMyMemoryState (RunningAppProcessInfo outState) => outState.Importance = Importance.Foreground;
+
+		public class RunningAppProcessInfo : Java.Lang.Object
+		{
+			public Importance Importance { get; set; }
+		}
+	}
 }

@@ -1,6 +1,7 @@
 // Stands in for Android.OS of Mono.Android (can't be had here): handlers, binders and parcels as
 // the code names them. Nothing reaches a device.
 using System;
+using System.Collections.Generic;
 using Android.Runtime;
 using Java.Interop;
 
@@ -23,10 +24,49 @@ namespace Android.OS
 	}
 
 	[Register ("android/os/Bundle", DoNotGenerateAcw = true)]
-	public sealed class Bundle : Java.Lang.Object { }
+	public sealed class Bundle : Java.Lang.Object
+	{
+		readonly Dictionary<string, object> values = new Dictionary<string, object> ();
+		public void PutString (string key, string value) => values [key] = value;
+		public string GetString (string key) => values.TryGetValue (key, out var v) ? v as string : null;
+		internal void Put (string key, object value) => values [key] = value;
+		internal void PutAll (Bundle bundle)
+		{
+			foreach (var kv in bundle.values)
+				values [kv.Key] = kv.Value;
+		}
+	}
 
+	// The main looper is the thread that runs the app here, so posted work runs on the caller's thread.
 	[Register ("android/os/Looper", DoNotGenerateAcw = true)]
-	public sealed class Looper : Java.Lang.Object { }
+	public sealed class Looper : Java.Lang.Object
+	{
+		public static Looper MainLooper { get; } = new Looper ();
+	}
+
+	public static class Build
+	{
+		public static class VERSION
+		{
+			public static BuildVersionCodes SdkInt => BuildVersionCodes.Tiramisu;
+		}
+	}
+
+	public enum BuildVersionCodes { Kitkat = 19, M = 23, O = 26, Q = 29, Tiramisu = 33 }
+
+	public enum Pattern { Literal = 0, Prefix = 1 }
+
+	[Register ("android/os/PatternMatcher", DoNotGenerateAcw = true)]
+	public class PatternMatcher : Java.Lang.Object
+	{
+		public PatternMatcher (string pattern, Pattern type)
+		{
+			Path = pattern;
+			Type = type;
+		}
+		public string Path { get; }
+		public Pattern Type { get; }
+	}
 
 	[Register ("android/os/Message", DoNotGenerateAcw = true)]
 	public sealed class Message : Java.Lang.Object { }
@@ -51,7 +91,20 @@ namespace Android.OS
 	public class Handler : Java.Lang.Object
 	{
 		public Handler () { }
+		public Handler (Looper looper) { }
 		protected Handler (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public bool Post (Action action)
+		{
+			action ();
+			return true;
+		}
+
+		public bool PostDelayed (Action action, long delayMillis)
+		{
+			System.Threading.Tasks.Task.Delay (TimeSpan.FromMilliseconds (delayMillis)).ContinueWith (_ => action ());
+			return true;
+		}
 
 		[Register ("android/os/Handler$Callback", "", "Android.OS.Handler/ICallbackInvoker")]
 		public interface ICallback : IJavaObject, IJavaPeerable

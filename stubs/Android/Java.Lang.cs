@@ -38,6 +38,16 @@ namespace Java.Lang
 	public sealed class Class : Object
 	{
 		public Class (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		Class (Type type) { Name = type.FullName; }
+
+		public string Name { get; }
+		public static Class FromType (Type type) => new Class (type);
+	}
+
+	// Native libraries have nothing to load into without a JVM.
+	public static class JavaSystem
+	{
+		public static void LoadLibrary (string libname) { }
 	}
 
 	[Register ("java/lang/Enum", DoNotGenerateAcw = true)]

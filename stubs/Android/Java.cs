@@ -11,6 +11,25 @@ namespace Java.Util
 
 	[Register ("java/util/Date", DoNotGenerateAcw = true)]
 	public class Date : Java.Lang.Object { }
+
+	// The default locale is the process culture.
+	[Register ("java/util/Locale", DoNotGenerateAcw = true)]
+	public sealed class Locale : Java.Lang.Object
+	{
+		readonly System.Globalization.CultureInfo culture;
+		Locale (System.Globalization.CultureInfo culture) { this.culture = culture; }
+		public static Locale Default => new Locale (System.Globalization.CultureInfo.CurrentCulture);
+		public string Country => culture.Name.Contains ("-") ? new System.Globalization.RegionInfo (culture.Name).TwoLetterISORegionName : string.Empty;
+		public override string ToString () => culture.Name.Replace ('-', '_');
+	}
+
+	[Register ("java/util/ArrayList", DoNotGenerateAcw = true)]
+	public class ArrayList : Java.Lang.Object
+	{
+		readonly System.Collections.ArrayList items;
+		public ArrayList () { items = new System.Collections.ArrayList (); }
+		public ArrayList (System.Collections.ICollection c) { items = new System.Collections.ArrayList (c); }
+	}
 }
 
 namespace Java.Util.Concurrent
