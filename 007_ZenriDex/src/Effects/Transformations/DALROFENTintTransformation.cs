@@ -1,5 +1,4 @@
 using FFImageLoading.Transformations;
-using Xamarin.CommunityToolkit.Helpers;
 using Xamarin.Forms;
 
 namespace ZenriDex.Effects.Transformations

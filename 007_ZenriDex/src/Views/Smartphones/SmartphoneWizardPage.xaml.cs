@@ -188,7 +188,7 @@ namespace ZenriDex.Views.Smartphones
             };
             Grid.SetColumn(locationTrackingLabel, 0);
 
-            customSwitch = new CustomSwitch
+            customSwitch = new DalrofenSwitch
             {
                 HorizontalOptions = LayoutOptions.End,
                 Style = (Style)GetStaticResource("BaseSwitchControlStyle")
