@@ -5,11 +5,9 @@
 using Xamarin.Forms;
 using Newtonsoft.Json;
 using System.Collections.ObjectModel;
-using ZenriDex.Services;
 using ZenriDex.ViewModels;
 using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
-using ZenriDex.Controllers;
 using ZenriDex.Models.Responses;
 
 
