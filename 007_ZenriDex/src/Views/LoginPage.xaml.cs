@@ -9,10 +9,10 @@ namespace ZenriDex.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class LoginPage : ContentPage
     {
-        public LoginPage(LoginPageViewModel loginVM)
+        public LoginPage(LoginPageViewModel loginVM = null)
         {
             InitializeComponent();
-            BindingContext = loginVM;
+            BindingContext = loginVM ?? new LoginPageViewModel();
             NavigationPage.SetHasNavigationBar(this, false);
             AddSegmentedControl();
 
