@@ -2,8 +2,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 using ZenriDex.Helper;
-using ZenriDex.Views.Calibration;
-using ZenriDex.ViewModels.Configure;
 using FFImageLoading.Transformations;
 using FFImageLoading.Svg.Forms;
 
