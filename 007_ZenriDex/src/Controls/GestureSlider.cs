@@ -1,6 +1,5 @@
 using System;
 using Xamarin.Forms;
-using ZenriDex.Interfaces;
 
 namespace ZenriDex.Controls
 {

@@ -3,7 +3,6 @@
  */
 using Newtonsoft.Json.Linq;
 using ZenriDex.Data;
-using ZenriDex.Models.Events;
 
 namespace ZenriDex.Models.Responses
 {
