@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using Xamarin.Forms;
 using Plugin.Media.Abstractions;
 using ZenriDex.Data.Gateway.Model;
+using ZenriDex.Controls.GatewayInvitationControl;
 
 namespace ZenriDex.Data.Gateway
 {
@@ -44,5 +45,26 @@ namespace ZenriDex.Data.Gateway
         bool HasGatewayIdInList(string gatewayId);
         Task<ConnectedModulesResponse> CallConnectedModuleRequestAsync();
         Task<ConectedModuleRemoveResponse> CallRemoveConnectedModuleAsync(string bridgeId);
+        GatewayModel GetGateway(string gatewayId);
+        IList<GatewayModel> GetGateways();
+        bool IsGatewayInCurrentUIContext(string gatewayId);
+        int GetOwnedPhysicalGatewayCount(bool onlyReachable);
+        bool IsObrobexCarGateway(string gatewayId);
+        void GatewayDeActivated(GatewayBroadcast gatewayBroadcast);
+        Task RequestMetadata(LoginResponse loginResponse);
+        void OnApplicationResume();
+        Task<WifiChannelResponse> GetWifiChannelRequestAsync();
+        Task<WifiChannelResponse> SetWifiChannelRequestAsync(string channel);
+        Task<AvailableWifiChannelsResponse> CallAvailableWifiChannelsRequestAsync();
+        Task<ZigBeeChannelResponse> GetZigBeeRequestAsync();
+        Task<ZigBeeChannelResponse> SetZigBeeRequestAsync(string channel);
+        Task<AdvancedGatewayInfoSettings> UpdateGatewayDeviceOnToggle(string function, bool status);
+        Task<OTAAutoUpgradeResponse> GetOTAAutoUpgrade();
+        Task<OTAAutoUpgradeResponse> SetOTAAutoUpgrade(bool status);
+        Task<DeviceFirmwareResponse> CheckDeviceFirmware(string deviceId, string gatewayId);
+        Task<GetGatewayLocationResponse> GetGatewayLocationAsync();
+        Task<SunriseSunsetResponse> GetSunriseSunsetOffestAsync();
+        Task<GatewayInvitationResponseModel> CheckInvitationLink(string rsaKey);
+        Task<ActivateGatewayResponse> AcceptInvitationLink(string rsaKey);
     }
 }
