@@ -7,7 +7,7 @@ namespace ZenriDex.Data
 	{
 	}
 
-    public class WebSocketResponse : BackendResponse
+    public class WebSocketResponse : BackendResponse, IBroadcast
     {
     }
 }

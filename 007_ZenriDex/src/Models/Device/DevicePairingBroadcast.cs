@@ -6,7 +6,7 @@ using System;
 
 namespace ZenriDex.Models.Device
 {
-    public class DevicePairingBroadcast : IEquatable<DevicePairingBroadcast>
+    public class DevicePairingBroadcast : Data.WebSocketResponse, IEquatable<DevicePairingBroadcast>
     {
         public string info { get; set; }
         public string gatewayId { get; set; }

@@ -210,7 +210,7 @@ namespace ZenriDex.Models.Responses
 		public string gatewayId { get; set; }
 	}
 
-	public class AddDeviceBroadcast
+	public class AddDeviceBroadcast : WebSocketResponse
 	{
 		public DeviceReportDatum data { get; set; }
 		public string gatewayId { get; set; }
