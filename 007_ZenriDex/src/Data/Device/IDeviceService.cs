@@ -112,5 +112,15 @@ namespace ZenriDex.Data.Device
         string GetDeviceWithEpName(string deviceId, string endpoint, string clusterID);
 
         bool IsHueDevice(string deviceId);
+
+        Task<SendActionCommandResponse> SendActionCommand(string deviceId, string endpointId, string clusterId, string command, object param0 = null);
+
+        Task<WriteAttributesResponse> WriteAttributes(string deviceId, string endpoint, string clusterId, List<Value> values, string gatewayId = null);
+
+        Task<IReadOnlyCollection<DeviceReportDatum>> GetDevicesReadOnly();
+
+        IList<DevicesWithMulEp> GetDevicesValidForAdvancedRuleWithMulEp(bool includeGroups);
+
+        IList<ZenriDex.ViewModels.Group.DevicesWithEp> GetVisibleEndPointDevices(DeviceReportDatum device);
     }
 }
