@@ -56,7 +56,7 @@ namespace ZenriDex.Views.GatewayBackup
                    new DataTemplate(() =>
                    {
 
-                       Frame frame = new Frame { Style = (Style)Resources["BaseFrameStyle"], Margin = new Thickness(0, 8) };
+                       Frame frame = new Frame { Style = (Style)Application.Current.Resources["BaseFrameStyle"], Margin = new Thickness(0, 8) };
                        TapGestureRecognizer TapGestureList = new TapGestureRecognizer();
                        TapGestureList.SetBinding(TapGestureRecognizer.CommandProperty, new Binding(source: Stacklayout, path: "BindingContext.ChosenBackupComand"));
                        TapGestureList.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
@@ -65,7 +65,7 @@ namespace ZenriDex.Views.GatewayBackup
                         frame.GestureRecognizers.Add(TapGestureList);
 
                        //listContainerGrid with 4 rows and 2 columns
-                       Grid listContainerGrid = new Grid { Style = (Style)Resources["ContainerGridStyle"] };
+                       Grid listContainerGrid = new Grid { Style = (Style)Application.Current.Resources["ContainerGridStyle"] };
                        listContainerGrid.RowDefinitions = new RowDefinitionCollection
                        {
                            new RowDefinition
@@ -100,26 +100,26 @@ namespace ZenriDex.Views.GatewayBackup
 
                        Label labelTopTextRow = new Label
                        {
-                           Style = (Style)Resources["SectionTitleStyle"]
+                           Style = (Style)Application.Current.Resources["SectionTitleStyle"]
                        };
                        labelTopTextRow.SetBinding(Label.TextProperty, "TopTextRow");
                        listContainerGrid.Children.Add(labelTopTextRow);
 
 
-                       Label timestampRow = new Label { Style = (Style)Resources["SemiBold14"] };
+                       Label timestampRow = new Label { Style = (Style)Application.Current.Resources["SemiBold14"] };
                        timestampRow.SetBinding(Label.TextProperty, nameof(GatewayRestoreItemViewModel.Timestamp));
                        listContainerGrid.Children.Add(timestampRow);
 
-                       Label workedSwitchesCount = new Label { Style = (Style)Resources["SemiBold14"] };
+                       Label workedSwitchesCount = new Label { Style = (Style)Application.Current.Resources["SemiBold14"] };
                        workedSwitchesCount.SetBinding(Label.TextProperty, nameof(GatewayRestoreItemViewModel.DevicesCount));
                        listContainerGrid.Children.Add(workedSwitchesCount);
 
 
-                       Label rulesCount = new Label { Style = (Style)Resources["SemiBold14"] };
+                       Label rulesCount = new Label { Style = (Style)Application.Current.Resources["SemiBold14"] };
                        rulesCount.SetBinding(Label.TextProperty, nameof(GatewayRestoreItemViewModel.RulesCount));
                        listContainerGrid.Children.Add(rulesCount);
 
-                        TintedImage listItemArrowImage = new TintedImage { Style = (Style)Resources["ArrowGrayColorListItemArrowImageStyle"] ,
+                        TintedImage listItemArrowImage = new TintedImage { Style = (Style)Application.Current.Resources["ArrowGrayColorListItemArrowImageStyle"] ,
                             Source = (ImageSource)((IMarkupExtension)new Helper.ImageResolverExtension { Source = "list_arrowright.svg" }).ProvideValue(null),
                             HorizontalOptions = LayoutOptions.EndAndExpand,
                             VerticalOptions = LayoutOptions.Center
