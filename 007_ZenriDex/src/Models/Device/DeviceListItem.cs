@@ -168,7 +168,7 @@ namespace ZenriDex.Models.Device
                     SetProperty(ref _switchEnabled, value, nameof(SwitchEnabled));
                     if (SendRequest)
                     {
-                        TabbedPageDeviceInteractableViewModel.SendActionCommand(this);
+                        devicesPageVM.SendActionCommand(this);
                     }
                 }
             }
@@ -498,7 +498,7 @@ namespace ZenriDex.Models.Device
         /// </summary>
         private void WatchStream(object obj)
         {
-            TabbedPageDeviceInteractableViewModel.OpenCameraStreamPage(this);
+            devicesPageVM.OpenCameraStreamPage(this);
         }
 
         public bool StopVisible
@@ -511,7 +511,7 @@ namespace ZenriDex.Models.Device
         public ICommand StopSirenCommand => new Command(StopSiren);
         private void StopSiren(object obj)
         {
-            TabbedPageDeviceInteractableViewModel.OnStopSirenClicked(this);
+            devicesPageVM.OnStopSirenClicked(this);
         }
 
         public bool HasCameraButton { get; set; }
@@ -562,7 +562,7 @@ namespace ZenriDex.Models.Device
 
         private void ThermostatSetTempSelected(object obj)
         {
-            TabbedPageDeviceInteractableViewModel.ThermostatSetTempSelected(this);
+            devicesPageVM.ThermostatSetTempSelected(this);
         }
 
         public bool OpenRemoteControlVisible
@@ -576,7 +576,7 @@ namespace ZenriDex.Models.Device
 
         private void OpenRemoteControl(object obj)
         {
-            TabbedPageDeviceInteractableViewModel.OpenRemoteControlPage(this);
+            devicesPageVM.OpenRemoteControlPage(this);
         }
 
         /// <summary>
