@@ -14,7 +14,6 @@ using ZenriDex.Manager.Theme;
 using ZenriDex.Models.Responses;
 using ZenriDex.Models.Settings;
 using ZenriDex.ViewModels;
-using ZenriDex.ViewModels.Settings.Model;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
