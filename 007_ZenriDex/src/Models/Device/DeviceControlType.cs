@@ -1,8 +1,8 @@
+/*
+ * The kind of quick control a device list item offers.
+ */
 namespace ZenriDex.Models.Device
 {
-    /// <summary>
-    /// Kind of control a device row offers; DeviceListItem only carries it.
-    /// </summary>
     public enum DeviceControlType
     {
     }
