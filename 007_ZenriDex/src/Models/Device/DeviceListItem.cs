@@ -14,7 +14,6 @@ using ZenriDex.Manager.Theme;
 using ZenriDex.Models.Responses;
 using ZenriDex.Models.Settings;
 using ZenriDex.ViewModels;
-using ZenriDex.ViewModels.Settings.Model;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -168,7 +167,7 @@ namespace ZenriDex.Models.Device
                     SetProperty(ref _switchEnabled, value, nameof(SwitchEnabled));
                     if (SendRequest)
                     {
-                        TabbedPageDeviceInteractableViewModel.SendActionCommand(this);
+                        devicesPageVM.SendActionCommand(this);
                     }
                 }
             }
@@ -498,7 +497,7 @@ namespace ZenriDex.Models.Device
         /// </summary>
         private void WatchStream(object obj)
         {
-            TabbedPageDeviceInteractableViewModel.OpenCameraStreamPage(this);
+            devicesPageVM.OpenCameraStreamPage(this);
         }
 
         public bool StopVisible
@@ -511,7 +510,7 @@ namespace ZenriDex.Models.Device
         public ICommand StopSirenCommand => new Command(StopSiren);
         private void StopSiren(object obj)
         {
-            TabbedPageDeviceInteractableViewModel.OnStopSirenClicked(this);
+            devicesPageVM.OnStopSirenClicked(this);
         }
 
         public bool HasCameraButton { get; set; }
@@ -562,7 +561,7 @@ namespace ZenriDex.Models.Device
 
         private void ThermostatSetTempSelected(object obj)
         {
-            TabbedPageDeviceInteractableViewModel.ThermostatSetTempSelected(this);
+            devicesPageVM.ThermostatSetTempSelected(this);
         }
 
         public bool OpenRemoteControlVisible
@@ -576,7 +575,7 @@ namespace ZenriDex.Models.Device
 
         private void OpenRemoteControl(object obj)
         {
-            TabbedPageDeviceInteractableViewModel.OpenRemoteControlPage(this);
+            devicesPageVM.OpenRemoteControlPage(this);
         }
 
         /// <summary>
