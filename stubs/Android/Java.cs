@@ -1,5 +1,5 @@
-// Stands in for the java.* types of Mono.Android (can't be had here) that the bindings only name:
-// Java.Util, Java.IO, Java.Math, Java.Security.
+// Stands in for the java.* types of Mono.Android (can't be had here) that the code uses:
+// Java.Util (UUID, Date, Locale, ArrayList), Java.IO, Java.Net, Java.Math, Java.Security.
 using System;
 using Android.Runtime;
 using Java.Interop;
@@ -51,6 +51,12 @@ namespace Java.IO
 
 	[Register ("java/io/FileDescriptor", DoNotGenerateAcw = true)]
 	public sealed class FileDescriptor : Java.Lang.Object { }
+}
+
+namespace Java.Net
+{
+	[Register ("java/net/URLEncoder", DoNotGenerateAcw = true)]
+	public class URLEncoder : Java.Lang.Object { }
 }
 
 namespace Java.Math
