@@ -23,10 +23,11 @@ namespace Android.App
 		public Window Window { get; } = new Window ();
 		public virtual ScreenOrientation RequestedOrientation { get; set; }
 
-		protected virtual void OnCreate (Bundle savedInstanceState) { }
-		protected virtual void OnStart () { }
-		protected virtual void OnResume () { }
-		protected virtual void OnPause () { }
+		// As on Android, the base callbacks report to the application's lifecycle callbacks.
+		protected virtual void OnCreate (Bundle savedInstanceState) => Application.Current?.Dispatch (c => c.OnActivityCreated (this, savedInstanceState));
+		protected virtual void OnStart () => Application.Current?.Dispatch (c => c.OnActivityStarted (this));
+		protected virtual void OnResume () => Application.Current?.Dispatch (c => c.OnActivityResumed (this));
+		protected virtual void OnPause () => Application.Current?.Dispatch (c => c.OnActivityPaused (this));
 		protected virtual void OnNewIntent (Intent intent) { }
 		protected virtual void OnActivityResult (int requestCode, [GeneratedEnum] Result resultCode, Intent data) { }
 		public virtual void OnConfigurationChanged (Android.Content.Res.Configuration newConfig) { }
@@ -70,6 +71,11 @@ namespace Android.App
 		public virtual void OnTerminate () { }
 		public void RegisterActivityLifecycleCallbacks (IActivityLifecycleCallbacks callback) => callbacks.Add (callback);
 		public void UnregisterActivityLifecycleCallbacks (IActivityLifecycleCallbacks callback) => callbacks.Remove (callback);
+		internal void Dispatch (Action<IActivityLifecycleCallbacks> call)
+		{
+			foreach (var callback in callbacks.ToArray ())
+				call (callback);
+		}
 
 		[Register ("android/app/Application$ActivityLifecycleCallbacks", "", "Android.App.Application/IActivityLifecycleCallbacksInvoker")]
 		public interface IActivityLifecycleCallbacks : IJavaObject
