@@ -80,6 +80,11 @@ namespace ZenriDex.Models.Responses
 	public class Incap : Dictionary<string,object>
 	{
 		public IList<string> groups { get; set; }
+
+		/// <summary>
+		/// The attribute's value as T, or default(T) when it is missing or does not convert.
+		/// </summary>
+		public T TryGetAttribute<T>(string attributeId) => Helper.Helper.TryGetAttribute<T>(this, attributeId);
 	}
 
 	public class Outcap : Dictionary<string, object>

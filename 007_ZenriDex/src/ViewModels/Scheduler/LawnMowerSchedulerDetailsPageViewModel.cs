@@ -3,6 +3,7 @@
  * base scheduler uses for the active and inactive states, the default labels, and how a saved
  * action maps back to the switch.
  */
+using ZenriDex.ViewModels.Rule;
 using ZenriDex.Data.Device;
 using ZenriDex.Helper;
 using ZenriDex.Models.Responses;

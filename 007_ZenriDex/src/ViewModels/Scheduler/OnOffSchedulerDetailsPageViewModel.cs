@@ -3,6 +3,7 @@
  * ids mean on and off, sets labels from the device, and exposes a Rotation taken from
  * GetControlRotation.
  */
+using ZenriDex.ViewModels.Rule;
 using ZenriDex.Data.Device;
 using ZenriDex.Helper;
 using ZenriDex.Models.Responses;

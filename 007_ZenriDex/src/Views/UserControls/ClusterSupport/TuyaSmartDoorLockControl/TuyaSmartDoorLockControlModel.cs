@@ -6,6 +6,7 @@
  * timer that rewrites RemainingTime from the stored _endTime until the time passes or a later
  * update stops it.
  */
+using ZenriDex.ViewModels.Devices.Tuya;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Threading.Tasks;
