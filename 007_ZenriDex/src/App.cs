@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using Xamarin.Forms;
 using ZenriDex.Core;
 using ZenriDex.Data;
+using ZenriDex.State;
 using ZenriDex.ViewModels;
 
 namespace ZenriDex

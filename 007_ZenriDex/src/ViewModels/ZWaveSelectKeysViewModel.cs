@@ -13,6 +13,7 @@ namespace ZenriDex.ViewModels
     using System.Windows.Input;
     using ZenriDex.Data.Device;
     using ZenriDex.Helper;
+    using Helper = ZenriDex.Helper;
     using ZenriDex.Log;
     using ZenriDex.Models.Responses;
     using ZenriDex.PlatformInterfaces;
