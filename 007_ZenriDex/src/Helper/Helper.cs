@@ -10,6 +10,7 @@ using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
+using FFImageLoading.Svg.Forms;
 using Newtonsoft.Json.Linq;
 using Xamarin.Forms;
 using ZenriDex.Code.Helpers;
@@ -193,7 +194,8 @@ namespace ZenriDex.Helper
 
         /// <summary>
         /// Images ship with the platform project (drawables / bundle), so a file source by name
-        /// finds them. A name without a file part ("" or ".svg") falls back to defaultImage.
+        /// finds them; SVG files get an SVG source so the image views can draw them. A name
+        /// without a file part ("" or ".svg") falls back to defaultImage.
         /// </summary>
         public static ImageSource GetSvgImageSource(string name, string defaultImage = "")
         {
@@ -204,6 +206,10 @@ namespace ZenriDex.Helper
                     return null;
                 }
                 name = defaultImage;
+            }
+            if (name.EndsWith(".svg", StringComparison.OrdinalIgnoreCase))
+            {
+                return SvgImageSource.FromFile(name);
             }
             return ImageSource.FromFile(name);
         }
