@@ -10,5 +10,7 @@ namespace ZenriDex.Manager
         string Serialize<T>(T request);
 
         string ReadNodeValue(string json,string node);
+
+        Newtonsoft.Json.Linq.JObject SerializeToJsonObject<T>(T request);
     }
 }

@@ -10,6 +10,7 @@ using System.Net.Http.Headers;
 using Type = System.Type;
 using Newtonsoft.Json.Converters;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ZenriDex.Manager.ServiceFormatter))]
 namespace ZenriDex.Manager
 {
     public class ServiceFormatter : IServiceFormatter
@@ -40,6 +41,11 @@ namespace ZenriDex.Manager
         {
             // A missing key yields empty text, but a key holding JSON null still casts to null.
             return (string)(JObject.Parse(json)[node] ?? string.Empty);
+        }
+
+        public JObject SerializeToJsonObject<T>(T request)
+        {
+            return JObject.FromObject(request, JsonSerializer.Create(jsonSerializerSettings));
         }
     }
 }

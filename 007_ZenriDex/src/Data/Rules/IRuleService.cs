@@ -17,5 +17,15 @@ namespace ZenriDex.Data.Rules
         void DeleteRuleBroadCast(RuleDeletedBroadcast ruleDeletedBroadcast);
         Task<List<GetRulesDatum>> GetRulesForDevice(string deviceId);
         Task<SaveRulesResponse> UpdateScheduleAsync(Models.Requests.EditRuleRequest addScheduleRequest);
+        Task<IReadOnlyCollection<GetRulesDatum>> GetRulesReadOnly();
+        Task<IReadOnlyCollection<GetRulesDatum>> GetRulesReadOnly(string deviceId);
+        Task<IReadOnlyCollection<SceneDatum>> GetScenesReadOnly();
+        SceneDatum GetScene(string sceneId);
+        Models.SceneSpecificationModel GetSceneSpecificationModel(string sceneId);
+        Task<SaveSceneResponse> CreateSceneAsync(SceneDatum scene);
+        Task<SaveSceneResponse> UpdateSceneAsync(SceneDatum scene);
+        Task<DeleteSceneResponse> DeleteSceneAsync(string sceneId);
+        Task<RunSceneResponse> RunSceneAsync(string sceneId);
+        Task<TestSceneResponse> TestSceneAsync(SceneDatum scene);
     }
 }
