@@ -23,5 +23,6 @@ namespace ZenriDex.Data.History
         Task<GetVideoUrlResponse> GetVideoUrl();
         Task<AttributeReportsResponse> SourceReportsRequestAsync(List<string> sourceReports);
         Task<AttributeReportsResponse> GetGraphValuesForDevice(string deviceId, string clusterId, string endpoint);
+        void RetireReportBroadcast(RetireAlertResponse broadcast);
     }
 }
