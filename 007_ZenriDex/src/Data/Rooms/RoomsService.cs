@@ -13,18 +13,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using ZenriDex.Data.Configuration;
-using ZenriDex.Data.Connector;
 using ZenriDex.Helper;
-using ZenriDex.Managers;
 using ZenriDex.Models;
-using ZenriDex.Models.Config;
 using ZenriDex.Models.Device;
 using ZenriDex.Models.Requests;
 using ZenriDex.Models.Responses;
 using ZenriDex.Models.Settings;
 using ZenriDex.PlatformInterfaces;
-using ZenriDex.Services;
-using ZenriDex.SideMenuPages.Settings.Rooms;
 using ZenriDex.State;
 using Xamarin.Forms;
 

@@ -8,7 +8,7 @@ using ZenriDex.Data.Gateway;
 
 namespace ZenriDex.Data.Filters.Impl
 {
-    public class DevicePairingFilter : IBroadcastMessageFilter
+    public class DevicePairingFilter : IBroadcastMessageFilter, IBroadcastFilter
     {
         private readonly IDeviceService devicesService;
         private readonly IGatewayService gatewayService;
@@ -20,6 +20,8 @@ namespace ZenriDex.Data.Filters.Impl
             gatewayService = DependencyService.Get<IGatewayService>();
             serviceFormatter = DependencyService.Get<IServiceFormatter>();
         }
+
+        public System.Threading.Tasks.Task<bool> HandleBroadcastAsync(IBroadcast broadcast) => System.Threading.Tasks.Task.FromResult(InterceptMessage(Newtonsoft.Json.JsonConvert.SerializeObject(broadcast)));
 
         public bool InterceptMessage(string message)
         {

@@ -3,7 +3,6 @@ namespace ZenriDex.Data.Filters.Impl
     using System.Threading.Tasks;
     using ZenriDex.Data.Gateway;
     using ZenriDex.Models.Responses;
-    using ZenriDex.Services.API.Broadcast;
     using Xamarin.Forms;
 
     public class GatewayDeActivatedFilter : BaseBroadcastFilter<GatewayBroadcast>

@@ -7,7 +7,7 @@ using Xamarin.Forms;
 
 namespace ZenriDex.Data.Filters.Impl
 {
-    public class HistoryAttributeReportFilter : IBroadcastMessageFilter
+    public class HistoryAttributeReportFilter : IBroadcastMessageFilter, IBroadcastFilter
     {
         private readonly IGatewayService gatewayservice;
         private readonly IServiceFormatter serviceFormatter;
@@ -19,6 +19,8 @@ namespace ZenriDex.Data.Filters.Impl
             serviceFormatter = DependencyService.Get<IServiceFormatter>();
             historyService = DependencyService.Get<IHistoryService>();
         }
+
+        public System.Threading.Tasks.Task<bool> HandleBroadcastAsync(IBroadcast broadcast) => System.Threading.Tasks.Task.FromResult(InterceptMessage(Newtonsoft.Json.JsonConvert.SerializeObject(broadcast)));
 
         public bool InterceptMessage(string message)
         {

@@ -5,7 +5,7 @@ using Xamarin.Forms;
 
 namespace ZenriDex.Data.Filters.Impl
 {
-    public class UserInfoFilter : IBroadcastMessageFilter
+    public class UserInfoFilter : IBroadcastMessageFilter, IBroadcastFilter
     {
         private readonly IUserService userServcie;
         private readonly IServiceFormatter serviceFormatter;
@@ -16,6 +16,8 @@ namespace ZenriDex.Data.Filters.Impl
             serviceFormatter = DependencyService.Get<IServiceFormatter>();
         }
 
+
+        public System.Threading.Tasks.Task<bool> HandleBroadcastAsync(IBroadcast broadcast) => System.Threading.Tasks.Task.FromResult(InterceptMessage(Newtonsoft.Json.JsonConvert.SerializeObject(broadcast)));
 
         public bool InterceptMessage(string message)
         {

@@ -5,7 +5,7 @@ using Xamarin.Forms;
 
 namespace ZenriDex.Data.Filters.Impl
 {
-    public class ZWaveRKFilter : IBroadcastMessageFilter
+    public class ZWaveRKFilter : IBroadcastMessageFilter, IBroadcastFilter
     {
         private readonly IDeviceService deviceService;
         private readonly IServiceFormatter serviceFormatter;
@@ -15,6 +15,8 @@ namespace ZenriDex.Data.Filters.Impl
             deviceService = DependencyService.Get<IDeviceService>();
             serviceFormatter = DependencyService.Get<IServiceFormatter>();
         }
+
+        public System.Threading.Tasks.Task<bool> HandleBroadcastAsync(IBroadcast broadcast) => System.Threading.Tasks.Task.FromResult(InterceptMessage(Newtonsoft.Json.JsonConvert.SerializeObject(broadcast)));
 
         public bool InterceptMessage(string message)
         {
