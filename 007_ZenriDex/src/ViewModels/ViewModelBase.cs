@@ -21,14 +21,12 @@ using ZenriDex.Data;
 using ZenriDex.Data.Device;
 using ZenriDex.Data.Gateway;
 using ZenriDex.Data.Gateway.Model;
-using ZenriDex.Data.Gateway.Model.Sse;
 
 using ZenriDex.Helper;
 using static ZenriDex.Helper.Constants;
 using ZenriDex.Models;
 using ZenriDex.Models.Gateway;
 using ZenriDex.Models.Responses;
-using ZenriDex.Service;
 using Xamarin.Forms;
 using static ZenriDex.PlatformInterfaces.Enums;
 

@@ -1,0 +1,18 @@
+using Rg.Plugins.Popup.Pages;
+using Xamarin.Forms.Xaml;
+using ZenriDex.Models.Responses;
+using ZenriDex.ViewModels;
+
+namespace ZenriDex.Views
+{
+    // Popup that asks which security keys a joining Z-Wave device is granted.
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class ZWaveSelectKeys : PopupPage
+    {
+        public ZWaveSelectKeys(ZWaveRKBroadcast zWaveRKBroadcast)
+        {
+            InitializeComponent();
+            BindingContext = new ZWaveSelectKeysViewModel(zWaveRKBroadcast);
+        }
+    }
+}
