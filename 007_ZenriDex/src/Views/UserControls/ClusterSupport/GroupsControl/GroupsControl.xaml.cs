@@ -1,6 +1,4 @@
 using ZenriDex.Helper;
-using ZenriDex.Model;
-using ZenriDex.Rest;
 using Newtonsoft.Json;
 using Xamarin.Forms;
 

@@ -6,12 +6,9 @@
 using Rg.Plugins.Popup.Services;
 using ZenriDex;
 using ZenriDex.Data;
-using ZenriDex.Enums;
 using ZenriDex.Helper;
-using ZenriDex.Interfaces;
 using ZenriDex.Models.Responses;
 using ZenriDex.ViewModels;
-using ZenriDex.Views.Base;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

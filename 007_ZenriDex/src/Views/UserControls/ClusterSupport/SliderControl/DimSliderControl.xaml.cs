@@ -1,5 +1,4 @@
 using ZenriDex.Helper;
-using ZenriDex.Models.Capabilities;
 using ZenriDex.Models.Responses;
 using System;
 using Xamarin.Forms;
