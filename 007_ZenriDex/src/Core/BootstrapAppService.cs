@@ -10,7 +10,6 @@ namespace ZenriDex.Core
     using global::ZenriDex.Data.Configuration;
     using global::ZenriDex.Data.Gateway;
     using global::ZenriDex.Data.Rules;
-    using global::ZenriDex.DynamicLink;
     using global::ZenriDex.Helper;
     using global::ZenriDex.Manager.Theme;
     using global::ZenriDex.Manager.Theme.Models;

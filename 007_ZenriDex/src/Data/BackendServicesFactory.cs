@@ -67,7 +67,7 @@ namespace ZenriDex.Data
             var broadcastHandler = new BroadcastHandler();
 
             return new BackendHandler(
-                settings: backendSettings,
+                backendSettings: backendSettings,
                 tokenProvider: tokenProvider,
                 webSocketHandler: webSocketHandler,
                 formatter: formatter,

@@ -75,7 +75,7 @@ namespace ZenriDex.Data.Device
 
         public DeviceReportsResponse GetDevices() => State?.Devices;
 
-        public IList<DeviceReportDatum> GetDevices(string[] deviceTypes) => Devices.Where(d => deviceTypes.Contains(d.device_type)).ToList();
+        public IList<DeviceReportDatum> GetDevices(IList<string> deviceTypes) => Devices.Where(d => deviceTypes.Contains(d.device_type) || deviceTypes.Contains(d.dalrofenId)).ToList();
 
         public DeviceReportDatum GetDevice(string deviceId) => Devices.FirstOrDefault(d => d.id == deviceId);
 

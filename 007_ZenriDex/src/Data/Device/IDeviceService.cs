@@ -36,7 +36,7 @@ namespace ZenriDex.Data.Device
         /// <summary>
         /// Selects devices by an array of device type strings.
         /// </summary>
-        IList<DeviceReportDatum> GetDevices(string[] deviceTypes);
+        IList<DeviceReportDatum> GetDevices(IList<string> deviceTypes);
 
 
 

@@ -1,5 +1,4 @@
 using ZenriDex.Data.Common;
-using ZenriDex.Exceptions;
 using ZenriDex.Helper;
 using ZenriDex.Models;
 using ZenriDex.Models.Requests;

@@ -19,7 +19,6 @@ using Flurl.Http;
 using Plugin.Geofence;
 
 using ZenriDex.Data.Device;
-using ZenriDex.Data.Geo;
 using ZenriDex.Data.Gateway;
 using ZenriDex.Data.Phone.Model;
 using ZenriDex.Helper;

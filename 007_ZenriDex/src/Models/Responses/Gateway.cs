@@ -10,6 +10,8 @@ namespace ZenriDex.Models.Responses
 {
     public class Gateway
     {
+        public bool geofence { get; set; }
+
         public bool update_available { get; set; }
         public string socket_status { get; set; }
         public string wifi_name { get; set; }
