@@ -5,6 +5,7 @@ using System;
 using Microsoft.Extensions.Logging;
 using ZenriDex.Data;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ZenriDex.Data.LoggerFactory))]
 namespace ZenriDex.Data
 {
     public class LoggerFactory : ILoggerFactory

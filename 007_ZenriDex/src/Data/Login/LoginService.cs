@@ -16,6 +16,7 @@ using System.Threading.Tasks;
 using Xamarin.Forms;
 using System.Linq;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ZenriDex.Data.Login.LoginService))]
 namespace ZenriDex.Data.Login
 {
     public class LoginService : BaseService, ILoginService

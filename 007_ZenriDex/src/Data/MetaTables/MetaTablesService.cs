@@ -13,6 +13,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ZenriDex.Data.MetaTables.MetaTablesService))]
 namespace ZenriDex.Data.MetaTables
 {
     public class MetaTablesService : BaseService, IMetaTablesService

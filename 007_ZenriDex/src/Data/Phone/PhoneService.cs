@@ -33,6 +33,7 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using DeviceInfo = Xamarin.Essentials.DeviceInfo;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ZenriDex.Data.Phone.PhoneService))]
 namespace ZenriDex.Data.Phone
 {
     public class PhoneService : IPhoneService

@@ -23,6 +23,7 @@ using ZenriDex.PlatformInterfaces;
 using ZenriDex.State;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ZenriDex.Data.Rooms.RoomsService))]
 namespace ZenriDex.Data.Rooms
 {
     /// <summary>

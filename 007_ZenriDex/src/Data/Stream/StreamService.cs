@@ -8,6 +8,7 @@ using System;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ZenriDex.Data.Stream.StreamService))]
 namespace ZenriDex.Data.Stream
 {
     public class StreamService : Common.BaseService, IStreamService

@@ -10,6 +10,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ZenriDex.Data.User.UserService))]
 namespace ZenriDex.Data.User
 {
     public class UserService : IUserService
