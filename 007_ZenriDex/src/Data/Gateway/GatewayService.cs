@@ -117,7 +117,7 @@ namespace ZenriDex.Data.Gateway
         async Task CheckCarIntegrationAsync(string gatewayId)
         {
             var response = await SendAsync<GetIntegrationForObrobexCarRequest, GetIntegrationForObrobexCarResponse>(
-                new GetIntegrationForObrobexCarRequest { action = "getIntegrations", rapp = "car", gatewayId = gatewayId });
+                new GetIntegrationForObrobexCarRequest { action = "getIntegrationForObrobexCar", rapp = "obrobex_car", gatewayId = gatewayId });
             if (response?.integrations?.Count > 0)
                 carGateways.Add(gatewayId);
             else

@@ -9,6 +9,8 @@ namespace ZenriDex.Data.Stream
         string Error { get; }
         event EventHandler OnError;
         Task<StreamResponse> GetStreamResponse(string deviceId, string clusterId, string endpoint);
+        Task<StreamResponse> GetStreamResponse(string deviceId, string clusterId, string endpointId, string streamSource);
+        Task<WebRTCConfigurationResponse<T>> GetWebRTCConfigurationResponse<T>(string deviceId, string endpointId);
 
     }
 }

@@ -56,6 +56,40 @@ namespace ZenriDex.Data.Stream
                 throw new System.TimeoutException ("Timeout", e);
 			}
 		}
+
+		/// <summary>
+		/// Asks the camera for a stream URL of the given source ("01" RTSP, "03" HLS).
+		/// </summary>
+		public Task<StreamResponse> GetStreamResponse(string deviceId, string clusterId, string endpointId, string streamSource)
+		{
+			return App.WebsocketManager.SendAsync<SendActionCommandRequest, StreamResponse>(new SendActionCommandRequest
+			{
+				action = Constants.SendActionCommandAction,
+				gatewayId = DependencyService.Get<IGatewayService>().GetSelectedGateway().gatewayId,
+				deviceId = deviceId,
+				clusterId = clusterId,
+				endpoint = endpointId,
+				cmdId = CMD_ID,
+				value = streamSource
+			});
+		}
+
+		/// <summary>
+		/// Asks the camera (cluster C38A) for its WebRTC session configuration.
+		/// </summary>
+		public Task<WebRTCConfigurationResponse<T>> GetWebRTCConfigurationResponse<T>(string deviceId, string endpointId)
+		{
+			return App.WebsocketManager.SendAsync<SendActionCommandRequest, WebRTCConfigurationResponse<T>>(new SendActionCommandRequest
+			{
+				action = Constants.SendActionCommandAction,
+				gatewayId = DependencyService.Get<IGatewayService>().GetSelectedGateway().gatewayId,
+				deviceId = deviceId,
+				clusterId = "C38A",
+				endpoint = endpointId,
+				cmdId = CMD_ID,
+				value = "04"
+			});
+		}
     }
 
 	public class StreamException : Common.BaseException
