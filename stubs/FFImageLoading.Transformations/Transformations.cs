@@ -1,5 +1,6 @@
 // Stand-in for the Xamarin.FFImageLoading.Transformations library (not served here): the tint and
-// circle transformations as the settings an image view carries (no bitmap pipeline here).
+// circle transformations as the settings an image view carries, the blur's Android mode (no bitmap
+// pipeline here).
 using FFImageLoading.Work;
 
 namespace FFImageLoading.Transformations
@@ -17,5 +18,11 @@ namespace FFImageLoading.Transformations
     {
         public double BorderSize { get; set; }
         public string BorderHexColor { get; set; }
+    }
+
+    public class BlurredTransformation : ITransformation
+    {
+        /// <summary>Android: blur with the older renderer (no bitmap pipeline here, so only kept).</summary>
+        public static bool LegacyMode { get; set; }
     }
 }

@@ -55,9 +55,15 @@ namespace Plugin.FirebasePushNotification
         }
 
         public void ReceiveNotification(IDictionary<string, object> data)
-            => OnNotificationReceived?.Invoke(this, new FirebasePushNotificationDataEventArgs(data));
+        {
+            FirebasePushNotificationManager.Handler?.OnReceived(data);
+            OnNotificationReceived?.Invoke(this, new FirebasePushNotificationDataEventArgs(data));
+        }
 
         public void OpenNotification(IDictionary<string, object> data)
-            => OnNotificationOpened?.Invoke(this, new FirebasePushNotificationResponseEventArgs(data));
+        {
+            FirebasePushNotificationManager.Handler?.OnOpened(data);
+            OnNotificationOpened?.Invoke(this, new FirebasePushNotificationResponseEventArgs(data));
+        }
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for the Xam.Plugin.Geofence library (Plugin.Geofence, not served here): the monitored
-// regions and settings. No location service reaches this process, so regions are only kept.
+// regions and settings, and the Android set-up (implementation factory, listener). No location
+// service reaches this process, so regions are only kept.
 using System;
 using System.Collections.Generic;
 
@@ -48,7 +49,25 @@ namespace Plugin.Geofence
 
     public static class CrossGeofence
     {
-        public static IGeofence Current { get; } = new GeofenceImplementation();
+        public static IGeofence Current { get; private set; } = new GeofenceImplementation();
+
+        /// <summary>Notification icon (Android resource id).</summary>
+        public static int IconResource { get; set; }
+
+        public static IGeofenceListener GeofenceListener { get; private set; }
+
+        /// <summary>
+        /// Android set-up: Current becomes the factory's implementation and GeofenceListener a new
+        /// TListener. No permission is asked for in this process.
+        /// </summary>
+        public static void Initialize<TListener>(Func<IGeofence> implementationFactory, GeofencePriority priority, float smallestDisplacement, bool requestNotificationPermission, bool requestLocationPermission)
+            where TListener : IGeofenceListener, new()
+        {
+            Current = implementationFactory();
+            GeofencePriority = priority;
+            SmallestDisplacement = smallestDisplacement;
+            GeofenceListener = new TListener();
+        }
 
         /// <summary>Minimum movement in meters between location updates.</summary>
         public static float SmallestDisplacement { get; set; }
@@ -56,7 +75,14 @@ namespace Plugin.Geofence
         public static GeofencePriority GeofencePriority { get; set; }
     }
 
-    public class GeofenceImplementation : IGeofence
+    /// <summary>The app's geofence events (Android).</summary>
+    public interface IGeofenceListener
+    {
+        void OnAppStarted();
+    }
+
+    /// <summary>Internal, so that it doesn't clash with an app's own GeofenceImplementation.</summary>
+    class GeofenceImplementation : IGeofence
     {
         readonly Dictionary<string, GeofenceCircularRegion> regions = new Dictionary<string, GeofenceCircularRegion>();
 

@@ -36,6 +36,9 @@ namespace Rg.Plugins.Popup.Pages
             set => SetValue(AnimationProperty, value);
         }
 
+        /// <summary>Says whether the popup keeps Back to itself; if not, Back closes it (Popup.SendBackPressed).</summary>
+        protected override bool OnBackButtonPressed() => false;
+
         /// <summary>Says whether a click on the background closes the popup.</summary>
         protected virtual bool OnBackgroundClicked() => CloseWhenBackgroundIsClicked;
 
