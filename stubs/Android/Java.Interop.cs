@@ -1,5 +1,6 @@
 // Stands in for Java.Interop of Mono.Android (can't be had here): peer members, references and
-// argument values with the shapes the bindings call. No JVM is reached: invocations return default values.
+// argument values with the shapes the bindings call. No JVM is reached: invocations return default values
+// (a method returning an object gives a new object of its declared type) and are told of by MethodInvoked.
 using System;
 using System.Collections.Generic;
 
@@ -51,8 +52,8 @@ namespace Java.Interop
 			JniPeerTypeName = jniPeerTypeName;
 			ManagedPeerType = managedPeerType;
 			JniPeerType = new JniType (jniPeerTypeName);
-			InstanceMethods = new JniInstanceMethods ();
-			StaticMethods = new JniStaticMethods ();
+			InstanceMethods = new JniInstanceMethods (this);
+			StaticMethods = new JniStaticMethods (this);
 			InstanceFields = new JniInstanceFields ();
 			StaticFields = new JniStaticFields ();
 		}
@@ -65,29 +66,51 @@ namespace Java.Interop
 		public JniInstanceFields InstanceFields { get; }
 		public JniStaticFields StaticFields { get; }
 
+		/// <summary>
+		/// Tells of every method call made through peer members (Java type name, "name.signature"): the
+		/// calls reach no JVM, so this is where they can be followed.
+		/// </summary>
+		public static event Action<string, string> MethodInvoked;
+
+		static long lastHandle;
+
+		void Invoked (string encodedMember) => MethodInvoked?.Invoke (JniPeerTypeName, encodedMember);
+
+		// The object a call returns: a new non-zero reference, which Java.Lang.Object.GetObject wraps in a
+		// new peer of the type the binding asks for.
+		JniObjectReference InvokedForObject (string encodedMember)
+		{
+			Invoked (encodedMember);
+			return new JniObjectReference ((IntPtr) System.Threading.Interlocked.Increment (ref lastHandle), JniObjectReferenceType.Local);
+		}
+
 		public unsafe sealed class JniInstanceMethods
 		{
+			readonly JniPeerMembers members;
+			internal JniInstanceMethods (JniPeerMembers members) { this.members = members; }
 			public JniObjectReference StartCreateInstance (string constructorSignature, Type declaringType, JniArgumentValue* parameters) => default;
 			public void FinishCreateInstance (string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters) { }
-			public void InvokeVirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
-			public void InvokeNonvirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
-			public void InvokeAbstractVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
-			public bool InvokeVirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
-			public bool InvokeAbstractBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
-			public int InvokeVirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-			public int InvokeAbstractInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-			public long InvokeVirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-			public JniObjectReference InvokeVirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
-			public JniObjectReference InvokeAbstractObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
+			public void InvokeVirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => members.Invoked (encodedMember);
+			public void InvokeNonvirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => members.Invoked (encodedMember);
+			public void InvokeAbstractVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => members.Invoked (encodedMember);
+			public bool InvokeVirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { members.Invoked (encodedMember); return false; }
+			public bool InvokeAbstractBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { members.Invoked (encodedMember); return false; }
+			public int InvokeVirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { members.Invoked (encodedMember); return 0; }
+			public int InvokeAbstractInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { members.Invoked (encodedMember); return 0; }
+			public long InvokeVirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { members.Invoked (encodedMember); return 0; }
+			public JniObjectReference InvokeVirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => members.InvokedForObject (encodedMember);
+			public JniObjectReference InvokeAbstractObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => members.InvokedForObject (encodedMember);
 		}
 
 		public unsafe sealed class JniStaticMethods
 		{
-			public void InvokeVoidMethod (string encodedMember, JniArgumentValue* parameters) { }
-			public bool InvokeBooleanMethod (string encodedMember, JniArgumentValue* parameters) => false;
-			public int InvokeInt32Method (string encodedMember, JniArgumentValue* parameters) => 0;
-			public long InvokeInt64Method (string encodedMember, JniArgumentValue* parameters) => 0;
-			public JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValue* parameters) => default;
+			readonly JniPeerMembers members;
+			internal JniStaticMethods (JniPeerMembers members) { this.members = members; }
+			public void InvokeVoidMethod (string encodedMember, JniArgumentValue* parameters) => members.Invoked (encodedMember);
+			public bool InvokeBooleanMethod (string encodedMember, JniArgumentValue* parameters) { members.Invoked (encodedMember); return false; }
+			public int InvokeInt32Method (string encodedMember, JniArgumentValue* parameters) { members.Invoked (encodedMember); return 0; }
+			public long InvokeInt64Method (string encodedMember, JniArgumentValue* parameters) { members.Invoked (encodedMember); return 0; }
+			public JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValue* parameters) => members.InvokedForObject (encodedMember);
 		}
 
 		public sealed class JniInstanceFields

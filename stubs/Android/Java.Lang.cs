@@ -1,6 +1,8 @@
 // Stands in for Java.Lang of Mono.Android (can't be had here): the managed peer base class and the
-// java.lang types the bindings name. A peer's handle stays zero since no JVM is reached.
+// java.lang types the bindings name. No JVM is reached: a peer made here keeps a zero handle, one for an
+// object a binding call returned gets that call's made-up handle.
 using System;
+using System.Reflection;
 using Android.Runtime;
 using Java.Interop;
 
@@ -21,9 +23,22 @@ namespace Java.Lang
 
 		protected void SetHandle (IntPtr value, JniHandleOwnership transfer) { Handle = value; }
 
-		// Without a JVM no handle names a Java object, so there is no peer to find.
-		public static T GetObject<T> (IntPtr handle, JniHandleOwnership transfer) where T : class => null;
-		public static T GetObject<T> (IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class => null;
+		// A zero handle is null. Any other handle is an object an absent-JVM call returned (see
+		// JniPeerMembers): it gets a new peer of the asked type, or for an interface or abstract class of
+		// its invoker, as the runtime wraps a Java object it hasn't seen.
+		public static T GetObject<T> (IntPtr handle, JniHandleOwnership transfer) where T : class
+		{
+			if (handle == IntPtr.Zero)
+				return null;
+			var type = typeof (T);
+			if (type.IsInterface)
+				type = type.Assembly.GetType (((RegisterAttribute) Attribute.GetCustomAttribute (type, typeof (RegisterAttribute))).Connector);
+			else if (type.IsAbstract)
+				type = type.Assembly.GetType (type.FullName + "Invoker");
+			return (T) Activator.CreateInstance (type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object [] { handle, transfer }, null);
+		}
+
+		public static T GetObject<T> (IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class => GetObject<T> (handle, transfer);
 
 		public void Dispose ()
 		{
