@@ -8,6 +8,7 @@
 using System.Globalization;
 using System.Threading;
 using Android.Runtime;
+using ZenriDex.Helper;
 using ZenriDex.PlatformInterfaces;
 using Xamarin.Forms;
 
@@ -165,6 +166,9 @@ namespace ZenriDex.Droid.DependencyClasses
             return resource != 0;
         }
 
+
+        // Android pages take their resources from the shared dictionaries alone.
+        public ResourceDictionary GetPlatformResourceDictionary(AppModes mode) => null;
 
         public int GetResourceId(string resourceType, string resourceName)
         {

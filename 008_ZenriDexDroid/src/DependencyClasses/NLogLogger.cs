@@ -8,6 +8,7 @@ using System.Runtime.CompilerServices;
 using Android.Runtime;
 using NLog;
 using ZenriDex.PlatformInterfaces;
+using ILogger = ZenriDex.PlatformInterfaces.ILogger;
 
 namespace ZenriDex.Droid.DependencyClasses
 {

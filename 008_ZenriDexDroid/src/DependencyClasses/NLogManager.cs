@@ -7,8 +7,8 @@ using Android.Runtime;
 using NLog;
 using NLog.Targets;
 using ZenriDex.Data.Configuration;
-using ZenriDex.Data.Services;
 using ZenriDex.PlatformInterfaces;
+using ILogger = ZenriDex.PlatformInterfaces.ILogger;
 using Xamarin.Forms;
 
 namespace ZenriDex.Droid.DependencyClasses

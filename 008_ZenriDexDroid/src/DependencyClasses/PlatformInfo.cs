@@ -22,7 +22,6 @@ using Android.Runtime;
 using AndroidX.Core.App;
 using Java.Lang;
 using Plugin.CurrentActivity;
-using ZenriDex.Constants;
 using ZenriDex.Data.Configuration;
 using ZenriDex.Helper;
 using ZenriDex.PlatformInterfaces;

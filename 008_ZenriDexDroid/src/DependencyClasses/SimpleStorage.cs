@@ -6,6 +6,7 @@
  */
 using System;
 using System.Diagnostics.CodeAnalysis;
+using System.Threading.Tasks;
 using ZenriDex.PlatformInterfaces;
 using ZenriDex.Manager;
 using Xamarin.Essentials;
@@ -20,7 +21,7 @@ namespace ZenriDex.Droid.DependencyClasses
             Group = $"ZalsaTor";
         }
 
-        public string Group { get; }
+        public string Group { get; set; }
 
         public void Delete(string key)
         {
@@ -101,6 +102,18 @@ namespace ZenriDex.Droid.DependencyClasses
         {
             Put(key, SerializeObject(value));
         }
+
+        public Task PutAsync(string key, string value) => Task.Run(() => Put(key, value));
+
+        public Task<string> GetAsync(string key) => Task.Run(() => Get(key));
+
+        public Task<bool> HasKeyAsync(string key) => Task.Run(() => HasKey(key));
+
+        public Task DeleteAsync(string key) => Task.Run(() => Delete(key));
+
+        public Task PutAsync<T>(string key, T value) => Task.Run(() => Put(key, value));
+
+        public Task<T> GetAsync<T>(string key) => Task.Run(() => Get<T>(key));
 
         internal static T DeserializeObject<T>(string json)
         {

@@ -26,7 +26,6 @@ using OxyPlot.Xamarin.Forms.Platform.Android;
 using Plugin.FirebasePushNotification;
 using Rg.Plugins.Popup;
 using ZenriDex.Data.Configuration;
-using ZenriDex.Data.Geo;
 using ZenriDex.Manager.Theme;
 using System;
 using System.IO;

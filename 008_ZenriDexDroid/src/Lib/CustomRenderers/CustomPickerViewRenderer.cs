@@ -13,7 +13,6 @@ using Android.Graphics.Drawables;
 using Android.Graphics.Drawables.Shapes;
 using Android.Views;
 using Android.Widget;
-using ZalsaTor.Common.Enums.Theme;
 using ZenriDex.Controls;
 using ZenriDex.Droid.Lib.Extensions;
 using ZenriDex.Manager.Theme;
@@ -28,7 +27,6 @@ using ColorExtensions = Xamarin.Forms.Platform.Android.ColorExtensions;
 using PickerRenderer = Xamarin.Forms.Platform.Android.ViewRenderer<ZenriDex.Controls.CustomPickerView, ZenriDex.Droid.Lib.CustomRenderers.CustomNumberPicker>;
 using Xamarin.Forms.Platform.Android.FastRenderers;
 using Android.Runtime;
-using ZalsaTor.Resources.Color;
 
 namespace ZenriDex.Droid.Lib.CustomRenderers
 {

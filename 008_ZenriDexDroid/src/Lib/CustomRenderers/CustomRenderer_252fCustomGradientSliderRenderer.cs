@@ -15,7 +15,6 @@ using Android.Graphics.Drawables;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
-using ZalsaTor.Common.Enums.Theme;
 using ZenriDex.Controls;
 using ZenriDex.Droid.Lib.CustomRenderers;
 using ZenriDex.Droid.Lib.Extensions;
