@@ -27,6 +27,7 @@ using Plugin.FirebasePushNotification;
 using Rg.Plugins.Popup;
 using ZenriDex.Data.Configuration;
 using ZenriDex.Manager.Theme;
+using ZenriDex.PlatformInterfaces;
 using System;
 using System.IO;
 using System.Net.NetworkInformation;
@@ -84,7 +85,7 @@ namespace ZenriDex.Droid.Lib
             // be registered with the dependency service here.
             configurationService = DependencyService.Get<IConfigurationService>();
             AppCenter.Start(configurationService.GetApplicationConfigurationValue("app_center_secret"),
-                     typeof(Analytics), typeof(Crashes));
+                     typeof(Microsoft.AppCenter.Analytics.Analytics), typeof(Crashes));
 
 
             // Images are cached on disk in a folder under the Personal directory, with all verbose

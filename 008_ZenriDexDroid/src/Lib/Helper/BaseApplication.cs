@@ -84,6 +84,7 @@ namespace ZenriDex.Droid.Lib.Helper
             // already reach Instance.
             Instance = this;
             RegisterActivityLifecycleCallbacks(this);
+            AndroidHelper.InitServices();
 
             // Notification channels exist only from Android O (API 26), so the channel settings
             // are needed only there.

@@ -1,0 +1,53 @@
+/*
+ * Start-up helpers for the activities: InitServices registers the Android implementations of the
+ * platform services with the DependencyService and reads App.config, InitApplication sets up the
+ * libraries the pages use, GetAppConfigStream opens the App.config asset.
+ */
+using System.IO;
+using Android.App;
+using Android.OS;
+using PCLAppConfig;
+using Xamarin.Forms;
+using ZenriDex.Droid.DependencyClasses;
+using ZenriDex.Droid.Lib.GeoFence;
+using ZenriDex.PlatformInterfaces;
+
+namespace ZenriDex.Droid.Lib.Helper
+{
+    public static class AndroidHelper
+    {
+        public static Stream GetAppConfigStream() => Android.App.Application.Context.Assets.Open("App.config");
+
+        public static void InitServices()
+        {
+            DependencyService.Register<ILogManager, NLogManager>();
+            DependencyService.Register<ISimpleStorage, SimpleStorage>();
+            DependencyService.Register<ISecureStorage, DependencyClasses.SecureStorage>();
+            DependencyService.Register<INotificationManager, AndroidNotificationManager>();
+            DependencyService.Register<IGetApplicationState, GetApplicationState>();
+            DependencyService.Register<IForceKeyboardDismissalService, ForceKeyboardDismissalService>();
+            DependencyService.Register<IAppVersion, AppVersion>();
+            DependencyService.Register<IAppAssembly, AppAssembly>();
+            DependencyService.Register<IKeyboardManager, KeyboardManager>();
+            DependencyService.Register<IInAppReview, InAppReview>();
+            DependencyService.Register<IPermissionRationale, PermissionRationale>();
+
+            if (ConfigurationManager.AppSettings == null)
+            {
+                ConfigurationManager.Initialise(GetAppConfigStream());
+            }
+        }
+
+        public static void InitApplication(Activity activity, Bundle savedInstanceState)
+        {
+            InitServices();
+            Rg.Plugins.Popup.Popup.Init(activity);
+            FormsMaterial.Init(activity, savedInstanceState);
+            FFImageLoading.Forms.Platform.CachedImageRenderer.Init(true);
+            OxyPlot.Xamarin.Forms.Platform.Android.PlotViewRenderer.Init();
+            ZXing.Net.Mobile.Forms.Android.Platform.Init();
+            Xamarin.Essentials.Platform.Init(activity, savedInstanceState);
+            Xamarin.FormsMaps.Init(activity, savedInstanceState);
+        }
+    }
+}
