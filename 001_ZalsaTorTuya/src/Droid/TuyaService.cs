@@ -74,7 +74,7 @@ namespace ZalsaTor.Tuya.Droid
         public override Task<bool> StartScanBluetoothAsync(CancellationTokenSource cancellationToken)
         {
             scannedDevices.Clear();
-            TuyaConfig.BleWifiInstance.StartScan(ScanTimeout, new ScanCallback(this));
+            TuyaConfig.BleWifiInstance.StartScan(ScanTimeout, new ScanCallback(OnScanned));
             return Task.FromResult(true);
         }
 
@@ -100,27 +100,6 @@ namespace ZalsaTor.Tuya.Droid
             scannedDevices[uuid] = scanBean;
             // Without a callback set, this service is the receiver, as in ITuyaService.
             (TuyaServiceCallback ?? this).OnBluethoothDeviceScanned(new BLEScannedDevice { devUUID = uuid });
-        }
-
-        private class ScanCallback : Java.Lang.Object, ITuyaBleScanCallback
-        {
-            private readonly TuyaService service;
-
-            public ScanCallback(TuyaService service)
-            {
-                this.service = service;
-            }
-
-            public void OnResult(BLEScanBean p0) => service.OnScanned(p0);
-        }
-
-        private class ConfigListener : Java.Lang.Object, ITuyaBleConfigListener
-        {
-            public TaskCompletionSource<bool> Result { get; } = new TaskCompletionSource<bool>();
-
-            public void OnSuccessBle(string p0) => Result.TrySetResult(true);
-
-            public void OnFailBle(string p0, string p1, string p2) => Result.TrySetResult(false);
         }
     }
 }
