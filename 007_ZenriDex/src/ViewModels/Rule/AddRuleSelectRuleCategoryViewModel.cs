@@ -76,5 +76,12 @@ namespace ZenriDex.ViewModels.Rule
             }
             return listOfCategories;
         }
+
+        /// <summary>
+        /// A header row of the category list; the template selector shows it with the header template.
+        /// </summary>
+        public class CategoryHeader
+        {
+        }
     }
 }
