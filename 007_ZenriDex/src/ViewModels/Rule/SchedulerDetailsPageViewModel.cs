@@ -43,7 +43,8 @@ namespace ZenriDex.ViewModels.Rule
         private readonly INavigation navigation;
         private readonly string clusterId;
         private readonly string endpoint;
-        private readonly string deviceId;
+        protected readonly string deviceId;
+        private string openCloseDeviceText;
 
         private readonly ICommand onSaveSchduleCommand;
         private string deviceName;
@@ -90,6 +91,37 @@ namespace ZenriDex.ViewModels.Rule
         {
             IsDurationVisible = !isDurationVisible;
         }
+        protected SchedulerDetailsPageViewModel(string scheduleId, string clusterId, string endpoint, string deviceId)
+            : this(null, null, null, clusterId, endpoint, deviceId)
+        {
+            if (scheduleId != null)
+            {
+                this.scheduleId = scheduleId;
+                originalschedule = ruleService.GetRule(scheduleId);
+                schedule = Helper.Helper.CopyRuleObject(originalschedule);
+                if (schedule != null)
+                {
+                    ResetView();
+                    PopulateViewWithSchedule();
+                }
+            }
+            SetDefaultText();
+        }
+
+        protected SchedulerDetailsPageViewModel(GetRulesDatum schedule, string scheduleId, string clusterId, string endpoint, string deviceId)
+            : this(null, null, null, clusterId, endpoint, deviceId)
+        {
+            this.scheduleId = scheduleId;
+            originalschedule = schedule;
+            this.schedule = Helper.Helper.CopyRuleObject(schedule);
+            if (this.schedule != null)
+            {
+                ResetView();
+                PopulateViewWithSchedule();
+            }
+            SetDefaultText();
+        }
+
         public SchedulerDetailsPageViewModel(INavigation navigation, TimePicker timePicker, TimePicker24Hours durationPicker, string clusterId, string endpoint, string deviceId)
         {
             createSchedule = true;
@@ -243,10 +275,7 @@ namespace ZenriDex.ViewModels.Rule
             RemoveButtonVisible = true;
 
             Action action = schedule.actions.FirstOrDefault(x => x.action == "sendActionCmd");
-            if (action.clusterId == "0006")
-            {
-                IsSwitchToggled = action.cmdId.Equals("01");
-            }
+            IsSwitchToggled = IsSwitchEnabled(action);
 
             Action timerAction = schedule.actions.FirstOrDefault(x => x.action == "extendDelayedAction");
             if (timerAction != null)
@@ -390,7 +419,8 @@ namespace ZenriDex.ViewModels.Rule
                                 {
                                     action = "sendActionCmd",
                                     clusterId = clusterId,
-                                    cmdId = IsSwitchToggled ? "01" : "00",
+                                    cmdId = IsSwitchToggled ? GetActiveCommandId() : GetInActiveCommandId(),
+                                    value = IsSwitchToggled ? GetActiveCommandValue() : GetInActiveCommandValue(),
                                     deviceId = deviceId,
                                     endpoint = endpoint,
                                     gatewayId = gatewayId
@@ -463,7 +493,8 @@ namespace ZenriDex.ViewModels.Rule
                         action = "extendDelayedAction",
                         clusterId = clusterId,
                         endpoint = endpoint,
-                        cmdId = IsSwitchToggled ? "00" : "01",
+                        cmdId = IsSwitchToggled ? GetInActiveCommandId() : GetActiveCommandId(),
+                        value = IsSwitchToggled ? GetInActiveCommandValue() : GetActiveCommandValue(),
                         delayed = Convert.ToInt32(Duration.TotalMilliseconds),
                         deviceId = deviceId,
                         gatewayId = gatewayId
@@ -657,6 +688,54 @@ namespace ZenriDex.ViewModels.Rule
         }
 
         public ICommand OnSaveSchduleCommand => onSaveSchduleCommand;
+
+        /// <summary>
+        /// The label of the switch row, set by SetDefaultText.
+        /// </summary>
+        public string OpenCloseDeviceText
+        {
+            get { return openCloseDeviceText; }
+            set
+            {
+                SetProperty(ref openCloseDeviceText, value);
+            }
+        }
+
+        /// <summary>
+        /// The command that turns the device on ("01") or off ("00") and the values sent with
+        /// them; devices that are switched otherwise override these.
+        /// </summary>
+        protected virtual string GetActiveCommandId()
+        {
+            return "01";
+        }
+
+        protected virtual string GetActiveCommandValue()
+        {
+            return null;
+        }
+
+        protected virtual string GetInActiveCommandId()
+        {
+            return "00";
+        }
+
+        protected virtual string GetInActiveCommandValue()
+        {
+            return null;
+        }
+
+        protected virtual void SetDefaultText()
+        {
+        }
+
+        /// <summary>
+        /// Whether the schedule's action switches the device on.
+        /// </summary>
+        internal virtual bool IsSwitchEnabled(Action mainAction)
+        {
+            return mainAction?.clusterId == "0006" ? string.Equals(mainAction.cmdId, "01") : IsSwitchToggled;
+        }
 
         public string DeviceName
         {
