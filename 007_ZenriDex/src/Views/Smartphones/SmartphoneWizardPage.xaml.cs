@@ -7,6 +7,10 @@ namespace ZenriDex.Views.Smartphones
 {
     public partial class SmartphoneWizardPage : ContentPage
     {
+        private CustomEntryView customEntryView;
+        private CustomSwitch customSwitch;
+        private StackLayout list;
+
         private void InitializeComponent()
         {
             Title = "Smartphone".Translate();
@@ -188,7 +192,7 @@ namespace ZenriDex.Views.Smartphones
             };
             Grid.SetColumn(locationTrackingLabel, 0);
 
-            customSwitch = new CustomSwitch
+            customSwitch = new DalrofenSwitch
             {
                 HorizontalOptions = LayoutOptions.End,
                 Style = (Style)GetStaticResource("BaseSwitchControlStyle")
