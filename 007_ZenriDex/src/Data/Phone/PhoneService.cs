@@ -19,7 +19,6 @@ using Flurl.Http;
 using Plugin.Geofence;
 
 using ZenriDex.Data.Device;
-using ZenriDex.Data.Geo;
 using ZenriDex.Data.Gateway;
 using ZenriDex.Data.Phone.Model;
 using ZenriDex.Helper;
@@ -34,6 +33,7 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using DeviceInfo = Xamarin.Essentials.DeviceInfo;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ZenriDex.Data.Phone.PhoneService))]
 namespace ZenriDex.Data.Phone
 {
     public class PhoneService : IPhoneService
