@@ -3,8 +3,6 @@ using Android.App;
 using Android.OS;
 using Plugin.FirebasePushNotification;
 using Plugin.Geofence;
-using ZenriDex.Data.Geo;
-using ZenriDex.Delegates;
 using ZenriDex.Droid.DependencyClasses;
 using ZenriDex.Droid.Lib.GeoFence;
 

@@ -21,7 +21,7 @@ namespace ZenriDex.Droid
 
             Action runnable = () =>
             {
-                var intent = new Intent(Application.Context, typeof(Brivalia.Droid.MainActivity));
+                var intent = new Intent(Android.App.Application.Context, typeof(Brivalia.Droid.MainActivity));
                 if (Intent.Extras != null) intent.PutExtras(Intent.Extras);
                 if (Intent.Data != null)
                 {

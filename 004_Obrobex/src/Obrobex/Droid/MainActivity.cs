@@ -4,13 +4,11 @@ using Android.OS;
 using AndroidX.AppCompat.View;
 using AndroidX.Core.View;
 using Rg.Plugins.Popup;
-using ZalsaTor.Tuya.Droid;
 using ZenriDex.Analytics;
 using ZenriDex.Data.Configuration;
 using ZenriDex.Droid.Lib;
 using ZenriDex.Droid.Lib.Analytics;
 using ZenriDex.Droid.Lib.Helper;
-using ZenriDex.Helpers;
 using ZenriDex.Manager.Theme.Models;
 using System;
 
@@ -22,8 +20,6 @@ using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Facebook.AppEvents;
 using Android.Content;
 using static Android.App.ActivityManager;
-using ZenriDex.Views.Products;
-using ZenriDex.LanguageResource;
 using AndroidX.Core.App;
 using ZenriDex.Droid.Lib.Notifications;
 

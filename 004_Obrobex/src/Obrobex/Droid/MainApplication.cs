@@ -2,7 +2,6 @@ using Android.App;
 using Android.OS;
 using Plugin.FirebasePushNotification;
 using ZenriDex.Analytics;
-using ZenriDex.Droid.Lib.Analytics;
 using ZenriDex.Droid.Lib.Helper;
 using System;
 using Xamarin.Facebook;
@@ -30,5 +29,8 @@ namespace Obrobex.Droid
                 FirebasePushNotificationManager.IconResource = Resource.Drawable.ic_menu_notification;
             }
         }
+
+        // The app runs no foreground service.
+        protected override Type GetServiceType() => null;
     }
 }

@@ -14,7 +14,6 @@ using System.Threading.Tasks;
 using ZenriDex.Data.Configuration;
 using ZenriDex.PlatformInterfaces;
 using ZenriDex.State;
-using ZenriDex.Utility.Extensions;
 
 namespace Brivalia.Droid.IAnalytics
 {
