@@ -10,7 +10,6 @@ using Newtonsoft.Json;
 using System.Runtime.CompilerServices;
 using Rg.Plugins.Popup.Contracts;
 using ZenriDex.Models.Responses;
-using ZenriDex.Resources;
 using ZenriDex.PlatformInterfaces;
 
 namespace ZenriDex.ViewModels

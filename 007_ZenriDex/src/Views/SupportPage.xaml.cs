@@ -4,7 +4,6 @@
  * appearing and disappearing.
  */
 using ZenriDex.ViewModels;
-using ZenriDex.ViewModels.Base;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

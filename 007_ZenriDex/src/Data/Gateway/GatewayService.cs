@@ -357,6 +357,14 @@ namespace ZenriDex.Data.Gateway
         public Task<GetGatewayLocationResponse> GetGatewayLocationAsync()
             => GatewayActionAsync<GetGatewayLocationRequest, GetGatewayLocationResponse>(new GetGatewayLocationRequest { gatewayId = SelectedGatewayId, @params = new List<object>() }, "geofence", "get_location");
 
+        public Task<SetGatewayLocationResponse> SetGatewayLocationAsync(double latitude, double longitude)
+            => GatewayActionAsync<SetGatewayLocationRequest, SetGatewayLocationResponse>(new SetGatewayLocationRequest { gatewayId = SelectedGatewayId, @params = new List<Location> { new Location { latitude = latitude, longitude = longitude } } }, "geofence", "set_location");
+
+        public Task<RemoveGatewayLocationResponse> RemoveGatewayLocationAsync()
+            => GatewayActionAsync<RemoveGatewayLocationRequest, RemoveGatewayLocationResponse>(new RemoveGatewayLocationRequest { gatewayId = SelectedGatewayId, @params = new List<object>() }, "geofence", "remove_location");
+
+        public Task<EmailNotificationResponse> CloudActionAsync(BackendRequest request) => SendAsync<BackendRequest, EmailNotificationResponse>(request);
+
         public Task<SunriseSunsetResponse> GetSunriseSunsetOffestAsync()
             => GatewayActionAsync<GatewayActionRequest<object>, SunriseSunsetResponse>(new GatewayActionRequest<object>("gateway", "get_sun_offsets", new object(), SelectedGatewayId), "gateway", "get_sun_offsets");
 

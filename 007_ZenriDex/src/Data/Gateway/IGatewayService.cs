@@ -63,6 +63,10 @@ namespace ZenriDex.Data.Gateway
         Task<OTAAutoUpgradeResponse> SetOTAAutoUpgrade(bool status);
         Task<DeviceFirmwareResponse> CheckDeviceFirmware(string deviceId, string gatewayId);
         Task<GetGatewayLocationResponse> GetGatewayLocationAsync();
+        Task<SetGatewayLocationResponse> SetGatewayLocationAsync(double latitude, double longitude);
+        Task<RemoveGatewayLocationResponse> RemoveGatewayLocationAsync();
+        // A cloudAction request (the virtual_gateway requests); data is whatever the backend answers.
+        Task<EmailNotificationResponse> CloudActionAsync(BackendRequest request);
         Task<SunriseSunsetResponse> GetSunriseSunsetOffestAsync();
         Task<GatewayInvitationResponseModel> CheckInvitationLink(string rsaKey);
         Task<ActivateGatewayResponse> AcceptInvitationLink(string rsaKey);

@@ -1,5 +1,4 @@
 using ZenriDex.ViewModels.General;
-using ZenriDex.Views.Members;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -20,12 +20,12 @@ namespace ZenriDex.Views.Settings
         /// Initializes a new instance of the <see cref="T:ZenriDex.Views.Settings.MyAccountPage"/> class.
         /// </summary>
         /// <param name="navigation">Plattform specific navigationservice.</param>
-        public MyAccountPage(INavigation navigation)
+        public MyAccountPage(INavigation navigation = null)
         {
             // Loads the XAML layout, whose bindings resolve against the view model assigned below.
             InitializeComponent();
             this.Title = Helper.Helper.GetLocalizedString("settings_myaccount");
-            this.BindingContext = new MyAccountPageViewModel(navigation);
+            this.BindingContext = new MyAccountPageViewModel(navigation ?? Navigation);
         }
 
         /// <summary>
