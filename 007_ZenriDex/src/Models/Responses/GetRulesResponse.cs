@@ -175,6 +175,9 @@ namespace ZenriDex.Models.Responses
 
         [JsonProperty("values")]
         public object values { get; set; }
+
+        [JsonProperty("paramId")]
+        public string paramId { get; set; }
     }
 
     public class GetRulesDatum

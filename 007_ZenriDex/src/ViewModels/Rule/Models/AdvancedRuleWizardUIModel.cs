@@ -12,7 +12,6 @@ using Newtonsoft.Json.Linq;
 using ZenriDex.Helper;
 using ZenriDex.Manager;
 using ZenriDex.Models.Responses;
-using ZenriDex.ViewModels.Rule.Checks;
 using ZenriDex.ViewModels.Scenes;
 using System;
 using System.Collections;
@@ -457,8 +456,8 @@ namespace ZenriDex.ViewModels.Rule.Models
             var value = (AdvancedRuleWizardUIModel)this.MemberwiseClone();
             // Real entries are cloned one by one, while placeholders and any other non-UI entries
             // are shared by reference between the original and the clone.
-            value.ChecksCollection = new ObservableCollection<IAdvancedRuleWizardCheckModel>(ChecksCollection.Select(check => check is AdvancedRuleWizardCheckUIModel?((AdvancedRuleWizardCheckUIModel)check).Clone():check));
-            value.ActionsCollection = new ObservableCollection<IAdvancedRuleWizardActionModel>(ActionsCollection.Select(check => check is AdvancedRuleWizardActionUIModel ? ((AdvancedRuleWizardActionUIModel)check).Clone() : check));
+            value.ChecksCollection = new ObservableCollection<IAdvancedRuleWizardCheckModel>(ChecksCollection.Select(check => check is AdvancedRuleWizardCheckUIModel?(IAdvancedRuleWizardCheckModel)((AdvancedRuleWizardCheckUIModel)check).Clone():check));
+            value.ActionsCollection = new ObservableCollection<IAdvancedRuleWizardActionModel>(ActionsCollection.Select(check => check is AdvancedRuleWizardActionUIModel ? (IAdvancedRuleWizardActionModel)((AdvancedRuleWizardActionUIModel)check).Clone() : check));
             return value;
         }
     }

@@ -7,7 +7,6 @@ using ZenriDex.Data.MetaTables;
 using ZenriDex.Helper;
 using static ZenriDex.Helper.Constants;
 using ZenriDex.Models.Gateway;
-using ZenriDex.Models.MetaTable.Models;
 using ZenriDex.Models.Responses;
 using Xamarin.Forms;
 

@@ -2,11 +2,7 @@ using ZenriDex.Resx;
 using Newtonsoft.Json.Linq;
 using ZenriDex.Data.MetaTables;
 using ZenriDex.Helper;
-using ZenriDex.Macros.Conversion;
-using ZenriDex.Macros.Model;
-using ZenriDex.Models.Base;
 using ZenriDex.Models.Responses;
-using ZenriDex.Resources.Locales;
 using System.Collections.Generic;
 using Xamarin.Forms;
 
