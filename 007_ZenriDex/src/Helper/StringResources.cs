@@ -43,6 +43,8 @@ namespace ZenriDex.Helper
         public const string tuya_door_lock_one_time_password_obtained = "tuya_door_lock_one_time_password_obtained";
         public const string tuya_door_lock_temporary_password_info = "tuya_door_lock_temporary_password_info";
         public const string tuya_door_lock_time_limited_password_obtained = "tuya_door_lock_time_limited_password_obtained";
+        public const string tuya_door_lock_guest_password_name_error_message = "tuya_door_lock_guest_password_name_error_message";
+        public const string tuya_door_lock_offline_password_create_error_message = "tuya_door_lock_offline_password_create_error_message";
     }
 
     public static class LocKeys
