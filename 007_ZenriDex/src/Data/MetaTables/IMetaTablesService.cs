@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Threading.Tasks;
 using ZenriDex.Models.Responses;
 using ZenriDex.Models.Requests;
@@ -35,5 +36,7 @@ namespace ZenriDex.Data.MetaTables
 	    GRulesMetaTableResponse GetGRulesData(string categoryId);
 	    GetTableResponse GetDalrofenMetaTable();
 	    bool IsPluginHue(string dalrofenId);
+	    IList<GAdvancedRulesDatum> GetAdvancedRulesByCategory(string category);
+	    GAdvancedRuleItem GetAdvancedRuleItem(string category, string id);
 	}
 }

@@ -367,7 +367,33 @@ namespace ZenriDex.Data.MetaTables
                 await CallGetGRuleTable("grules", "GRulesMetaTableResponse");
                 localStorage.Put("DalrofenIdDicVer", loginResponse.data.tableVersions.rocid_dict);
             }
+            await CallGetAdvancedRulesTable("gadvancedrules");
         }
+
+        /// <summary>
+        /// The advanced rules table (rule and scene wizard building blocks), read on every login.
+        /// </summary>
+        static GAdvancedRulesMetaTableResponse advancedRules;
+
+        public async Task CallGetAdvancedRulesTable(string tableName)
+        {
+            try
+            {
+                advancedRules = await App.WebsocketManager.SendAsync<GetTableRequest, GAdvancedRulesMetaTableResponse>(new GetTableRequest { action = "getTable", tableName = tableName });
+            }
+            catch (Exception e)
+            {
+                logger.Error("Exception: " + e.ToString(), LogsToWrite.DataLogs, "CallGetAdvancedRulesTable");
+            }
+        }
+
+        static IEnumerable<GAdvancedRuleItem> Items(GAdvancedRulesDatum datum) => (datum.data?.actions ?? new List<GAdvancedRuleItem>()).Concat(datum.data?.checks ?? new List<GAdvancedRuleItem>());
+
+        public IList<GAdvancedRulesDatum> GetAdvancedRulesByCategory(string category)
+            => advancedRules?.data?.Where(d => Items(d).Any(i => i.@params?.Any(p => p.ruleJson?.advancedParamCategory == category) ?? false)).ToList() ?? new List<GAdvancedRulesDatum>();
+
+        public GAdvancedRuleItem GetAdvancedRuleItem(string category, string id)
+            => GetAdvancedRulesByCategory(category).SelectMany(Items).FirstOrDefault(i => i.id == id);
 
         bool KeyPresentInProperties(string key)
         {
