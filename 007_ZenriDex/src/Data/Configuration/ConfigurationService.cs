@@ -106,6 +106,8 @@ namespace ZenriDex.Data.Configuration
 
         public string GetCommitId() => GetApplicationConfigurationValue("commit_id");
 
+        public string GetWebtrekkTrackId() => GetApplicationConfigurationValue("webtrekk_track_id");
+
         public bool ShouldLoginFooter() => GetBool("show_login_footer");
 
         public bool ShouldShowExploreSection() => GetBool("show_explore_section");

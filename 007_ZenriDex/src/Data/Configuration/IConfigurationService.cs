@@ -76,6 +76,8 @@ namespace ZenriDex.Data.Configuration
 
         string GetCommitId();
 
+        string GetWebtrekkTrackId();
+
         bool ShouldLoginFooter();
 
         bool ShouldShowExploreSection();
