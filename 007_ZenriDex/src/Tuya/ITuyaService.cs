@@ -10,7 +10,6 @@ using System;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using ZenriDex.Data.Backend;
 using ZenriDex.Data.Gateway;
 using ZenriDex.Models.Gateway;
 using ZenriDex.Models.Responses;
@@ -138,7 +137,7 @@ namespace ZenriDex.Tuya
 
             // Stops the scan whenever the source is cancelled, by the caller or by
             // TriggerCurrentTokenCancelation.
-            this.cancellationToken.Token.Register((Action)(() => StopScanBluetoothAsync()));
+            this.cancellationToken.Token.Register((System.Action)(() => StopScanBluetoothAsync()));
 
             // Hands the stored source to the abstract overload that performs the scan.
             return StartScanBluetoothAsync(this.cancellationToken);

@@ -13,7 +13,6 @@ namespace ZenriDex.Models.SmartWidgets
     using System.Linq;
     using Helper;
     using Newtonsoft.Json;
-    using ZenriDex.Data.SmartWidgets;
     using ZenriDex.Models.Responses;
     using Xamarin.Forms;
 
