@@ -49,6 +49,7 @@ namespace ZenriDex.State
         public AttributeReportsResponse HistoryListAllTab { get; set; }
         public AttributeReportsResponse HistoryListAlertTab { get; set; }
         public bool FirstLoad { get; set; }
+        public ZenriDex.ViewModels.Settings.Model.GeoFenceSettings GeoFenceSettings { get; set; }
         public IStorageService StorageService { get; } = new StorageService();
     }
 }
