@@ -4,7 +4,7 @@
  */
 using System.Collections.ObjectModel;
 using Xamarin.Forms;
-using ZenriDex.Controls.BottomSheetControl.BottomSheetContentPresenter.Views;
+using ZenriDex.Controls.BottomSheetControl;
 using ZenriDex.Data.MetaTables;
 using ZenriDex.Models.Responses;
 
