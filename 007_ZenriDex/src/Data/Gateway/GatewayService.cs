@@ -378,8 +378,11 @@ namespace ZenriDex.Data.Gateway
         public Task<GatewayInvitationResponseModel> CheckInvitationLink(string rsaKey)
             => SendAsync<GatewayInvitationRequest, GatewayInvitationResponseModel>(new GatewayInvitationRequest { action = "checkInvitation", rsaKey = rsaKey });
 
-        public Task<ActivateGatewayResponse> AcceptInvitationLink(string rsaKey)
-            => SendAsync<GatewayInvitationRequest, ActivateGatewayResponse>(new GatewayInvitationRequest { action = "acceptInvitation", rsaKey = rsaKey });
+        /// <summary>
+        /// Accepts the invitation; the answer lists the user's gateways, like the login answer.
+        /// </summary>
+        public Task<LoginResponse> AcceptInvitationLink(string rsaKey)
+            => SendAsync<GatewayInvitationRequest, LoginResponse>(new GatewayInvitationRequest { action = "acceptInvitation", rsaKey = rsaKey });
 
         class GatewayInvitationRequest : BackendRequest
         {

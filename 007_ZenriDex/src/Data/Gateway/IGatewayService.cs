@@ -65,6 +65,6 @@ namespace ZenriDex.Data.Gateway
         Task<GetGatewayLocationResponse> GetGatewayLocationAsync();
         Task<SunriseSunsetResponse> GetSunriseSunsetOffestAsync();
         Task<GatewayInvitationResponseModel> CheckInvitationLink(string rsaKey);
-        Task<ActivateGatewayResponse> AcceptInvitationLink(string rsaKey);
+        Task<LoginResponse> AcceptInvitationLink(string rsaKey);
     }
 }
