@@ -142,6 +142,12 @@ namespace ZenriDex.Data.Device
 
         #region Broadcasts
 
+        /// <summary>
+        /// Announces a changed device with the endpoint and cluster that changed (null when not one cluster).
+        /// </summary>
+        void DeviceChanged(DeviceReportDatum device, string endpoint, string clusterId)
+            => MessagingCenter.Send<object, Tuple<DeviceReportDatum, string, string>>(this, Constants.Messages.DEVICE_CHANGED, Tuple.Create(device, endpoint, clusterId));
+
         static object ChildValue(ChildDocument child)
         {
             object text = child.val_string ?? child.val_enum ?? child.val_bitmap ?? child.val_bm ?? child.val_byte ?? child.val_json ?? child.val_float ?? child.val;
@@ -168,7 +174,7 @@ namespace ZenriDex.Data.Device
                 incap[child.id] = ChildValue(child);
 
             device.updatedEndpointAndCluster = new List<string> { response.endpoint + response.cluster_id };
-            MessagingCenter.Send<object, DeviceReportDatum>(this, Constants.Messages.DEVICE_CHANGED, device);
+            DeviceChanged(device, response.endpoint, response.cluster_id);
         }
 
         public void UpdateDeviceProperty(AttributeBroadCast response)
@@ -181,7 +187,7 @@ namespace ZenriDex.Data.Device
                 device.name = response.deviceName;
             if (response.status != null)
                 device.status = response.status;
-            MessagingCenter.Send<object, DeviceReportDatum>(this, Constants.Messages.DEVICE_CHANGED, device);
+            DeviceChanged(device, response.endpoint, response.cluster_id);
         }
 
         public void AddDevice(AddDeviceBroadcast deviceReport)
@@ -369,7 +375,7 @@ namespace ZenriDex.Data.Device
             if (device != null && response?.status == "ok")
             {
                 device.name = updatedName;
-                MessagingCenter.Send<object, DeviceReportDatum>(this, Constants.Messages.DEVICE_CHANGED, device);
+                DeviceChanged(device, null, null);
             }
             return response;
         }

@@ -101,7 +101,7 @@ namespace ZenriDex.Data.Gateway
                 try
                 {
                     await GetGatewayAsync(gateway.gatewayId);
-                    State.Devices = await DependencyService.Get<IDeviceService>().GetDevicesAsync(gateway.gatewayId);
+                    await DependencyService.Get<IDeviceService>().GetDevicesAsync(gateway.gatewayId);
                     await DependencyService.Get<IRuleService>().GetRulesAsync(gateway.gatewayId);
                     await CheckCarIntegrationAsync(gateway.gatewayId);
                 }
