@@ -8,7 +8,7 @@ namespace ZenriDex.Views.Smartphones
     public partial class SmartphoneWizardPage : ContentPage
     {
         private CustomEntryView customEntryView;
-        private CustomSwitch customSwitch;
+        private DalrofenSwitch customSwitch;
         private StackLayout list;
 
         private void InitializeComponent()
