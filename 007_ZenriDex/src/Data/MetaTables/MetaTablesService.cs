@@ -1,5 +1,4 @@
 using ZenriDex.Data.Common;
-using ZenriDex.Exceptions;
 using ZenriDex.Helper;
 using ZenriDex.Models;
 using ZenriDex.Models.Requests;
@@ -14,6 +13,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ZenriDex.Data.MetaTables.MetaTablesService))]
 namespace ZenriDex.Data.MetaTables
 {
     public class MetaTablesService : BaseService, IMetaTablesService
@@ -367,7 +367,33 @@ namespace ZenriDex.Data.MetaTables
                 await CallGetGRuleTable("grules", "GRulesMetaTableResponse");
                 localStorage.Put("DalrofenIdDicVer", loginResponse.data.tableVersions.rocid_dict);
             }
+            await CallGetAdvancedRulesTable("gadvancedrules");
         }
+
+        /// <summary>
+        /// The advanced rules table (rule and scene wizard building blocks), read on every login.
+        /// </summary>
+        static GAdvancedRulesMetaTableResponse advancedRules;
+
+        public async Task CallGetAdvancedRulesTable(string tableName)
+        {
+            try
+            {
+                advancedRules = await App.WebsocketManager.SendAsync<GetTableRequest, GAdvancedRulesMetaTableResponse>(new GetTableRequest { action = "getTable", tableName = tableName });
+            }
+            catch (Exception e)
+            {
+                logger.Error("Exception: " + e.ToString(), LogsToWrite.DataLogs, "CallGetAdvancedRulesTable");
+            }
+        }
+
+        static IEnumerable<GAdvancedRuleItem> Items(GAdvancedRulesDatum datum) => (datum.data?.actions ?? new List<GAdvancedRuleItem>()).Concat(datum.data?.checks ?? new List<GAdvancedRuleItem>());
+
+        public IList<GAdvancedRulesDatum> GetAdvancedRulesByCategory(string category)
+            => advancedRules?.data?.Where(d => Items(d).Any(i => i.@params?.Any(p => p.ruleJson?.advancedParamCategory == category) ?? false)).ToList() ?? new List<GAdvancedRulesDatum>();
+
+        public GAdvancedRuleItem GetAdvancedRuleItem(string category, string id)
+            => GetAdvancedRulesByCategory(category).SelectMany(Items).FirstOrDefault(i => i.id == id);
 
         bool KeyPresentInProperties(string key)
         {

@@ -8,6 +8,7 @@ using System;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ZenriDex.Data.Stream.StreamService))]
 namespace ZenriDex.Data.Stream
 {
     public class StreamService : Common.BaseService, IStreamService
@@ -54,6 +55,40 @@ namespace ZenriDex.Data.Stream
 				logger.Error ("Timeout Exception in " + this.ToString () + ": " + e.Message, LogsToWrite.CameraLogs);
                 throw new System.TimeoutException ("Timeout", e);
 			}
+		}
+
+		/// <summary>
+		/// Asks the camera for a stream URL of the given source ("01" RTSP, "03" HLS).
+		/// </summary>
+		public Task<StreamResponse> GetStreamResponse(string deviceId, string clusterId, string endpointId, string streamSource)
+		{
+			return App.WebsocketManager.SendAsync<SendActionCommandRequest, StreamResponse>(new SendActionCommandRequest
+			{
+				action = Constants.SendActionCommandAction,
+				gatewayId = DependencyService.Get<IGatewayService>().GetSelectedGateway().gatewayId,
+				deviceId = deviceId,
+				clusterId = clusterId,
+				endpoint = endpointId,
+				cmdId = CMD_ID,
+				value = streamSource
+			});
+		}
+
+		/// <summary>
+		/// Asks the camera (cluster C38A) for its WebRTC session configuration.
+		/// </summary>
+		public Task<WebRTCConfigurationResponse<T>> GetWebRTCConfigurationResponse<T>(string deviceId, string endpointId)
+		{
+			return App.WebsocketManager.SendAsync<SendActionCommandRequest, WebRTCConfigurationResponse<T>>(new SendActionCommandRequest
+			{
+				action = Constants.SendActionCommandAction,
+				gatewayId = DependencyService.Get<IGatewayService>().GetSelectedGateway().gatewayId,
+				deviceId = deviceId,
+				clusterId = "C38A",
+				endpoint = endpointId,
+				cmdId = CMD_ID,
+				value = "04"
+			});
 		}
     }
 
