@@ -9,7 +9,6 @@ using ZenriDex.Helper;
 using ZenriDex.PlatformInterfaces;
 using Xamarin.Forms;
 using ZenriDex.ViewModels;
-using ZenriDex.Data.Echo;
 using ZenriDex.Models;
 using System;
 using ZenriDex.Data.Login;
