@@ -226,7 +226,7 @@ namespace Brivalia.Droid.Widget
             var widgetStatus = await RefreshTokensWithRefreshTokenAsync(context);
             switch (widgetStatus)
             {
-                case ZalsaTor.Widget.WidgetStatus.online:
+                case ZalsaTor.Widget.WidgetStatus.success:
                     await GetGatewayInfoAsync(context, gatewayId, false);
                     break;
                 default:
@@ -240,7 +240,7 @@ namespace Brivalia.Droid.Widget
             var widgetStatus = await RefreshTokensWithRefreshTokenAsync(context);
             switch (widgetStatus)
             {
-                case ZalsaTor.Widget.WidgetStatus.online:
+                case ZalsaTor.Widget.WidgetStatus.success:
                     await SetModeAsync(context, gatewayId, smartMode, false);
                     break;
                 default:
