@@ -41,6 +41,7 @@ namespace ZenriDex.Droid.Lib.Helper
         public static void InitApplication(Activity activity, Bundle savedInstanceState)
         {
             InitServices();
+            LibVLCSharp.Forms.Shared.LibVLCSharpFormsRenderer.Init();
             Rg.Plugins.Popup.Popup.Init(activity);
             FormsMaterial.Init(activity, savedInstanceState);
             FFImageLoading.Forms.Platform.CachedImageRenderer.Init(true);
