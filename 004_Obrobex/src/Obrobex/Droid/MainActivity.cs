@@ -4,6 +4,7 @@ using Android.OS;
 using AndroidX.AppCompat.View;
 using AndroidX.Core.View;
 using Rg.Plugins.Popup;
+using ZalsaTor.Tuya.Droid;
 using ZenriDex.Analytics;
 using ZenriDex.Data.Configuration;
 using ZenriDex.Droid.Lib;
