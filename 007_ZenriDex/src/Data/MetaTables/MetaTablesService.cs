@@ -1,5 +1,4 @@
 using ZenriDex.Data.Common;
-using ZenriDex.Exceptions;
 using ZenriDex.Helper;
 using ZenriDex.Models;
 using ZenriDex.Models.Requests;
@@ -14,6 +13,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ZenriDex.Data.MetaTables.MetaTablesService))]
 namespace ZenriDex.Data.MetaTables
 {
     public class MetaTablesService : BaseService, IMetaTablesService
