@@ -8,7 +8,6 @@
  */
 using ZenriDex.Data.Configuration;
 using ZenriDex.Helper;
-using ZenriDex.Manager.Analytics;
 using ZenriDex.Models.Settings.WhatsNew;
 using System;
 using System.Collections.ObjectModel;

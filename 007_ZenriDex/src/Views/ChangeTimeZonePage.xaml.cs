@@ -60,7 +60,8 @@ namespace ZenriDex.Views
                 viewModel.SelectedItem = item;
                 return;
             }
-            if (Helper.Helper.PopModalPage() is ITimeZonePage page && page.BindingContext is ITimeZonePageViewModel pageViewModel)
+            var page = Helper.Helper.PopModalPage();
+            if (page is ITimeZonePage && page.BindingContext is ITimeZonePageViewModel pageViewModel)
                 pageViewModel.ReturnedTimeZone = item.tz;
         }
 

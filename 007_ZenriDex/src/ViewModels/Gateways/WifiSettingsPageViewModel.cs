@@ -6,7 +6,6 @@ using static ZenriDex.Helper.Constants;
 using ZenriDex.Models.Requests;
 using ZenriDex.Models.Responses;
 using ZenriDex.PlatformInterfaces;
-using Serilog;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -5,7 +5,6 @@ using ZenriDex.Helper;
 using static ZenriDex.Helper.Constants;
 using ZenriDex.Models.Responses;
 using ZenriDex.PlatformInterfaces;
-using Serilog;
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;

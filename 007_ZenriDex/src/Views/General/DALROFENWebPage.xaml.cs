@@ -7,7 +7,7 @@ namespace ZenriDex.Views.General
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class DALROFENWebPage : ContentPage
     {
-        public DALROFENWebPage(string webPageURL, string title)
+        public DALROFENWebPage(string webPageURL, string title, bool isModal = false)
         {
             InitializeComponent();
 

@@ -1,9 +1,4 @@
 using System;
-using ZenriDex.Common.Events;
-using ZenriDex.Models.Homes;
-using ZenriDex.Resources;
-using ZenriDex.Services;
-using ZenriDex.Unity.Views;
 using ZenriDex.ViewModels.Homes;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

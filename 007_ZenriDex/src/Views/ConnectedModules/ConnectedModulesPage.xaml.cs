@@ -6,7 +6,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using ZenriDex.ViewModels.ConnectedModules;
 
-namespace ZenriDex.Views
+namespace ZenriDex.Views.ConnectedModules
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ConnectedModulesPage : ContentPage
