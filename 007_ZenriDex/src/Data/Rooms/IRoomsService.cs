@@ -22,6 +22,14 @@ namespace ZenriDex.Data.Rooms
 
         Task<bool> RemoveDeviceFromRoomAsync(string roomId, List<RoomsDevices> roomsDevices);
 
+        Task<bool> DeleteRoomAsync(string id);
+
+        bool RemoveRoomFromStorage(string id);
+
+        List<string> GetRoomsIcons();
+
+        bool SaveRoomsOrder(List<Models.Settings.RoomsDraggableModel> roomList);
+
         bool SaveDevicesOrderInRoom(string roomId, List<string> deviceIds);
     }
 }
