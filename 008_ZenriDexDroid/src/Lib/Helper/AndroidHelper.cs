@@ -1,6 +1,6 @@
 /*
  * Start-up helpers for the activities: InitServices registers the Android implementations of the
- * platform services with the DependencyService and reads App.config, InitApplication sets up the
+ * platform services with the DependencyService and the custom renderers, and reads App.config, InitApplication sets up the
  * libraries the pages use, GetAppConfigStream opens the App.config asset.
  */
 using System.IO;
@@ -8,7 +8,10 @@ using Android.App;
 using Android.OS;
 using PCLAppConfig;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
+using ZenriDex.Controls;
 using ZenriDex.Droid.DependencyClasses;
+using ZenriDex.Droid.Lib.CustomRenderers;
 using ZenriDex.Droid.Lib.GeoFence;
 using ZenriDex.PlatformInterfaces;
 
@@ -31,6 +34,10 @@ namespace ZenriDex.Droid.Lib.Helper
             DependencyService.Register<IKeyboardManager, KeyboardManager>();
             DependencyService.Register<IInAppReview, InAppReview>();
             DependencyService.Register<IPermissionRationale, PermissionRationale>();
+            Registrar.Registered.Register(typeof(AsciiKeyboardEntry), typeof(AsciiKeyboardEntryRenderer));
+            Registrar.Registered.Register(typeof(NumericKeyboardEntry), typeof(NumericKeyboardEntryRenderer));
+            Registrar.Registered.Register(typeof(Editor), typeof(CustomEditorRenderer));
+            Registrar.Registered.Register(typeof(Entry), typeof(CustomMaterialEntryRenderer), new[] { typeof(VisualMarker.MaterialVisual) });
 
             if (ConfigurationManager.AppSettings == null)
             {
