@@ -1,7 +1,6 @@
 using ZenriDex.Resx;
 using ZenriDex.Controls.BottomSheetControl;
 using ZenriDex.Helper;
-using ZenriDex.Resources.Locales;
 using static ZenriDex.Helper.Constants.DevicesGroup.BoschLawnMowerCluster;
 
 namespace ZenriDex.ViewModels.Rule.Models
