@@ -1,7 +1,7 @@
 /*
  * View model of a device's page. It lays out one ClusterSupport control per cluster of each of
  * the device's endpoints, ordered by ControlLayoutPriorityComparer, and is the listener of those
- * controls: switches, dimmer, lock, siren, maintenance mode and thermostat go to IDeviceService,
+ * controls: switches, dimmer, colour, lock, siren, maintenance mode and thermostat go to IDeviceService,
  * sensor tiles open their graph, and timer, schedule and group tiles open their pages.
  */
 using System;
@@ -16,6 +16,7 @@ using ZenriDex.Models.Responses;
 using ZenriDex.Views.Devices;
 using ZenriDex.Views.UserControls.ClusterSupport;
 using ZenriDex.Views.UserControls.ClusterSupport.COSensorControl;
+using ZenriDex.Views.UserControls.ClusterSupport.ColorSliderControl;
 using ZenriDex.Views.UserControls.ClusterSupport.DeviceHistoryControl;
 using ZenriDex.Views.UserControls.ClusterSupport.DeviceInfoControl;
 using ZenriDex.Views.UserControls.ClusterSupport.DevicesControl;
@@ -41,14 +42,14 @@ namespace ZenriDex.ViewModels
         IWarningDeviceControlStateChangedListener, IMaintenaceModeStateChangedListener, IThermostateInteractionListener,
         ITemperatureClickedListener, IHumidityClickedListener, ILuminanceClickedListener, IPowerClickedListener,
         ICOSensorValClickedListener, ITimerClickedListener, ISchedulerClickedListener, IThermostatSchedulerClickedListener,
-        IGroupsClickedListener, IDevicesClickedListener
+        IGroupsClickedListener, IDevicesClickedListener, IColorSliderStateChangedListener
     {
         /// <summary>
         /// Layout order of the controls by cluster.
         /// </summary>
         private static readonly string[] ClusterOrder =
         {
-            ClusterIds.OnOff, ClusterIds.LevelControl, ClusterIds.Doorlock, ClusterIds.IASWD, ClusterIds.MaintenanceMode,
+            ClusterIds.OnOff, ClusterIds.LevelControl, ClusterIds.ColorControl, ClusterIds.Doorlock, ClusterIds.IASWD, ClusterIds.MaintenanceMode,
             ClusterIds.Z_Wave_Thermostat, ClusterIds.TemperatureMeasurement, ClusterIds.RelativeHumidityMeasurement,
             ClusterIds.LuminanceMeasurement, ClusterIds.PressureMeasurement, ClusterIds.SimpleMetering, ClusterIds.COSensor,
             ClusterIds.TimerValue, ClusterIds.Groups
@@ -123,6 +124,9 @@ namespace ZenriDex.ViewModels
                             break;
                         case ClusterIds.LevelControl:
                             views.Add(new DimSliderControl(ep, incap, this));
+                            break;
+                        case ClusterIds.ColorControl:
+                            views.Add(new ColorSliderControl(ep, clusterId, incap, this, incap.ContainsKey("0003") && incap.ContainsKey("0004"), incap.ContainsKey("0007")));
                             break;
                         case ClusterIds.Doorlock:
                             views.Add(new DoorLockControl(ep, incap, this));
@@ -357,6 +361,54 @@ namespace ZenriDex.ViewModels
         public void OnDevicesClicked(object sender, DevicesControlModel devicesControlModel)
         {
             Open(new SelectDevicesForGroupPage(deviceId, devicesControlModel.Endpoint));
+        }
+
+        public void OnSelectedColorValueChanged(object sender, ColorSliderModel colorSliderModel, Incap incap)
+        {
+            SendColor(colorSliderModel.endpoint, colorSliderModel.SelectedColor);
+        }
+
+        public void OnColoredTemplateValueChanged(object sender, ColorSliderModel colorSliderModel, Incap incap)
+        {
+            SendColor(colorSliderModel.endpoint, colorSliderModel.SelectedTemplateColor);
+        }
+
+        public void OnSliderColorTemperatureValueChanged(object sender, ColorSliderModel colorSliderModel, Incap incap)
+        {
+            SendColorTemperature(colorSliderModel.endpoint, colorSliderModel.ColorTemperature);
+        }
+
+        public void OnTemplateTemperatureValueChanged(object sender, ColorSliderModel colorSliderModel, Incap incap)
+        {
+            SendColorTemperature(colorSliderModel.endpoint, colorSliderModel.SelectedTemplateColorTemperatue);
+        }
+
+        /// <summary>
+        /// Move to colour ("07"): CIE x and y in 1/65536, the inverse of Helper.ConvertXYToColor.
+        /// </summary>
+        private void SendColor(string endpoint, Color color)
+        {
+            double r = Linear(color.R), g = Linear(color.G), b = Linear(color.B);
+            double X = r * 0.664511 + g * 0.154324 + b * 0.162028;
+            double Y = r * 0.283881 + g * 0.668433 + b * 0.047685;
+            double Z = r * 0.000088 + g * 0.072310 + b * 0.986039;
+            double sum = X + Y + Z;
+            int x = sum <= 0 ? 0 : (int)Math.Round(X / sum * 65535);
+            int y = sum <= 0 ? 0 : (int)Math.Round(Y / sum * 65535);
+            Send(() => deviceService.SendActionCommand(deviceId, endpoint, ClusterIds.ColorControl, "07", $"{Helper.Helper.GetHexFromInt(x, 4)},{Helper.Helper.GetHexFromInt(y, 4)}"));
+        }
+
+        private static double Linear(double value)
+        {
+            return value > 0.04045 ? Math.Pow((value + 0.055) / 1.055, 2.4) : value / 12.92;
+        }
+
+        /// <summary>
+        /// Move to colour temperature ("0A") in mireds.
+        /// </summary>
+        private void SendColorTemperature(string endpoint, int mireds)
+        {
+            Send(() => deviceService.SendActionCommand(deviceId, endpoint, ClusterIds.ColorControl, "0A", Helper.Helper.GetHexFromInt(mireds, 4)));
         }
     }
 }
