@@ -69,6 +69,6 @@ namespace ZenriDex.Data.Gateway
         Task<EmailNotificationResponse> CloudActionAsync(BackendRequest request);
         Task<SunriseSunsetResponse> GetSunriseSunsetOffestAsync();
         Task<GatewayInvitationResponseModel> CheckInvitationLink(string rsaKey);
-        Task<ActivateGatewayResponse> AcceptInvitationLink(string rsaKey);
+        Task<LoginResponse> AcceptInvitationLink(string rsaKey);
     }
 }
