@@ -129,7 +129,7 @@ namespace ZenriDex.ViewModels.Rooms
 				var doneText = Helper.Helper.GetLocalizedString("save");
 				// Opens a bottom sheet with the localized title and save label. Cancelling, or any
 				// result that is not a RoomsModel, adds nothing.
-				var roomContent = new UpdateRoomsPresenter(title, string.Empty, string.Empty, icon: 0, doneText, null, null, null, null);
+				var roomContent = new UpdateRoomsPresenter(title, string.Empty, string.Empty, 0, doneText, null, null, null, null);
 				var room = await BottomSheetControl.DisplayBottomSheet(roomContent) as RoomsModel;
 				if (room != null)
 				{
