@@ -8,11 +8,8 @@ using Rg.Plugins.Popup.Pages;
 using Xamarin.Essentials;
 using ZenriDex.Controls;
 using ZenriDex.Helper;
-using ZenriDex.Utilities;
 using Rg.Plugins.Popup.Services;
 using System.Security;
-using ZenriDex.Resources;
-using ZenriDex.API.Tuya.DataModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -105,7 +102,7 @@ namespace ZenriDex.Views.Devices.Tuya
             segmented_control.SetValue(SydaTecGroup.OffColorProperty, Color.Transparent);
             segmented_control.SetValue(SydaTecGroup.SelectedTextColorProperty, Color.White);
             segmented_control.SetDynamicResource(SydaTecGroup.OnColorProperty, "main_app_color");
-            segmented_control.SetValue(Layout.PaddingProperty, new Thickness(8, 0));
+            segmented_control.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(8, 0));
             segmented_control.LabelStyle = GetStyle("SegmentedControlLabelStyle");
 
             var titleProperty = typeof(SydaTec).GetRuntimeProperty("Title");
