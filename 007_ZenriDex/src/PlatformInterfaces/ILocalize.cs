@@ -51,6 +51,11 @@ namespace ZenriDex.PlatformInterfaces
         /// <returns>The drawable resource identifier.</returns>
         /// <param name="resourceName">Resource name.</param>
         int GetResourceId(string resourceType, string resourceName);
+
+        /// <summary>
+        /// Gets the country code of the device.
+        /// </summary>
+        string GetDeviceCountryCode();
     }
     #endregion // ILocalize interface .
 }

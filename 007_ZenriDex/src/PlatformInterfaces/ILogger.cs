@@ -11,37 +11,37 @@ namespace ZenriDex.PlatformInterfaces
     {
         void Trace(
             string text,
-            LogsToWrite internalLogLevel,
+            LogsToWrite groups = LogsToWrite.Info,
             [CallerMemberName]string callerMemberName = "",
             params object[] args);
 
         void Debug(
             string text,
-            LogsToWrite internalLogLevel,
+            LogsToWrite groups = LogsToWrite.Info,
             [CallerMemberName]string callerMemberName = "",
             params object[] args);
 
         void Info(
             string text,
-            LogsToWrite internalLogLevel,
+            LogsToWrite groups = LogsToWrite.Info,
             [CallerMemberName]string callerMemberName = "",
             params object[] args);
 
         void Warn(
                   string text,
-                  LogsToWrite internalLogLevel,
+                  LogsToWrite groups = LogsToWrite.Info,
                   [CallerMemberName]string callerMemberName = "",
                   params object[] args);
 
         void Error(
                    string text,
-                   LogsToWrite internalLogLevel,
+                   LogsToWrite groups = LogsToWrite.Info,
                    [CallerMemberName]string callerMemberName = "",
                    params object[] args);
 
         void Fatal(
                    string text,
-                   LogsToWrite internalLogLevel,
+                   LogsToWrite groups = LogsToWrite.Info,
                    [CallerMemberName]string callerMemberName = "",
                    params object[] args);
     }

@@ -31,5 +31,25 @@ namespace ZenriDex.PlatformInterfaces
         WebViewLogs = 10,
         [StringValue("Localize logs", true)]
         LocalizeLogs = 11,
+        [StringValue("Localization", true)]
+        Localization = 12,
+        [StringValue("Cookie", true)]
+        Cookie = 13,
+        [StringValue("Connection", true)]
+        Connection = 14,
+        [StringValue("Configuration Error", true)]
+        ConfigurationError = 15,
+        [StringValue("File", true)]
+        File = 16,
+        [StringValue("Info", true)]
+        Info = 17,
+        [StringValue("Performance", true)]
+        Performance = 18,
+        [StringValue("Analytic logs", true)]
+        AnalyticLogs = 19,
+        [StringValue("Native logs", true)]
+        NativeLogs = 20,
+        [StringValue("Services logs", true)]
+        ServicesLogs = 21,
     }
 }

@@ -46,7 +46,7 @@ namespace ZenriDex.Data.Login
             LoginRequest loginRequest = new LoginRequest
             {
                 action = "login",
-                agent = DependencyService.Get<IPlatformInfo>().GetUserAgernt(),
+                agent = DependencyService.Get<IPlatformInfo>().GetUserAgent(),
                 channel = ConfigurationManager.AppSettings["channel_name"],
                 token = App.FCMToken == null ? CrossFirebasePushNotification.Current.Token : App.FCMToken,
                 platform = "fcm"

@@ -34,6 +34,10 @@ namespace ZenriDex.Droid.Lib.Helper
             DependencyService.Register<IKeyboardManager, KeyboardManager>();
             DependencyService.Register<IInAppReview, InAppReview>();
             DependencyService.Register<IPermissionRationale, PermissionRationale>();
+            DependencyService.Register<ILocalize, Localize>();
+            DependencyService.Register<IPlatformInfo, PlatformInfo>();
+            DependencyService.Register<IEncryptionManager, EncryptionManager>();
+            DependencyService.Register<IFileSystemManager, FileSystemManager>();
             Registrar.Registered.Register(typeof(AsciiKeyboardEntry), typeof(AsciiKeyboardEntryRenderer));
             Registrar.Registered.Register(typeof(NumericKeyboardEntry), typeof(NumericKeyboardEntryRenderer));
             Registrar.Registered.Register(typeof(Editor), typeof(CustomEditorRenderer));
