@@ -42,6 +42,7 @@ namespace ZenriDex.Droid.Lib.Helper
             Registrar.Registered.Register(typeof(NumericKeyboardEntry), typeof(NumericKeyboardEntryRenderer));
             Registrar.Registered.Register(typeof(Editor), typeof(CustomEditorRenderer));
             Registrar.Registered.Register(typeof(Entry), typeof(CustomMaterialEntryRenderer), new[] { typeof(VisualMarker.MaterialVisual) });
+            Registrar.Registered.Register(typeof(WebRTCVideoView), typeof(WebRTCVideoViewRenderer));
 
             if (ConfigurationManager.AppSettings == null)
             {
