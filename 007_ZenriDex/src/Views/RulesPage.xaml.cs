@@ -5,8 +5,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using FFImageLoading.Forms;
 
-using ZenriDex.Localization;
-using ZenriDex.Services.REST;
 using ZenriDex.Helper;
 
 namespace ZenriDex.Views
@@ -42,6 +40,7 @@ namespace ZenriDex.Views
         public void OnItemToggled(object sender, ToggledEventArgs e)
         {
             var cc = ((Switch)sender);
+            ((RulesPageViewModel)BindingContext).ToggleRule(cc.BindingContext as RuleModel, e.Value);
         }
 
         protected override void OnSizeAllocated(double width, double height)

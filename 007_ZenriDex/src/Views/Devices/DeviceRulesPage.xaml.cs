@@ -40,6 +40,7 @@ namespace ZenriDex.Views.Devices
         public void OnItemToggled(object sender, ToggledEventArgs e)
         {
             Switch _switch = (Switch)sender;
+            ((RulesPageViewModel)BindingContext).ToggleRule(_switch.BindingContext as RuleModel, e.Value);
         }
 
 
