@@ -3,44 +3,56 @@ namespace ZenriDex.Views.Scenes
     using Newtonsoft.Json;
     using Rg.Plugins.Popup.Services;
     using ZenriDex.Helper;
-    using ZenriDex.Models.Download.Datatransfer.Filetransfer;
-    using ZenriDex.Models.Download.Datatransfer.Websocket;
-    using ZenriDex.Models.Faultevent.User;
-    using ZenriDex.Models.Rule.Datatransfer;
-    using ZenriDex.Models.Rule.Model;
-    using ZenriDex.Models.Scene.Datatransfer;
-    using ZenriDex.Models.Scene.Model;
-    using ZenriDex.Models.Schedule.Datatransfer;
-    using ZenriDex.Models.Schedule.Model;
-    using ZenriDex.Models.Structure.Model;
-    using ZenriDex.Models.User.Datatransfer.Filetransfer;
-    using ZenriDex.Models.User.Datatransfer.Websocket;
-    using ZenriDex.ViewModels.Data;
-    using ZenriDex.ViewModels.Filetransfer;
     using ZenriDex.ViewModels.Rule;
-    using ZenriDex.ViewModels.Scene;
-    using ZenriDex.ViewModels.Schedule;
-    using ZenriDex.ViewModels.Sse;
-    using ZenriDex.ViewModels.Status;
-    using ZenriDex.Services;
-    using ZenriDex.Services.Remote;
+    using ZenriDex.ViewModels.Rule.Models;
+    using ZenriDex.ViewModels.Scenes;
     using ZenriDex.Views.Rule;
-    using ZenriDex.Views.Rule.Action;
-    using ZenriDex.Views.Rule.Check;
-    using ZenriDex.Views.Schedule;
     using System.Linq;
     using Xamarin.Forms;
     using Xamarin.Forms.Xaml;
     using ZenriDex.Controls;
-    using static ZenriDex.ViewModels.Sse.SseViewModel;
-    using ZenriDex.Models.Download;
     using Newtonsoft.Json.Linq;
 
     [global::Xamarin.Forms.Xaml.XamlCompilationAttribute(global::Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
 	public partial class ScenesWizardPage
 	{
+        public ScenesWizardPage(string sceneId = null)
+        {
+            InitializeComponent();
+            SetItemTemplates();
+            BindingContext = new ScenesWizardPageViewModel(sceneId);
+        }
+
+        public ScenesWizardPage(AdvancedRuleWizardUIModel advancedRuleWizardUIModel)
+        {
+            InitializeComponent();
+            SetItemTemplates();
+            BindingContext = new ScenesWizardPageViewModel(advancedRuleWizardUIModel);
+        }
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            ((ScenesWizardPageViewModel)BindingContext).OnViewModelActive(this, System.EventArgs.Empty);
+        }
+
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            ((ScenesWizardPageViewModel)BindingContext).OnViewModelInactive(this, System.EventArgs.Empty);
+        }
+
+        // The action cards are built by ActionItemTemplate below.
+        private void SetItemTemplates()
+        {
+            var selector = (AdvancedRulesWizardDataTemplateSelector)Resources["ScenesDataTemplateSelector"];
+            selector.ActionTemplate = new DataTemplate(() => new ActionItemTemplate { parentValues = new object[] { this } }.LoadDataTemplate());
+        }
+
         private sealed partial class ActionItemTemplate
         {
+            internal object[] parentValues;
+
             internal object LoadDataTemplate()
             {
                 var page = parentValues?.OfType<ScenesWizardPage>().FirstOrDefault();
