@@ -22,7 +22,6 @@ using static ZenriDex.Helper.Constants;
 using ZenriDex.Models.Gateway;
 using ZenriDex.Models.Requests;
 using ZenriDex.Models.Responses;
-using ZenriDex.S8Components.Inputs.CommandField;
 using ZenriDex.PlatformInterfaces;
 using ZenriDex.ViewModels.Rule.Models;
 using ZenriDex.Views;
@@ -122,7 +121,7 @@ namespace ZenriDex.ViewModels.Rule
         /// Used for duplication: chains with a null id, then swaps in the given model and reruns
         /// SetEditRuleUi so the time zone fields describe that model rather than the empty one.
         /// </summary>
-        public AdvanceRuleWizardPageViewModel(AdvancedRuleWizardUIModel advancedRuleWizardUIModel) : this(null)
+        public AdvanceRuleWizardPageViewModel(AdvancedRuleWizardUIModel advancedRuleWizardUIModel) : this((string)null)
         {
             AdvancedRuleUIModel = advancedRuleWizardUIModel;
             SetEditRuleUi();

@@ -217,7 +217,7 @@ namespace ZenriDex.ViewModels.Rule
 
         void PopulateDeviceChecks(AdvancedRuleCategory advancedRuleCategory)
         {
-            IList<GAdvancedRuleItem> advancedRuleItemsCollection = GetAdvancedRuleChecksForDeviceFacts(metaTablesService.GetAdvancedRulesByCategory(advancedRuleCategory.ToString()), DeviceSelected);
+            IList<GAdvancedRuleItem> advancedRuleItemsCollection = GetAdvancedRuleChecksForDeviceFacts(metaTablesService.GetAdvancedRulesByCategory(advancedRuleCategory.ToString()).ToList(), DeviceSelected);
             if (advancedRuleItemsCollection?.Count > 0)
             {
                 List<SubCategoryUI> subCategoryList = new List<SubCategoryUI>();
@@ -280,7 +280,7 @@ namespace ZenriDex.ViewModels.Rule
 
         void PopulateDeviceActions()
         {
-            IList<GAdvancedRuleItem> advancedRuleItemsCollection = GetAdvancedRuleActionsForDeviceCommand(metaTablesService.GetAdvancedRulesByCategory(AdvancedRuleCategory.device.ToString()), DeviceSelected);
+            IList<GAdvancedRuleItem> advancedRuleItemsCollection = GetAdvancedRuleActionsForDeviceCommand(metaTablesService.GetAdvancedRulesByCategory(AdvancedRuleCategory.device.ToString()).ToList(), DeviceSelected);
             if (advancedRuleItemsCollection?.Count > 0)
             {
                 List<SubCategoryUI> subCategoryList = new List<SubCategoryUI>();

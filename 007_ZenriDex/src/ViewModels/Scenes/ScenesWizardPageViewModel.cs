@@ -9,11 +9,9 @@ using ZenriDex.Controls.BottomSheetControl;
 using ZenriDex.Data.Configuration;
 using ZenriDex.Data.Device;
 using ZenriDex.Data.Gateway;
-using ZenriDex.Data.Localization;
 using ZenriDex.Data.MetaTables;
 using ZenriDex.Data.Rules;
 using ZenriDex.Helper;
-using ZenriDex.Models.DeviceModels;
 using ZenriDex.Models.Gateway;
 using ZenriDex.Models.Responses;
 using ZenriDex.Models.Scenes;
@@ -22,6 +20,7 @@ using ZenriDex.ViewModels.Rule.Models;
 using ZenriDex.Views.Rule;
 using ZenriDex.Views.Scenes;
 using Xamarin.Forms;
+using Action = System.Action;
 
 namespace ZenriDex.ViewModels.Scenes
 {
@@ -67,7 +66,7 @@ namespace ZenriDex.ViewModels.Scenes
             IsFavoriteButtonVisible = !string.IsNullOrEmpty(sceneId);
         }
 
-        public ScenesWizardPageViewModel(AdvancedRuleWizardUIModel advancedRuleWizardUIModel) : this(null)
+        public ScenesWizardPageViewModel(AdvancedRuleWizardUIModel advancedRuleWizardUIModel) : this((string)null)
         {
             IsFavoriteButtonVisible = !string.IsNullOrEmpty(advancedRuleWizardUIModel.Id);
             AdvancedRuleUIModel = advancedRuleWizardUIModel;
