@@ -7,6 +7,7 @@ using ZenriDex.Models.Requests;
 using ZenriDex.Models.Responses;
 using ZenriDex.PlatformInterfaces;
 using Serilog;
+using ILogger = ZenriDex.PlatformInterfaces.ILogger;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

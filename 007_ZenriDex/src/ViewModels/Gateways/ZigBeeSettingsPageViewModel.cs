@@ -6,6 +6,7 @@ using static ZenriDex.Helper.Constants;
 using ZenriDex.Models.Responses;
 using ZenriDex.PlatformInterfaces;
 using Serilog;
+using ILogger = ZenriDex.PlatformInterfaces.ILogger;
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;

@@ -1,4 +1,3 @@
-using ZenriDex.Helper.Interface;
 
 using System.Collections.ObjectModel;
 using System.Windows.Input;
