@@ -10,7 +10,6 @@ using ZenriDex.Data.Configuration;
 using ZenriDex.Droid.Lib;
 using ZenriDex.Droid.Lib.Analytics;
 using ZenriDex.Droid.Lib.Helper;
-using ZenriDex.Helpers;
 using ZenriDex.Manager.Theme.Models;
 using System;
 
@@ -22,8 +21,6 @@ using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Facebook.AppEvents;
 using Android.Content;
 using static Android.App.ActivityManager;
-using ZenriDex.Views.Products;
-using ZenriDex.LanguageResource;
 using AndroidX.Core.App;
 using ZenriDex.Droid.Lib.Notifications;
 

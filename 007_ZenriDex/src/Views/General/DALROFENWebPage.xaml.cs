@@ -1,5 +1,4 @@
 using ZenriDex.ViewModels.General;
-using ZenriDex.Views.Members;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -8,7 +7,7 @@ namespace ZenriDex.Views.General
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class DALROFENWebPage : ContentPage
     {
-        public DALROFENWebPage(string webPageURL, string title)
+        public DALROFENWebPage(string webPageURL, string title, bool isModal = false)
         {
             InitializeComponent();
 
