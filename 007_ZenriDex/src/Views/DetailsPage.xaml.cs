@@ -1,5 +1,6 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using ZenriDex.Controls;
 using ZenriDex.Helper;
 using ZenriDex.PlatformInterfaces;
 
@@ -7,7 +8,7 @@ namespace ZenriDex.Views
 {
     // The home screen under the side menu: quick view, devices, rules and history tabs.
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    public partial class DetailsPage : TabbedPage
+    public partial class DetailsPage : BottomTabbedPage
     {
         public DetailsPage()
         {
