@@ -246,7 +246,7 @@ namespace ZenriDex.Controls
 
                 SKPath completePath = new SKPath();
                 completePath.AddArc(
-                    rect: rectangleBounds,
+                    oval: rectangleBounds,
                     startAngle: START_ANGLE,
                     sweepAngle: COMPLETE_SWEEP_ANGLE);
 
@@ -257,7 +257,7 @@ namespace ZenriDex.Controls
                 // exactly on top of it.
                 SKPath pathToFill = new SKPath();
                 pathToFill.AddArc(
-                    rect: rectangleBounds,
+                    oval: rectangleBounds,
                     startAngle: START_ANGLE,
                     sweepAngle: getSweepAngle());
 

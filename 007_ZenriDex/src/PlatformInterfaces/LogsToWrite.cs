@@ -31,5 +31,7 @@ namespace ZenriDex.PlatformInterfaces
         WebViewLogs = 10,
         [StringValue("Localize logs", true)]
         LocalizeLogs = 11,
+        [StringValue("Native logs", true)]
+        NativeLogs = 12,
     }
 }

@@ -215,7 +215,7 @@ namespace ZenriDex.Tuya
                 if (param)
                 {
                     TriggerCurrentTokenCancelation();
-                    ZenriDex.Helper.Helper.NavigatePage(new AddTuyaDeviceConfirmWifiDetailsPage(connectionType: null, bleScannedDevice: bleScannedDevice, isFromAddModuleFlow: false));
+                    ZenriDex.Helper.Helper.NavigatePage(new AddTuyaDeviceConfirmWifiDetailsPage(null, bleScannedDevice, false));
                 }
                 else
                     TriggerCurrentTokenCancelation();

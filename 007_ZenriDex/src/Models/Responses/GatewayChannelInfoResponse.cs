@@ -106,5 +106,6 @@ namespace ZenriDex.Models.Responses
         public bool separateAlerts { get; set; }
         public bool useDalrofenIdColors { get; set; }
         public bool darkMode { get; set; }
+        public Features features { get; set; }
     }
 }
