@@ -93,6 +93,29 @@ namespace ZenriDex.Controls
             }
         }
 
+        /// <summary>
+        /// The page a view model asks for; its url becomes the Source (headers are not sent).
+        /// </summary>
+        public static readonly BindableProperty WebRequestProperty =
+            BindableProperty.Create("WebRequest", typeof(Code.Helpers.ProgressWebViewRequest), typeof(ProgressWebViewControl), null,
+                propertyChanged: (bindable, oldValue, newValue) => ((ProgressWebViewControl)bindable).Source = ((Code.Helpers.ProgressWebViewRequest)newValue)?.url);
+
+        public Code.Helpers.ProgressWebViewRequest WebRequest
+        {
+            get { return (Code.Helpers.ProgressWebViewRequest)GetValue(WebRequestProperty); }
+            set { SetValue(WebRequestProperty, value); }
+        }
+
+        /// <summary>Run with the navigation's url each time a page has loaded.</summary>
+        public static readonly BindableProperty PageLoadedCommandProperty =
+            BindableProperty.Create("PageLoadedCommand", typeof(System.Windows.Input.ICommand), typeof(ProgressWebViewControl));
+
+        public System.Windows.Input.ICommand PageLoadedCommand
+        {
+            get { return (System.Windows.Input.ICommand)GetValue(PageLoadedCommandProperty); }
+            set { SetValue(PageLoadedCommandProperty, value); }
+        }
+
         public event EventHandler<WebNavigatedEventArgs> Navigated;
 
         public event EventHandler<WebNavigatingEventArgs> Navigating;
@@ -103,6 +126,7 @@ namespace ZenriDex.Controls
             // the inner web view, not this control.
             if (Navigated != null)
                 Navigated(sender, e);
+            PageLoadedCommand?.Execute(e.Url);
 
             activityIndicator.IsVisible = false;
             activityIndicator.IsEnabled = false;
