@@ -1,6 +1,7 @@
 using ZenriDex.Controls;
 using ZenriDex.Effects;
 using ZenriDex.Helper;
+using ZenriDex.ViewModels.Geofencing;
 using Xamarin.Forms;
 
 namespace ZenriDex.Views.Smartphones
@@ -10,6 +11,18 @@ namespace ZenriDex.Views.Smartphones
         private CustomEntryView customEntryView;
         private DalrofenSwitch customSwitch;
         private StackLayout list;
+
+        public SmartphoneWizardPage()
+        {
+            InitializeComponent();
+            BindingContext = new SmartphoneWizardPageViewModel(Navigation);
+        }
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            ((SmartphoneWizardPageViewModel)BindingContext).OnViewModelActive(this, System.EventArgs.Empty);
+        }
 
         private void InitializeComponent()
         {
