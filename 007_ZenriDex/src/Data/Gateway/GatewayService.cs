@@ -363,6 +363,15 @@ namespace ZenriDex.Data.Gateway
         public Task<RemoveGatewayLocationResponse> RemoveGatewayLocationAsync()
             => GatewayActionAsync<RemoveGatewayLocationRequest, RemoveGatewayLocationResponse>(new RemoveGatewayLocationRequest { gatewayId = SelectedGatewayId, @params = new List<object>() }, "geofence", "remove_location");
 
+        public Task<GetGeoFenceRadiusResponse> GetGeoFenceRadiusAsync()
+            => GatewayActionAsync<GetGeofenceRadiusRequest, GetGeoFenceRadiusResponse>(new GetGeofenceRadiusRequest { gatewayId = SelectedGatewayId, @params = new List<object>() }, "geofence", "get_radius");
+
+        public Task<SetGeoFenceRadiusResponse> SetGeoFenceRadiusAsync(int radius)
+            => GatewayActionAsync<SetGeoFenceRadiusRequest, SetGeoFenceRadiusResponse>(new SetGeoFenceRadiusRequest { gatewayId = SelectedGatewayId, @params = new List<Radius> { new Radius { radius = radius } } }, "geofence", "set_radius");
+
+        public Task<GatewayGeofenceStatusResponse> SetGeofenceStatusAsync(bool enabled)
+            => GatewayActionAsync<GatewayGeofenceStatusRequest, GatewayGeofenceStatusResponse>(new GatewayGeofenceStatusRequest { gatewayId = SelectedGatewayId, @params = new List<object> { new Dictionary<string, string> { ["status"] = enabled ? "on" : "off" } } }, "geofence", "set_status");
+
         public Task<EmailNotificationResponse> CloudActionAsync(BackendRequest request) => SendAsync<BackendRequest, EmailNotificationResponse>(request);
 
         public Task<SunriseSunsetResponse> GetSunriseSunsetOffestAsync()

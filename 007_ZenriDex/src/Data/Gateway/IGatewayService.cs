@@ -65,6 +65,9 @@ namespace ZenriDex.Data.Gateway
         Task<GetGatewayLocationResponse> GetGatewayLocationAsync();
         Task<SetGatewayLocationResponse> SetGatewayLocationAsync(double latitude, double longitude);
         Task<RemoveGatewayLocationResponse> RemoveGatewayLocationAsync();
+        Task<GetGeoFenceRadiusResponse> GetGeoFenceRadiusAsync();
+        Task<SetGeoFenceRadiusResponse> SetGeoFenceRadiusAsync(int radius);
+        Task<GatewayGeofenceStatusResponse> SetGeofenceStatusAsync(bool enabled);
         // A cloudAction request (the virtual_gateway requests); data is whatever the backend answers.
         Task<EmailNotificationResponse> CloudActionAsync(BackendRequest request);
         Task<SunriseSunsetResponse> GetSunriseSunsetOffestAsync();
