@@ -29,7 +29,7 @@ namespace ZenriDex.ViewModels.Rule
                 : isRule
                     ? new[] { AdvancedRuleCategory.device, AdvancedRuleCategory.notification, AdvancedRuleCategory.gateway, AdvancedRuleCategory.scene }
                     : new[] { AdvancedRuleCategory.device, AdvancedRuleCategory.notification, AdvancedRuleCategory.gateway };
-            Categories = categories.Select(c => new AdvancedRulePickerUIModel { Id = c.ToString(), Text = Helper.Helper.GetLocalizedString("advance_rule_" + c), AdvancedCategory = c }).ToList();
+            Categories = categories.Select(c => new AdvancedRulePickerUIModel { Id = c.ToString(), Text = Helper.Helper.GetLocalizedString("advance_rule_" + (c == AdvancedRuleCategory.gateway_check ? AdvancedRuleCategory.gateway : c)), AdvancedCategory = c }).ToList();
             PageTitle = Helper.Helper.GetLocalizedString(isCheck ? "advance_rule_if" : "scene_then");
             CloseCommand = new Command(() => Helper.Helper.PopModalPage());
             SelectedCategoryCommand = new Command<AdvancedRulePickerUIModel>(OnCategorySelected);
