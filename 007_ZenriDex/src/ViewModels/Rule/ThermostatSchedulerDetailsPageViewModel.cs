@@ -12,7 +12,6 @@ using static ZenriDex.Helper.Constants;
 using ZenriDex.Models.Requests;
 using ZenriDex.Models.Responses;
 using ZenriDex.PlatformInterfaces;
-using ZenriDex.Theme;
 using Action = ZenriDex.Models.Responses.Action;
 using Newtonsoft.Json;
 using System.Threading.Tasks;
