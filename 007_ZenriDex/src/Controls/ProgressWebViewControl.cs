@@ -116,6 +116,9 @@ namespace ZenriDex.Controls
             set { SetValue(PageLoadedCommandProperty, value); }
         }
 
+        /// <summary>Links always open inside this web view; the flag states that for the page.</summary>
+        public bool ShouldAlwaysStayInWebView { get; set; }
+
         public event EventHandler<WebNavigatedEventArgs> Navigated;
 
         public event EventHandler<WebNavigatingEventArgs> Navigating;
