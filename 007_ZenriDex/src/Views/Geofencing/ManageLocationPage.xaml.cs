@@ -141,14 +141,14 @@ namespace ZenriDex.Views.Geofencing
                 Binding = new Binding("IsThisPhoneAdded"),
                 Value = "False"
             };
-            notAddedTrigger.Setters.Add(new Setter { Property = Layout.PaddingProperty, Value = new Thickness(0, 10) });
+            notAddedTrigger.Setters.Add(new Setter { Property = Xamarin.Forms.Layout.PaddingProperty, Value = new Thickness(0, 10) });
             myPhoneFrame.Triggers.Add(notAddedTrigger);
             var addedTrigger = new DataTrigger(typeof(Frame))
             {
                 Binding = new Binding("IsThisPhoneAdded"),
                 Value = "True"
             };
-            addedTrigger.Setters.Add(new Setter { Property = Layout.PaddingProperty, Value = new Thickness(0) });
+            addedTrigger.Setters.Add(new Setter { Property = Xamarin.Forms.Layout.PaddingProperty, Value = new Thickness(0) });
             myPhoneFrame.Triggers.Add(addedTrigger);
 
             var myPhoneTap = new TapGestureRecognizer { NumberOfTapsRequired = 1 };

@@ -13,7 +13,7 @@ using ZenriDex.ViewModels.Homes;
 using Xamarin.Forms;
 using Xamarin.Forms.Maps;
 
-namespace ZenriDex.ViewModels.Geofencing
+namespace ZenriDex.ViewModels
 {
     public class GeoLocationViewModel : ViewModelBaseFody
     {
