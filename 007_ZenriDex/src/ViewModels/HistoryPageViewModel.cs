@@ -1,120 +1,151 @@
+/*
+ * View model of the history tab. The segmented control picks the filter (all, event, rule, alert,
+ * report); the list is the gateway's attribute reports of that filter, read through
+ * IHistoryService and turned into rows by IMetaTablesService.SetHistoryList, and scrolling to the
+ * end loads the next page.
+ */
 using System;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
 using System.Windows.Input;
+using Xamarin.Forms;
+using ZenriDex.Data.Gateway;
 using ZenriDex.Data.History;
 using ZenriDex.Data.MetaTables;
 using ZenriDex.Helper;
 using ZenriDex.Models;
+using ZenriDex.Models.Gateway;
 using ZenriDex.Models.Responses;
-using ZenriDex.PlatformInterfaces;
 using ZenriDex.State;
 using ZenriDex.Views;
-using Xamarin.Forms;
 
 namespace ZenriDex.ViewModels
 {
-    // The history tab (HistoryPage, or HistoryPageWithoutAlert when alerts have their own tab): the selected
-    // segment picks the report tag, the reports are fetched page by page (WS getAttributeReports) and listed
-    // as HistoryPageModel rows, kept in the state's HistoryPageFilterList.
     public class HistoryPageViewModel : TabbedPageBaseViewModel
     {
-        private readonly INavigation navigation;
-        private readonly IHistoryService historyService = DependencyService.Get<IHistoryService>();
-        private readonly IMetaTablesService metaTablesService = DependencyService.Get<IMetaTablesService>();
+        private const int PageSize = 50;
+        private static readonly string[] FilterTags = { "all", "event", "rule", "alert", "report" };
+
+        private readonly IGatewayService gatewayService;
+        private readonly IHistoryService historyService;
+        private readonly IMetaTablesService metaTablesService;
+        private readonly IROCState state;
 
         public HistoryPageViewModel(INavigation navigation)
         {
-            this.navigation = navigation;
+            gatewayService = DependencyService.Get<IGatewayService>();
+            historyService = DependencyService.Get<IHistoryService>();
+            metaTablesService = DependencyService.Get<IMetaTablesService>();
+            state = DependencyService.Get<IROCState>();
             Add = new Command(() => navigation.PushAsync(new AddScreenPage()));
+            MessageVisibility = true;
+            SetMessage(gatewayService.GetSelectedGateway());
         }
 
         public ICommand Add { get; }
 
         public object SelectedItem { get; set; }
 
-        private ObservableCollection<HistoryPageModel> historyPageFilterList;
-        public ObservableCollection<HistoryPageModel> HistoryPageFilterList
-        {
-            get { return historyPageFilterList; }
-            set { SetProperty(ref historyPageFilterList, value); }
-        }
-
         private int selectedIndex;
         public int SelectedIndex
         {
-            get { return selectedIndex; }
+            get => selectedIndex;
             set
             {
                 if (SetProperty(ref selectedIndex, value))
                 {
-                    LoadAsync();
+                    _ = LoadAsync();
                 }
             }
         }
 
-        // The segments are all, event, rule, (alert,) report; without the alert segment the last one is report.
-        private string FilterTag
+        private ObservableCollection<HistoryPageModel> historyPageFilterList;
+        public ObservableCollection<HistoryPageModel> HistoryPageFilterList
         {
-            get
-            {
-                var tags = DependencyService.Get<ISimpleStorage>().Get(Constants.IsSeperateAlert, false)
-                    ? new[] { "all", "event", "rule", "report" }
-                    : new[] { "all", "event", "rule", "alert", "report" };
-                return tags[Math.Min(SelectedIndex, tags.Length - 1)];
-            }
+            get => historyPageFilterList;
+            set => SetProperty(ref historyPageFilterList, value);
         }
 
-        public override void OnViewModelActiveAsync(Page sender, EventArgs eventArgs)
+        private string FilterTag => FilterTags[Math.Max(0, Math.Min(SelectedIndex, FilterTags.Length - 1))];
+
+        public override async void OnViewModelActiveAsync(Page sender, EventArgs eventArgs)
         {
             base.OnViewModelActiveAsync(sender, eventArgs);
-            LoadAsync();
+            MessagingCenter.Subscribe<object, GatewayModel>(this, Constants.Messages.CURRENT_GATEWAY_CHANGED, async (s, gateway) => await LoadAsync());
+            await LoadAsync();
         }
 
-        private async void LoadAsync()
+        public override void OnViewModelInactiveAsync(Page sender, EventArgs eventArgs)
         {
-            IsActivityIndicatorRunning = true;
-            try
-            {
-                var response = await historyService.GetAttributeReportAsync(FilterTag);
-                DependencyService.Get<IROCState>().HistoryPageFilterList = new ObservableCollection<HistoryPageModel>();
-                ShowReports(response);
-            }
-            catch (Exception e)
-            {
-                Helper.Helper.Log($"HistoryPageViewModel: {e.Message}");
-            }
-            IsActivityIndicatorRunning = false;
+            MessagingCenter.Unsubscribe<object, GatewayModel>(this, Constants.Messages.CURRENT_GATEWAY_CHANGED);
+            base.OnViewModelInactiveAsync(sender, eventArgs);
         }
 
-        public async Task OnLoadMoreAsync()
+        private async Task LoadAsync()
         {
-            if (HistoryPageFilterList == null)
+            if (SetMessage(gatewayService.GetSelectedGateway()))
             {
                 return;
             }
             IsActivityIndicatorRunning = true;
             try
             {
-                ShowReports(await historyService.GetAttributeReportMoreAsync(HistoryPageFilterList.Count, 50, FilterTag));
+                string tag = FilterTag;
+                var response = await historyService.GetAttributeReportAsync(tag);
+                state.HistoryPageFilterList = new ObservableCollection<HistoryPageModel>();
+                if (response?.data?.response?.docs != null)
+                {
+                    metaTablesService.SetHistoryList(response, tag);
+                }
+                HistoryPageFilterList = state.HistoryPageFilterList;
             }
             catch (Exception e)
             {
-                Helper.Helper.Log($"HistoryPageViewModel: {e.Message}");
+                Helper.Helper.Error($"Loading history failed: {e.Message}", PlatformInterfaces.LogsToWrite.ViewmodeLogs);
+            }
+            IsActivityIndicatorRunning = false;
+            ShowAppropriateMessage();
+        }
+
+        /// <summary>
+        /// Appends the next page of the current filter.
+        /// </summary>
+        public async Task OnLoadMoreAsync()
+        {
+            if (HistoryPageFilterList == null || HistoryPageFilterList.Count == 0 || IsActivityIndicatorRunning)
+            {
+                return;
+            }
+            IsActivityIndicatorRunning = true;
+            try
+            {
+                string tag = FilterTag;
+                var response = await historyService.GetAttributeReportMoreAsync(HistoryPageFilterList.Count, PageSize, tag);
+                if (response?.data?.response?.docs != null)
+                {
+                    state.HistoryPageFilterList = HistoryPageFilterList;
+                    metaTablesService.SetHistoryList(response, tag);
+                }
+            }
+            catch (Exception e)
+            {
+                Helper.Helper.Error($"Loading more history failed: {e.Message}", PlatformInterfaces.LogsToWrite.ViewmodeLogs);
             }
             IsActivityIndicatorRunning = false;
         }
 
-        private void ShowReports(AttributeReportsResponse response)
+        private void ShowAppropriateMessage()
         {
-            if (response?.data?.response?.docs != null)
+            if (HistoryPageFilterList == null || HistoryPageFilterList.Count == 0)
             {
-                metaTablesService.SetHistoryList(response, FilterTag);
+                MessageVisibility = true;
+                Title = Helper.Helper.GetLocalizedString("no_historical_data");
+                Message = Helper.Helper.GetLocalizedString("no_historical_data_message");
             }
-            HistoryPageFilterList = DependencyService.Get<IROCState>().HistoryPageFilterList;
-            MessageVisibility = HistoryPageFilterList == null || HistoryPageFilterList.Count == 0;
-            Title = Helper.Helper.GetLocalizedString("history_title");
-            Message = Helper.Helper.GetLocalizedString("history_msg");
+            else
+            {
+                MessageVisibility = false;
+            }
         }
     }
 }
