@@ -86,6 +86,11 @@ namespace Xamarin.Essentials
 
         /// <summary>The theme the Xamarin.Forms platform services report.</summary>
         public static AppTheme RequestedTheme => (AppTheme)(int)Device.PlatformServices.RequestedTheme;
+
+        /// <summary>Opens the app's system settings; this host has no settings screen, so nothing opens.</summary>
+        public static void ShowSettingsUI()
+        {
+        }
     }
 
     public static class MainThread
