@@ -58,7 +58,7 @@ namespace ZenriDex.Controls
         /// OneWayToSource means the command built in the constructor flows out to the bound source,
         /// so the view model holds and executes it rather than supplying one.
         /// </summary>
-        public static BindableProperty PlayCommandProperty = BindableProperty.Create(nameof(PlayCommand), typeof(ICommand), typeof(CustomVideoView), null, BindingMode.OneWayToSource);
+        public static BindableProperty PlayCommandProperty = BindableProperty.Create(nameof(PlayCommand), typeof(ICommand), typeof(WebRTCVideoView), null, BindingMode.OneWayToSource);
         /// <summary>
         /// Raised when starting ends faulted or cancelled, and whenever the current bridge reports
         /// an error; it carries no detail about the cause.
@@ -77,7 +77,7 @@ namespace ZenriDex.Controls
             set { SetValue(PlayCommandProperty, value); }
         }
 
-        public static BindableProperty StopCommandProperty = BindableProperty.Create(nameof(StopCommand), typeof(ICommand), typeof(CustomVideoView), null, BindingMode.OneWayToSource);
+        public static BindableProperty StopCommandProperty = BindableProperty.Create(nameof(StopCommand), typeof(ICommand), typeof(WebRTCVideoView), null, BindingMode.OneWayToSource);
 
         /// <summary>
         /// Gets or sets the stop command property.
