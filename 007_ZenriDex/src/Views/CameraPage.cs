@@ -20,7 +20,7 @@ namespace ZenriDex.Views
             viewModel = new CameraPageViewModel(device, Navigation, clusterId, endpoint);
             viewModel.OnStreamUrlReceived += (s, e) => Device.BeginInvokeOnMainThread(() => MessagingCenter.Send<object, string>(this, "Play", viewModel.StreamUrl));
             BindingContext = viewModel;
-            SetBinding(TitleProperty, nameof(CameraPageViewModel.Title));
+            this.SetBinding(TitleProperty, nameof(CameraPageViewModel.Title));
 
             var player = new VlcPlayerView { HeightRequest = 250 };
             player.SetDynamicResource(BackgroundColorProperty, "VideoBackground");

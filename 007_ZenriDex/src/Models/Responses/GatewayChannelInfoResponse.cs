@@ -54,6 +54,7 @@ namespace ZenriDex.Models.Responses
         public string id { get; set; }
         public List<string> items { get; set; }
         public string name { get; set; }
+        public string defaultName { get; set; }
     }
 
     /// <summary>
@@ -66,6 +67,7 @@ namespace ZenriDex.Models.Responses
         public string id { get; set; }
         public List<object> items { get; set; }
         public string name { get; set; }
+        public string defaultName { get; set; }
     }
 
     public class PairingCategories

@@ -45,7 +45,7 @@ namespace ZenriDex.ViewModels.Devices.Pairing.Wizard.LocalDevices
             SelectGatewayForAddDeviceCommand = new Command(SelectGatewayForAddDevice);
             OpenConnectGatewayToHomeCommand = new Command(() =>
             {
-                Helper.Helper.NavigatePage(new AddGatewayHelpPage(Helper.Helper.GetDefaultHub(), false, true, false));
+                Helper.Helper.NavigatePage(new AddGatewayHelpPage(Helper.Helper.GetDefaultHub()));
             });
             CategoryName = Helper.Helper.GetLocalizedString(devicePairingInstructionModel.PairingCategory);
             gatewayService = DependencyService.Get<IGatewayService>();
@@ -171,7 +171,7 @@ namespace ZenriDex.ViewModels.Devices.Pairing.Wizard.LocalDevices
             }
             else
             {
-                Helper.Helper.NavigatePage(new AddGatewayHelpPage(Helper.Helper.GetDefaultHub(), false, false, false));
+                Helper.Helper.NavigatePage(new AddGatewayHelpPage(Helper.Helper.GetDefaultHub()));
             }
         }
 

@@ -3,8 +3,6 @@ using System.Linq;
 using ZenriDex.Controls;
 using ZenriDex.Helper;
 using ZenriDex.ViewModels.Devices.Pairing.Wizard.LocalDevices;
-using ZenriDex.ViewModels.Dialogs;
-using ZenriDex.Views.Dialogs;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
