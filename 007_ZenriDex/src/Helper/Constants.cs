@@ -879,6 +879,15 @@ namespace ZenriDex.Helper
         }
 
         /// <summary>
+        /// The brand channels the app is built for (App.config's channel_name, lower case).
+        /// </summary>
+        public enum Channel
+        {
+            brivalia,
+            obrobex
+        }
+
+        /// <summary>
         /// Attribute data types written with attribute values; the description is the ZCL type id
         /// in hex, read through ToDescriptionString.
         /// </summary>
