@@ -141,7 +141,7 @@ namespace ZenriDex.Core
                     }
                     else
                     {
-                        DependencyService.Get<IThemeManager>().LoadTheme(currentTheme.GetValueOrDefault(), false);
+                        DependencyService.Get<IThemeManager>().LoadTheme((Themes)currentTheme, false);
                     }
                 });
                 Helper.Log($"{new string('-', 80)}>> Finished LoadThemesAsync");
@@ -540,8 +540,10 @@ namespace ZenriDex.Core
                             var selectedGateway = gatewayService.GetSelectedGateway();
                             if (selectedGateway != null && gatewayService.IsObrobexCarGateway(selectedGateway.gatewayId))
                             {
+#if OZOME_CAR_PAGE // OzomeCarPage stays out of the build until its ObrobexCarPageViewModel exists
                                 await detailPage.Navigation.PushAsync(new OzomeCarPage(selectedGateway.gatewayId,
                                     App.AlertIdFromNotification));
+#endif
                             }
                             else
                             {

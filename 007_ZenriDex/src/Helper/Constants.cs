@@ -957,6 +957,13 @@ namespace ZenriDex.Helper
             }
         }
 
+        // The brand channel names (lower case) the configured channel name is compared against.
+        public enum Channel
+        {
+            brivalia,
+            obrobex
+        }
+
         public enum GroupPairingListByCategory
         {
             None,

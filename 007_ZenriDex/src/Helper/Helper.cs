@@ -684,7 +684,7 @@ namespace ZenriDex.Helper
         public static ProgressWebViewRequest CreateWebviewRequest(string url, IDictionary<string, string> headers)
             => new ProgressWebViewRequest { url = url, headers = headers };
 
-        public static void AddRange<T>(ICollection<T> collection, IEnumerable<T> items)
+        public static void AddRange<T>(this ICollection<T> collection, IEnumerable<T> items)
         {
             if (items == null)
             {

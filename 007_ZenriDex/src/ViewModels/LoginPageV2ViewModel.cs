@@ -168,18 +168,18 @@ namespace ZenriDex.ViewModels
 
         private void SetupLoginPageV2() {
             LoginScreenModel modelA = new LoginScreenModel(
-                pageID: 1,
-                title: Helper.Helper.GetLocalizedString("login_page_a_title"),
-                subtitle: Helper.Helper.GetLocalizedString("login_page_a_subtitle"),
-                showVideo: true,
-                videoSource: "https://storage.googleapis.com/gtv-videos-bucket/sample/BigBuckBunny.mp4",
-                templateType: LoginScreenModel.Template.A
+                1,
+                Helper.Helper.GetLocalizedString("login_page_a_title"),
+                Helper.Helper.GetLocalizedString("login_page_a_subtitle"),
+                true,
+                "https://storage.googleapis.com/gtv-videos-bucket/sample/BigBuckBunny.mp4",
+                LoginScreenModel.Template.A
             );
 
             LoginScreenModelC modelC = new LoginScreenModelC(
-                pageID: 2,
-                title: Helper.Helper.GetLocalizedString("login_page_C_title"),
-                productTypes: new string[]
+                2,
+                Helper.Helper.GetLocalizedString("login_page_C_title"),
+                new string[]
                 {
                     Helper.Helper.GetLocalizedString("login_page_C_electricity"),
                     Helper.Helper.GetLocalizedString("login_page_C_lights"),
@@ -191,16 +191,16 @@ namespace ZenriDex.ViewModels
             );
 
             LoginScreenModelB modelB = new LoginScreenModelB(
-                pageID: 3,
-                title: Helper.Helper.GetLocalizedString("login_page_B_title"),
-                subtitle: Helper.Helper.GetLocalizedString("login_page_B_subtitle"),
-                gifSource: "compatible_brands.gif"
+                3,
+                Helper.Helper.GetLocalizedString("login_page_B_title"),
+                Helper.Helper.GetLocalizedString("login_page_B_subtitle"),
+                "compatible_brands.gif"
             );
 
             LoginScreenModelD modelD = new LoginScreenModelD(
-                    pageID: 4,
-                    title: Helper.Helper.GetLocalizedString("login_page_D_title"),
-                    subtitles: new EntryDList []
+                    4,
+                    Helper.Helper.GetLocalizedString("login_page_D_title"),
+                    new EntryDList []
                     {
                         new EntryDList()
                         {
@@ -218,12 +218,12 @@ namespace ZenriDex.ViewModels
             );
 
             LoginScreenModel modelE = new LoginScreenModel(
-                pageID: 5,
-                title: Helper.Helper.GetLocalizedString("login_page_E_title"),
-                subtitle: Helper.Helper.GetLocalizedString("login_page_E_subtitle"),
-                showVideo: false,
-                videoSource: null,
-                templateType: LoginScreenModel.Template.E
+                5,
+                Helper.Helper.GetLocalizedString("login_page_E_title"),
+                Helper.Helper.GetLocalizedString("login_page_E_subtitle"),
+                false,
+                null,
+                LoginScreenModel.Template.E
             );
 
             List<ILoginScreenModel> carouselItemSource = new List<ILoginScreenModel>
@@ -308,7 +308,7 @@ namespace ZenriDex.ViewModels
             ((App)Application.Current).MainPage.Navigation.PushModalAsync(new NavigationPageFormSheet(new OAuthPage2()));
         }
 
-        private void RaisePropertyChanged([CallerMemberName] string property = null)
+        protected void RaisePropertyChanged([CallerMemberName] string property = null)
         {
             SignInPropertyChanged?.Invoke(this, new PropertyChangedEventArgs(property));
         }

@@ -234,6 +234,11 @@ namespace ZenriDex.ViewModels
             Helper.Helper.ShowToast(message, durationInSeconds, buttonText);
         }
 
+        protected void ShowToast(String message, Helper.ToastNotificationType notificationType, String buttonText)
+        {
+            Helper.Helper.ShowToast(message, buttonText: buttonText);
+        }
+
        /// <summary>
        /// Static and public, so shared by every view model. It is set under modalLockObject when
        /// the key selection popup is pushed, and read by OnZWaveRepdKBroadcastReceived to decide

@@ -14,7 +14,6 @@ namespace ZenriDex.ViewModels
     using ZenriDex.Data.Device;
     using ZenriDex.Helper;
     using Helper = ZenriDex.Helper;
-    using ZenriDex.Log;
     using ZenriDex.Models.Responses;
     using ZenriDex.PlatformInterfaces;
     using Rg.Plugins.Popup.Extensions;

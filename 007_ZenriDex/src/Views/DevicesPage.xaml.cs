@@ -47,6 +47,12 @@ namespace ZenriDex.Views
             listview.FlowItemAppearing += Listview_FlowItemAppearing;
         }
 
+        // Opened from the room list: shows the device list under the room's name (no room filter yet).
+        public DevicesPage (ZenriDex.Models.RoomsModel room) : this ()
+        {
+            Title = room?.Name;
+        }
+
         protected override void OnAppearing()
         {
             if (((App)Application.Current).CameraPageOpened)

@@ -8,7 +8,6 @@ using ZenriDex.Data.Configuration;
 using ZenriDex.Data.Gateway;
 using ZenriDex.Helper;
 using ZenriDex.Models.Gateway;
-using ZenriDex.Models.Gateway.Invitation;
 using ZenriDex.ViewModels;
 using Xamarin.Forms;
 

@@ -7,7 +7,6 @@ using ZenriDex.Models.Responses;
 using ZenriDex.Views.Devices;
 using ZenriDex.Views.Devices.Models;
 using Xamarin.Forms;
-using ZenriDex.ViewModels.Views;
 using ZenriDex.PlatformInterfaces;
 
 namespace ZenriDex.ViewModels.Devices

@@ -11,9 +11,7 @@ using ZenriDex.Helper;
 using ZenriDex.Models.Device;
 using ZenriDex.Models.Gateway;
 using ZenriDex.Models.Responses;
-using ZenriDex.ViewModels.Views;
 using ZenriDex.Views.Devices;
-using ZenriDex.Views.Gateway;
 using Xamarin.Forms;
 using Span = ZenriDex.Controls.Models.Span;
 
