@@ -14,6 +14,7 @@ namespace Brivalia.Droid
     using ZenriDex.Analytics;
     using ZenriDex.Data.Configuration;
     using ZenriDex.Droid.Lib.Analytics;
+    using ZenriDex.Manager.Theme;
     using ZenriDex.Manager.Theme.Models;
     using ZenriDex.Models.Gateway;
     using Xamarin.Forms;

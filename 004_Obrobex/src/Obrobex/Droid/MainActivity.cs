@@ -10,6 +10,7 @@ using ZenriDex.Data.Configuration;
 using ZenriDex.Droid.Lib;
 using ZenriDex.Droid.Lib.Analytics;
 using ZenriDex.Droid.Lib.Helper;
+using ZenriDex.Manager.Theme;
 using ZenriDex.Manager.Theme.Models;
 using System;
 

@@ -9,7 +9,7 @@ using Xamarin.Forms.Xaml;
 namespace ZenriDex.Views.Devices
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    public partial class GraphsPage : ContentPage
+    public partial class GraphsPage : BasePageSupportingLandscape
     {
         GraphPageViewModel graphPageViewModel;
         GraphTypeEnum graphTypeEnum;
@@ -65,14 +65,14 @@ namespace ZenriDex.Views.Devices
         protected override void OnAppearing()
         {
             graphPageViewModel.OnViewModelActiveAsync(this, EventArgs.Empty);
-            MessagingCenter.Send(this, "allowLandScapePortrait");
+            MessagingCenter.Send<BasePageSupportingLandscape>(this, "allowLandScapePortrait");
             base.OnAppearing();
         }
 
         protected override void OnDisappearing()
         {
             graphPageViewModel.OnViewModelInactiveAsync(this, EventArgs.Empty);
-            MessagingCenter.Send(this, "preventLandScape");
+            MessagingCenter.Send<BasePageSupportingLandscape>(this, "preventLandScape");
             base.OnDisappearing();
         }
     }
