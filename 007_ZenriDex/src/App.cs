@@ -73,6 +73,9 @@ namespace ZenriDex
 
         public App()
         {
+            // The app-wide styles (what an App.xaml would hold), there before the first page is built;
+            // LoadThemesAsync replaces them with the chosen theme later.
+            Resources = new ZenriDex.ThemeResources.DALROFENStyles();
             bootstrapAppService = new BootstrapAppService();
 
             bootstrapAppService.BootstrapAppAsync();
