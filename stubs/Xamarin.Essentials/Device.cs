@@ -78,6 +78,11 @@ namespace Xamarin.Essentials
 
         public static string PackageName => App.Name;
 
+        /// <summary>Opens the system settings page of the app; a plain process has none, so nothing opens.</summary>
+        public static void ShowSettingsUI()
+        {
+        }
+
         public static Version Version => App.Version;
 
         public static string VersionString => Version.ToString();

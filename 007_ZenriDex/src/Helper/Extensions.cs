@@ -14,6 +14,8 @@ namespace ZenriDex.Helper
         /// </summary>
         public static string Translate(this string key) => Helper.GetLocalizedString(key);
 
+        public static string Localize(this string key) => Helper.GetLocalizedString(key);
+
         /// <summary>
         /// The image of that file name, e.g. "hint.svg".
         /// </summary>

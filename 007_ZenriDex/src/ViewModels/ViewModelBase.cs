@@ -234,6 +234,11 @@ namespace ZenriDex.ViewModels
             Helper.Helper.ShowToast(message, durationInSeconds, buttonText);
         }
 
+        protected void ShowToast(String message, Helper.ToastLength toastLength, String buttonText)
+        {
+            Helper.Helper.ShowToast(message, toastLength == Helper.ToastLength.Long ? 3 : 2, buttonText);
+        }
+
         protected void ShowToast(String message, Helper.ToastNotificationType notificationType, String buttonText)
         {
             Helper.Helper.ShowToast(message, buttonText: buttonText);

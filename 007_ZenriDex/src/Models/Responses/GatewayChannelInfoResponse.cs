@@ -43,6 +43,9 @@ namespace ZenriDex.Models.Responses
         [Newtonsoft.Json.JsonProperty("whats-new")]
         public string whatsNew { get; set; }
         public string imprint { get; set; }
+        public string partners { get; set; }
+        public string products { get; set; }
+        public string explore { get; set; }
     }
 
     public class Manufacturer

@@ -13,8 +13,6 @@ using FFImageLoading.Forms;
 using ZenriDex.Data.Device;
 using ZenriDex.Helper;
 using ZenriDex.Models.Responses;
-using ZenriDex.Models.Tuya.IR;
-using ZenriDex.ViewModels.Companion.Nature;
 using Xamarin.Forms;
 
 namespace ZenriDex.ViewModels.Devices.Tuya.IR
