@@ -78,6 +78,11 @@ namespace Xamarin.Essentials
 
         public static string PackageName => App.Name;
 
+        /// <summary>Opens the system settings page of the app; a plain process has none, so nothing opens.</summary>
+        public static void ShowSettingsUI()
+        {
+        }
+
         public static Version Version => App.Version;
 
         public static string VersionString => Version.ToString();
@@ -86,11 +91,6 @@ namespace Xamarin.Essentials
 
         /// <summary>The theme the Xamarin.Forms platform services report.</summary>
         public static AppTheme RequestedTheme => (AppTheme)(int)Device.PlatformServices.RequestedTheme;
-
-        /// <summary>Opens the app's system settings; this host has no settings screen, so nothing opens.</summary>
-        public static void ShowSettingsUI()
-        {
-        }
     }
 
     public static class MainThread
