@@ -1,11 +1,14 @@
 /*
  * Second step of the pairing wizard: the devices of the chosen device type or manufacturer (from
  * the login's channel info), by name. Tapping one opens its pairing: the Wi-Fi details for a Tuya
- * device, otherwise the local (Zigbee / Z-Wave) device details.
+ * device, the local device details for Zigbee / Z-Wave, or a partner's account linking.
  */
 using System.Collections.Generic;
 using System.Linq;
+using ZenriDex.Data.CloudToCloud;
 using ZenriDex.Models.Responses;
+using ZenriDex.ViewModels.Devices.Pairing.Wizard.CloudDevices;
+using ZenriDex.Views.Devices.Pairing.Wizard.CloudDevices;
 using ZenriDex.ViewModels.Devices.Pairing.UIModels;
 using ZenriDex.Views.Devices.Pairing.Wizard.LocalDevices;
 using ZenriDex.Views.Devices.Tuya;
@@ -43,14 +46,21 @@ namespace ZenriDex.Views.Devices.Pairing.Wizard
                     return cell;
                 })
             };
-            list.ItemTapped += (s, e) =>
+            list.ItemTapped += async (s, e) =>
             {
                 list.SelectedItem = null;
                 var device = (DevicePairingInstructionModel)e.Item;
                 if (device.PairingCategory == "tuya")
                     Helper.Helper.NavigatePage(new AddTuyaDeviceConfirmWifiDetailsPage(device));
-                else
+                else if (Helper.Constants.PairingDeviceCategoryConstants.IsLocalDevice(device.PairingCategory))
                     Helper.Helper.NavigatePage(new AddDeviceWizardLocalDeviceDetails(device));
+                else
+                {
+                    // A partner's device: its account is linked through the partner's OAuth sign-in.
+                    var integrations = await DependencyService.Get<ICloudToCloudService>().GetAvailableIntegrations();
+                    var integration = integrations?.Data?.FirstOrDefault(i => i.Id == device.Category);
+                    Helper.Helper.NavigatePage(new AddDeviceWizardCloudDevice(new AddDeviceWizardCloudDeviceViewModel(device.Name, device.InstructionURL, integration?.Url, new Dictionary<string, string>(), device.Category)));
+                }
             };
             Content = list;
         }

@@ -1,6 +1,5 @@
 using ZenriDex.Code.Helpers;
 using ZenriDex.Helper;
-using ZenriDex.ViewModels.Login;
 using ZenriDex.Views;
 using ZenriDex.Views.Devices.Pairing.Wizard.CloudDevices;
 using System;
