@@ -1,6 +1,6 @@
 /*
- * The platform's WebRTC peer connection behind a WebRTCVideoView: it renders into the view, starts a
- * session over a signalling service with the given ICE servers, stops it, and reports failures.
+ * The platform's WebRTC session behind a WebRTCVideoView (008 WebRtcBridge): started with a
+ * signalling service and ICE servers, stopped, and reporting errors.
  */
 using System;
 using System.Collections.Generic;
@@ -14,7 +14,9 @@ namespace ZenriDex.WebRTC
         event EventHandler<ErrorEventArgs> Error;
 
         void SetView(WebRTCVideoView view);
+
         Task StartWebRTCAsync(ISignalingService signalingService, IEnumerable<IceServer> iceServers);
+
         Task StopWebRTCAsync();
     }
 }
