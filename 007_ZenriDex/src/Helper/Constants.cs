@@ -966,13 +966,6 @@ namespace ZenriDex.Helper
             }
         }
 
-        // The brand channel names (lower case) the configured channel name is compared against.
-        public enum Channel
-        {
-            brivalia,
-            obrobex
-        }
-
         public enum GroupPairingListByCategory
         {
             None,
