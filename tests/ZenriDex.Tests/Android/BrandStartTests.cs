@@ -1,0 +1,19 @@
+using System;
+using AndroidHost;
+using Xunit;
+
+namespace ZenriDex.Tests.Android
+{
+    public class BrandStartTests
+    {
+        [Fact]
+        public void A_brand_starts_through_its_own_classes_and_shows_the_login_page_to_a_new_user()
+        {
+            var page = Launcher.Start("Obrobex", _ => { }, TimeSpan.FromSeconds(30));
+
+            Assert.NotNull(page);
+            Assert.Equal("LoginPageV2", page.GetType().Name);
+            Assert.Contains("Button: Login", Launcher.Describe(page));
+        }
+    }
+}
