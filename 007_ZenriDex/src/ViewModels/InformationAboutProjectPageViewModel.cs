@@ -3,12 +3,8 @@ using System.Collections.ObjectModel;
 using System.Windows.Input;
 using ZenriDex.Controls;
 using ZenriDex.Data.Configuration;
-using ZenriDex.Dependencies;
-using ZenriDex.Enums;
 using ZenriDex.Helper;
 using ZenriDex.PlatformInterfaces;
-using ZenriDex.Resources;
-using ZenriDex.Services.Authentication;
 using ZenriDex.Views;
 using Xamarin.Forms;
 

@@ -10,7 +10,6 @@ using static ZenriDex.Helper.Constants;
 using ZenriDex.Models.Requests;
 using ZenriDex.Models.Responses;
 using ZenriDex.PlatformInterfaces;
-using ZenriDex.Resources.Fonts;
 using Xamarin.Forms;
 
 namespace ZenriDex.ViewModels.Devices.Tuya

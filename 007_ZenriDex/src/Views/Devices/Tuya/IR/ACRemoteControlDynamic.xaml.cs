@@ -1,9 +1,6 @@
 /*
  * A Grid-derived view whose empty constructor adds no children or settings of its own.
  */
-using ZenriDex.Bases;
-using ZenriDex.ResourceHandling;
-using ZenriDex.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -5,7 +5,6 @@
  */
 using Newtonsoft.Json.Linq;
 using ZenriDex.Helper;
-using ZenriDex.Model;
 using ZenriDex.Models;
 using ZenriDex.Views.Devices;
 using System.Windows.Input;

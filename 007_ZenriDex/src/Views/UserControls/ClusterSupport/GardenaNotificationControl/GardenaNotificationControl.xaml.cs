@@ -2,7 +2,6 @@
  * Hosts the valve status layout and binds it to the given view model, whose StatusText fills the
  * status label under the translated title.
  */
-using ZenriDex.Controls.StackListView;
 using ZenriDex.Models;
 using Xamarin.CommunityToolkit.UI.Views;
 using Xamarin.Forms;

@@ -2,7 +2,6 @@
  * Builds the card's XAML layout, then sets the supplied view model as its binding context, so the
  * icon, title, description and tap command bind to it.
  */
-using ZenriDex.ViewModels.UserControls.ClusterSupport.NavigationControl;
 using Xamarin.Forms.Xaml;
 
 namespace ZenriDex.Views.UserControls.ClusterSupport.NavigationControl

@@ -2,7 +2,6 @@
  * Builds the XAML-defined pH card, then binds it to the given model so its value label and tap
  * command read from it.
  */
-using ZenriDex.Models.Sharing;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -6,7 +6,6 @@ using MQTTnet.Protocol;
 using Newtonsoft.Json.Linq;
 using ZenriDex.Controls;
 using ZenriDex.Helper;
-using ZenriDex.Interfaces;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

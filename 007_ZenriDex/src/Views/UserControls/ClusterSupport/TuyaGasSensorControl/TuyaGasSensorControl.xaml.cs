@@ -1,7 +1,6 @@
 /*
  * Builds the gas sensor card from its XAML and binds it to the supplied model.
  */
-using ZenriDex.Views.Pages.Lifecycle;
 using Xamarin.Forms;
 
 namespace ZenriDex.Views.UserControls.ClusterSupport.TuyaGasSensorControl

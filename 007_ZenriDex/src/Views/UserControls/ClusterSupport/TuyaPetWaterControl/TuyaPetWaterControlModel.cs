@@ -2,7 +2,6 @@ using ZenriDex.Data.Device;
 using ZenriDex.Helper;
 using ZenriDex.Models.Requests;
 using ZenriDex.Models.Responses;
-using ZenriDex.Resources;
 using ZenriDex.Views.Devices;
 using ZenriDex.Views.Devices.Tuya;
 using System.Threading.Tasks;

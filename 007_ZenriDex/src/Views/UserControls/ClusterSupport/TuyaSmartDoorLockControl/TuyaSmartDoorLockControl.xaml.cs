@@ -1,6 +1,5 @@
 using ZenriDex.Controls;
 using ZenriDex.Helper;
-using ZenriDex.ViewModels.UserControls.ClusterSupport.TuyaSmartDoorLockControl;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
