@@ -540,10 +540,8 @@ namespace ZenriDex.Core
                             var selectedGateway = gatewayService.GetSelectedGateway();
                             if (selectedGateway != null && gatewayService.IsObrobexCarGateway(selectedGateway.gatewayId))
                             {
-#if OZOME_CAR_PAGE // OzomeCarPage stays out of the build until its ObrobexCarPageViewModel exists
                                 await detailPage.Navigation.PushAsync(new OzomeCarPage(selectedGateway.gatewayId,
                                     App.AlertIdFromNotification));
-#endif
                             }
                             else
                             {
