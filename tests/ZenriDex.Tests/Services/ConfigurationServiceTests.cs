@@ -9,6 +9,7 @@ using ZenriDex.Models.Scenes;
 
 namespace ZenriDex.Tests.Services
 {
+    [Collection("App settings")]
     public class ConfigurationServiceTests
     {
         static ConfigurationServiceTests()
