@@ -148,12 +148,12 @@ namespace ZenriDex.Helper
             }
         }
 
-        public static void Error(string message, LogsToWrite logsToWrite)
+        public static void Error(string message, LogsToWrite logsToWrite, [System.Runtime.CompilerServices.CallerMemberName] string callerMemberName = "")
         {
             Debug.WriteLine(message);
             try
             {
-                DependencyService.Get<ILogManager>()?.GetLog()?.Error(message, logsToWrite);
+                DependencyService.Get<ILogManager>()?.GetLog()?.Error(message, logsToWrite, callerMemberName);
             }
             catch (Exception)
             {

@@ -239,6 +239,11 @@ namespace ZenriDex.ViewModels
             Helper.Helper.ShowToast(message, toastLength == Helper.ToastLength.Long ? 3 : 2, buttonText);
         }
 
+        protected void ShowToast(String message, Helper.ToastDisplayLength toastLength, String buttonText)
+        {
+            Helper.Helper.ShowToast(message, toastLength == Helper.ToastDisplayLength.Long ? 3 : 2, buttonText);
+        }
+
         protected void ShowToast(String message, Helper.ToastNotificationType notificationType, String buttonText)
         {
             Helper.Helper.ShowToast(message, buttonText: buttonText);

@@ -15,6 +15,7 @@ using ZenriDex.Controls.UserDialogsControl;
 using ZenriDex.Data.Device;
 using ZenriDex.Data.Rooms;
 using ZenriDex.Helper;
+using Logger = ZenriDex.Helper.Helper;
 using ZenriDex.Models;
 using ZenriDex.Models.Device;
 using ZenriDex.Models.Gateway;

@@ -2,7 +2,6 @@ using FFImageLoading.Forms;
 using ZenriDex.Controls;
 using ZenriDex.Helper;
 using ZenriDex.ViewModels.Settings;
-using ZenriDex.Views.Home;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -375,7 +375,7 @@ namespace ZenriDex.ViewModels.Devices.Tuya
 
                     // The response data is read as OfflinePasswordData; its id is the one used
                     // later for renaming.
-                    var response = result?.data.ToObject<OfflinePasswordData>();
+                    var response = Newtonsoft.Json.JsonConvert.DeserializeObject<OfflinePasswordData>(result?.data);
                     _passwordId = response.id;
                     ShowToast(
                         Helper.Helper.GetLocalizedString(_passwordType == OfflinePasswordType.OneTime

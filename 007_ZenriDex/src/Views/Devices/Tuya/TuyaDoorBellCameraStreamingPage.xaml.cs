@@ -2,10 +2,6 @@ using System;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using Rg.Plugins.Popup.Pages;
-using ZenriDex.Models.Devices.Cameras;
-using ZenriDex.Services.HttpRequests;
-using ZenriDex.ViewModels.Devices.Cameras;
-using ZenriDex.Views.Devices.Cameras;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -4,10 +4,7 @@ using System.Windows.Input;
 using ZenriDex.Helper;
 using ZenriDex.Models.Responses;
 using ZenriDex.PlatformInterfaces;
-using ZenriDex.ViewModels.Base;
-using ZenriDex.ViewModels.Modal;
 using ZenriDex.Views.Devices.Tuya.IR;
-using ZenriDex.Views.Modals;
 using Xamarin.Forms;
 using Device = Xamarin.Forms.Device;
 

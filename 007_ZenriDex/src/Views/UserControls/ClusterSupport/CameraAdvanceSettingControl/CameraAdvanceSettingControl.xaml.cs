@@ -8,17 +8,11 @@ using System.Collections.Generic;
 using System.Windows.Input;
 using ZenriDex.Controls;
 using ZenriDex.Helper;
-using ZenriDex.Resources;
 using ZenriDex.Views.Devices;
-using ZenriDex.Models.Devices;
 using ZenriDex.Models.Responses;
-using ZenriDex.UI.DialogBoxes;
-using ZenriDex.Api.Endpoints.Dtos.DataTransmissionModuleDtos;
-using ZenriDex.Models.Devices.Endpoints.Clusters;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using ZenriDex.Api.Endpoints;
 
 namespace ZenriDex.Views.UserControls.ClusterSupport.CameraAdvanceSettingControl
 {

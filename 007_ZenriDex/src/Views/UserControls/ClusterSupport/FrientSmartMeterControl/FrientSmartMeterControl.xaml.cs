@@ -2,7 +2,6 @@
  * Builds the card from its XAML and binds it to the given model, whose PulseConfigurationValue
  * fills the value label and whose OpenBottomSheetCommand runs when that label is tapped.
  */
-using ZenriDex.ViewModels.UserControls.ClusterSupport.FrientSmartMeterControl;
 using Xamarin.Forms;
 
 namespace ZenriDex.Views.UserControls.ClusterSupport.FrientSmartMeterControl

@@ -9,12 +9,7 @@ using ZenriDex.Models.Responses;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using ZenriDex.Data.Device;
-using ZenriDex.Data.GroupDevices;
-using ZenriDex.Data.Tuya;
 using ZenriDex.Views.Devices.Tuya.IR;
-using ZenriDex.Views.Devices.TV;
-using ZenriDex.Views.Devices.TV.JBL;
-using ZenriDex.Views.Devices.WiimuHifi;
 
 namespace ZenriDex.Views.UserControls.ClusterSupport.IRControlTVControl
 {

@@ -1,9 +1,5 @@
 using System.Runtime.CompilerServices;
 using Rg.Plugins.Popup.Extensions;
-using ZenriDex.DataStore.BackendDataStore;
-using ZenriDex.Models.BackendModel;
-using ZenriDex.Models.BackendModel.OwnerAndMaintenance;
-using ZenriDex.Models.UiModel;
 using ZenriDex.Resx;
 using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
