@@ -53,7 +53,7 @@ namespace ZenriDex.Views.UserControls.ClusterSupport.FrientSmartMeterControl
 
         private async void OpenBottomSheet(object obj)
         {
-            var entryPresenter = new EntryPresenter(Helper.Helper.GetLocalizedString("frient_smart_meter_title"),PulseConfigurationValue,10,Helper.Helper.GetLocalizedString("save"),keyBoardType:Keyboard.Numeric);
+            var entryPresenter = new EntryPresenter(Helper.Helper.GetLocalizedString("frient_smart_meter_title"),PulseConfigurationValue,10,Helper.Helper.GetLocalizedString("save"),keyboard:Keyboard.Numeric);
             var result = await BottomSheetControl.DisplayBottomSheet(entryPresenter);
             // ushort.TryParse accepts only 0 to 65535, so "70000", "-1" or blank text fail, and a
             // null result also falls to the toast branch.
