@@ -14,6 +14,7 @@ using ZenriDex.Models.Responses;
 using ZenriDex.Authentication;
 using ZenriDex.PlatformInterfaces;
 
+[assembly: Dependency(typeof(ZenriDex.Helper.AppUpdate))]
 namespace ZenriDex.Helper
 {
     /// <summary>

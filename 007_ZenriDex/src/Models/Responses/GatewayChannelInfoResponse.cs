@@ -112,5 +112,6 @@ namespace ZenriDex.Models.Responses
         public bool useDalrofenIdColors { get; set; }
         public bool darkMode { get; set; }
         public Features features { get; set; }
+        public List<VersioningPolicy> VersioningPolicy { get; set; }
     }
 }
