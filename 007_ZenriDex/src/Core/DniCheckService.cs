@@ -7,6 +7,7 @@ using System.Linq;
 using ZenriDex.Controls.UpdateAccountControl;
 using Xamarin.Forms;
 
+[assembly: Dependency(typeof(ZenriDex.Core.DniCheckService))]
 namespace ZenriDex.Core
 {
     public class DniCheckService : IDniCheckService

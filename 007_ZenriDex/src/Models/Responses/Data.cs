@@ -34,6 +34,8 @@ namespace ZenriDex.Models.Responses
 
         public string extension_customerId { get; set; }
 
+        public string extension_DocumentNumber { get; set; }
+
         public string family_name { get; set; }
 
         public string given_name { get; set; }

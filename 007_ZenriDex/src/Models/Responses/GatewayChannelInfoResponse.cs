@@ -113,5 +113,12 @@ namespace ZenriDex.Models.Responses
         public bool darkMode { get; set; }
         public Features features { get; set; }
         public List<VersioningPolicy> VersioningPolicy { get; set; }
+        public MandatoryDNICountries mandatoryDNICountries { get; set; }
+    }
+
+    public class MandatoryDNICountries
+    {
+        public List<string> countries { get; set; }
+        public List<string> invalidValues { get; set; }
     }
 }
