@@ -10,9 +10,14 @@ using ZenriDex.Models.Scenes;
 namespace ZenriDex.Tests.Services
 {
     [Collection("App settings")]
-    public class ConfigurationServiceTests
+    public class ConfigurationServiceTests : System.IDisposable
     {
-        static ConfigurationServiceTests()
+        // The app started by SignedInApp reads the same process-wide settings: they are swapped only while a test runs.
+        readonly NameValueCollection<Setting> appSettings = ConfigurationManager.AppSettings;
+
+        public void Dispose() => ConfigurationManager.AppSettings = appSettings;
+
+        public ConfigurationServiceTests()
         {
             var settings = new NameValueCollection<Setting>();
             void Add(string key, string value) => settings.Add(new Setting { Key = key, Value = value });

@@ -13,6 +13,7 @@ using System;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ZenriDex.Manager.Theme.ThemeManager))]
 namespace ZenriDex.Manager.Theme
 {
     public class ThemeManager : IThemeManager

@@ -1,0 +1,77 @@
+// Test helper: the backend stand-in on a free port and one brand app started against it on the Android host,
+// with the demo user's tokens already stored (job A1), so it lands on the landing page. Xamarin.Forms keeps one
+// application per process, so every test that drives the app shares this one, in the "App settings" collection.
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using AndroidHost;
+using Backend;
+using PCLAppConfig;
+using Xamarin.Forms;
+using Xunit;
+
+namespace ZenriDex.Tests.App
+{
+    [CollectionDefinition("App settings")]
+    public class AppCollection : ICollectionFixture<SignedInApp> { }
+
+    public sealed class SignedInApp : IDisposable
+    {
+        public const string Brand = "Brivalia";
+
+        public BackendServer Server { get; }
+
+        public SignedInApp()
+        {
+            Server = BackendServer.StartAsync("http://127.0.0.1:0").GetAwaiter().GetResult();
+            var data = Path.Combine(Path.GetTempPath(), "ZenriDex.Tests", Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("XAMARIN_ESSENTIALS_DATA", data);
+
+            // The shipped settings, with the stand-in's address where they name 127.0.0.1:5080.
+            ConfigurationManager.Initialise(typeof(ZenriDex.App).Assembly.GetManifestResourceStream("ZenriDex.App.config"));
+            var address = new Uri(Server.Url).Authority;
+            foreach (var setting in ConfigurationManager.AppSettings.Where(s => s.Value.Contains("127.0.0.1:5080")))
+                setting.Value = setting.Value.Replace("127.0.0.1:5080", address);
+
+            var demo = Server.Store.UserByName("demo");
+            Xamarin.Essentials.SecureStorage.SetAsync("accessToken", Server.Tokens.Issue(demo, "access")).Wait();
+            Xamarin.Essentials.SecureStorage.SetAsync("refreshToken", Server.Tokens.Issue(demo, "refresh")).Wait();
+
+            Launcher.Start(Brand, _ => { }, TimeSpan.FromSeconds(60));
+            Until(() => Xamarin.Forms.Application.Current?.MainPage is ZenriDex.Views.LandingPage, "the landing page");
+        }
+
+        public ZenriDex.App App => (ZenriDex.App)Xamarin.Forms.Application.Current;
+
+        /// <summary>The page on screen (top modal, else the landing page's detail navigation).</summary>
+        public Page Shown => Launcher.ShownPage();
+
+        /// <summary>Waits up to 20 s for the condition, else fails with what was awaited.</summary>
+        public static void Until(Func<bool> condition, string what)
+        {
+            var end = DateTime.UtcNow.AddSeconds(20);
+            while (!condition())
+            {
+                if (DateTime.UtcNow > end)
+                    throw new Xunit.Sdk.XunitException("Timed out waiting for " + what);
+                Thread.Sleep(50);
+            }
+        }
+
+        /// <summary>Waits for a page of type T to be on screen and returns it.</summary>
+        public T WaitFor<T>() where T : Page
+        {
+            Until(() => Shown is T, typeof(T).Name + " (shown: " + Shown?.GetType().Name + ")");
+            return (T)Shown;
+        }
+
+        /// <summary>Runs f on the stand-in's store under its lock.</summary>
+        public T Store<T>(Func<Store, T> f)
+        {
+            lock (Server.Store) return f(Server.Store);
+        }
+
+        public void Dispose() => Server.Dispose();
+    }
+}
