@@ -1,0 +1,289 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using Backend;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+using Xunit;
+using ZenriDex.Controls;
+using ZenriDex.Controls.BottomSheetControl;
+using ZenriDex.Controls.BottomSheetControl.BottomSheetContentPresenter.ViewModels;
+using ZenriDex.ViewModels;
+using ZenriDex.ViewModels.ConnectedModules;
+using ZenriDex.ViewModels.Gateways;
+using ZenriDex.ViewModels.Homes;
+using ZenriDex.Views;
+using ZenriDex.Views.ConnectedModules;
+using ZenriDex.Views.Gateways;
+using ZenriDex.Views.Homes;
+
+namespace ZenriDex.Tests.App
+{
+    [Collection("App settings")]
+    public class HomesAndUsersTests
+    {
+        readonly SignedInApp app;
+
+        public HomesAndUsersTests(SignedInApp app) { this.app = app; }
+
+        INavigation Nav => ((LandingPage)app.App.MainPage).Detail.Navigation;
+
+        JsonInfo Info(string id = Seed.Home) => new JsonInfo(app, id);
+
+        /// <summary>Runs the side menu's row with that title and waits for its page.</summary>
+        T Menu<T>(string titleKey) where T : Page
+        {
+            var menu = (LandingPageViewModel)((LandingPage)app.App.MainPage).BindingContext;
+            menu.SettingsGroup.SelectMany(g => g).Single(i => i.Title == Helper.Helper.GetLocalizedString(titleKey)).ActionCommand.Execute(null);
+            return app.WaitFor<T>();
+        }
+
+        T Push<T>(T page) where T : Page
+        {
+            Nav.PushAsync(page).Wait();
+            return app.WaitFor<T>();
+        }
+
+        async Task Home()
+        {
+            while (app.App.MainPage.Navigation.ModalStack.Count > 0) await app.App.MainPage.Navigation.PopModalAsync();
+            await Nav.PopToRootAsync();
+        }
+
+        string Selected => ((ZenriDex.State.DALROFENState)app.App.State).CurrentGatewayId;
+
+        // B1: the menu's home switcher makes another home the active one; picking the first home switches back.
+        [Fact]
+        public async Task SelectHubSwitchesTheActiveHome()
+        {
+            foreach (var target in new[] { Seed.Holiday, Seed.Home })
+            {
+                var model = (SelectHubViewModel)Menu<SelectHubPage>("select_hub_page_title").BindingContext;
+                model.SelectedGateway = model.Gateways.SelectMany(g => g).Single(g => g.gatewayId == target);
+                SignedInApp.Until(() => Selected == target && app.Shown is QuickViewPage, "active home " + target);
+            }
+            await Home();
+        }
+
+        // B3: the edit-hub page's name prompt renames the home in the backend and on the page.
+        [Fact]
+        public async Task EditHubRenamesTheHome()
+        {
+            var model = (EditHubPageViewModel)Menu<EditHubPage>("edit_hub_page_title").BindingContext;
+            try
+            {
+                foreach (var name in new[] { "Town house", "Home" })
+                {
+                    PopupAnswers.Queue.Enqueue(name);
+                    model.ChangeNameCommand.Execute(null);
+                    SignedInApp.Until(() => Info().S("name") == name && model.EdithubPageModelProp.name == name, "name " + name);
+                }
+            }
+            finally { await Home(); }
+        }
+
+        // B4: the edit-hub page's time zone list sets the home's time zone.
+        [Fact]
+        public async Task TimeZonePageSetsTheHomeTimeZone()
+        {
+            try
+            {
+                foreach (var zone in new[] { "Europe/London", "Europe/Berlin" })
+                {
+                    ((EditHubPageViewModel)Menu<EditHubPage>("edit_hub_page_title").BindingContext).ChangeTimeZone.Execute(null);
+                    var model = (ChangeTimeZoneViewModel)app.WaitFor<ChangeTimeZonePage>().BindingContext;
+                    model.SelectedItem = model.ListOfTimeZone.First(z => z.value == zone);
+                    SignedInApp.Until(() => Info().S("timezone") == zone && app.Shown is EditHubPage, "time zone " + zone);
+                    await Home();
+                }
+            }
+            finally { await Home(); }
+        }
+
+        // B5: the edit-hub page's unit list switches the home between °F and °C.
+        [Fact]
+        public async Task TempUnitPageSetsTheHomeUnit()
+        {
+            try
+            {
+                foreach (var unit in new[] { "f", "c" })
+                {
+                    ((EditHubPageViewModel)Menu<EditHubPage>("edit_hub_page_title").BindingContext).ChangeTempUnit.Execute(null);
+                    var model = (ChangeTempUnitViewModel)app.WaitFor<ChangeTempUnitPage>().BindingContext;
+                    model.SelectedItem = model.ListOfTemp.Single(t => t.TempUnit == unit);
+                    SignedInApp.Until(() => Info().S("tempUnit") == unit && app.Shown is EditHubPage, "unit " + unit);
+                    await Home();
+                }
+            }
+            finally { await Home(); }
+        }
+
+        // B6: the rule wizard's hub location page shows the saved pin, saves a tapped one and removes it.
+        [Fact]
+        public async Task HubLocationPageSavesAndRemovesTheLocation()
+        {
+            Helper.Helper.LaunchModalPage(new EditHubLocationPage(true));
+            var model = (EditHubLocationPageViewModel)app.WaitFor<EditHubLocationPage>().BindingContext;
+            try
+            {
+                SignedInApp.Until(() => model.ShowRemoveButton && model.Position.Latitude == 52.52, "the saved location");
+                model.Position = new Xamarin.Forms.Maps.Position(48.14, 11.58);
+                model.SaveLocationCommand.Execute(null);
+                SignedInApp.Until(() => Info().D("latitude") == 48.14 && Info().D("longitude") == 11.58, "the new location");
+                model.RemoveLocationCommand.Execute(null);
+                SignedInApp.Until(() => Info().S("latitude") == null && !model.ShowRemoveButton, "no location");
+            }
+            finally
+            {
+                app.Store(s => s.Gateway(Seed.Home).Info["latitude"] = 52.52);
+                app.Store(s => s.Gateway(Seed.Home).Info["longitude"] = 13.40);
+                await Home();
+            }
+        }
+
+        // B7: the time offset page (nothing opens it; started as its own entry) loads and saves the sun offsets.
+        [Fact]
+        public async Task TimeOffsetPageSavesTheSunOffsets()
+        {
+            var page = Push(new EditTimeOffset(Nav));
+            var sliders = Descendants(page).OfType<CustomSlider>().ToList();
+            try
+            {
+                SignedInApp.Until(() => sliders.All(s => s.IsEnabled), "the loaded offsets");
+                sliders[0].Value = 15;
+                sliders[1].Value = -30;
+                Descendants(page).OfType<Button>().Single().Command.Execute(null);
+                SignedInApp.Until(() => Info().S("sun_rise_offset") == "15" && Info().S("sun_set_offset") == "-30" && app.Shown is QuickViewPage, "offsets saved");
+            }
+            finally
+            {
+                app.Store(s => s.Gateway(Seed.Home).Info["sun_rise_offset"] = 0);
+                app.Store(s => s.Gateway(Seed.Home).Info["sun_set_offset"] = 0);
+                await Home();
+            }
+        }
+
+        // B9: the advanced settings page (nothing opens it) switches OTA auto-upgrade and leads to the Zigbee and Wi-Fi channels.
+        [Fact(Skip = "in progress")]
+        public async Task AdvancedSettingsSetOtaAndChannels()
+        {
+            var model = (AdvancedSettingsViewModel)Push(new AdvancedSettingsPage()).BindingContext;
+            try
+            {
+                SignedInApp.Until(() => model.AdvancedOTAUpdatesVisible && model.AdvancedOTAUpdatesToggled, "OTA on");
+                model.AdvancedOTAUpdatesToggled = false;
+                SignedInApp.Until(() => Info().S("otaAutoUpgrade") == "false", "OTA off");
+                foreach (var (key, field, page) in new[] { ("advanced_settings_ZigBee", "zigbee_channel", typeof(ZigBeeSettingsPage)), ("advanced_settings_WiFi", "wifi_channel", typeof(WifiSettingsPage)) })
+                {
+                    model.SelectedItemCommand.Execute(model.ListOfAdvancedSettings.Single(i => i.SettingsName == Helper.Helper.GetLocalizedString(key)));
+                    SignedInApp.Until(() => app.Shown.GetType() == page, page.Name);
+                    var channels = app.Shown.BindingContext;
+                    SignedInApp.Until(() => (string)channels.GetType().GetProperty("SelectedChannel").GetValue(channels) == Info().S(field), "channel shown");
+                    ((System.Windows.Input.ICommand)channels.GetType().GetProperty("ChannelCommand").GetValue(channels)).Execute(null);
+                    var picker = (PickerPresenterViewModel)app.WaitFor<BottomSheetControl>().BindingContext;
+                    picker.SelectedItemCommand.Execute(picker.PickerItems.OfType<ZenriDex.Controls.BottomSheetControl.BottomSheetModel<string>>().Single(c => c.Caption == "11"));
+                    SignedInApp.Until(() => Info().S(field) == "11", field);
+                    await Nav.PopAsync();
+                }
+            }
+            finally
+            {
+                app.Store(s => { var i = s.Gateway(Seed.Home).Info; i["otaAutoUpgrade"] = "true"; i["zigbee_channel"] = "15"; i["wifi_channel"] = "6"; return 0; });
+                await Home();
+            }
+        }
+
+        // B10: the edit-hub page's modules row lists the hue bridges; tapping one and confirming removes it.
+        [Fact]
+        public async Task ConnectedModulesListsAndRemovesABridge()
+        {
+            app.Store(s => { s.Gateway(Seed.Home).Bridges.Add(new System.Text.Json.Nodes.JsonObject { ["id"] = "hue-test", ["model"] = "BSB002", ["name"] = "Test bridge", ["paired"] = true }); return 0; });
+            ((EditHubPageViewModel)Menu<EditHubPage>("edit_hub_page_title").BindingContext).ModulesSelectedCommand.Execute(null);
+            var model = (ConnectedModulesPageViewModel)app.WaitFor<ConnectedModulesPage>().BindingContext;
+            try
+            {
+                SignedInApp.Until(() => model.Modules?.Count == 2, "two bridges");
+                PopupAnswers.Queue.Enqueue("true");
+                model.SelectedModule = model.Modules.Single(m => m.id == "hue-test");
+                SignedInApp.Until(() => model.Modules?.Count == 1 && app.Store(s => s.Gateway(Seed.Home).Bridges.Count) == 1, "the bridge removed");
+            }
+            finally { await Home(); }
+        }
+
+        // B11 + B12: a virtual home is created through the home setup flow (nothing opens its first question; started
+        // there), becomes the active home and is removed on the remove-home page (nothing opens it), which leaves the app on the first home.
+        [Fact(Skip = "in progress")]
+        public async Task VirtualHomeIsCreatedAndRemoved()
+        {
+            try
+            {
+                var flow = (HomeSetupFlowViewModel)Push(new HomeSetupFlowPage(null, true)).BindingContext;
+                flow.QuestionAwnseredCommand.Execute("false");
+                var create = (CreateHomesViewModel)app.WaitFor<CreateHomesPage>().BindingContext;
+                create.HomeName = "Cabin";
+                create.SaveCommand.Execute(null);
+                app.WaitFor<HomeSetupFlowPage>();
+                var id = app.Store(s => s.Gateways.Values.Single(g => (string)g.Info["name"] == "Cabin").Id);
+                SignedInApp.Until(() => DependencyServiceGateway().GetGateways().Any(g => g.gatewayId == id), "the new home in the app");
+                await Home();
+
+                await DependencyServiceGateway().SelectGatewayAsync(id, true);
+                ((RemoveHomeViewModel)Push(new RemoveHomePage()).BindingContext).RemoveHomeCommand.Execute(null);
+                SignedInApp.Until(() => app.Store(s => s.Gateway(id)) == null && DependencyServiceGateway().GetGateways().All(g => g.gatewayId != id), "the home removed");
+            }
+            finally
+            {
+                await Home();
+                if (Selected != Seed.Home) await DependencyServiceGateway().SelectGatewayAsync(Seed.Home, true);
+            }
+        }
+
+        static ZenriDex.Data.Gateway.IGatewayService DependencyServiceGateway() => DependencyService.Get<ZenriDex.Data.Gateway.IGatewayService>();
+
+        // I1 + I3: the menu's user list shows owner, user and pending invitation; tapping the invitation and confirming removes it.
+        [Fact]
+        public async Task ManageUsersListsAndRemovesAUser()
+        {
+            app.Store(s => { s.Gateway(Seed.Home).Invites.Add(new System.Text.Json.Nodes.JsonObject { ["username"] = "guest@example.com", ["since"] = 1L, ["rsaKey"] = "k" }); return 0; });
+            var model = (ManageUserViewModel)Menu<ManageUsersPage>("manage_users").BindingContext;
+            try
+            {
+                SignedInApp.Until(() => model.GroupOfUser?.Count == 3, "owner, user and pending groups");
+                Assert.Equal(new[] { "demo", "anna", "guest@example.com" }, model.GroupOfUser.SelectMany(g => g).Select(u => u.username));
+                PopupAnswers.Queue.Enqueue("true");
+                model.SelectedItem = model.GroupOfUser[2][0];
+                SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Invites.Count) == 0 && model.GroupOfUser.Count == 2, "the invitation removed");
+            }
+            finally { await Home(); }
+        }
+
+        // I2: the add-user page invites an e-mail address; the invitation appears in the backend.
+        [Fact]
+        public async Task AddNewUserInvitesByEmail()
+        {
+            var model = (ZenriDex.ViewModels.User.AddNewUserViewModel)Push(new ZenriDex.Views.User.AddNewUser()).BindingContext;
+            try
+            {
+                model.Username = "friend@example.com";
+                model.InviteUser.Execute(null);
+                SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Invites.Any(i => (string)i["username"] == "friend@example.com")) && app.Shown is QuickViewPage, "the invitation");
+            }
+            finally
+            {
+                app.Store(s => s.Gateway(Seed.Home).Invites.RemoveAll(i => (string)i["username"] == "friend@example.com"));
+                await Home();
+            }
+        }
+
+        static System.Collections.Generic.IEnumerable<Element> Descendants(Element element) =>
+            element.LogicalChildren.SelectMany(c => new[] { c }.Concat(Descendants(c)));
+
+        sealed class JsonInfo
+        {
+            readonly System.Text.Json.Nodes.JsonNode node;
+            public JsonInfo(SignedInApp app, string id) { node = app.Store(s => s.Gateway(id).Info.DeepClone()); }
+            public string S(string key) => node[key]?.ToString();
+            public double? D(string key) => node[key] == null ? (double?)null : (double)node[key];
+        }
+    }
+}
