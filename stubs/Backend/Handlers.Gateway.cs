@@ -83,8 +83,8 @@ namespace Backend
             t["wifi/available_channels"] = c => c.Data = new JsonArray(Enumerable.Range(1, 13).Select(i => (JsonNode)i.ToString()).ToArray());
             t["zigbee/get_channel"] = c => c.Data = Ctx.Str(c.Gw.Info["zigbee_channel"]);
             t["zigbee/set_channel"] = c => c.Data = Set(c, "zigbee_channel", c.S("channel"));
-            t["*/wifiPower"] = c => c.Data = Set(c, "wifi_power", c.S("status"));
-            t["*/zigbeePower"] = c => c.Data = Set(c, "zigbee_power", c.S("status"));
+            t["*/wifiPower"] = c => c.Data = Set(c, "wireless", c.S("status") == "true");
+            t["*/zigbeePower"] = c => c.Data = Set(c, "zigbee", c.S("status") == "true");
             t["ota/get_auto_upgrade"] = c => c.Data = Ctx.Str(c.Gw.Info["otaAutoUpgrade"]) == "true";
             t["ota/set_auto_upgrade"] = c => c.Data = Set(c, "otaAutoUpgrade", c.S("status")) == "true";
             t["ota/check_device_firmware"] = c =>
@@ -189,6 +189,13 @@ namespace Backend
         }
 
         static void Set(Ctx c, string field, int value) => c.Gw.Info[field] = value;
+
+        static string Set(Ctx c, string field, bool value)
+        {
+            c.Gw.Info[field] = value;
+            c.Store.BroadcastGatewayInfo(c.Gw);
+            return value ? "true" : "false";
+        }
 
         static int Int(Ctx c, string key) => int.TryParse(c.S(key), out var i) ? i : throw new BackendError("invalid_" + key);
 

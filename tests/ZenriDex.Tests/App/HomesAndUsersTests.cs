@@ -164,7 +164,7 @@ namespace ZenriDex.Tests.App
         }
 
         // B9: the advanced settings page (nothing opens it) switches OTA auto-upgrade and leads to the Zigbee and Wi-Fi channels.
-        [Fact(Skip = "in progress")]
+        [Fact]
         public async Task AdvancedSettingsSetOtaAndChannels()
         {
             var model = (AdvancedSettingsViewModel)Push(new AdvancedSettingsPage()).BindingContext;
@@ -182,6 +182,7 @@ namespace ZenriDex.Tests.App
                     ((System.Windows.Input.ICommand)channels.GetType().GetProperty("ChannelCommand").GetValue(channels)).Execute(null);
                     var picker = (PickerPresenterViewModel)app.WaitFor<BottomSheetControl>().BindingContext;
                     picker.SelectedItemCommand.Execute(picker.PickerItems.OfType<ZenriDex.Controls.BottomSheetControl.BottomSheetModel<string>>().Single(c => c.Caption == "11"));
+                    picker.DoneCommand.Execute(null);
                     SignedInApp.Until(() => Info().S(field) == "11", field);
                     await Nav.PopAsync();
                 }
@@ -210,16 +211,14 @@ namespace ZenriDex.Tests.App
             finally { await Home(); }
         }
 
-        // B11 + B12: a virtual home is created through the home setup flow (nothing opens its first question; started
-        // there), becomes the active home and is removed on the remove-home page (nothing opens it), which leaves the app on the first home.
-        [Fact(Skip = "in progress")]
+        // B11 + B12: a virtual home is created on the create-homes page (opened only by the setup flow's first question, which
+        // nothing opens), becomes the active home and is removed on the remove-home page (nothing opens it).
+        [Fact]
         public async Task VirtualHomeIsCreatedAndRemoved()
         {
             try
             {
-                var flow = (HomeSetupFlowViewModel)Push(new HomeSetupFlowPage(null, true)).BindingContext;
-                flow.QuestionAwnseredCommand.Execute("false");
-                var create = (CreateHomesViewModel)app.WaitFor<CreateHomesPage>().BindingContext;
+                var create = (CreateHomesViewModel)Push(new CreateHomesPage()).BindingContext;
                 create.HomeName = "Cabin";
                 create.SaveCommand.Execute(null);
                 app.WaitFor<HomeSetupFlowPage>();

@@ -328,22 +328,22 @@ namespace ZenriDex.Data.Gateway
         });
 
         public Task<WifiChannelResponse> GetWifiChannelRequestAsync()
-            => GatewayActionAsync<WifiChannelRequest, WifiChannelResponse>(new WifiChannelRequest { gatewayId = SelectedGatewayId, @params = new List<Param>() }, "wifi", "get_channel");
+            => GatewayActionAsync<WifiChannelRequest, WifiChannelResponse>(new WifiChannelRequest { module = "wifi", function = "get_channel", gatewayId = SelectedGatewayId, @params = new List<Param>() }, "wifi", "get_channel");
 
         public Task<WifiChannelResponse> SetWifiChannelRequestAsync(string channel)
-            => GatewayActionAsync<WifiChannelRequest, WifiChannelResponse>(new WifiChannelRequest { gatewayId = SelectedGatewayId, @params = new List<Param> { new Param { channel = channel } } }, "wifi", "set_channel");
+            => GatewayActionAsync<WifiChannelRequest, WifiChannelResponse>(new WifiChannelRequest { module = "wifi", function = "set_channel", gatewayId = SelectedGatewayId, @params = new List<Param> { new Param { channel = channel } } }, "wifi", "set_channel");
 
         public Task<AvailableWifiChannelsResponse> CallAvailableWifiChannelsRequestAsync()
-            => GatewayActionAsync<WifiChannelRequest, AvailableWifiChannelsResponse>(new WifiChannelRequest { gatewayId = SelectedGatewayId, @params = new List<Param>() }, "wifi", "available_channels");
+            => GatewayActionAsync<WifiChannelRequest, AvailableWifiChannelsResponse>(new WifiChannelRequest { module = "wifi", function = "available_channels", gatewayId = SelectedGatewayId, @params = new List<Param>() }, "wifi", "available_channels");
 
         public Task<ZigBeeChannelResponse> GetZigBeeRequestAsync()
-            => GatewayActionAsync<ZigBeeChannelRequest, ZigBeeChannelResponse>(new ZigBeeChannelRequest { gatewayId = SelectedGatewayId, @params = new List<Param>() }, "zigbee", "get_channel");
+            => GatewayActionAsync<ZigBeeChannelRequest, ZigBeeChannelResponse>(new ZigBeeChannelRequest { module = "zigbee", function = "get_channel", gatewayId = SelectedGatewayId, @params = new List<Param>() }, "zigbee", "get_channel");
 
         public Task<ZigBeeChannelResponse> SetZigBeeRequestAsync(string channel)
-            => GatewayActionAsync<ZigBeeChannelRequest, ZigBeeChannelResponse>(new ZigBeeChannelRequest { gatewayId = SelectedGatewayId, @params = new List<Param> { new Param { channel = channel } } }, "zigbee", "set_channel");
+            => GatewayActionAsync<ZigBeeChannelRequest, ZigBeeChannelResponse>(new ZigBeeChannelRequest { module = "zigbee", function = "set_channel", gatewayId = SelectedGatewayId, @params = new List<Param> { new Param { channel = channel } } }, "zigbee", "set_channel");
 
         public Task<AdvancedGatewayInfoSettings> UpdateGatewayDeviceOnToggle(string function, bool status)
-            => GatewayActionAsync<ToggleGatewayDevicesRequest, AdvancedGatewayInfoSettings>(new ToggleGatewayDevicesRequest { gatewayId = SelectedGatewayId, @params = new List<ParamList> { new ParamList { status = status } } }, "gateway", function);
+            => GatewayActionAsync<ToggleGatewayDevicesRequest, AdvancedGatewayInfoSettings>(new ToggleGatewayDevicesRequest { module = "gateway", function = function, gatewayId = SelectedGatewayId, @params = new List<ParamList> { new ParamList { status = status } } }, "gateway", function);
 
         public Task<OTAAutoUpgradeResponse> GetOTAAutoUpgrade()
             => GatewayActionAsync<OTAAutoUpgradeRequest, OTAAutoUpgradeResponse>(new OTAAutoUpgradeRequest { gatewayId = SelectedGatewayId, channel = GetSelectedGateway()?.channel, @params = new List<OTAAutoUpgradeParam>() }, "ota", "get_auto_upgrade");

@@ -69,6 +69,8 @@ namespace ZenriDex.Models.Responses
         public bool? zwaveExclusionMode { get; set; }
         public bool? zwaveLearnMode { get; set; }
         public bool pairing { get; set; }
+        public bool? zigbee { get; set; }
+        public bool? wireless { get; set; }
 
     }
 }
