@@ -107,7 +107,7 @@ namespace Backend
                     var phone = gw.Device(id);
                     if (phone == null)
                         gw.Devices.Add(phone = Seed.Device(id, c.S("name") ?? "Phone", "DALROFEN0003", "phone", null,
-                            Seed.Cap("FFAD", ("0000", c.S("enabled") != "false"), ("0001", c.S("mode") ?? "0"), ("0002", "unknown"))));
+                            Seed.Cap("FFAD", ("0000", c.S("enabled") != "false"), ("0001", int.Parse(c.S("mode") ?? "0")), ("0002", 0))));
                     else phone["name"] = c.S("name") ?? Ctx.Str(phone["name"]);
                     DeviceReport(c.Store, gw, phone);
                 }

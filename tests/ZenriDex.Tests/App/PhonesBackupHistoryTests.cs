@@ -1,0 +1,99 @@
+using System.Linq;
+using System.Threading.Tasks;
+using Backend;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+using Xunit;
+using ZenriDex.Data.Phone;
+using ZenriDex.ViewModels.GatewayBackup;
+using ZenriDex.ViewModels.Geofencing;
+using ZenriDex.Views;
+using ZenriDex.Views.GatewayBackup;
+using ZenriDex.Views.Geofencing;
+using ZenriDex.Views.Smartphones;
+
+namespace ZenriDex.Tests.App
+{
+    // Smartphones and geofencing (J), gateway backup (L), cloud integrations (O), history and alerts (P).
+    // Nothing in the app opens ManageLocationPage or SelectGatewayBackupPage, so those jobs start at the page.
+    [Collection("App settings")]
+    public class PhonesBackupHistoryTests
+    {
+        readonly SignedInApp app;
+
+        public PhonesBackupHistoryTests(SignedInApp app) { this.app = app; }
+
+        INavigation Nav => ((LandingPage)app.App.MainPage).Detail.Navigation;
+
+        T Open<T>(T page) where T : Page
+        {
+            app.WaitFor<QuickViewPage>();
+            Nav.PushAsync(page).Wait();
+            return app.WaitFor<T>();
+        }
+
+        string PhoneInStore(string id) => app.Store(s => s.Gateway(Seed.Home).Device(id) is { } d ? Ctx.Str(d["name"]) : null);
+
+        // The location page opened as a modal (its close button shows only then; pushed, it hides that
+        // button by editing the toolbar list while the page binds it, which the inline main thread here can't take).
+        ManageLocationViewModel OpenManageLocation()
+        {
+            app.WaitFor<QuickViewPage>();
+            Nav.PushModalAsync(new NavigationPage(new ManageLocationPage(true))).Wait();
+            return (ManageLocationViewModel)app.WaitFor<ManageLocationPage>().BindingContext;
+        }
+
+        // J1: "this phone" on the location page opens the smartphone wizard, which registers the phone on the home.
+        [Fact]
+        public async Task ThisPhoneIsRegisteredAsPresenceDevice()
+        {
+            var id = Helper.Helper.GetDeviceIdForPhone();
+            var manage = OpenManageLocation();
+            manage.MyPhoneSelectedCommand.Execute(null);
+            var wizard = (SmartphoneWizardPageViewModel)app.WaitFor<SmartphoneWizardPage>().BindingContext;
+            wizard.PhoneName = "Test phone";
+            wizard.SaveCommand.Execute(null);
+            SignedInApp.Until(() => PhoneInStore(id) == "Test phone", "the phone on the home");
+            app.WaitFor<ManageLocationPage>();
+            await DependencyService.Get<IPhoneService>().DeletePhone(id);
+            manage.ClosePopupCommand.Execute(null);
+        }
+
+        // J4: another paired phone is listed on the location page and deleted there.
+        [Fact]
+        public async Task OtherPhoneIsListedAndDeleted()
+        {
+            await DependencyService.Get<IPhoneService>().CreatePhone("OTHERPHONE1", "Other phone", true, 0);
+            SignedInApp.Until(() => DependencyService.Get<IPhoneService>().GetAllPhones().Any(p => p.Id == "OTHERPHONE1"), "the other phone in the app");
+            var manage = OpenManageLocation();
+            SignedInApp.Until(() => manage.OtherPhones?.Any(p => p.Id == "OTHERPHONE1") == true, "the other phone listed");
+            manage.DeletePhone.Execute(manage.OtherPhones.First(p => p.Id == "OTHERPHONE1"));
+            SignedInApp.Until(() => PhoneInStore("OTHERPHONE1") == null, "the phone deleted");
+            SignedInApp.Until(() => manage.IsOtherPhonesNotAdded, "the list emptied");
+            manage.ClosePopupCommand.Execute(null);
+        }
+
+        // L1-L3: the backup choice opens the backup page, which backs the home up with a passphrase;
+        // the restore page lists that backup and restores it with the passphrase.
+        [Fact]
+        public async Task GatewayIsBackedUpAndRestored()
+        {
+            var choice = (SelectGatewayBackupViewModel)Open(new SelectGatewayBackupPage()).BindingContext;
+            choice.OpenBackupCommand.Execute(null);
+            var backup = (GatewayBackupViewModel)app.WaitFor<GatewayBackupPage>().BindingContext;
+            var count = app.Store(s => s.Gateway(Seed.Home).Backups.Count);
+            backup.Passphrase = "secret words";
+            backup.BackupCommand.Execute(null);
+            SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Backups.Count) == count + 1, "a backup stored");
+            await Nav.PopAsync();
+
+            choice.OpenRestoreCommand.Execute(null);
+            var restore = (GatewayRestoreViewModel)app.WaitFor<GatewayRestorePage>().BindingContext;
+            SignedInApp.Until(() => restore.Backups.Count == count + 1, "the backups listed " + restore.CurrentState);
+            PopupAnswers.Queue.Enqueue("secret words");
+            restore.ChosenBackupComand.Execute(restore.Backups.Last());
+            SignedInApp.Until(() => restore.CurrentState == Xamarin.CommunityToolkit.UI.Views.LayoutState.Success, "restore done");
+            await Nav.PopToRootAsync();
+        }
+    }
+}
