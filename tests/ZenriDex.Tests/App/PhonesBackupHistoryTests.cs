@@ -89,7 +89,7 @@ namespace ZenriDex.Tests.App
 
             choice.OpenRestoreCommand.Execute(null);
             var restore = (GatewayRestoreViewModel)app.WaitFor<GatewayRestorePage>().BindingContext;
-            SignedInApp.Until(() => restore.Backups.Count == count + 1, "the backups listed " + restore.CurrentState);
+            SignedInApp.Until(() => restore.Backups.Count == count + 1, "the backups listed");
             PopupAnswers.Queue.Enqueue("secret words");
             restore.ChosenBackupComand.Execute(restore.Backups.Last());
             SignedInApp.Until(() => restore.CurrentState == Xamarin.CommunityToolkit.UI.Views.LayoutState.Success, "restore done");
