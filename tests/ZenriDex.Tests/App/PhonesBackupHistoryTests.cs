@@ -1,10 +1,12 @@
 using System.Linq;
+using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using Backend;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
 using ZenriDex.Data.Phone;
+using ZenriDex.ViewModels;
 using ZenriDex.ViewModels.GatewayBackup;
 using ZenriDex.ViewModels.Geofencing;
 using ZenriDex.Views;
@@ -95,5 +97,30 @@ namespace ZenriDex.Tests.App
             SignedInApp.Until(() => restore.CurrentState == Xamarin.CommunityToolkit.UI.Views.LayoutState.Success, "restore done");
             await Nav.PopToRootAsync();
         }
-    }
+    
+        JsonObject AddDoc(string tag, string text) => app.Store(s => s.AddDoc(s.Gateway(Seed.Home), new JsonObject
+        {
+            ["tags"] = new JsonArray(tag), ["deviceId"] = "000d6f0000000001", ["deviceName"] = "P", ["endpoint"] = "01", ["cluster_id"] = "0006",
+            ["defaultText"] = text, ["alertMsg"] = text, ["retired"] = false
+        }));
+
+        // P1: the history tab lists the home's events; its filter shows the alerts alone.
+        [Fact]
+        public void HistoryTabListsEventsAndFiltersAlerts()
+        {
+            app.WaitFor<QuickViewPage>();
+            AddDoc("event", "P1 event");
+            AddDoc("alert", "P1 alert");
+            var details = (DetailsPage)((NavigationPage)((LandingPage)app.App.MainPage).Detail).RootPage;
+            var history = details.Children.OfType<HistoryPage>().Single();
+            var model = (HistoryPageViewModel)history.BindingContext;
+            ((IPageController)history).SendAppearing(); // the tab is chosen
+            SignedInApp.Until(() => model.HistoryPageFilterList?.Any(h => h.deviceText == "P1 event") == true, "the event listed");
+            model.SelectedIndex = 3;
+            SignedInApp.Until(() => model.HistoryPageFilterList?.Any(h => h.deviceText == "P1 alert") == true
+                && model.HistoryPageFilterList.All(h => h.deviceText != "P1 event"), "the alerts alone");
+            model.SelectedIndex = 0;
+            ((IPageController)history).SendDisappearing();
+        }
+}
 }
