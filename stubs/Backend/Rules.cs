@@ -65,7 +65,7 @@ namespace Backend
                     s.AddDoc(gw, new JsonObject
                     {
                         ["tags"] = new JsonArray("alert"), ["alertMsg"] = Ctx.Str(a["value"]) ?? source, ["deviceId"] = gw.DocId,
-                        ["endpoint"] = "00", ["cluster_id"] = "0000", ["defaultText"] = source, ["defaultTextKey"] = "alert", ["retired"] = false
+                        ["endpoint"] = "00", ["cluster_id"] = "0000", ["defaultText"] = source, ["defaultTextKey"] = "alert", ["retired"] = false, ["sourceReports"] = new JsonArray()
                     });
                     break;
             }

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using Backend;
@@ -101,7 +103,7 @@ namespace ZenriDex.Tests.App
         JsonObject AddDoc(string tag, string text) => app.Store(s => s.AddDoc(s.Gateway(Seed.Home), new JsonObject
         {
             ["tags"] = new JsonArray(tag), ["deviceId"] = "000d6f0000000001", ["deviceName"] = "P", ["endpoint"] = "01", ["cluster_id"] = "0006",
-            ["defaultText"] = text, ["alertMsg"] = text, ["retired"] = false
+            ["defaultText"] = text, ["alertMsg"] = text, ["retired"] = false, ["sourceReports"] = new JsonArray()
         }));
 
         // P1: the history tab lists the home's events; its filter shows the alerts alone.
@@ -121,6 +123,23 @@ namespace ZenriDex.Tests.App
                 && model.HistoryPageFilterList.All(h => h.deviceText != "P1 event"), "the alerts alone");
             model.SelectedIndex = 0;
             ((IPageController)history).SendDisappearing();
+        }
+
+        // P3: a tapped alert push (gateway and alert id) opens the alert's details when the app comes back to the front.
+        [Fact]
+        public async Task AlertPushOpensTheAlertDetails()
+        {
+            app.WaitFor<QuickViewPage>();
+            var alert = Ctx.Str(AddDoc("alert", "P3 alert")["id"]);
+            var activity = Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity;
+            void Lifecycle(string step) => activity.GetType().GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(activity, null);
+            Lifecycle("OnPause");
+            ((Plugin.FirebasePushNotification.FirebasePushNotificationService)Plugin.FirebasePushNotification.CrossFirebasePushNotification.Current)
+                .OpenNotification(new Dictionary<string, object> { ["gId"] = Seed.Home, ["aId"] = alert });
+            Lifecycle("OnResume");
+            var details = (AlertDetailsViewModel)app.WaitFor<AlertDetailsPage>().BindingContext;
+            SignedInApp.Until(() => details.AlertDetailsPageModelProp?.alertName == "P3 alert", "the alert shown");
+            await Nav.PopToRootAsync();
         }
 }
 }
