@@ -1,0 +1,145 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Text.Json.Nodes;
+using System.Threading.Tasks;
+using Backend;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+using Xunit;
+using ZenriDex.Data.Phone;
+using ZenriDex.ViewModels;
+using ZenriDex.ViewModels.GatewayBackup;
+using ZenriDex.ViewModels.Geofencing;
+using ZenriDex.Views;
+using ZenriDex.Views.GatewayBackup;
+using ZenriDex.Views.Geofencing;
+using ZenriDex.Views.Smartphones;
+
+namespace ZenriDex.Tests.App
+{
+    // Smartphones and geofencing (J), gateway backup (L), cloud integrations (O), history and alerts (P).
+    // Nothing in the app opens ManageLocationPage or SelectGatewayBackupPage, so those jobs start at the page.
+    [Collection("App settings")]
+    public class PhonesBackupHistoryTests
+    {
+        readonly SignedInApp app;
+
+        public PhonesBackupHistoryTests(SignedInApp app) { this.app = app; }
+
+        INavigation Nav => ((LandingPage)app.App.MainPage).Detail.Navigation;
+
+        T Open<T>(T page) where T : Page
+        {
+            app.WaitFor<QuickViewPage>();
+            Nav.PushAsync(page).Wait();
+            return app.WaitFor<T>();
+        }
+
+        string PhoneInStore(string id) => app.Store(s => s.Gateway(Seed.Home).Device(id) is { } d ? Ctx.Str(d["name"]) : null);
+
+        // The location page opened as a modal (its close button shows only then; pushed, it hides that
+        // button by editing the toolbar list while the page binds it, which the inline main thread here can't take).
+        ManageLocationViewModel OpenManageLocation()
+        {
+            app.WaitFor<QuickViewPage>();
+            Nav.PushModalAsync(new NavigationPage(new ManageLocationPage(true))).Wait();
+            return (ManageLocationViewModel)app.WaitFor<ManageLocationPage>().BindingContext;
+        }
+
+        // J1: "this phone" on the location page opens the smartphone wizard, which registers the phone on the home.
+        [Fact]
+        public async Task ThisPhoneIsRegisteredAsPresenceDevice()
+        {
+            var id = Helper.Helper.GetDeviceIdForPhone();
+            var manage = OpenManageLocation();
+            manage.MyPhoneSelectedCommand.Execute(null);
+            var wizard = (SmartphoneWizardPageViewModel)app.WaitFor<SmartphoneWizardPage>().BindingContext;
+            wizard.PhoneName = "Test phone";
+            wizard.SaveCommand.Execute(null);
+            SignedInApp.Until(() => PhoneInStore(id) == "Test phone", "the phone on the home");
+            app.WaitFor<ManageLocationPage>();
+            await DependencyService.Get<IPhoneService>().DeletePhone(id);
+            manage.ClosePopupCommand.Execute(null);
+        }
+
+        // J4: another paired phone is listed on the location page and deleted there.
+        [Fact]
+        public async Task OtherPhoneIsListedAndDeleted()
+        {
+            await DependencyService.Get<IPhoneService>().CreatePhone("OTHERPHONE1", "Other phone", true, 0);
+            SignedInApp.Until(() => DependencyService.Get<IPhoneService>().GetAllPhones().Any(p => p.Id == "OTHERPHONE1"), "the other phone in the app");
+            var manage = OpenManageLocation();
+            SignedInApp.Until(() => manage.OtherPhones?.Any(p => p.Id == "OTHERPHONE1") == true, "the other phone listed");
+            manage.DeletePhone.Execute(manage.OtherPhones.First(p => p.Id == "OTHERPHONE1"));
+            SignedInApp.Until(() => PhoneInStore("OTHERPHONE1") == null, "the phone deleted");
+            SignedInApp.Until(() => manage.IsOtherPhonesNotAdded, "the list emptied");
+            manage.ClosePopupCommand.Execute(null);
+        }
+
+        // L1-L3: the backup choice opens the backup page, which backs the home up with a passphrase;
+        // the restore page lists that backup and restores it with the passphrase.
+        [Fact]
+        public async Task GatewayIsBackedUpAndRestored()
+        {
+            var choice = (SelectGatewayBackupViewModel)Open(new SelectGatewayBackupPage()).BindingContext;
+            choice.OpenBackupCommand.Execute(null);
+            var backup = (GatewayBackupViewModel)app.WaitFor<GatewayBackupPage>().BindingContext;
+            var count = app.Store(s => s.Gateway(Seed.Home).Backups.Count);
+            backup.Passphrase = "secret words";
+            backup.BackupCommand.Execute(null);
+            SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Backups.Count) == count + 1, "a backup stored");
+            await Nav.PopAsync();
+
+            choice.OpenRestoreCommand.Execute(null);
+            var restore = (GatewayRestoreViewModel)app.WaitFor<GatewayRestorePage>().BindingContext;
+            SignedInApp.Until(() => restore.Backups.Count == count + 1, "the backups listed");
+            PopupAnswers.Queue.Enqueue("secret words");
+            restore.ChosenBackupComand.Execute(restore.Backups.Last());
+            SignedInApp.Until(() => restore.CurrentState == Xamarin.CommunityToolkit.UI.Views.LayoutState.Success, "restore done");
+            await Nav.PopToRootAsync();
+        }
+    
+        JsonObject AddDoc(string tag, string text) => app.Store(s => s.AddDoc(s.Gateway(Seed.Home), new JsonObject
+        {
+            ["tags"] = new JsonArray(tag), ["deviceId"] = "000d6f0000000001", ["deviceName"] = "P", ["endpoint"] = "01", ["cluster_id"] = "0006",
+            ["defaultText"] = text, ["alertMsg"] = text, ["retired"] = false, ["sourceReports"] = new JsonArray()
+        }));
+
+        // P1: the history tab lists the home's events; its filter shows the alerts alone.
+        [Fact]
+        public void HistoryTabListsEventsAndFiltersAlerts()
+        {
+            app.WaitFor<QuickViewPage>();
+            AddDoc("event", "P1 event");
+            AddDoc("alert", "P1 alert");
+            var details = (DetailsPage)((NavigationPage)((LandingPage)app.App.MainPage).Detail).RootPage;
+            var history = details.Children.OfType<HistoryPage>().Single();
+            var model = (HistoryPageViewModel)history.BindingContext;
+            ((IPageController)history).SendAppearing(); // the tab is chosen
+            SignedInApp.Until(() => model.HistoryPageFilterList?.Any(h => h.deviceText == "P1 event") == true, "the event listed");
+            model.SelectedIndex = 3;
+            SignedInApp.Until(() => model.HistoryPageFilterList?.Any(h => h.deviceText == "P1 alert") == true
+                && model.HistoryPageFilterList.All(h => h.deviceText != "P1 event"), "the alerts alone");
+            model.SelectedIndex = 0;
+            ((IPageController)history).SendDisappearing();
+        }
+
+        // P3: a tapped alert push (gateway and alert id) opens the alert's details when the app comes back to the front.
+        [Fact]
+        public async Task AlertPushOpensTheAlertDetails()
+        {
+            app.WaitFor<QuickViewPage>();
+            var alert = Ctx.Str(AddDoc("alert", "P3 alert")["id"]);
+            var activity = Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity;
+            void Lifecycle(string step) => activity.GetType().GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(activity, null);
+            Lifecycle("OnPause");
+            ((Plugin.FirebasePushNotification.FirebasePushNotificationService)Plugin.FirebasePushNotification.CrossFirebasePushNotification.Current)
+                .OpenNotification(new Dictionary<string, object> { ["gId"] = Seed.Home, ["aId"] = alert });
+            Lifecycle("OnResume");
+            var details = (AlertDetailsViewModel)app.WaitFor<AlertDetailsPage>().BindingContext;
+            SignedInApp.Until(() => details.AlertDetailsPageModelProp?.alertName == "P3 alert", "the alert shown");
+            await Nav.PopToRootAsync();
+        }
+}
+}
