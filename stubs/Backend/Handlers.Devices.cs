@@ -161,9 +161,13 @@ namespace Backend
                     break;
                 case "C38A":
                     return Ctx.Str(value) == "03" ? s.Server.Url + "/media/" + device["id"] + "/stream.m3u8" : "rtsp://127.0.0.1:8554/" + device["id"];
-                case "0008":
-                case "0300":
-                    s.SetAttribute(gw, device, ep, cluster, cluster == "0008" ? "0000" : cmd, value, depth);
+                case "0008": // move to level (with on/off): the level in hex
+                    s.SetAttribute(gw, device, ep, cluster, "0000", Hex(value) ?? value, depth);
+                    break;
+                case "0300": // 07 move to colour "xxxx,yyyy", 0A move to colour temperature (hex)
+                    var parts = Ctx.Str(value)?.Split(',') ?? new string[0];
+                    if (cmd == "07" && parts.Length == 2) { s.SetAttribute(gw, device, ep, cluster, "0003", Hex(parts[0]), depth); s.SetAttribute(gw, device, ep, cluster, "0004", Hex(parts[1]), depth); }
+                    else s.SetAttribute(gw, device, ep, cluster, cmd == "0A" ? "0007" : cmd, Hex(value) ?? value, depth);
                     break;
                 default:
                     s.SetAttribute(gw, device, ep, cluster, cmd ?? "0000", value ?? true, depth);
@@ -190,6 +194,7 @@ namespace Backend
             ["requestId"] = c.S("requestId"), ["source"] = "glient", ["username"] = c.User.Username, ["glientId"] = c.Session.Id
         };
 
+        static JsonNode Hex(JsonNode v) => int.TryParse(Ctx.Str(v), System.Globalization.NumberStyles.HexNumber, null, out var n) ? JsonValue.Create(n) : null;
         static IEnumerable<JsonObject> Values(JsonObject a) => (a["values"] as JsonArray ?? new JsonArray()).OfType<JsonObject>();
         static JsonObject DeviceOf(Ctx c) => c.Gw.Device(c.S("deviceId")) ?? throw new BackendError("unknown_device");
         static JsonObject Phone(Ctx c) => c.Gw.Device(c.S("id")) ?? throw new BackendError("unknown_device");

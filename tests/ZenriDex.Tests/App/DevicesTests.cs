@@ -1,0 +1,104 @@
+using System.Linq;
+using Backend;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+using Xunit;
+using ZenriDex.ViewModels;
+using ZenriDex.Views;
+using ZenriDex.Views.UserControls;
+using ZenriDex.Views.UserControls.ClusterSupport.SliderControl;
+using ZenriDex.Views.UserControls.ClusterSupport.ThermostatControl;
+
+namespace ZenriDex.Tests.App
+{
+    [Collection("App settings")]
+    public class DevicesTests
+    {
+        const string Dimmer = "000d6f0000000002", Thermostat = "000d6f0000000003", Plug = "000d6f0000000005";
+        readonly SignedInApp app;
+
+        public DevicesTests(SignedInApp app) { this.app = app; }
+
+        INavigation Nav => ((LandingPage)app.App.MainPage).Detail.Navigation;
+
+        static string Attr(Store s, string device, string cluster, string attr) =>
+            Ctx.Str(Store.Incap(s.Gateway(Seed.Home).Device(device), "01", cluster)?[attr]);
+
+        /// <summary>Taps the dashboard tile of a quick-view category and waits for its device list.</summary>
+        DevicesPageViewModel OpenCategory(string category)
+        {
+            var dashboard = app.WaitFor<QuickViewPage>();
+            var name = ZenriDex.Helper.Helper.GetLocalizedString(category + "_text", category);
+            View tile = null;
+            SignedInApp.Until(() => (tile = Views(dashboard).FirstOrDefault(v => (v.BindingContext as QuickViewGridControlModel)?.QuickViewLabelText == name
+                && v.GestureRecognizers.Count > 0)) != null, "the tile " + name);
+
+            ((TapGestureRecognizer)tile.GestureRecognizers[0]).Command.Execute(null);
+            var model = (DevicesPageViewModel)app.WaitFor<DevicesPage>().BindingContext;
+            SignedInApp.Until(() => model.ListOfDevice?.Count > 0, "the device list");
+            return model;
+        }
+
+        /// <summary>Taps the device's row in its category's list and returns the device page.</summary>
+        DeviceDetailsPage OpenDevice(string category, string id)
+        {
+            var list = OpenCategory(category);
+            list.ItemTappedCommand.Execute(list.ListOfDevice.SelectMany(g => g).First(r => r.Id == id));
+            return app.WaitFor<DeviceDetailsPage>();
+        }
+
+        static T Control<T>(DeviceDetailsPage page) =>
+            page.FindByName<StackLayout>("controlsLayout").Children.Select(c => c.BindingContext).OfType<T>().First();
+
+        static System.Collections.Generic.IEnumerable<View> Views(Element e) =>
+            e.LogicalChildren.SelectMany(c => (c is View v ? new[] { v } : new View[0]).Concat(Views(c)));
+
+        // C1: a dashboard category tile opens the list of that category's devices.
+        [Fact]
+        public void DashboardTileListsTheCategorysDevices()
+        {
+            var list = OpenCategory("dc_lights");
+            var names = list.ListOfDevice.SelectMany(g => g).Select(r => r.Name).ToList();
+            Nav.PopToRootAsync();
+            Assert.Contains("Dimmer", names);
+            Assert.Contains("Ceiling light", names);
+            Assert.DoesNotContain("Smart plug", names);
+        }
+
+        // C2: a row's switch turns the device on and off in the backend.
+        [Fact]
+        public void RowSwitchTurnsThePlugOnAndOff()
+        {
+            var row = OpenCategory("dc_smart_plugs").ListOfDevice.SelectMany(g => g).First(r => r.Id == Plug);
+            row.SwitchEnabled = true;
+            SignedInApp.Until(() => app.Store(s => Attr(s, Plug, "0006", "0000")) == "true", "the plug on");
+            row.SwitchEnabled = false;
+            SignedInApp.Until(() => app.Store(s => Attr(s, Plug, "0006", "0000")) == "false", "the plug off");
+            Nav.PopToRootAsync();
+        }
+
+        // C3 + C4: tapping the dimmer's row opens its page; its slider dims the lamp.
+        [Fact]
+        public void DimmerPageSliderSetsTheLevel()
+        {
+            var page = OpenDevice("dc_lights", Dimmer);
+            var slider = Control<DimSliderControlModel>(page);
+            slider.SliderValue = 51;
+            slider.SliderReleased();
+            SignedInApp.Until(() => app.Store(s => Attr(s, Dimmer, "0008", "0000")) == "51", "level 51");
+            Nav.PopToRootAsync();
+        }
+
+        // C5: the thermostat's set-point picker sends the chosen temperature.
+        [Fact]
+        public void ThermostatTemperatureIsSet()
+        {
+            var thermostat = Control<ThermostatControlModel>(OpenDevice("dc_comfort", Thermostat));
+            PopupAnswers.Queue.Enqueue("22.5 °C");
+            thermostat.OnThermostateTempTapped.Execute(null);
+            SignedInApp.Until(() => app.Store(s => Attr(s, Thermostat, "FF80", "0001")) == "2250", "set-point 22.5");
+            Assert.Equal("22.5 °C", thermostat.TempValue);
+            Nav.PopToRootAsync();
+        }
+    }
+}
