@@ -149,8 +149,11 @@ namespace Backend
                 case "0006":
                     s.SetAttribute(gw, device, ep, cluster, "0000", cmd == "02" ? Ctx.Str(current?["0000"]) != "true" : cmd == "01", depth);
                     break;
-                case "0101":
-                    s.SetAttribute(gw, device, ep, cluster, "0000", cmd == "00", depth);
+                case "0101": // lock state "01" locked, "02" unlocked
+                    s.SetAttribute(gw, device, ep, cluster, "0000", cmd == "00" ? "01" : "02", depth);
+                    break;
+                case "FF83": // motion settings: command 00..03 writes attribute 0001..0004 (hex value)
+                    s.SetAttribute(gw, device, ep, cluster, "000" + (int.Parse(cmd) + 1), Hex(value), depth);
                     break;
                 case "FF80":
                 case "0201":

@@ -25,6 +25,7 @@ using ZenriDex.Views.UserControls.ClusterSupport.GroupsControl;
 using ZenriDex.Views.UserControls.ClusterSupport.HumidityControl;
 using ZenriDex.Views.UserControls.ClusterSupport.LuminanceControl;
 using ZenriDex.Views.UserControls.ClusterSupport.MaintenanceModeControl;
+using ZenriDex.Views.UserControls.ClusterSupport.NavigationControl;
 using ZenriDex.Views.UserControls.ClusterSupport.PowerControl;
 using ZenriDex.Views.UserControls.ClusterSupport.PressureControl;
 using ZenriDex.Views.UserControls.ClusterSupport.SchedulerControl;
@@ -158,6 +159,13 @@ namespace ZenriDex.ViewModels
                             break;
                         case ClusterIds.COSensor:
                             views.Add(new COSensorControl(this, ep, clusterId, incap));
+                            break;
+                        case "FF83": // motion sensor settings
+                            views.Add(new NavigationControl(new NavigationControlViewModel(deviceService, gatewayService, deviceId, device.gatewayId, clusterId, ep, incap)
+                            {
+                                Title = Helper.Helper.GetLocalizedString("device_settings_title"),
+                                NavigationIconKey = "settings.svg"
+                            }));
                             break;
                         case ClusterIds.Groups:
                             if (!isGroup)

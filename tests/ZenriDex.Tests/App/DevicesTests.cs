@@ -5,7 +5,14 @@ using Xamarin.Forms.Platform.Android;
 using Xunit;
 using ZenriDex.ViewModels;
 using ZenriDex.Views;
+using ZenriDex.ViewModels.Devices;
+using ZenriDex.Views.Devices;
 using ZenriDex.Views.UserControls;
+using ZenriDex.Views.UserControls.ClusterSupport;
+using ZenriDex.Views.UserControls.ClusterSupport.DeviceHistoryControl;
+using ZenriDex.Views.UserControls.ClusterSupport.DoorLockControl;
+using ZenriDex.Views.UserControls.ClusterSupport.NavigationControl;
+using ZenriDex.Views.UserControls.ClusterSupport.TimerControl;
 using ZenriDex.Views.UserControls.ClusterSupport.SliderControl;
 using ZenriDex.Views.UserControls.ClusterSupport.ThermostatControl;
 
@@ -14,7 +21,8 @@ namespace ZenriDex.Tests.App
     [Collection("App settings")]
     public class DevicesTests
     {
-        const string Dimmer = "000d6f0000000002", Thermostat = "000d6f0000000003", Plug = "000d6f0000000005";
+        const string Dimmer = "000d6f0000000002", Thermostat = "000d6f0000000003", Motion = "000d6f0000000004", Plug = "000d6f0000000005",
+            Lock = "000d6f0000000007", Detector = "000d6f0000000008";
         readonly SignedInApp app;
 
         public DevicesTests(SignedInApp app) { this.app = app; }
@@ -27,6 +35,7 @@ namespace ZenriDex.Tests.App
         /// <summary>Taps the dashboard tile of a quick-view category and waits for its device list.</summary>
         DevicesPageViewModel OpenCategory(string category)
         {
+            Nav.PopToRootAsync();
             var dashboard = app.WaitFor<QuickViewPage>();
             var name = ZenriDex.Helper.Helper.GetLocalizedString(category + "_text", category);
             View tile = null;
@@ -98,6 +107,64 @@ namespace ZenriDex.Tests.App
             thermostat.OnThermostateTempTapped.Execute(null);
             SignedInApp.Until(() => app.Store(s => Attr(s, Thermostat, "FF80", "0001")) == "2250", "set-point 22.5");
             Assert.Equal("22.5 °C", thermostat.TempValue);
+            Nav.PopToRootAsync();
+        }
+
+        // C6: the door lock's switch unlocks and locks the door.
+        [Fact]
+        public void DoorLockSwitchUnlocksAndLocks()
+        {
+            var door = Control<DoorLockControlModel>(OpenDevice("dc_access", Lock));
+            door.IsSwitchEnabled = false;
+            SignedInApp.Until(() => app.Store(s => Attr(s, Lock, "0101", "0000")) == "02", "unlocked");
+            door.IsSwitchEnabled = true;
+            SignedInApp.Until(() => app.Store(s => Attr(s, Lock, "0101", "0000")) == "01", "locked");
+            Nav.PopToRootAsync();
+        }
+
+        // C7: the sensor's temperature tile opens a chart of its reports; its history tile lists its events.
+        [Fact]
+        public void SensorGraphAndHistoryShowItsReports()
+        {
+            app.Store(s => { var gw = s.Gateway(Seed.Home); s.SetAttribute(gw, gw.Device(Motion), "01", "0402", "0000", 2240); return 0; });
+            var page = OpenDevice("dc_access", Motion);
+            Control<TemperatureControlModel>(page).OnTemperatureTappedCommand.Execute(null);
+            var graph = app.WaitFor<GraphsPage>();
+            SignedInApp.Until(() => graph.FindByName<Grid>("grid").Children.Any(c => Views(c).OfType<OxyPlot.Xamarin.Forms.PlotView>().Any()), "the chart");
+            Nav.PopAsync();
+            Control<DeviceHistoryControlModel>(page).OnHistoryTappedCommand.Execute(null);
+            var history = (DeviceHistoryPageViewModel)app.WaitFor<DeviceHistoryPage>().BindingContext;
+            SignedInApp.Until(() => history.DeviceHistoryPageFilterList?.Count > 0, "history rows");
+            Nav.PopToRootAsync();
+        }
+
+        // C8: the motion settings card opens the settings page, whose sensitivity goes to the sensor.
+        [Fact]
+        public void MotionSettingsSendTheSensitivity()
+        {
+            Control<NavigationControlViewModel>(OpenDevice("dc_access", Detector)).NavigateCommand.Execute(null);
+            var settings = (DeviceSettingsPageViewModel)app.WaitFor<DeviceSettingsPage>().BindingContext;
+            Assert.Equal(50, settings.Sensitivity);
+            settings.Sensitivity = 80;
+            settings.SendChangeMotionSensitivityCommand.Execute(null);
+            SignedInApp.Until(() => app.Store(s => Attr(s, Detector, "FF83", "0004")) == "80", "sensitivity 80");
+            Nav.PopToRootAsync();
+        }
+
+        // C9: a timer switches the plug off after the chosen time, not before.
+        [Fact]
+        public void TimerSwitchesOffAfterTheChosenTime()
+        {
+            app.Store(s => { var gw = s.Gateway(Seed.Home); s.SetAttribute(gw, gw.Device(Plug), "01", "0006", "0000", true); return 0; });
+            Control<TimerControlModel>(OpenDevice("dc_smart_plugs", Plug)).OnTimerTappedCommand.Execute(null);
+            var timer = (TimerPageViewModel)app.WaitFor<TimerPage>().BindingContext;
+            timer.Time = System.TimeSpan.FromMinutes(1);
+            timer.OnToolBarButtonClickCommand.Execute(null);
+            SignedInApp.Until(() => timer.TimerRunning && !string.IsNullOrEmpty(timer.TimerValue), "the countdown");
+            System.Threading.Thread.Sleep(1000);
+            Assert.Equal("true", app.Store(s => Attr(s, Plug, "0006", "0000")));
+            timer.OnToolBarButtonClickCommand.Execute(null);
+            SignedInApp.Until(() => !timer.TimerRunning && app.Store(s => Attr(s, Plug, "0006", "0000")) == "false", "the timer stopped");
             Nav.PopToRootAsync();
         }
     }

@@ -44,7 +44,7 @@ namespace ZenriDex.Data.History
                 gagentTSMax = "*",
                 tags = filterTag == "all" ? new List<string> { "event", "rule", "alert" } : new List<string> { filterTag == "report" ? "event" : filterTag },
                 cluster_id = filterTag == "report" ? ReportClusterIds : clusterId == null ? null : new List<string> { clusterId },
-                cluster_id_report = filterTag == "event" && ReportClusterIds.Count > 0 ? ReportClusterIds : null,
+                cluster_id_report = filterTag == "event" && clusterId == null && ReportClusterIds.Count > 0 ? ReportClusterIds : null,
                 id = id == null ? null : new List<string>(id.Split(',')),
                 deviceId = deviceId == null ? null : new List<string> { deviceId },
                 endpoint = endpoint == null ? null : new List<string> { endpoint }

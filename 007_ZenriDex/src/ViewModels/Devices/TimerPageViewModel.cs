@@ -151,7 +151,7 @@ namespace ZenriDex.ViewModels.Devices
         private async Task OnToolBarButtonClick()
         {
             bool start = !TimerRunning;
-            int delayed = start ? (int)Time.TotalSeconds : 0;
+            int delayed = start ? (int)Time.TotalMilliseconds : 0;
             if (start && delayed <= 0)
             {
                 return;
@@ -163,7 +163,7 @@ namespace ZenriDex.ViewModels.Devices
                     deviceId, endpoint, gatewayService.GetSelectedGateway()?.gatewayId, RequestTimeout);
                 if (start)
                 {
-                    endTime = DateTime.Now.AddSeconds(delayed);
+                    endTime = DateTime.Now.AddMilliseconds(delayed);
                     countdown?.Stop();
                     countdown = new DeviceTimer(OnTick, TimeSpan.FromSeconds(1), true, true);
                     OnTick();
