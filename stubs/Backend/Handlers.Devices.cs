@@ -149,8 +149,11 @@ namespace Backend
                 case "0006":
                     s.SetAttribute(gw, device, ep, cluster, "0000", cmd == "02" ? Ctx.Str(current?["0000"]) != "true" : cmd == "01", depth);
                     break;
-                case "0101":
-                    s.SetAttribute(gw, device, ep, cluster, "0000", cmd == "00", depth);
+                case "0101": // lock state "01" locked, "02" unlocked
+                    s.SetAttribute(gw, device, ep, cluster, "0000", cmd == "00" ? "01" : "02", depth);
+                    break;
+                case "FF83": // motion settings: command 00..03 writes attribute 0001..0004 (hex value)
+                    s.SetAttribute(gw, device, ep, cluster, "000" + (int.Parse(cmd) + 1), Hex(value), depth);
                     break;
                 case "FF80":
                 case "0201":
@@ -161,9 +164,13 @@ namespace Backend
                     break;
                 case "C38A":
                     return Ctx.Str(value) == "03" ? s.Server.Url + "/media/" + device["id"] + "/stream.m3u8" : "rtsp://127.0.0.1:8554/" + device["id"];
-                case "0008":
-                case "0300":
-                    s.SetAttribute(gw, device, ep, cluster, cluster == "0008" ? "0000" : cmd, value, depth);
+                case "0008": // move to level (with on/off): the level in hex
+                    s.SetAttribute(gw, device, ep, cluster, "0000", Hex(value) ?? value, depth);
+                    break;
+                case "0300": // 07 move to colour "xxxx,yyyy", 0A move to colour temperature (hex)
+                    var parts = Ctx.Str(value)?.Split(',') ?? new string[0];
+                    if (cmd == "07" && parts.Length == 2) { s.SetAttribute(gw, device, ep, cluster, "0003", Hex(parts[0]), depth); s.SetAttribute(gw, device, ep, cluster, "0004", Hex(parts[1]), depth); }
+                    else s.SetAttribute(gw, device, ep, cluster, cmd == "0A" ? "0007" : cmd, Hex(value) ?? value, depth);
                     break;
                 default:
                     s.SetAttribute(gw, device, ep, cluster, cmd ?? "0000", value ?? true, depth);
@@ -190,6 +197,7 @@ namespace Backend
             ["requestId"] = c.S("requestId"), ["source"] = "glient", ["username"] = c.User.Username, ["glientId"] = c.Session.Id
         };
 
+        static JsonNode Hex(JsonNode v) => int.TryParse(Ctx.Str(v), System.Globalization.NumberStyles.HexNumber, null, out var n) ? JsonValue.Create(n) : null;
         static IEnumerable<JsonObject> Values(JsonObject a) => (a["values"] as JsonArray ?? new JsonArray()).OfType<JsonObject>();
         static JsonObject DeviceOf(Ctx c) => c.Gw.Device(c.S("deviceId")) ?? throw new BackendError("unknown_device");
         static JsonObject Phone(Ctx c) => c.Gw.Device(c.S("id")) ?? throw new BackendError("unknown_device");

@@ -86,8 +86,12 @@ namespace Xamarin.Forms.Platform.Android
 			if (page != null) {
 				EnablePlatform (page);
 				page.SendAppearing ();
+				// The flyout renderer shows the detail page beside the flyout: it appears too.
+				(page as FlyoutPage)?.Detail?.SendAppearing ();
 			}
 		}
+
+		static readonly System.Runtime.CompilerServices.ConditionalWeakTable<TabbedPage, TabbedPage> tabbedPages = new System.Runtime.CompilerServices.ConditionalWeakTable<TabbedPage, TabbedPage> ();
 
 		// What a renderer does for its element: a page and everything on it is on the platform, so a
 		// page's alerts and prompts go out at once.
@@ -95,6 +99,16 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			if (element is VisualElement visual)
 				visual.IsPlatformEnabled = true;
+			if (element is TabbedPage tabs && !tabbedPages.TryGetValue (tabs, out _)) {
+				// As the tab fragments do: switching tabs makes the old tab disappear and the new one appear.
+				tabbedPages.Add (tabs, tabs);
+				var shown = tabs.CurrentPage;
+				tabs.CurrentPageChanged += (sender, e) => {
+					shown?.SendDisappearing ();
+					shown = tabs.CurrentPage;
+					shown?.SendAppearing ();
+				};
+			}
 			if (element is NavigationPage navigation && !tracked.TryGetValue (navigation, out _))
 				Track (navigation);
 			foreach (var child in element.LogicalChildren)
