@@ -77,6 +77,7 @@ namespace Backend
                 c.Gw.Rooms.Add(room);
                 MoveDevices(c, Ctx.Str(room["room_id"]), Ctx.Str(room["room_id"]));
                 c.Data = new JsonObject { ["room_id"] = Ctx.Str(room["room_id"]), ["room"] = room.DeepClone() };
+                RoomsChanged(c);
             };
             t["rooms/edit_room"] = c =>
             {
@@ -84,6 +85,7 @@ namespace Backend
                 if (c.P["name"] != null) room["name"] = c.S("name");
                 if (c.P["icon_id"] != null) room["icon_id"] = c.S("icon_id");
                 c.Data = new JsonObject { ["name"] = Ctx.Str(room["name"]), ["icon_id"] = Ctx.Str(room["icon_id"]) };
+                RoomsChanged(c);
             };
             t["rooms/delete_room"] = c =>
             {
@@ -95,6 +97,7 @@ namespace Backend
                     DeviceReport(c.Store, c.Gw, d);
                 }
                 c.Data = new JsonObject { ["room_id"] = Ctx.Str(room["room_id"]) };
+                RoomsChanged(c);
             };
             t["rooms/add_room_devices"] = c => c.Data = MoveDevices(c, (string)Room(c)["room_id"], (string)Room(c)["room_id"]);
             t["rooms/remove_room_devices"] = c => c.Data = MoveDevices(c, (string)Room(c)["room_id"], null);
@@ -212,6 +215,13 @@ namespace Backend
             }
             return new JsonObject { ["room_id"] = fromRoom, ["devices"] = moved };
         }
+
+        /// <summary>The gateway's report that its rooms changed (a gateway doc tagged "rooms").</summary>
+        static void RoomsChanged(Ctx c) => c.Store.Broadcast(c.Gw.Id, "attributeReport", new JsonObject
+        {
+            ["gatewayId"] = c.Gw.Id, ["deviceId"] = c.Gw.DocId, ["cluster_id"] = "0000", ["endpoint"] = "00", ["tags"] = new JsonArray("rooms"),
+            ["id"] = Guid.NewGuid().ToString("N"), ["_gagent_ts"] = Store.Ts(c.Store.Now())
+        });
 
         static void DeviceReport(Store s, Gw gw, JsonObject device) =>
             s.Broadcast(gw.Id, "deviceReport", new JsonObject { ["gatewayId"] = gw.Id, ["data"] = device.DeepClone(), ["status"] = "ok" });

@@ -1,6 +1,7 @@
 // Stands in for Xamarin.Forms.Platform.Android (can't be had here): Forms.Init sets Xamarin.Forms up
-// without a device. The main thread is the calling thread: work sent to it runs at once, timers run on
-// the thread pool, and the idiom is Phone.
+// without a device. The main thread is the calling thread: work sent to it runs at once (work sent from
+// inside such work runs right after it, as the main looper would), timers run on the thread pool, and
+// the idiom is Phone.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -48,7 +49,23 @@ namespace Xamarin.Forms
 			public string RuntimePlatform => Device.Android;
 			public OSAppTheme RequestedTheme => OSAppTheme.Light;
 
-			public void BeginInvokeOnMainThread (Action action) => action ();
+			[ThreadStatic] static Queue<Action> posted;
+
+			public void BeginInvokeOnMainThread (Action action)
+			{
+				if (posted != null) {
+					posted.Enqueue (action);
+					return;
+				}
+				posted = new Queue<Action> ();
+				try {
+					action ();
+					while (posted.Count > 0)
+						posted.Dequeue () ();
+				} finally {
+					posted = null;
+				}
+			}
 			public Ticker CreateTicker () => new HeadlessTicker ();
 			public Assembly [] GetAssemblies () => AppDomain.CurrentDomain.GetAssemblies ();
 			public string GetHash (string input) => GetMD5Hash (input);
