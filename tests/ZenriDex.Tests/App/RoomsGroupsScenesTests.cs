@@ -54,5 +54,75 @@ namespace ZenriDex.Tests.App
             Until(() => rooms.RoomsList.Any(r => r.Name == pick.Name), "the room in the list");
             await Nav.PopToRootAsync();
         }
+    
+
+        // D3: the device's room picker puts the smart plug into the bedroom (moved back at the end).
+        [Fact]
+        public async Task SelectRoomPutsTheDeviceInTheRoom()
+        {
+            const string plug = "000d6f0000000005";
+            var rooms = DependencyService.Get<ZenriDex.Data.Rooms.IRoomsService>();
+            try
+            {
+                await Nav.PushAsync(new SelectRoomPage(plug));
+                var select = app.WaitFor<SelectRoomPage>().ViewModel;
+                Until(() => select.RoomsList.Any(r => r.Name == "Bedroom"), "the rooms to pick from");
+                select.SelectRoomCommand.Execute(select.RoomsList.First(r => r.Name == "Bedroom"));
+                select.SaveCommand.Execute(null);
+                Until(() => app.Store(s => (string)s.Gateway(Seed.Home).Device(plug)["endpoints"][0]["room_id"]) == "r2", "the plug in the bedroom");
+                var devices = DependencyService.Get<ZenriDex.Data.Device.IDeviceService>();
+                Until(() => devices.GetDevice(plug).endpoints[0].room_id == "r2", "the app showing the plug in the bedroom");
+                Until(() => !(app.Shown is SelectRoomPage), "the picker closed");
+            }
+            finally
+            {
+                await rooms.RemoveDeviceFromRoomAsync("r2", new System.Collections.Generic.List<ZenriDex.Models.RoomsDevices> { new ZenriDex.Models.RoomsDevices { DeviceId = plug, EndpointId = "01" } });
+                await Nav.PopToRootAsync();
+            }
+        }
+
+        // D4: editing the room list and dragging the last room to the top saves that order; the room list follows it.
+        [Fact]
+        public async Task ReorderRoomsSavesTheNewOrder()
+        {
+            var rooms = OpenFromMenu<ManageRoomsPage>("rooms").ViewModel;
+            Until(() => rooms.RoomsList.Count >= 2, "the rooms");
+            rooms.EditReorderRoomsCommand.Execute(null);
+            var reorder = app.WaitFor<ReorderRoomsPage>().BindingContext as ReorderRoomsPageViewModel;
+            Until(() => reorder.RoomsList.Count == rooms.RoomsList.Count, "the rooms to reorder");
+            var last = reorder.RoomsList.Last();
+            reorder.ItemDragged.Execute(last);
+            reorder.ItemDropped.Execute(reorder.RoomsList.First());
+            Assert.Equal(last.Id, ((ZenriDex.State.DALROFENState)app.App.State).RoomsOrder.First());
+            await Nav.PopAsync();
+            Until(() => rooms.RoomsList.First().Id == last.Id, "the room list in the new order");
+
+            rooms.EditReorderRoomsCommand.Execute(null); // and back
+            reorder = app.WaitFor<ReorderRoomsPage>().BindingContext as ReorderRoomsPageViewModel;
+            Until(() => reorder.RoomsList.FirstOrDefault()?.Id == last.Id, "the rooms to reorder");
+            reorder.ItemDragged.Execute(reorder.RoomsList.First());
+            reorder.ItemDropped.Execute(reorder.RoomsList.Last());
+            Assert.Equal(last.Id, ((ZenriDex.State.DALROFENState)app.App.State).RoomsOrder.Last());
+            await Nav.PopToRootAsync();
+        }
+
+        // D5: removing a room in the room editor (confirmed) deletes it in the home and drops it from the room list.
+        [Fact]
+        public async Task RemoveRoomDeletesIt()
+        {
+            var id = await DependencyService.Get<ZenriDex.Data.Rooms.IRoomsService>().AddNewRoomAsync("Den", "room_generic", null);
+            var rooms = OpenFromMenu<ManageRoomsPage>("rooms").ViewModel;
+            Until(() => rooms.RoomsList.Any(r => r.Id == id), "the new room listed");
+            rooms.EditReorderRoomsCommand.Execute(null);
+            var reorder = app.WaitFor<ReorderRoomsPage>().BindingContext as ReorderRoomsPageViewModel;
+            Until(() => reorder.RoomsList.Any(r => r.Id == id), "the room in the editor");
+            Xamarin.Forms.Platform.Android.PopupAnswers.Queue.Enqueue("true");
+            reorder.RemoveRoomCommand.Execute(reorder.RoomsList.First(r => r.Id == id));
+            Until(() => app.Store(s => s.Gateway(Seed.Home).Rooms.All(r => (string)r["room_id"] != id)), "the room deleted in the home");
+            Until(() => reorder.RoomsList.All(r => r.Id != id), "the room gone from the editor");
+            await Nav.PopAsync();
+            Until(() => rooms.RoomsList.All(r => r.Id != id), "the room gone from the list");
+            await Nav.PopToRootAsync();
+        }
     }
 }
