@@ -31,7 +31,13 @@ namespace Backend
                 var device = c.Gw.Device(Ctx.Str(p["id"])) ?? throw new BackendError("unknown_device");
                 var ep = Endpoint(device, Ctx.Str(p["endpointId"]) ?? Ctx.Str(p["endpoint"]));
                 if (p["name"] != null) { if (ep != null && p["endpointId"] != null) ep["endpointName"] = Ctx.Str(p["name"]); else device["name"] = Ctx.Str(p["name"]); }
-                if (p["groups"] != null && ep != null) ep["groups"] = p["groups"].DeepClone();
+                if (p["groups"] != null && ep != null) // membership is per cluster; a group lists its members
+                {
+                    foreach (var incap in (ep["incaps"] as JsonArray ?? new JsonArray()).OfType<JsonObject>()) incap["groups"] = p["groups"].DeepClone();
+                    foreach (var g in ((JsonArray)p["groups"]).Select(id => c.Gw.Device(Ctx.Str(id))).Where(g => g?["children"] is JsonArray))
+                        if (!((JsonArray)g["children"]).Any(ch => Ctx.Str(ch?["deviceId"]) == Ctx.Str(device["id"]) && Ctx.Str(ch?["endpoint"]) == Ctx.Str(ep["endpoint"])))
+                            ((JsonArray)g["children"]).Add(new JsonObject { ["deviceId"] = Ctx.Str(device["id"]), ["endpoint"] = Ctx.Str(ep["endpoint"]) });
+                }
                 c.Data = new JsonObject { ["id"] = Ctx.Str(device["id"]), ["name"] = Ctx.Str(device["name"]) };
                 DeviceReport(c.Store, c.Gw, device);
             };

@@ -5,8 +5,10 @@ using Backend;
 using Xamarin.Forms;
 using Xunit;
 using ZenriDex.ViewModels;
+using ZenriDex.ViewModels.Group;
 using ZenriDex.ViewModels.Rooms;
 using ZenriDex.Views;
+using ZenriDex.Views.Group;
 using ZenriDex.Views.Rooms;
 
 namespace ZenriDex.Tests.App
@@ -123,6 +125,52 @@ namespace ZenriDex.Tests.App
             await Nav.PopAsync();
             Until(() => rooms.RoomsList.All(r => r.Id != id), "the room gone from the list");
             await Nav.PopToRootAsync();
+        }
+        // E1: the add screen's group entry: name, pick the ceiling light, create: the home has the group, the app lists it.
+        [Fact]
+        public async Task AddScreenCreatesAGroup()
+        {
+            var devices = DependencyService.Get<ZenriDex.Data.Device.IDeviceService>();
+            ((QuickViewPageViewModel)app.WaitFor<QuickViewPage>().BindingContext).Add.Execute(null);
+            var add = (AddScreenViewModel)app.WaitFor<AddScreenPage>().BindingContext;
+            add.AddScreenModelList[1][0].ActionCommand.Execute(null);
+            var name = (CreateGroupPageViewModel)app.WaitFor<CreateGroupPage>().BindingContext;
+            name.GroupName = "Test lights";
+            name.NextCommand.Execute(null);
+            var pick = (CreateGroupAddDevicePageViewModel)app.WaitFor<CreateGroupAddDevicePage>().BindingContext;
+            pick.SelectedItem = pick.CreateGroupModel.Devices.First(d => d.deviceId == "000d6f0000000001");
+            pick.CreateGroupCommand.Execute(null);
+            app.WaitFor<QuickViewPage>();
+            var id = app.Store(s => (string)s.Gateway(Seed.Home).Devices.SingleOrDefault(d => (string)d["name"] == "Test lights" && (string)d["children"][0]["deviceId"] == "000d6f0000000001")?["id"]);
+            Assert.NotNull(id);
+            Until(() => devices.GetDevice(id)?.IsGroup == true, "the group in the app");
+            await devices.DeviceRemoveAsync(id);
+        }
+
+        // E2: the device's add-to-group page: tapping a group puts the dimmer into it (the group is removed at the end).
+        [Fact]
+        public async Task AddGroupPagePutsTheDeviceIntoTheGroup()
+        {
+            const string dimmer = "000d6f0000000002";
+            var devices = DependencyService.Get<ZenriDex.Data.Device.IDeviceService>();
+            var group = (await DependencyService.Get<ZenriDex.Data.Group.IGroupService>().CreateGroupAsync("Test group",
+                new System.Collections.Generic.List<ZenriDex.Models.Requests.Child> { new ZenriDex.Models.Requests.Child { deviceId = "000d6f0000000001", endpoint = "01" } })).id;
+            try
+            {
+                Until(() => devices.GetDevice(group) != null, "the group in the app");
+                await Nav.PushAsync(new ZenriDex.Views.Devices.AddGroupPage(dimmer, "01"));
+                var groups = (ZenriDex.ViewModels.Devices.AddGroupPageViewModel)app.WaitFor<ZenriDex.Views.Devices.AddGroupPage>().BindingContext;
+                groups.SelectedItem = groups.ListOfGroups.Single(g => g.GroupId == group);
+                Until(() => app.Store(s => s.Gateway(Seed.Home).Device(group)["children"].AsArray().Any(c => (string)c["deviceId"] == dimmer)), "the dimmer in the group");
+                Until(() => devices.GetDevice(dimmer).endpoints[0].incaps.All(i => i.groups.Contains(group)), "the app showing the dimmer in the group");
+                Until(() => !(app.Shown is ZenriDex.Views.Devices.AddGroupPage), "the page closed");
+            }
+            finally
+            {
+                app.Store(s => { foreach (var i in s.Gateway(Seed.Home).Device(dimmer)["endpoints"][0]["incaps"].AsArray()) i["groups"] = new System.Text.Json.Nodes.JsonArray(); return 0; });
+                await devices.DeviceRemoveAsync(group);
+                await Nav.PopToRootAsync();
+            }
         }
     }
 }

@@ -74,12 +74,12 @@ namespace ZenriDex.Models.Responses
 
 	/// <summary>
 	/// Newtonsoft.Json treats a dictionary subclass as a dictionary, so every JSON key becomes an
-	/// entry, a groups key included, and the groups property is left unset; Outcap below behaves
-	/// the same way.
+	/// entry, a groups key included; the groups property reads that entry. Outcap below leaves its
+	/// groups property unset.
 	/// </summary>
 	public class Incap : Dictionary<string,object>
 	{
-		public IList<string> groups { get; set; }
+		public IList<string> groups { get => TryGetValue("groups", out var value) ? value as IList<string> ?? (value as Newtonsoft.Json.Linq.JArray)?.ToObject<List<string>>() : null; set => this["groups"] = value; }
 
 		/// <summary>
 		/// The attribute's value as T, or default(T) when it is missing or does not convert.
