@@ -31,7 +31,13 @@ namespace Backend
                 var device = c.Gw.Device(Ctx.Str(p["id"])) ?? throw new BackendError("unknown_device");
                 var ep = Endpoint(device, Ctx.Str(p["endpointId"]) ?? Ctx.Str(p["endpoint"]));
                 if (p["name"] != null) { if (ep != null && p["endpointId"] != null) ep["endpointName"] = Ctx.Str(p["name"]); else device["name"] = Ctx.Str(p["name"]); }
-                if (p["groups"] != null && ep != null) ep["groups"] = p["groups"].DeepClone();
+                if (p["groups"] != null && ep != null) // membership is per cluster; a group lists its members
+                {
+                    foreach (var incap in (ep["incaps"] as JsonArray ?? new JsonArray()).OfType<JsonObject>()) incap["groups"] = p["groups"].DeepClone();
+                    foreach (var g in ((JsonArray)p["groups"]).Select(id => c.Gw.Device(Ctx.Str(id))).Where(g => g?["children"] is JsonArray))
+                        if (!((JsonArray)g["children"]).Any(ch => Ctx.Str(ch?["deviceId"]) == Ctx.Str(device["id"]) && Ctx.Str(ch?["endpoint"]) == Ctx.Str(ep["endpoint"])))
+                            ((JsonArray)g["children"]).Add(new JsonObject { ["deviceId"] = Ctx.Str(device["id"]), ["endpoint"] = Ctx.Str(ep["endpoint"]) });
+                }
                 c.Data = new JsonObject { ["id"] = Ctx.Str(device["id"]), ["name"] = Ctx.Str(device["name"]) };
                 DeviceReport(c.Store, c.Gw, device);
             };
@@ -77,6 +83,7 @@ namespace Backend
                 c.Gw.Rooms.Add(room);
                 MoveDevices(c, Ctx.Str(room["room_id"]), Ctx.Str(room["room_id"]));
                 c.Data = new JsonObject { ["room_id"] = Ctx.Str(room["room_id"]), ["room"] = room.DeepClone() };
+                RoomsChanged(c);
             };
             t["rooms/edit_room"] = c =>
             {
@@ -84,6 +91,7 @@ namespace Backend
                 if (c.P["name"] != null) room["name"] = c.S("name");
                 if (c.P["icon_id"] != null) room["icon_id"] = c.S("icon_id");
                 c.Data = new JsonObject { ["name"] = Ctx.Str(room["name"]), ["icon_id"] = Ctx.Str(room["icon_id"]) };
+                RoomsChanged(c);
             };
             t["rooms/delete_room"] = c =>
             {
@@ -95,6 +103,7 @@ namespace Backend
                     DeviceReport(c.Store, c.Gw, d);
                 }
                 c.Data = new JsonObject { ["room_id"] = Ctx.Str(room["room_id"]) };
+                RoomsChanged(c);
             };
             t["rooms/add_room_devices"] = c => c.Data = MoveDevices(c, (string)Room(c)["room_id"], (string)Room(c)["room_id"]);
             t["rooms/remove_room_devices"] = c => c.Data = MoveDevices(c, (string)Room(c)["room_id"], null);
@@ -220,6 +229,13 @@ namespace Backend
             }
             return new JsonObject { ["room_id"] = fromRoom, ["devices"] = moved };
         }
+
+        /// <summary>The gateway's report that its rooms changed (a gateway doc tagged "rooms").</summary>
+        static void RoomsChanged(Ctx c) => c.Store.Broadcast(c.Gw.Id, "attributeReport", new JsonObject
+        {
+            ["gatewayId"] = c.Gw.Id, ["deviceId"] = c.Gw.DocId, ["cluster_id"] = "0000", ["endpoint"] = "00", ["tags"] = new JsonArray("rooms"),
+            ["id"] = Guid.NewGuid().ToString("N"), ["_gagent_ts"] = Store.Ts(c.Store.Now())
+        });
 
         static void DeviceReport(Store s, Gw gw, JsonObject device) =>
             s.Broadcast(gw.Id, "deviceReport", new JsonObject { ["gatewayId"] = gw.Id, ["data"] = device.DeepClone(), ["status"] = "ok" });

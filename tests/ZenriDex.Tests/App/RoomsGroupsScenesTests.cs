@@ -1,0 +1,176 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using Backend;
+using Xamarin.Forms;
+using Xunit;
+using ZenriDex.ViewModels;
+using ZenriDex.ViewModels.Group;
+using ZenriDex.ViewModels.Rooms;
+using ZenriDex.Views;
+using ZenriDex.Views.Group;
+using ZenriDex.Views.Rooms;
+
+namespace ZenriDex.Tests.App
+{
+    [Collection("App settings")]
+    public class RoomsGroupsScenesTests
+    {
+        readonly SignedInApp app;
+
+        public RoomsGroupsScenesTests(SignedInApp app) { this.app = app; }
+
+        INavigation Nav => ((NavigationPage)((LandingPage)app.App.MainPage).Detail).Navigation;
+
+        T OpenFromMenu<T>(string titleKey) where T : Page
+        {
+            var menu = (LandingPageViewModel)((LandingPage)app.App.MainPage).BindingContext;
+            var title = ZenriDex.Helper.Helper.GetLocalizedString(titleKey);
+            menu.SettingsGroup.SelectMany(g => g).Single(i => i.Title == title).ActionCommand.Execute(null);
+            return app.WaitFor<T>();
+        }
+
+        static void Until(Func<bool> condition, string what) => SignedInApp.Until(condition, what);
+
+        // D1: the side menu's rooms entry lists the home's rooms.
+        [Fact]
+        public async Task RoomsMenuListsTheHomeRooms()
+        {
+            var rooms = OpenFromMenu<ManageRoomsPage>("rooms").ViewModel;
+            Until(() => new[] { "Living room", "Bedroom" }.All(n => rooms.RoomsList.Any(r => r.Name == n)), "the seed rooms");
+            await Nav.PopToRootAsync();
+        }
+
+        // D2: add room, pick a predefined room, save: the home has the room and the room list shows it.
+        [Fact]
+        public async Task CreateRoomAddsItToTheHomeAndTheList()
+        {
+            var rooms = OpenFromMenu<ManageRoomsPage>("rooms").ViewModel;
+            Device.BeginInvokeOnMainThread(() => rooms.AddRoomCommand.Execute(null)); // a tap, on the main loop
+            var create = app.WaitFor<CreateRoomPage>().ViewModel;
+            var pick = create.RoomsList.First(r => r.Icon == "room_garage");
+            create.SelectRoomCommand.Execute(pick);
+            create.SaveCommand.Execute(null);
+            app.WaitFor<ManageRoomsPage>();
+            Until(() => app.Store(s => s.Gateway(Seed.Home).Rooms.Any(r => (string)r["name"] == pick.Name && (string)r["icon_id"] == "room_garage")), "the room in the home");
+            Until(() => rooms.RoomsList.Any(r => r.Name == pick.Name), "the room in the list");
+            await Nav.PopToRootAsync();
+        }
+    
+
+        // D3: the device's room picker puts the smart plug into the bedroom (moved back at the end).
+        [Fact]
+        public async Task SelectRoomPutsTheDeviceInTheRoom()
+        {
+            const string plug = "000d6f0000000005";
+            var rooms = DependencyService.Get<ZenriDex.Data.Rooms.IRoomsService>();
+            try
+            {
+                await Nav.PushAsync(new SelectRoomPage(plug));
+                var select = app.WaitFor<SelectRoomPage>().ViewModel;
+                Until(() => select.RoomsList.Any(r => r.Name == "Bedroom"), "the rooms to pick from");
+                select.SelectRoomCommand.Execute(select.RoomsList.First(r => r.Name == "Bedroom"));
+                select.SaveCommand.Execute(null);
+                Until(() => app.Store(s => (string)s.Gateway(Seed.Home).Device(plug)["endpoints"][0]["room_id"]) == "r2", "the plug in the bedroom");
+                var devices = DependencyService.Get<ZenriDex.Data.Device.IDeviceService>();
+                Until(() => devices.GetDevice(plug).endpoints[0].room_id == "r2", "the app showing the plug in the bedroom");
+                Until(() => !(app.Shown is SelectRoomPage), "the picker closed");
+            }
+            finally
+            {
+                await rooms.RemoveDeviceFromRoomAsync("r2", new System.Collections.Generic.List<ZenriDex.Models.RoomsDevices> { new ZenriDex.Models.RoomsDevices { DeviceId = plug, EndpointId = "01" } });
+                await Nav.PopToRootAsync();
+            }
+        }
+
+        // D4: editing the room list and dragging the last room to the top saves that order; the room list follows it.
+        [Fact]
+        public async Task ReorderRoomsSavesTheNewOrder()
+        {
+            var rooms = OpenFromMenu<ManageRoomsPage>("rooms").ViewModel;
+            Until(() => rooms.RoomsList.Count >= 2, "the rooms");
+            rooms.EditReorderRoomsCommand.Execute(null);
+            var reorder = app.WaitFor<ReorderRoomsPage>().BindingContext as ReorderRoomsPageViewModel;
+            Until(() => reorder.RoomsList.Count == rooms.RoomsList.Count, "the rooms to reorder");
+            var last = reorder.RoomsList.Last();
+            reorder.ItemDragged.Execute(last);
+            reorder.ItemDropped.Execute(reorder.RoomsList.First());
+            Assert.Equal(last.Id, ((ZenriDex.State.DALROFENState)app.App.State).RoomsOrder.First());
+            await Nav.PopAsync();
+            Until(() => rooms.RoomsList.First().Id == last.Id, "the room list in the new order");
+
+            rooms.EditReorderRoomsCommand.Execute(null); // and back
+            reorder = app.WaitFor<ReorderRoomsPage>().BindingContext as ReorderRoomsPageViewModel;
+            Until(() => reorder.RoomsList.FirstOrDefault()?.Id == last.Id, "the rooms to reorder");
+            reorder.ItemDragged.Execute(reorder.RoomsList.First());
+            reorder.ItemDropped.Execute(reorder.RoomsList.Last());
+            Assert.Equal(last.Id, ((ZenriDex.State.DALROFENState)app.App.State).RoomsOrder.Last());
+            await Nav.PopToRootAsync();
+        }
+
+        // D5: removing a room in the room editor (confirmed) deletes it in the home and drops it from the room list.
+        [Fact]
+        public async Task RemoveRoomDeletesIt()
+        {
+            var id = await DependencyService.Get<ZenriDex.Data.Rooms.IRoomsService>().AddNewRoomAsync("Den", "room_generic", null);
+            var rooms = OpenFromMenu<ManageRoomsPage>("rooms").ViewModel;
+            Until(() => rooms.RoomsList.Any(r => r.Id == id), "the new room listed");
+            rooms.EditReorderRoomsCommand.Execute(null);
+            var reorder = app.WaitFor<ReorderRoomsPage>().BindingContext as ReorderRoomsPageViewModel;
+            Until(() => reorder.RoomsList.Any(r => r.Id == id), "the room in the editor");
+            Xamarin.Forms.Platform.Android.PopupAnswers.Queue.Enqueue("true");
+            reorder.RemoveRoomCommand.Execute(reorder.RoomsList.First(r => r.Id == id));
+            Until(() => app.Store(s => s.Gateway(Seed.Home).Rooms.All(r => (string)r["room_id"] != id)), "the room deleted in the home");
+            Until(() => reorder.RoomsList.All(r => r.Id != id), "the room gone from the editor");
+            await Nav.PopAsync();
+            Until(() => rooms.RoomsList.All(r => r.Id != id), "the room gone from the list");
+            await Nav.PopToRootAsync();
+        }
+        // E1: the add screen's group entry: name, pick the ceiling light, create: the home has the group, the app lists it.
+        [Fact]
+        public async Task AddScreenCreatesAGroup()
+        {
+            var devices = DependencyService.Get<ZenriDex.Data.Device.IDeviceService>();
+            ((QuickViewPageViewModel)app.WaitFor<QuickViewPage>().BindingContext).Add.Execute(null);
+            var add = (AddScreenViewModel)app.WaitFor<AddScreenPage>().BindingContext;
+            add.AddScreenModelList[1][0].ActionCommand.Execute(null);
+            var name = (CreateGroupPageViewModel)app.WaitFor<CreateGroupPage>().BindingContext;
+            name.GroupName = "Test lights";
+            name.NextCommand.Execute(null);
+            var pick = (CreateGroupAddDevicePageViewModel)app.WaitFor<CreateGroupAddDevicePage>().BindingContext;
+            pick.SelectedItem = pick.CreateGroupModel.Devices.First(d => d.deviceId == "000d6f0000000001");
+            pick.CreateGroupCommand.Execute(null);
+            app.WaitFor<QuickViewPage>();
+            var id = app.Store(s => (string)s.Gateway(Seed.Home).Devices.SingleOrDefault(d => (string)d["name"] == "Test lights" && (string)d["children"][0]["deviceId"] == "000d6f0000000001")?["id"]);
+            Assert.NotNull(id);
+            Until(() => devices.GetDevice(id)?.IsGroup == true, "the group in the app");
+            await devices.DeviceRemoveAsync(id);
+        }
+
+        // E2: the device's add-to-group page: tapping a group puts the dimmer into it (the group is removed at the end).
+        [Fact]
+        public async Task AddGroupPagePutsTheDeviceIntoTheGroup()
+        {
+            const string dimmer = "000d6f0000000002";
+            var devices = DependencyService.Get<ZenriDex.Data.Device.IDeviceService>();
+            var group = (await DependencyService.Get<ZenriDex.Data.Group.IGroupService>().CreateGroupAsync("Test group",
+                new System.Collections.Generic.List<ZenriDex.Models.Requests.Child> { new ZenriDex.Models.Requests.Child { deviceId = "000d6f0000000001", endpoint = "01" } })).id;
+            try
+            {
+                Until(() => devices.GetDevice(group) != null, "the group in the app");
+                await Nav.PushAsync(new ZenriDex.Views.Devices.AddGroupPage(dimmer, "01"));
+                var groups = (ZenriDex.ViewModels.Devices.AddGroupPageViewModel)app.WaitFor<ZenriDex.Views.Devices.AddGroupPage>().BindingContext;
+                groups.SelectedItem = groups.ListOfGroups.Single(g => g.GroupId == group);
+                Until(() => app.Store(s => s.Gateway(Seed.Home).Device(group)["children"].AsArray().Any(c => (string)c["deviceId"] == dimmer)), "the dimmer in the group");
+                Until(() => devices.GetDevice(dimmer).endpoints[0].incaps.All(i => i.groups.Contains(group)), "the app showing the dimmer in the group");
+                Until(() => !(app.Shown is ZenriDex.Views.Devices.AddGroupPage), "the page closed");
+            }
+            finally
+            {
+                app.Store(s => { foreach (var i in s.Gateway(Seed.Home).Device(dimmer)["endpoints"][0]["incaps"].AsArray()) i["groups"] = new System.Text.Json.Nodes.JsonArray(); return 0; });
+                await devices.DeviceRemoveAsync(group);
+                await Nav.PopToRootAsync();
+            }
+        }
+    }
+}
