@@ -89,12 +89,24 @@ namespace Xamarin.Forms.Platform.Android
 			}
 		}
 
+		static readonly System.Runtime.CompilerServices.ConditionalWeakTable<TabbedPage, TabbedPage> tabbedPages = new System.Runtime.CompilerServices.ConditionalWeakTable<TabbedPage, TabbedPage> ();
+
 		// What a renderer does for its element: a page and everything on it is on the platform, so a
 		// page's alerts and prompts go out at once.
 		internal static void EnablePlatform (Element element)
 		{
 			if (element is VisualElement visual)
 				visual.IsPlatformEnabled = true;
+			if (element is TabbedPage tabs && !tabbedPages.TryGetValue (tabs, out _)) {
+				// As the tab fragments do: switching tabs makes the old tab disappear and the new one appear.
+				tabbedPages.Add (tabs, tabs);
+				var shown = tabs.CurrentPage;
+				tabs.CurrentPageChanged += (sender, e) => {
+					shown?.SendDisappearing ();
+					shown = tabs.CurrentPage;
+					shown?.SendAppearing ();
+				};
+			}
 			foreach (var child in element.LogicalChildren)
 				EnablePlatform (child);
 		}
