@@ -31,8 +31,8 @@ namespace Backend
             home.Devices.Add(Device("000d6f0000000006", "Front door camera", "DALROFEN0501", "0000", null, Cap("C38A", ("0000", false))));
             home.Rules.Add(JsonNode.Parse(@"{""id"":""rule1"",""name"":""Motion turns on the ceiling light"",""type"":""template"",""templateId"":""motion_light"",
                 ""enabled"":true,""state"":""idle"",""linkId"":null,""timezone"":""Europe/Berlin"",
-                ""checks"":[{""deviceId"":""000d6f0000000004"",""clusterId"":""0406"",""endpoint"":""01"",""attributeId"":""0000"",""value"":[""is"",true]}],
-                ""actions"":[{""action"":""sendActionCmd"",""deviceId"":""000d6f0000000001"",""gatewayId"":""aa:bb:cc:00:00:01"",""clusterId"":""0006"",""endpoint"":""01"",""cmdId"":""01""}]}").AsObject());
+                ""checks"":[{""templateParamId"":""sensor"",""deviceId"":""000d6f0000000004"",""clusterId"":""0406"",""endpoint"":""01"",""attributeId"":""0000"",""value"":[""is"",true]}],
+                ""actions"":[{""templateParamId"":""light"",""action"":""sendActionCmd"",""deviceId"":""000d6f0000000001"",""gatewayId"":""aa:bb:cc:00:00:01"",""clusterId"":""0006"",""endpoint"":""01"",""cmdId"":""01""}]}").AsObject());
             home.Scenes.Add(JsonNode.Parse(@"{""id"":""scene1"",""name"":""Good night"",""icon_id"":""night"",""actions"":[
                 {""action"":""sendActionCmd"",""deviceId"":""000d6f0000000001"",""gatewayId"":""aa:bb:cc:00:00:01"",""clusterId"":""0006"",""endpoint"":""01"",""cmdId"":""00""},
                 {""action"":""sendActionCmd"",""deviceId"":""000d6f0000000005"",""gatewayId"":""aa:bb:cc:00:00:01"",""clusterId"":""0006"",""endpoint"":""01"",""cmdId"":""00""},
@@ -60,11 +60,13 @@ namespace Backend
                 Rocid("DALROFEN0005", "dc_groups", "group", "group")
             });
             ((JsonObject)s.Tables["rocid_dict"][8]["data"])["is_group"] = true;
+            // A template: its body names each parameter as {id;placeholder}; a device parameter lists the device types it takes (config)
+            // and the check or action it makes (ruleJson, tagged with the parameter's id).
             s.Tables["grules"] = new JsonArray(JsonNode.Parse(@"{""id"":""motion_light"",""data"":{""id"":""motion_light"",""title"":""Light on motion"",
-                ""body"":""When {sensor} sees motion, turn on {light}"",""defaultTitle"":""Light on motion"",""defaultBody"":""When {sensor} sees motion, turn on {light}"",
+                ""body"":""When {sensor;a motion sensor} sees motion, turn on {light;a light}"",""defaultTitle"":""Light on motion"",""defaultBody"":""When {sensor;a motion sensor} sees motion, turn on {light;a light}"",
                 ""category"":""comfort"",""categoryIcon"":""comfort"",""params"":[
-                {""id"":""sensor"",""category"":""check"",""type"":""device"",""config"":""0406"",""ruleJson"":{""clusterId"":""0406"",""attributeId"":""0000"",""endpoint"":""01"",""value"":[""is"",true]}},
-                {""id"":""light"",""category"":""action"",""type"":""device"",""config"":""0006"",""ruleJson"":{""action"":""sendActionCmd"",""clusterId"":""0006"",""endpoint"":""01"",""cmdId"":""01""}}]}}"));
+                {""id"":""sensor"",""category"":""device"",""type"":""check"",""config"":""DALROFEN0301"",""ruleJson"":{""templateParamId"":""sensor"",""clusterId"":""0406"",""attributeId"":""0000"",""value"":[""is"",true]}},
+                {""id"":""light"",""category"":""device"",""type"":""action"",""config"":""DALROFEN0101;DALROFEN0102;DALROFEN0401"",""ruleJson"":{""templateParamId"":""light"",""action"":""sendActionCmd"",""clusterId"":""0006"",""cmdId"":""01""}}]}}"));
             s.Integrations.Add(new JsonObject { ["id"] = "int-1", ["partnerId"] = "voice-assistant", ["username"] = "demo", ["email"] = "demo@example.com", ["valid"] = true, ["type"] = "oauth2" });
             s.OAuthIntegrations.Add(new JsonObject { ["id"] = "voice-assistant", ["type"] = "oauth2", ["url"] = "/oauth/partner/voice-assistant" });
             s.OAuthIntegrations.Add(new JsonObject { ["id"] = "weather", ["type"] = "oauth2", ["url"] = "/oauth/partner/weather" });

@@ -89,7 +89,7 @@ namespace Xamarin.Forms.Platform.Android
 			}
 		}
 
-		static readonly System.Runtime.CompilerServices.ConditionalWeakTable<TabbedPage, TabbedPage> tabbedPages = new System.Runtime.CompilerServices.ConditionalWeakTable<TabbedPage, TabbedPage> ();
+		static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Page, Page> containers = new System.Runtime.CompilerServices.ConditionalWeakTable<Page, Page> ();
 
 		// What a renderer does for its element: a page and everything on it is on the platform, so a
 		// page's alerts and prompts go out at once.
@@ -97,15 +97,27 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			if (element is VisualElement visual)
 				visual.IsPlatformEnabled = true;
-			if (element is TabbedPage tabs && !tabbedPages.TryGetValue (tabs, out _)) {
-				// As the tab fragments do: switching tabs makes the old tab disappear and the new one appear.
-				tabbedPages.Add (tabs, tabs);
-				var shown = tabs.CurrentPage;
-				tabs.CurrentPageChanged += (sender, e) => {
+			if ((element is TabbedPage || element is NavigationPage) && !containers.TryGetValue ((Page) element, out _)) {
+				// As the tab and navigation fragments do: the page a switch, push or pop hides disappears and the one it shows appears.
+				var container = (Page) element;
+				containers.Add (container, container);
+				var shown = ((IPageContainer<Page>) container).CurrentPage;
+				void Show (object sender, EventArgs e)
+				{
+					var current = ((IPageContainer<Page>) container).CurrentPage;
+					if (current == shown)
+						return;
 					shown?.SendDisappearing ();
-					shown = tabs.CurrentPage;
+					shown = current;
 					shown?.SendAppearing ();
-				};
+				}
+				if (container is TabbedPage tabs)
+					tabs.CurrentPageChanged += Show;
+				if (container is NavigationPage navigation) {
+					navigation.Pushed += Show;
+					navigation.Popped += Show;
+					navigation.PoppedToRoot += Show;
+				}
 			}
 			foreach (var child in element.LogicalChildren)
 				EnablePlatform (child);

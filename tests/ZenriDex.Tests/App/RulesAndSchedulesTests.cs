@@ -28,28 +28,71 @@ namespace ZenriDex.Tests.App
 
         static JsonObject Rule(Store s, string id) => s.Gateway(Seed.Home).Rules.FirstOrDefault(r => (string)r["id"] == id);
 
+        // Runs the test on the landing page's rules tab, then goes back to the dashboard tab with nothing pushed.
+        void OnRulesTab(System.Action<RulesPage, RulesPageViewModel> test)
+        {
+            var details = (DetailsPage)app.WaitFor<QuickViewPage>().Parent;
+            var home = details.CurrentPage;
+            var rulesPage = details.Children.OfType<RulesPage>().Single();
+            details.CurrentPage = rulesPage;
+            try { test(rulesPage, (RulesPageViewModel)rulesPage.BindingContext); }
+            finally
+            {
+                details.Navigation.PopToRootAsync(false).Wait();
+                details.CurrentPage = home;
+            }
+        }
+
         // G1: the rules tab lists the home's rules and its switch disables one in the backend.
         [Fact]
         public void RulesTabListsRulesAndItsSwitchDisablesOne()
         {
             OwnRule("g1", true);
-            var details = (DetailsPage)app.WaitFor<QuickViewPage>().Parent;
-            var home = details.CurrentPage;
-            var rulesPage = details.Children.OfType<RulesPage>().Single();
-            details.CurrentPage = rulesPage;
             try
             {
-                var model = (RulesPageViewModel)rulesPage.BindingContext;
-                SignedInApp.Until(() => model.RulesPageFilterList.OfType<RuleModel>().Any(r => r.id == "g1" && r.enabled), "rule g1 listed");
-                var row = model.RulesPageFilterList.OfType<RuleModel>().Single(r => r.id == "g1");
-                model.ToggleRule(row, false);
-                SignedInApp.Until(() => app.Store(s => (bool)Rule(s, "g1")["enabled"]) == false, "rule g1 disabled in the backend");
+                OnRulesTab((page, model) =>
+                {
+                    SignedInApp.Until(() => model.RulesPageFilterList.OfType<RuleModel>().Any(r => r.id == "g1" && r.enabled), "rule g1 listed");
+                    model.ToggleRule(model.RulesPageFilterList.OfType<RuleModel>().Single(r => r.id == "g1"), false);
+                    SignedInApp.Until(() => app.Store(s => (bool)Rule(s, "g1")["enabled"]) == false, "rule g1 disabled in the backend");
+                });
             }
-            finally
+            finally { app.Store(s => s.Gateway(Seed.Home).Rules.Remove(Rule(s, "g1"))); }
+        }
+
+        // G2: add screen > rule > category > template, pick the template's devices, save: the backend has the new rule.
+        [Fact]
+        public void RuleFromTemplateIsSavedWithThePickedDevices()
+        {
+            var before = app.Store(s => s.Gateway(Seed.Home).Rules.Select(r => (string)r["id"]).ToList());
+            try
             {
-                details.CurrentPage = home;
-                app.Store(s => s.Gateway(Seed.Home).Rules.Remove(Rule(s, "g1")));
+                OnRulesTab((page, model) =>
+                {
+                    model.Add.Execute(null);
+                    var add = (AddScreenViewModel)app.WaitFor<AddScreenPage>().BindingContext;
+                    add.AddScreenModelList.SelectMany(g => g).Last().ActionCommand.Execute(null);
+                    var categories = (ZenriDex.ViewModels.Rule.AddRuleSelectRuleCategoryViewModel)app.WaitFor<ZenriDex.Views.Rule.AddRuleSelectRuleCategory>().BindingContext;
+                    categories.SelectedCategory = categories.Categories.Single(c => c.Id == "comfort");
+                    ((Xamarin.Forms.ListView)app.WaitFor<ZenriDex.Views.Rule.AddRuleSelectTemplate>().FindByName("listView")).NotifyRowTapped(0);
+                    var editPage = app.WaitFor<EditRulePage>();
+                    var edit = (EditRuleViewModel)editPage.BindingContext;
+                    var picker = (Xamarin.Forms.Picker)editPage.FindByName("DevicePicker");
+                    foreach (var (param, device) in new[] { ("sensor", "Motion sensor"), ("light", "Smart plug") })
+                    {
+                        var span = edit.ClickableSpans.Single(x => (x.Tag as ZenriDex.Models.Responses.Param)?.id == param);
+                        span.OnSpanClick(span, new ZenriDex.Controls.Models.SpanClickEventArgs(span));
+                        picker.SelectedIndex = picker.ItemsSource.Cast<DevicesWithMulEp>().ToList().FindIndex(d => d.deviceName == device);
+                    }
+                    edit.OnEditRule.Execute(null);
+                    SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Rules.Any(r => !before.Contains((string)r["id"]))), "the new rule in the backend");
+                });
+                var rule = app.Store(s => s.Gateway(Seed.Home).Rules.Single(r => !before.Contains((string)r["id"])).DeepClone());
+                Assert.Equal("motion_light", (string)rule["templateId"]);
+                Assert.Equal("000d6f0000000004", (string)rule["checks"].AsArray().Single(c => (string)c["templateParamId"] == "sensor")["deviceId"]);
+                Assert.Equal("000d6f0000000005", (string)rule["actions"][0]["deviceId"]);
             }
+            finally { app.Store(s => s.Gateway(Seed.Home).Rules.RemoveAll(r => !before.Contains((string)r["id"]))); }
         }
     }
 }
