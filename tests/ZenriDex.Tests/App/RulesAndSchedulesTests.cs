@@ -94,5 +94,24 @@ namespace ZenriDex.Tests.App
             }
             finally { app.Store(s => s.Gateway(Seed.Home).Rules.RemoveAll(r => !before.Contains((string)r["id"]))); }
         }
+
+        // G4: the rules tab's swipe "delete", confirmed, deletes the rule in the backend and drops its row.
+        [Fact]
+        public void RulesTabDeleteRemovesTheRule()
+        {
+            OwnRule("g4", true);
+            try
+            {
+                OnRulesTab((page, model) =>
+                {
+                    SignedInApp.Until(() => model.RulesPageFilterList.OfType<RuleModel>().Any(r => r.id == "g4"), "rule g4 listed");
+                    Xamarin.Forms.Platform.Android.PopupAnswers.Queue.Enqueue("true");
+                    page.OnDelete(new Xamarin.Forms.MenuItem { CommandParameter = model.RulesPageFilterList.OfType<RuleModel>().Single(r => r.id == "g4") }, System.EventArgs.Empty);
+                    SignedInApp.Until(() => app.Store(s => Rule(s, "g4")) == null, "rule g4 deleted in the backend");
+                    SignedInApp.Until(() => !model.RulesPageFilterList.OfType<RuleModel>().Any(r => r.id == "g4"), "rule g4 no longer listed");
+                });
+            }
+            finally { app.Store(s => s.Gateway(Seed.Home).Rules.Remove(Rule(s, "g4"))); }
+        }
     }
 }
