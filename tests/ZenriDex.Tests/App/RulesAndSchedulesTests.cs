@@ -26,21 +26,62 @@ namespace ZenriDex.Tests.App
             });
         }
 
+        // Takes away a rule the test made, telling the app as the backend does.
+        void Drop(string id)
+        {
+            app.Store(s =>
+            {
+                if (s.Gateway(Seed.Home).Rules.Remove(Rule(s, id)))
+                    s.Broadcast(Seed.Home, "rules_deleted", new JsonObject { ["gatewayId"] = Seed.Home, ["data"] = new JsonArray(new JsonObject { ["id"] = id }) });
+                s.Flush();
+                return id;
+            });
+        }
+
         static JsonObject Rule(Store s, string id) => s.Gateway(Seed.Home).Rules.FirstOrDefault(r => (string)r["id"] == id);
 
-        // Runs the test on the landing page's rules tab, then goes back to the dashboard tab with nothing pushed.
-        void OnRulesTab(System.Action<RulesPage, RulesPageViewModel> test)
+        // Runs the test on a tab of the landing page, then goes back to the dashboard tab with nothing pushed.
+        void OnTab<TPage, TModel>(System.Action<TPage, TModel> test) where TPage : Xamarin.Forms.Page
         {
             var details = (DetailsPage)app.WaitFor<QuickViewPage>().Parent;
             var home = details.CurrentPage;
-            var rulesPage = details.Children.OfType<RulesPage>().Single();
-            details.CurrentPage = rulesPage;
-            try { test(rulesPage, (RulesPageViewModel)rulesPage.BindingContext); }
+            var tab = details.Children.OfType<TPage>().Single();
+            details.CurrentPage = tab;
+            try { test(tab, (TModel)tab.BindingContext); }
             finally
             {
                 details.Navigation.PopToRootAsync(false).Wait();
                 details.CurrentPage = home;
             }
+        }
+
+        void OnRulesTab(System.Action<RulesPage, RulesPageViewModel> test) => OnTab(test);
+
+        // A schedule of the smart plug the test owns, pushed to the app as the backend pushes saved rules.
+        void OwnSchedule(string id)
+        {
+            app.Store(s =>
+            {
+                var schedule = JsonNode.Parse(@"{""id"":""" + id + @""",""name"":""Plug off at night"",""type"":""scheduler"",""enabled"":true,""state"":""idle"",
+                    ""checks"":[{""deviceId"":""TIME"",""clusterId"":""0000"",""endpoint"":""00"",""attributeId"":""0004"",""value"":[""is"",23]}],
+                    ""actions"":[{""action"":""sendActionCmd"",""deviceId"":""000d6f0000000005"",""gatewayId"":""aa:bb:cc:00:00:01"",""clusterId"":""0006"",""endpoint"":""01"",""cmdId"":""00""}]}").AsObject();
+                s.Gateway(Seed.Home).Rules.Add(schedule);
+                s.Broadcast(Seed.Home, "rules", new JsonObject { ["gatewayId"] = Seed.Home, ["data"] = new JsonArray(schedule.DeepClone()) });
+                s.Flush();
+                return schedule;
+            });
+        }
+
+        // Devices tab > the smart plug's page > its scheduler control: the plug's schedule list.
+        ZenriDex.ViewModels.Devices.SchedulerPageViewModel OpenPlugSchedules(DevicesPage page, DevicesPageViewModel model)
+        {
+            ZenriDex.Models.Device.DeviceListItem plug = null;
+            SignedInApp.Until(() => (plug = model.ListOfDevice?.SelectMany(g => g).OfType<ZenriDex.Models.Device.DeviceListItem>().FirstOrDefault(d => d.Id == "000d6f0000000005")) != null, "the smart plug listed");
+            model.ItemTappedCommand.Execute(plug);
+            var controls = (Xamarin.Forms.StackLayout)app.WaitFor<DeviceDetailsPage>().FindByName("controlsLayout");
+            controls.Children.Select(c => c.BindingContext).OfType<ZenriDex.Views.UserControls.ClusterSupport.SchedulerControl.SchedulerControlModel>()
+                .Single().OnSchedulerTappedCommand.Execute(null);
+            return (ZenriDex.ViewModels.Devices.SchedulerPageViewModel)app.WaitFor<ZenriDex.Views.Devices.ScheduleListPage>().BindingContext;
         }
 
         // G1: the rules tab lists the home's rules and its switch disables one in the backend.
@@ -57,7 +98,7 @@ namespace ZenriDex.Tests.App
                     SignedInApp.Until(() => app.Store(s => (bool)Rule(s, "g1")["enabled"]) == false, "rule g1 disabled in the backend");
                 });
             }
-            finally { app.Store(s => s.Gateway(Seed.Home).Rules.Remove(Rule(s, "g1"))); }
+            finally { Drop("g1"); }
         }
 
         // G2: add screen > rule > category > template, pick the template's devices, save: the backend has the new rule.
@@ -92,7 +133,7 @@ namespace ZenriDex.Tests.App
                 Assert.Equal("000d6f0000000004", (string)rule["checks"].AsArray().Single(c => (string)c["templateParamId"] == "sensor")["deviceId"]);
                 Assert.Equal("000d6f0000000005", (string)rule["actions"][0]["deviceId"]);
             }
-            finally { app.Store(s => s.Gateway(Seed.Home).Rules.RemoveAll(r => !before.Contains((string)r["id"]))); }
+            finally { app.Store(s => s.Gateway(Seed.Home).Rules.Select(r => (string)r["id"]).Except(before).ToList()).ForEach(Drop); }
         }
 
         // G4: the rules tab's swipe "delete", confirmed, deletes the rule in the backend and drops its row.
@@ -111,7 +152,43 @@ namespace ZenriDex.Tests.App
                     SignedInApp.Until(() => !model.RulesPageFilterList.OfType<RuleModel>().Any(r => r.id == "g4"), "rule g4 no longer listed");
                 });
             }
-            finally { app.Store(s => s.Gateway(Seed.Home).Rules.Remove(Rule(s, "g4"))); }
+            finally { Drop("g4"); }
+        }
+
+        // H1: a device's page > scheduler: the list shows the device's schedules.
+        [Fact]
+        public void DeviceSchedulerListsTheDeviceSchedules()
+        {
+            OwnSchedule("h1");
+            try
+            {
+                OnTab<DevicesPage, DevicesPageViewModel>((page, model) =>
+                {
+                    var schedules = OpenPlugSchedules(page, model);
+                    SignedInApp.Until(() => schedules.SchedulesList?.Any(x => x.Id == "h1" && x.Name == "Plug off at night" && x.Enabled) == true, "schedule h1 listed");
+                });
+            }
+            finally { Drop("h1"); }
+        }
+
+        // H3: the schedule list's "delete", confirmed, deletes the schedule in the backend and drops its row.
+        [Fact]
+        public void DeviceSchedulerDeleteRemovesTheSchedule()
+        {
+            OwnSchedule("h3");
+            try
+            {
+                OnTab<DevicesPage, DevicesPageViewModel>((page, model) =>
+                {
+                    var schedules = OpenPlugSchedules(page, model);
+                    SignedInApp.Until(() => schedules.SchedulesList?.Any(x => x.Id == "h3") == true, "schedule h3 listed");
+                    Xamarin.Forms.Platform.Android.PopupAnswers.Queue.Enqueue("true");
+                    schedules.SchedulesList.Single(x => x.Id == "h3").OnScheduleDeleteCommand.Execute(null);
+                    SignedInApp.Until(() => app.Store(s => Rule(s, "h3")) == null, "schedule h3 deleted in the backend");
+                    SignedInApp.Until(() => !schedules.SchedulesList.Any(x => x.Id == "h3"), "schedule h3 no longer listed");
+                });
+            }
+            finally { Drop("h3"); }
         }
     }
 }
