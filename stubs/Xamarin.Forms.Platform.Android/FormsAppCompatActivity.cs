@@ -17,6 +17,7 @@ namespace Xamarin.Forms.Platform.Android
 	{
 		Xamarin.Forms.Application application;
 		Page shownPage;
+		ModalNavigation modalNavigation;
 		bool started, paused;
 
 		public static int TabLayoutResource { get; set; }
@@ -33,7 +34,7 @@ namespace Xamarin.Forms.Platform.Android
 			MessagingCenter.Subscribe<Page, PromptArguments> (this, Page.PromptSignalName, (sender, args) => PopupAnswers.Prompt (args));
 			application.PropertyChanged += OnApplicationPropertyChanged;
 			application.DescendantAdded += (sender, e) => EnablePlatform (e.Element);
-			application.NavigationProxy.Inner = new ModalNavigation (application);
+			application.NavigationProxy.Inner = modalNavigation = new ModalNavigation (application);
 			ShowMainPage ();
 		}
 
@@ -82,6 +83,8 @@ namespace Xamarin.Forms.Platform.Android
 			if (page == shownPage)
 				return;
 			shownPage?.SendDisappearing ();
+			if (shownPage != null)
+				modalNavigation?.DropPages ();
 			shownPage = page;
 			if (page != null) {
 				EnablePlatform (page);
@@ -135,6 +138,18 @@ namespace Xamarin.Forms.Platform.Android
 				Top?.SendAppearing ();
 				return Task.FromResult (modal);
 			}
+
+			// A new main page replaces the platform's page stack, modal pages included; popups sit in their own layer.
+			internal void DropPages ()
+			{
+				foreach (var modal in modals.Where (m => !IsPopup (m.GetType ())).ToList ()) {
+					modals.Remove (modal);
+					modal.SendDisappearing ();
+					modal.Parent = null;
+				}
+			}
+
+			static bool IsPopup (Type type) => type != null && (type.FullName == "Rg.Plugins.Popup.Pages.PopupPage" || IsPopup (type.BaseType));
 
 			static Exception Unsupported (string what) => new InvalidOperationException (what + " is not supported globally on Android, please use a NavigationPage.");
 			public void InsertPageBefore (Page page, Page before) => throw Unsupported ("InsertPageBefore");

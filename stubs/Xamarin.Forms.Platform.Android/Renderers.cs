@@ -49,6 +49,11 @@ namespace Xamarin.Forms.Platform.Android
 		}
 	}
 
+	// An effect on an Android view; its renderer (the effect control provider) attaches it.
+	public abstract class PlatformEffect : PlatformEffect<global::Android.Views.ViewGroup, AView>
+	{
+	}
+
 	public abstract class ViewRenderer<TView, TNativeView> : global::Android.Widget.FrameLayout, IVisualElementRenderer
 		where TView : View where TNativeView : AView
 	{

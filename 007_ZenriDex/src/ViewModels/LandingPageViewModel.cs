@@ -40,7 +40,12 @@ namespace ZenriDex.ViewModels
                         Title = Helper.Helper.GetLocalizedString("logout"),
                         IsLogoutImage = true,
                         LogoutIconSource = Helper.Helper.GetSvgImageSource("logout.svg"),
-                        ActionCommand = new Command(() => new ReconnectingPopupPageViewModel().LogoutClickCommand.Execute(null))
+                        ActionCommand = new Command(async () =>
+                        {
+                            // Signed in, the connection is up: it ends with the session.
+                            await ((App)Application.Current).BackendHandlerRunner.StopAsync();
+                            new ReconnectingPopupPageViewModel().LogoutClickCommand.Execute(null);
+                        })
                     }
                 }
             };

@@ -1,0 +1,87 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Net.Http;
+using Xamarin.Forms;
+using Xunit;
+using ZenriDex.Controls;
+using ZenriDex.ViewModels;
+using ZenriDex.ViewModels.Popups;
+using ZenriDex.Views;
+using SecureStorage = Xamarin.Essentials.SecureStorage;
+
+namespace ZenriDex.Tests.App
+{
+    [Collection("App settings")]
+    public class LaunchAndSettingsTests
+    {
+        static readonly HttpClient browser = new HttpClient(new HttpClientHandler { UseCookies = false });
+        readonly SignedInApp app;
+
+        public LaunchAndSettingsTests(SignedInApp app) { this.app = app; }
+
+        // A4: the menu's logout ends the session at the backend, forgets the tokens and shows the login page.
+        [Fact]
+        public void MenuLogoutRevokesTheTokensAndShowsTheLoginPage()
+        {
+            app.WaitFor<QuickViewPage>();
+            var refresh = SecureStorage.GetAsync("refreshToken").Result;
+            MenuItem("logout").ActionCommand.Execute(null);
+            app.WaitFor<LoginPageV2>();
+            SignedInApp.Until(() => app.Server.Tokens.Read(refresh, "refresh") == null, "the refresh token revoked");
+            Assert.Null(SecureStorage.GetAsync("accessToken").Result);
+            SubmitLoginForm(OpenLoginForm(), "demo", "demo");
+            app.WaitFor<QuickViewPage>();
+        }
+
+        // A2: signed out (here by the reconnect popup, shown when the connection is lost), the login page's web
+        // form signs in: a wrong password keeps the form, the right one stores the user's tokens and lands on the dashboard.
+        [Fact]
+        public void LoginFormSignsInAndLandsOnTheDashboard()
+        {
+            app.WaitFor<QuickViewPage>();
+            app.App.BackendHandlerRunner.StopAsync().Wait();
+            new ReconnectingPopupPageViewModel().LogoutClickCommand.Execute(null);
+            var web = OpenLoginForm();
+            var model = (OAuthPage2ViewModel)app.Shown.BindingContext;
+            SubmitLoginForm(web, "demo", "wrong");
+            SignedInApp.Until(() => !model.IsActivityIndicatorRunning, "the form shown again");
+            Assert.Null(SecureStorage.GetAsync("accessToken").Result);
+            SubmitLoginForm(web, "demo", "demo");
+            app.WaitFor<QuickViewPage>();
+            Assert.Equal("u-demo", (string)app.Server.Tokens.Read(SecureStorage.GetAsync("accessToken").Result, "access")["sub"]);
+        }
+
+        MasterPageItem MenuItem(string key) => ((LandingPageViewModel)app.App.MainPage.BindingContext).SettingsGroup
+            .SelectMany(g => g).First(i => i.Title == Helper.Helper.GetLocalizedString(key));
+
+        // The login page's button opens the web sign-in; its web view (attached as its renderer would) shows the form.
+        OAuthPageWebViewControl OpenLoginForm()
+        {
+            ((LoginPageV2ViewModel)app.WaitFor<LoginPageV2>().BindingContext).LoginButtonClickCommand.Execute(null);
+            var page = app.WaitFor<OAuthPage2>();
+            var web = page.FindByName<OAuthPageWebViewControl>("webView");
+            ((IElementController)web).EffectControlProvider = new WebViewHost();
+            Assert.Contains("name=\"password\"", browser.GetStringAsync(((OAuthPage2ViewModel)page.BindingContext).WebViewRequestData.url).Result);
+            return web;
+        }
+
+        // The user sends the form; the web view keeps the cookies it gets and reports the page loaded.
+        void SubmitLoginForm(OAuthPageWebViewControl web, string user, string password)
+        {
+            var reply = browser.PostAsync(app.Server.Url + "/oauth/login", new FormUrlEncodedContent(new Dictionary<string, string>
+            {
+                ["username"] = user, ["password"] = password
+            })).Result;
+            foreach (var cookie in reply.Headers.TryGetValues("Set-Cookie", out var cookies) ? cookies : new string[0])
+                global::Android.Webkit.CookieManager.Instance.SetCookie(app.Server.Url, cookie);
+            var url = app.Server.Url + "/oauth/login";
+            ((IWebViewController)web).SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = url }, url, WebNavigationResult.Success));
+        }
+
+        // The web view's renderer: it attaches the view's effects.
+        sealed class WebViewHost : IEffectControlProvider
+        {
+            public void RegisterEffect(Effect effect) { }
+        }
+    }
+}
