@@ -51,6 +51,23 @@ namespace ZenriDex.Tests.App
             Assert.Equal("u-demo", (string)app.Server.Tokens.Read(SecureStorage.GetAsync("accessToken").Result, "access")["sub"]);
         }
 
+        // A3: back from the background with its access token expired, the app gets new tokens with its refresh
+        // token (which the backend then retires) and connects again, still on the dashboard.
+        [Fact]
+        public void ResumeWithAnExpiredTokenRefreshesTheTokensAndReconnects()
+        {
+            app.WaitFor<QuickViewPage>();
+            var refresh = SecureStorage.GetAsync("refreshToken").Result;
+            app.App.SendSleep();
+            SignedInApp.Until(() => !ZenriDex.App.WebsocketManager.IsRunning, "the connection closed");
+            SecureStorage.SetAsync("accessToken", app.Server.Tokens.Issue(app.Store(s => s.UserByName("demo")), "access", System.TimeSpan.FromMinutes(-1))).Wait();
+            app.App.SendResume();
+            SignedInApp.Until(() => ZenriDex.App.WebsocketManager.IsRunning, "the connection again");
+            Assert.NotNull(app.Server.Tokens.Read(SecureStorage.GetAsync("accessToken").Result, "access"));
+            Assert.Null(app.Server.Tokens.Read(refresh, "refresh"));
+            Assert.IsType<QuickViewPage>(app.Shown);
+        }
+
         MasterPageItem MenuItem(string key) => ((LandingPageViewModel)app.App.MainPage.BindingContext).SettingsGroup
             .SelectMany(g => g).First(i => i.Title == Helper.Helper.GetLocalizedString(key));
 
