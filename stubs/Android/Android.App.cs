@@ -1,7 +1,7 @@
 // Stands in for Android.App of Mono.Android (can't be had here): activities, services, the
 // application object and the notification/alarm managers as the code uses them. Without a device,
 // the framework's part is done in-process: starting an activity or service creates it and runs its
-// lifecycle callbacks on the calling thread; notifications and alarms are not shown or set.
+// lifecycle callbacks on the calling thread; notifications are kept as posted, alarms are not set.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -44,10 +44,27 @@ namespace Android.App
 			OnRequestPermissionsResult (requestCode, permissions, granted);
 		}
 
-		// What the framework does for Context.StartActivity: create, then create/start/resume.
+		static readonly Dictionary<Type, Activity> singleInstances = new Dictionary<Type, Activity> ();
+
+		// What the framework does for Context.StartActivity: create, then create/start/resume. An activity
+		// of launch mode SingleInstance that already runs gets the intent through OnNewIntent instead, and
+		// is resumed again.
 		internal static void Launch (Intent intent)
 		{
+			var singleInstance = System.Reflection.CustomAttributeExtensions.GetCustomAttribute<ActivityAttribute> (intent.Component)?.LaunchMode == LaunchMode.SingleInstance;
+			Activity running = null;
+			lock (singleInstances)
+				if (singleInstance)
+					singleInstances.TryGetValue (intent.Component, out running);
+			if (running != null) {
+				running.OnNewIntent (intent);
+				running.OnResume ();
+				return;
+			}
 			var activity = (Activity) Activator.CreateInstance (intent.Component);
+			if (singleInstance)
+				lock (singleInstances)
+					singleInstances [intent.Component] = activity;
 			activity.Intent = intent;
 			activity.OnCreate (null);
 			activity.OnStart ();
@@ -103,8 +120,20 @@ namespace Android.App
 		public virtual void OnDestroy () { }
 		[return: GeneratedEnum]
 		public virtual StartCommandResult OnStartCommand (Intent intent, [GeneratedEnum] StartCommandFlags flags, int startId) => StartCommandResult.Sticky;
-		public void StartForeground (int id, Notification notification) { }
-		public void StopForeground (bool removeNotification) { }
+		int foregroundId;
+
+		// A foreground service's notification is shown while it runs in the foreground.
+		public void StartForeground (int id, Notification notification)
+		{
+			foregroundId = id;
+			((NotificationManager) GetSystemService (NotificationService)).Notify (id, notification);
+		}
+
+		public void StopForeground (bool removeNotification)
+		{
+			if (removeNotification)
+				((NotificationManager) GetSystemService (NotificationService)).Cancel (foregroundId);
+		}
 		public bool StopSelfResult (int startId)
 		{
 			if (startId != lastStartId)
@@ -177,8 +206,13 @@ namespace Android.App
 	public enum NotificationImportance { Low = 2, Default = 3, High = 4 }
 	[Flags] public enum PendingIntentFlags { Immutable = 67108864, Mutable = 33554432 }
 
+	// As on Android, the texts a builder set are in the extras under "android.title" and "android.text".
 	[Register ("android/app/Notification", DoNotGenerateAcw = true)]
-	public class Notification : Java.Lang.Object { }
+	public class Notification : Java.Lang.Object
+	{
+		public Bundle Extras { get; } = new Bundle ();
+		public string ChannelId { get; set; }
+	}
 
 	[Register ("android/app/NotificationChannel", DoNotGenerateAcw = true)]
 	public sealed class NotificationChannel : Java.Lang.Object
@@ -186,10 +220,35 @@ namespace Android.App
 		public NotificationChannel (string id, string name, [GeneratedEnum] NotificationImportance importance) { }
 	}
 
+	// No status bar here: the notifications posted and not cancelled are kept, as the status bar would show them.
 	[Register ("android/app/NotificationManager", DoNotGenerateAcw = true)]
 	public class NotificationManager : Java.Lang.Object
 	{
+		readonly SortedDictionary<int, Notification> active = new SortedDictionary<int, Notification> ();
+
 		public void CreateNotificationChannel (NotificationChannel channel) { }
+
+		public void Notify (int id, Notification notification)
+		{
+			lock (active)
+				active [id] = notification;
+		}
+
+		public void Cancel (int id)
+		{
+			lock (active)
+				active.Remove (id);
+		}
+
+		public Android.Service.Notification.StatusBarNotification [] GetActiveNotifications ()
+		{
+			lock (active) {
+				var shown = new List<Android.Service.Notification.StatusBarNotification> ();
+				foreach (var kv in active)
+					shown.Add (new Android.Service.Notification.StatusBarNotification (kv.Key, kv.Value));
+				return shown.ToArray ();
+			}
+		}
 	}
 
 	// A pending intent only carries the intent; nothing fires it here.
@@ -219,5 +278,20 @@ namespace Android.App
 		{
 			public Importance Importance { get; set; }
 		}
+	}
+}
+
+namespace Android.Service.Notification
+{
+	[Register ("android/service/notification/StatusBarNotification", DoNotGenerateAcw = true)]
+	public class StatusBarNotification : Java.Lang.Object
+	{
+		public StatusBarNotification (int id, Android.App.Notification notification)
+		{
+			Id = id;
+			Notification = notification;
+		}
+		public int Id { get; }
+		public Android.App.Notification Notification { get; }
 	}
 }

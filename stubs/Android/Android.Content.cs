@@ -68,7 +68,7 @@ namespace Android.Content
 
 		public virtual ComponentName StartService (Intent service)
 		{
-			Service.Start (service);
+			Android.App.Service.Start (service);
 			return new ComponentName (this, service.Component.FullName);
 		}
 
@@ -88,6 +88,7 @@ namespace Android.Content
 	[Register ("android/content/Intent", DoNotGenerateAcw = true)]
 	public class Intent : Java.Lang.Object
 	{
+		public const string ActionMain = "android.intent.action.MAIN";
 		public const string ActionView = "android.intent.action.VIEW";
 
 		public Intent () { }
@@ -174,7 +175,14 @@ namespace Android.Content.PM
 		public PackageInfo GetPackageInfo (string packageName, [GeneratedEnum] PackageInfoFlags flags) => GetPackageInfo (packageName, (int) flags);
 		public ApplicationInfo GetApplicationInfo (string packageName, [GeneratedEnum] PackageInfoFlags flags) => new ApplicationInfo ();
 		public string GetApplicationLabel (ApplicationInfo info) => App.Name;
-		public Intent GetLaunchIntentForPackage (string packageName) => null;
+		// The package's launcher is the MainLauncher activity of the running application's assembly.
+		public Intent GetLaunchIntentForPackage (string packageName)
+		{
+			foreach (var type in Application.Current?.GetType ().Assembly.GetTypes () ?? Type.EmptyTypes)
+				if (type.GetCustomAttribute<ActivityAttribute> ()?.MainLauncher == true)
+					return new Intent (Application.Current, type).SetAction (Intent.ActionMain);
+			return null;
+		}
 	}
 
 	[Register ("android/content/pm/PackageInfo", DoNotGenerateAcw = true)]

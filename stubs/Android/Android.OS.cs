@@ -29,6 +29,8 @@ namespace Android.OS
 		readonly Dictionary<string, object> values = new Dictionary<string, object> ();
 		public void PutString (string key, string value) => values [key] = value;
 		public string GetString (string key) => values.TryGetValue (key, out var v) ? v as string : null;
+		public ICollection<string> KeySet () => values.Keys;
+		public object Get (string key) => values.TryGetValue (key, out var v) ? v : null;
 		internal void Put (string key, object value) => values [key] = value;
 		internal void PutAll (Bundle bundle)
 		{

@@ -313,11 +313,12 @@ namespace Android.Widget
 		public IDictionary<int, ViewStates> Visibilities { get; } = new Dictionary<int, ViewStates> ();
 		public IDictionary<int, Android.App.PendingIntent> ClickIntents { get; } = new Dictionary<int, Android.App.PendingIntent> ();
 		public IDictionary<int, Color> TextColors { get; } = new Dictionary<int, Color> ();
+		public IDictionary<int, int []> CompoundDrawables { get; } = new Dictionary<int, int []> ();
 
 		public void SetViewVisibility (int viewId, [GeneratedEnum] ViewStates visibility) => Visibilities [viewId] = visibility;
 		public void SetTextViewText (int viewId, string text) => Texts [viewId] = text;
 		public void SetOnClickPendingIntent (int viewId, Android.App.PendingIntent pendingIntent) => ClickIntents [viewId] = pendingIntent;
-		public void SetTextViewCompoundDrawables (int viewId, int left, int top, int right, int bottom) { }
+		public void SetTextViewCompoundDrawables (int viewId, int left, int top, int right, int bottom) => CompoundDrawables [viewId] = new [] { left, top, right, bottom };
 		public void SetTextColor (int viewId, Color color) => TextColors [viewId] = color;
 	}
 }

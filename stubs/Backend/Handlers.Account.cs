@@ -83,7 +83,8 @@ namespace Backend
                 gw.Invites.Remove(invite);
                 gw.Members[c.User.Username] = "user";
                 c.Store.Broadcast(gw.Id, "userAdd", new JsonObject { ["gatewayId"] = gw.Id, ["data"] = UserData(c.Store, c.User, "user") });
-                c.Data = new JsonObject { ["gateways"] = new JsonArray(c.Store.GatewayForUser(gw, c.User)) };
+                // all the user's gateways, as at login: the app takes the list as its new one
+                c.Data = new JsonObject { ["gateways"] = new JsonArray(c.Store.GatewaysOf(c.User).Select(g => (JsonNode)c.Store.GatewayForUser(g, c.User)).ToArray()) };
             };
             t["checkGateway"] = c => Unclaimed(c);
             t["activateGateway"] = c =>

@@ -16,7 +16,7 @@ namespace Backend
             s.Users.Add(new UserAccount { Sub = "u-demo", Username = "demo", Password = "demo", Name = "Demo User", GivenName = "Demo", FamilyName = "User", CustomerId = "c-1001" });
             s.Users.Add(new UserAccount { Sub = "u-anna", Username = "anna", Password = "anna", Name = "Anna Berg", GivenName = "Anna", FamilyName = "Berg", CustomerId = "c-1002" });
 
-            var home = Gateway(Home, "Home", "Main street 1", "ready", "home", "physical");
+            var home = Gateway(Home, "Home", "Main street 1", "ready", "home", "gateway");
             home.Members["demo"] = "owner"; home.Members["anna"] = "user";
             home.Rooms.Add(new JsonObject { ["room_id"] = "r1", ["name"] = "Living room", ["icon_id"] = "living" });
             home.Rooms.Add(new JsonObject { ["room_id"] = "r2", ["name"] = "Bedroom", ["icon_id"] = "bed" });
@@ -46,7 +46,7 @@ namespace Backend
             holiday.Devices.Add(Device("000d6f0000000101", "Kitchen light", "DALROFEN0101", "0100", "r1", Cap("0006", ("0000", false))));
             holiday.Devices.Add(Device("000d6f0000000102", "Temperature sensor", "DALROFEN0302", "0302", "r1", Cap("0402", ("0000", 1850))));
 
-            var spare = Gateway(Spare, "New gateway", "", "ready", "home", "physical");
+            var spare = Gateway(Spare, "New gateway", "", "ready", "home", "gateway");
             spare.Code = "1234-5678";
 
             foreach (var gw in new[] { home, holiday, spare }) s.Gateways[gw.Id] = gw;

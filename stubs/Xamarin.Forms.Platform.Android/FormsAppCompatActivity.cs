@@ -1,6 +1,7 @@
 // Stands in for Xamarin.Forms.Platform.Android (can't be had here): the activity that hosts a
 // Xamarin.Forms application. LoadApplication makes the application current and shows its MainPage;
-// the activity's start/pause/resume drive the application's OnStart/OnSleep/OnResume. Alerts,
+// the activity's start/pause/resume drive the application's OnStart/OnSleep/OnResume, and an app link
+// the activity is opened with (at load or as a new intent) reaches the application. Alerts,
 // action sheets and prompts that pages raise are printed and answered from PopupAnswers.
 using System;
 using System.Collections.Concurrent;
@@ -35,6 +36,21 @@ namespace Xamarin.Forms.Platform.Android
 			application.DescendantAdded += (sender, e) => EnablePlatform (e.Element);
 			application.NavigationProxy.Inner = new ModalNavigation (application);
 			ShowMainPage ();
+			SendAppLink (Intent);
+		}
+
+		protected override void OnNewIntent (global::Android.Content.Intent intent)
+		{
+			base.OnNewIntent (intent);
+			SendAppLink (intent);
+		}
+
+		// A VIEW intent with a link (an app link the activity was opened with) goes to the application.
+		void SendAppLink (global::Android.Content.Intent intent)
+		{
+			var link = intent?.Data?.ToString ();
+			if (intent?.Action == global::Android.Content.Intent.ActionView && !string.IsNullOrWhiteSpace (link))
+				application?.SendOnAppLinkRequestReceived (new Uri (link));
 		}
 
 		protected override void OnStart ()

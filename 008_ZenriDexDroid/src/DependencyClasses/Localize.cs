@@ -188,7 +188,7 @@ namespace ZenriDex.Droid.DependencyClasses
             }
             catch (System.Exception regionInfoEx)
             {
-                DependencyService.Get<ILogger>().Error(
+                DependencyService.Get<ILogManager>().GetLog().Error(
                     $"{regionInfoEx}",
                     LogsToWrite.Localization, "GetDeviceCountryCode");
 

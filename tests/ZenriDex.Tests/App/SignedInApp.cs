@@ -4,6 +4,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using AndroidHost;
 using Backend;
@@ -33,6 +34,9 @@ namespace ZenriDex.Tests.App
             var address = new Uri(Server.Url).Authority;
             foreach (var setting in ConfigurationManager.AppSettings.Where(s => s.Value.Contains("127.0.0.1:5080")))
                 setting.Value = setting.Value.Replace("127.0.0.1:5080", address);
+            // The brand's App.config asset (which the widget reads beside them) too.
+            var asset = Path.Combine(AppContext.BaseDirectory, "Assets", "App.config");
+            File.WriteAllText(asset, Regex.Replace(File.ReadAllText(asset), @"127\.0\.0\.1:\d+", address));
 
             var demo = Server.Store.UserByName("demo");
             Xamarin.Essentials.SecureStorage.SetAsync("accessToken", Server.Tokens.Issue(demo, "access")).Wait();

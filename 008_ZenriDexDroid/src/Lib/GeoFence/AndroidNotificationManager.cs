@@ -1,7 +1,7 @@
 /*
- * Shows local notifications (geofence alarms) in the app's notification channel. The first
- * instance creates the channel and becomes Instance. As INotificationManager it receives the
- * title and message of the notification that opened the app.
+ * Shows local notifications (geofence alarms) in the app's notification channel, posting each to
+ * the system's notification manager. The first instance creates the channel and becomes Instance.
+ * As INotificationManager it receives the title and message of the notification that opened the app.
  */
 using Android.App;
 using Android.Content;
@@ -15,6 +15,8 @@ namespace ZenriDex.Droid.Lib.GeoFence
         const string channelId = "default";
         const string channelName = "Default";
 
+        static int lastId;
+
         public static AndroidNotificationManager Instance { get; private set; }
 
         public AndroidNotificationManager()
@@ -27,12 +29,15 @@ namespace ZenriDex.Droid.Lib.GeoFence
             }
         }
 
+        // Each notification is posted under its own id, so none replaces another.
         public Notification Show(string title, string message)
         {
-            return new NotificationCompat.Builder(Application.Context, channelId)
+            var notification = new NotificationCompat.Builder(Application.Context, channelId)
                 .SetContentTitle(title)
                 .SetContentText(message)
                 .Build();
+            ((NotificationManager)Application.Context.GetSystemService(Context.NotificationService)).Notify(System.Threading.Interlocked.Increment(ref lastId), notification);
+            return notification;
         }
 
         // Nothing in the shared code listens for an opened notification; the page it concerns is

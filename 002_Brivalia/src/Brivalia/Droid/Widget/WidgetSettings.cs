@@ -52,7 +52,7 @@ namespace Brivalia.Droid.Widget
         public ZalsaTor.Widget.Configuration GetConfiguration()
         {
             var channel = GetConfigurationValue("channel_name");
-            var currentEnvironment = Preferences.Get("current_environment", string.Empty, "ZalsaTor");
+            var currentEnvironment = Preferences.Get("current_environment", GetConfigurationValue("default_environment"), "ZalsaTor");
             var webSocketUrl = string.Format(
                 GetConfigurationValue($"{currentEnvironment}_glient_ws_url"),
                 channel);

@@ -1,0 +1,131 @@
+// The Android-only jobs of the Brivalia head, each started from its entry class on the Android stand-in
+// against the running signed-in app: the home-screen widget (Q1, Q2), the splash hand-off (R1), an
+// invitation link (R2), the geofence foreground service (R3) and local notifications (R4).
+using System.Linq;
+using System.Text.Json.Nodes;
+using Android.Appwidget;
+using Android.Content;
+using Backend;
+using Brivalia.Droid.Widget;
+using Plugin.Geofence;
+using Xamarin.Forms;
+using Xunit;
+using ZenriDex.Controls.GatewayInvitationControl;
+using ZenriDex.Data.Gateway;
+using ZenriDex.Tests.App;
+using AndroidApp = Android.App.Application;
+using Notification = Android.App.Notification;
+using NotificationManager = Android.App.NotificationManager;
+using ViewStates = Android.Views.ViewStates;
+
+namespace ZenriDex.Tests.Android
+{
+    [Collection("App settings")]
+    public class AndroidJobsTests
+    {
+        readonly SignedInApp app;
+
+        public AndroidJobsTests(SignedInApp app) { this.app = app; }
+
+        static Context Context => AndroidApp.Context;
+
+        string HomeMode => app.Store(s => (string)s.Gateway(Seed.Home).Info["mode"]);
+
+        static Notification Shown(string title) => ((NotificationManager)Context.GetSystemService(Context.NotificationService))
+            .GetActiveNotifications().Select(n => n.Notification).LastOrDefault(n => n.Extras.GetString("android.title") == title);
+
+        // Q1: the widget's update button fetches the home's state: a cached "unreachable" gives way to the mode buttons, the backend's mode highlighted.
+        [Fact]
+        public void WidgetUpdateShowsTheHomesModeFromTheBackend()
+        {
+            WidgetSettings.Set("selected_gateway_status", "unreachable");
+            app.Store(s => s.Gateway(Seed.Home).Info["mode"] = "away");
+            try
+            {
+                new AppWidget().OnReceive(Context, new Intent("update"));
+                var widgets = AppWidgetManager.GetInstance(Context).Views;
+                SignedInApp.Until(() => widgets[typeof(AppWidget).FullName] is var views
+                    && views.Visibilities.TryGetValue(Brivalia.Droid.Resource.Id.widget_smartmodes, out var modes) && modes == ViewStates.Visible
+                    && views.CompoundDrawables.TryGetValue(Brivalia.Droid.Resource.Id.button_smartmode_armed, out var away) && away[1] == Brivalia.Droid.Resource.Mipmap.ic_armed_active,
+                    "the widget's mode buttons with away highlighted");
+            }
+            finally
+            {
+                app.Store(s => s.Gateway(Seed.Home).Info["mode"] = "home");
+            }
+        }
+
+        // Q2: the widget's mode buttons set the home's mode.
+        [Fact]
+        public void WidgetModeButtonsSetTheHomeMode()
+        {
+            new AppWidget().OnReceive(Context, new Intent("night"));
+            SignedInApp.Until(() => HomeMode == "night", "mode night");
+            new AppWidget().OnReceive(Context, new Intent("home"));
+            SignedInApp.Until(() => HomeMode == "home", "mode home");
+        }
+
+        // R1: a tapped push opens the launcher (splash), which hands the push's data and its link on to the running main activity.
+        [Fact]
+        public void SplashHandsPushDataAndLinkToTheApp()
+        {
+            const string link = "http://127.0.0.1/app/news";
+            var intent = Context.PackageManager.GetLaunchIntentForPackage(Context.PackageName)
+                .PutExtra("gId", Seed.Home).PutExtra("deviceId", "000d6f0000000001")
+                .SetAction(Intent.ActionView).SetData(global::Android.Net.Uri.Parse(link));
+            Context.StartActivity(intent);
+            SignedInApp.Until(() => ZenriDex.App.DeepLinkURL == link && ZenriDex.App.DeviceIdFromNotification == "000d6f0000000001", "the link and the push in the app");
+            Assert.Equal(Seed.Home, ZenriDex.App.GatewayIdFromNotification);
+            ZenriDex.App.OpenedFromNotification = false;
+            ZenriDex.App.DeepLinkURL = ZenriDex.App.GatewayIdFromNotification = ZenriDex.App.DeviceIdFromNotification = null;
+        }
+
+        // R2: an invitation link opens the invitation popup; accepting it joins the home and switches to it.
+        [Fact]
+        public void InvitationLinkJoinsTheInvitedHome()
+        {
+            const string id = "aa:bb:cc:00:00:72", link = "http://127.0.0.1/invite/k72";
+            app.Store(s =>
+            {
+                var gw = s.Gateways[id] = new Gw { Info = (JsonObject)s.Gateway(Seed.Holiday).Info.DeepClone() };
+                gw.Info["id"] = id;
+                gw.Members["anna"] = "owner";
+                gw.Invites.Add(new JsonObject { ["username"] = "demo", ["since"] = 0, ["rsaKey"] = "k72" });
+                return gw;
+            });
+            var state = app.App.State;
+            var gateways = state.GetLoginResponse.data.gateways;
+            Context.StartActivity(Context.PackageManager.GetLaunchIntentForPackage(Context.PackageName).SetAction(Intent.ActionView).SetData(global::Android.Net.Uri.Parse(link)));
+            var invitation = app.WaitFor<GatewayInvitationControl>().ViewModel;
+            SignedInApp.Until(() => invitation.IsNextVisible && !invitation.IsBusy && invitation.IsDismissVisible, "the invitation checked");
+            invitation.GoNextCommand.Execute(null);
+            SignedInApp.Until(() => state.CurrentGatewayId == id && !invitation.IsBusy, "the invited home selected");
+            Assert.Equal("user", app.Store(s => s.Gateways[id].Members["demo"]));
+
+            invitation.DismissCommand.Execute(null);
+            var service = DependencyService.Get<IGatewayService>();
+            service.SelectGatewayAsync(Seed.Home, true).Wait();
+            app.Store(s => s.Gateways.Remove(id));
+            state.GetLoginResponse.data.gateways = gateways;
+            service.RequestMetadata(state.GetLoginResponse).Wait();
+        }
+
+        // R3: the app's start message runs the geofence service in the foreground with its notification; the stop message ends it.
+        [Fact]
+        public void GeofenceServiceShowsItsNotificationWhileRunning()
+        {
+            MessagingCenter.Send<object, bool>(this, "StopService", false);
+            SignedInApp.Until(() => Shown("Brivalia") != null, "the geofence service's notification");
+            MessagingCenter.Send<object, bool>(this, "StopService", true);
+            SignedInApp.Until(() => Shown("Brivalia") == null, "the notification gone");
+        }
+
+        // R4: a local notification broadcast shows a system notification with its title and message.
+        [Fact]
+        public void AlarmBroadcastShowsANotification()
+        {
+            new AlarmHandler().OnReceive(Context, new Intent().PutExtra("title", "Window open").PutExtra("message", "The kitchen window is open"));
+            Assert.Equal("The kitchen window is open", Shown("Window open")?.Extras.GetString("android.text"));
+        }
+    }
+}
