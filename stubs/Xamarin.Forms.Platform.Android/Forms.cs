@@ -36,7 +36,7 @@ namespace Xamarin.Forms
 			Device.Info = new HeadlessDeviceInfo ();
 			Device.SetIdiom (TargetIdiom.Phone);
 			DependencyService.RegisterSingleton<ISystemResourcesProvider> (new HeadlessResourcesProvider ());
-			Registrar.RegisterAll (new [] { typeof (ExportFontAttribute) });
+			Registrar.RegisterAll (new [] { typeof (ExportRendererAttribute), typeof (ExportFontAttribute) });
 			IsInitialized = true;
 		}
 

@@ -174,3 +174,13 @@ namespace Xamarin.Forms.Material.Android
 		}
 	}
 }
+
+namespace Xamarin.Forms
+{
+	// Names an element's renderer; Forms.Init registers every one found in the app's assemblies.
+	[AttributeUsage (AttributeTargets.Assembly, AllowMultiple = true)]
+	public sealed class ExportRendererAttribute : HandlerAttribute
+	{
+		public ExportRendererAttribute (Type handler, Type target) : base (handler, target) { }
+	}
+}

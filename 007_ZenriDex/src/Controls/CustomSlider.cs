@@ -1,6 +1,7 @@
 /*
  * A slider that can snap its value to whole numbers, runs a command when the user lets go of the
- * thumb, and carries the colours of a gradient track for renderers that draw one.
+ * thumb, and carries the colours of a gradient track, its height and an upright flag for the
+ * renderers that draw it.
  */
 using System;
 using System.Collections.Generic;
@@ -22,6 +23,13 @@ namespace ZenriDex.Controls
 
         public static readonly BindableProperty GradientColorsProperty =
             BindableProperty.Create(nameof(GradientColors), typeof(IList<Color>), typeof(CustomSlider));
+
+        public static readonly BindableProperty IsVerticalProperty =
+            BindableProperty.Create(nameof(IsVertical), typeof(bool), typeof(CustomSlider), false);
+
+        /// <summary>Height of the drawn track, in dp.</summary>
+        public static readonly BindableProperty TrackHeightProperty =
+            BindableProperty.Create(nameof(TrackHeight), typeof(float), typeof(CustomSlider), 4f);
 
         public CustomSlider()
         {
@@ -63,6 +71,18 @@ namespace ZenriDex.Controls
         {
             get => (IList<Color>)GetValue(GradientColorsProperty);
             set => SetValue(GradientColorsProperty, value);
+        }
+
+        public bool IsVertical
+        {
+            get => (bool)GetValue(IsVerticalProperty);
+            set => SetValue(IsVerticalProperty, value);
+        }
+
+        public float TrackHeight
+        {
+            get => (float)GetValue(TrackHeightProperty);
+            set => SetValue(TrackHeightProperty, value);
         }
     }
 }

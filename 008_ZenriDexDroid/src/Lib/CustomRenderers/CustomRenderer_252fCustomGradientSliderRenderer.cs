@@ -28,6 +28,7 @@ using Xamarin.Forms.Platform.Android;
 using SliderRenderer = Xamarin.Forms.Platform.Android.ViewRenderer<ZenriDex.Controls.CustomSlider, ZenriDex.Droid.Lib.CustomRenderers.RotatableSeekBar>;
 using Color = Xamarin.Forms.Color;
 
+[assembly: ExportRenderer(typeof(CustomSlider), typeof(CustomGradientSliderRenderer))]
 namespace ZenriDex.Droid.Lib.CustomRenderers
 {
     public class CustomGradientSliderRenderer : SliderRenderer, global::Android.Widget.SeekBar.IOnSeekBarChangeListener
@@ -114,7 +115,7 @@ namespace ZenriDex.Droid.Lib.CustomRenderers
 
                 // In gradient mode with no gradient colors SetGradient returns at once and the
                 // default track stays.
-                if (_slider.SliderMode == SliderMode.Gradient)
+                if (_slider.SliderMode == SliderMode.GradientColor)
                     SetGradient();
                 else
                     SetNormalMode();
@@ -184,7 +185,7 @@ namespace ZenriDex.Droid.Lib.CustomRenderers
                 e.PropertyName == Slider.MinimumTrackColorProperty.PropertyName ||
                 e.PropertyName == Slider.MaximumTrackColorProperty.PropertyName)
             {
-                if (_slider.SliderMode == SliderMode.Gradient)
+                if (_slider.SliderMode == SliderMode.GradientColor)
                     SetGradient();
                 else
                     SetNormalMode();
