@@ -211,7 +211,6 @@ namespace Android.App
 	public class Notification : Java.Lang.Object
 	{
 		public Bundle Extras { get; } = new Bundle ();
-		public string ChannelId { get; set; }
 	}
 
 	[Register ("android/app/NotificationChannel", DoNotGenerateAcw = true)]
@@ -245,7 +244,7 @@ namespace Android.App
 			lock (active) {
 				var shown = new List<Android.Service.Notification.StatusBarNotification> ();
 				foreach (var kv in active)
-					shown.Add (new Android.Service.Notification.StatusBarNotification (kv.Key, kv.Value));
+					shown.Add (new Android.Service.Notification.StatusBarNotification (kv.Value));
 				return shown.ToArray ();
 			}
 		}
@@ -286,12 +285,7 @@ namespace Android.Service.Notification
 	[Register ("android/service/notification/StatusBarNotification", DoNotGenerateAcw = true)]
 	public class StatusBarNotification : Java.Lang.Object
 	{
-		public StatusBarNotification (int id, Android.App.Notification notification)
-		{
-			Id = id;
-			Notification = notification;
-		}
-		public int Id { get; }
+		public StatusBarNotification (Android.App.Notification notification) { Notification = notification; }
 		public Android.App.Notification Notification { get; }
 	}
 }

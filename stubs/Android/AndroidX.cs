@@ -1,6 +1,6 @@
 // Stands in for the AndroidX (Xamarin.AndroidX.*) and Google Material (Xamarin.Google.Android.Material)
 // bindings (can't be had here): the app-compat activity and views, and the notification compat
-// helpers, as the code uses them. A built notification carries its channel and texts.
+// helpers, as the code uses them. A built notification carries its texts.
 using System;
 using Android.Content;
 using Android.Content.Res;
@@ -59,12 +59,12 @@ namespace AndroidX.Core.App
 		public class Builder : Java.Lang.Object
 		{
 			readonly Android.App.Notification notification = new Android.App.Notification ();
-			public Builder (Context context, string channelId) { notification.ChannelId = channelId; }
+			public Builder (Context context, string channelId) { }
 			public Builder SetContentTitle (string title) { notification.Extras.PutString ("android.title", title); return this; }
 			public Builder SetContentText (string text) { notification.Extras.PutString ("android.text", text); return this; }
 			public Builder SetSmallIcon (int icon) => this;
 			public Builder SetSound (Android.Net.Uri sound) => this;
-			public Builder SetChannelId (string channelId) { notification.ChannelId = channelId; return this; }
+			public Builder SetChannelId (string channelId) => this;
 			public Builder SetContentIntent (Android.App.PendingIntent intent) => this;
 			public Android.App.Notification Build () => notification;
 		}
