@@ -25,7 +25,7 @@ namespace ZenriDex.Tests.Android
     {
         readonly SignedInApp app;
 
-        public AndroidJobsTests(SignedInApp app) { this.app = app; }
+        public AndroidJobsTests(SignedInApp app) { this.app = app.Home(); }
 
         static Context Context => AndroidApp.Context;
 

@@ -25,7 +25,7 @@ namespace ZenriDex.Tests.App
             Lock = "000d6f0000000007", Detector = "000d6f0000000008";
         readonly SignedInApp app;
 
-        public DevicesTests(SignedInApp app) { this.app = app; }
+        public DevicesTests(SignedInApp app) { this.app = app.Home(); }
 
         INavigation Nav => ((LandingPage)app.App.MainPage).Detail.Navigation;
 

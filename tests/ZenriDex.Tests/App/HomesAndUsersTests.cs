@@ -24,7 +24,7 @@ namespace ZenriDex.Tests.App
     {
         readonly SignedInApp app;
 
-        public HomesAndUsersTests(SignedInApp app) { this.app = app; }
+        public HomesAndUsersTests(SignedInApp app) { this.app = app.Home(); }
 
         INavigation Nav => ((LandingPage)app.App.MainPage).Detail.Navigation;
 

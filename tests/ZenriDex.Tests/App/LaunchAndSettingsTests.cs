@@ -17,7 +17,7 @@ namespace ZenriDex.Tests.App
         static readonly HttpClient browser = new HttpClient(new HttpClientHandler { UseCookies = false });
         readonly SignedInApp app;
 
-        public LaunchAndSettingsTests(SignedInApp app) { this.app = app; }
+        public LaunchAndSettingsTests(SignedInApp app) { this.app = app.Home(); }
 
         // A4: the menu's logout ends the session at the backend, forgets the tokens and shows the login page.
         [Fact]

@@ -11,7 +11,7 @@ namespace ZenriDex.Tests.App
     {
         readonly SignedInApp app;
 
-        public LaunchTests(SignedInApp app) { this.app = app; }
+        public LaunchTests(SignedInApp app) { this.app = app.Home(); }
 
         // A1: with stored tokens the app signs in by itself and lands on the dashboard of the first home.
         [Fact]

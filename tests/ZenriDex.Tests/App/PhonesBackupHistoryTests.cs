@@ -25,7 +25,7 @@ namespace ZenriDex.Tests.App
     {
         readonly SignedInApp app;
 
-        public PhonesBackupHistoryTests(SignedInApp app) { this.app = app; }
+        public PhonesBackupHistoryTests(SignedInApp app) { this.app = app.Home(); }
 
         INavigation Nav => ((LandingPage)app.App.MainPage).Detail.Navigation;
 

@@ -18,7 +18,7 @@ namespace ZenriDex.Tests.App
     {
         readonly SignedInApp app;
 
-        public RoomsGroupsScenesTests(SignedInApp app) { this.app = app; }
+        public RoomsGroupsScenesTests(SignedInApp app) { this.app = app.Home(); }
 
         INavigation Nav => ((NavigationPage)((LandingPage)app.App.MainPage).Detail).Navigation;
 

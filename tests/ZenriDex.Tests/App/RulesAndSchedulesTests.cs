@@ -12,7 +12,7 @@ namespace ZenriDex.Tests.App
     {
         readonly SignedInApp app;
 
-        public RulesAndSchedulesTests(SignedInApp app) { this.app = app; }
+        public RulesAndSchedulesTests(SignedInApp app) { this.app = app.Home(); }
 
         // A rule of the home the test owns (a copy of the seed rule under another id and name).
         JsonObject OwnRule(string id, bool enabled)

@@ -51,6 +51,23 @@ namespace ZenriDex.Tests.App
         /// <summary>The page on screen (top modal, else the landing page's detail navigation).</summary>
         public Page Shown => Launcher.ShownPage();
 
+        /// <summary>
+        /// Brings the shared app back to the home's dashboard before a test: the landing page, no modal page,
+        /// the detail navigation at its root and the first tab.
+        /// </summary>
+        public SignedInApp Home()
+        {
+            Until(() => App.MainPage is ZenriDex.Views.LandingPage, "the landing page");
+            var landing = (ZenriDex.Views.LandingPage)App.MainPage;
+            while (landing.Navigation.ModalStack.Count > 0)
+                landing.Navigation.PopModalAsync().Wait();
+            landing.Detail.Navigation.PopToRootAsync().Wait();
+            if (((NavigationPage)landing.Detail).RootPage is TabbedPage tabs)
+                tabs.CurrentPage = tabs.Children[0];
+            WaitFor<ZenriDex.Views.QuickViewPage>();
+            return this;
+        }
+
         /// <summary>Waits up to 20 s for the condition, else fails with what was awaited.</summary>
         public static void Until(Func<bool> condition, string what)
         {
