@@ -1,5 +1,5 @@
 // Stands in for the cloud backend (which can't be had here): the starting state - users demo/demo and
-// anna/anna, two homes with devices, rooms, a rule and a scene, an unactivated gateway (code 1234-5678)
+// anna/anna, two homes with devices, rooms, a rule and a scene, an unactivated gateway (codes ABC DEF)
 // and the meta tables.
 using System.Collections.Generic;
 using System.Linq;
@@ -47,7 +47,7 @@ namespace Backend
             holiday.Devices.Add(Device("000d6f0000000102", "Temperature sensor", "DALROFEN0302", "0302", "r1", Cap("0402", ("0000", 1850))));
 
             var spare = Gateway(Spare, "New gateway", "", "ready", "home", "physical");
-            spare.Code = "1234-5678";
+            spare.Code = "ABC-DEF";
 
             foreach (var gw in new[] { home, holiday, spare }) s.Gateways[gw.Id] = gw;
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Backend;
@@ -63,6 +64,36 @@ namespace ZenriDex.Tests.App
                 SignedInApp.Until(() => Selected == target && app.Shown is QuickViewPage, "active home " + target);
             }
             await Home();
+        }
+
+        // B2: the dashboard's add screen leads to the activation page, whose two codes activate the unclaimed gateway.
+        [Fact]
+        public async Task AddHubActivatesAGatewayByItsCodes()
+        {
+            try
+            {
+                ((QuickViewPageViewModel)app.WaitFor<QuickViewPage>().BindingContext).Add.Execute(null);
+                var add = (AddScreenViewModel)app.WaitFor<AddScreenPage>().BindingContext;
+                add.AddScreenModelList.SelectMany(l => l).First(i => i.Name == Helper.Helper.GetLocalizedString("add_screen_basic_hub")).ActionCommand.Execute(null);
+                var model = (AddHubActivateViewModel)app.WaitFor<AddHubActivatePage>().BindingContext;
+                model.EntryOneText = "ABC";
+                model.EntryTwoText = "DEF";
+                model.OnActivateClickCommand.Execute(null);
+                SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Spare).Members.GetValueOrDefault("demo")) == "owner"
+                    && DependencyServiceGateway().GetGateways().Any(g => g.gatewayId == Seed.Spare) && app.Shown is QuickViewPage, "the gateway activated");
+            }
+            finally
+            {
+                app.Store(s =>
+                {
+                    s.Gateway(Seed.Spare).Members.Clear();
+                    s.Broadcast(Seed.Spare, "gatewayDeactivated", new System.Text.Json.Nodes.JsonObject { ["gatewayId"] = Seed.Spare, ["data"] = s.Gateway(Seed.Spare).Info.DeepClone(), ["status"] = "ok" }, "demo");
+                    s.Flush();
+                    return 0;
+                });
+                SignedInApp.Until(() => DependencyServiceGateway().GetGateways().All(g => g.gatewayId != Seed.Spare), "the gateway gone from the app");
+                await Home();
+            }
         }
 
         // B3: the edit-hub page's name prompt renames the home in the backend and on the page.
