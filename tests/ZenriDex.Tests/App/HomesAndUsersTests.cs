@@ -268,6 +268,33 @@ namespace ZenriDex.Tests.App
             }
         }
 
+        // B11 (migrate): the confirm page (opened by the setup flow's first question; started there) moves the active
+        // physical gateway's devices, rooms, rules and scenes into a new home.
+        [Fact]
+        public async Task PhysicalGatewayIsMigratedIntoANewHome()
+        {
+            string Migrated(Store s) => s.Gateways.Keys.SingleOrDefault(k => k != Seed.Home && k != Seed.Holiday && k != Seed.Spare);
+            try
+            {
+                ((PhysicalToVirtualGatewayConfirmViewModel)Push(new PhysicalToVirtualGatewayConfirmPage()).BindingContext).RemovePhysicalGatewayCommand.Execute(null);
+                SignedInApp.Until(() => app.Store(s => Migrated(s) != null && s.Gateway(Migrated(s)).Devices.Count == s.Gateway(Seed.Home).Devices.Count)
+                    && DependencyServiceGateway().GetGateways().Any(g => g.gatewayId == app.Store(Migrated)) && app.Shown is QuickViewPage, "the new home with the devices");
+            }
+            finally
+            {
+                app.Store(s =>
+                {
+                    var id = Migrated(s);
+                    if (id == null) return 0;
+                    s.Broadcast(id, "gatewayDeactivated", new System.Text.Json.Nodes.JsonObject { ["gatewayId"] = id, ["data"] = s.Gateway(id).Info.DeepClone(), ["status"] = "ok" }, "demo");
+                    s.Flush();
+                    s.Gateways.Remove(id);
+                    return 0;
+                });
+                await Home();
+            }
+        }
+
         static ZenriDex.Data.Gateway.IGatewayService DependencyServiceGateway() => DependencyService.Get<ZenriDex.Data.Gateway.IGatewayService>();
 
         // I1 + I3: the menu's user list shows owner, user and pending invitation; tapping the invitation and confirming removes it.
