@@ -149,7 +149,8 @@ namespace ZenriDex.Tests.App
             finally { await Home(); }
         }
 
-        // B6: the rule wizard's hub location page shows the saved pin, saves a tapped one and removes it.
+        // B6: the hub location page, opened as the rule wizard's location command opens it (the wizard page itself can't be
+        // built on the host: its toolbar item edits the toolbar list inline), shows the saved pin, saves a tapped one and removes it.
         [Fact]
         public async Task HubLocationPageSavesAndRemovesTheLocation()
         {
