@@ -57,13 +57,20 @@ namespace ZenriDex.Tests.App
         [Fact]
         public async Task SelectHubSwitchesTheActiveHome()
         {
-            foreach (var target in new[] { Seed.Holiday, Seed.Home })
+            try
             {
-                var model = (SelectHubViewModel)Menu<SelectHubPage>("select_hub_page_title").BindingContext;
-                model.SelectedGateway = model.Gateways.SelectMany(g => g).Single(g => g.gatewayId == target);
-                SignedInApp.Until(() => Selected == target && app.Shown is QuickViewPage, "active home " + target);
+                foreach (var target in new[] { Seed.Holiday, Seed.Home })
+                {
+                    var model = (SelectHubViewModel)Menu<SelectHubPage>("select_hub_page_title").BindingContext;
+                    model.SelectedGateway = model.Gateways.SelectMany(g => g).Single(g => g.gatewayId == target);
+                    SignedInApp.Until(() => Selected == target && app.Shown is QuickViewPage, "active home " + target);
+                }
             }
-            await Home();
+            finally
+            {
+                await Home();
+                if (Selected != Seed.Home) await DependencyServiceGateway().SelectGatewayAsync(Seed.Home, true);
+            }
         }
 
         // B2: the dashboard's add screen leads to the activation page, whose two codes activate the unclaimed gateway.
@@ -177,11 +184,12 @@ namespace ZenriDex.Tests.App
         [Fact]
         public async Task TimeOffsetPageSavesTheSunOffsets()
         {
+            app.Store(s => { s.Gateway(Seed.Home).Info["sun_rise_offset"] = 10; s.Gateway(Seed.Home).Info["sun_set_offset"] = -10; return 0; });
             var page = Push(new EditTimeOffset(Nav));
             var sliders = Descendants(page).OfType<CustomSlider>().ToList();
             try
             {
-                SignedInApp.Until(() => sliders.All(s => s.IsEnabled), "the loaded offsets");
+                SignedInApp.Until(() => sliders[0].Value == 10 && sliders[1].Value == -10 && sliders.All(s => s.IsEnabled), "the loaded offsets");
                 sliders[0].Value = 15;
                 sliders[1].Value = -30;
                 Descendants(page).OfType<Button>().Single().Command.Execute(null);
