@@ -306,7 +306,7 @@ namespace ZenriDex.Tests.App
 
         static ZenriDex.Data.Gateway.IGatewayService DependencyServiceGateway() => DependencyService.Get<ZenriDex.Data.Gateway.IGatewayService>();
 
-        // I1 + I3: the menu's user list shows owner, user and pending invitation; tapping the invitation and confirming removes it.
+        // I1 + I3: the menu's user list shows owner, user and pending invitation; tapping a user and confirming removes the user.
         [Fact]
         public async Task ManageUsersListsAndRemovesAUser()
         {
@@ -317,10 +317,14 @@ namespace ZenriDex.Tests.App
                 SignedInApp.Until(() => model.GroupOfUser?.Count == 3, "owner, user and pending groups");
                 Assert.Equal(new[] { "demo", "anna", "guest@example.com" }, model.GroupOfUser.SelectMany(g => g).Select(u => u.username));
                 PopupAnswers.Queue.Enqueue("true");
-                model.SelectedItem = model.GroupOfUser[2][0];
-                SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Invites.Count) == 0 && model.GroupOfUser.Count == 2, "the invitation removed");
+                model.SelectedItem = model.GroupOfUser[1].Single(u => u.username == "anna");
+                SignedInApp.Until(() => !app.Store(s => s.Gateway(Seed.Home).Members.ContainsKey("anna")) && model.GroupOfUser.SelectMany(g => g).All(u => u.username != "anna"), "anna removed");
             }
-            finally { await Home(); }
+            finally
+            {
+                app.Store(s => { var gw = s.Gateway(Seed.Home); gw.Members["anna"] = "user"; return gw.Invites.RemoveAll(i => (string)i["username"] == "guest@example.com"); });
+                await Home();
+            }
         }
 
         // I2: the add-user page invites an e-mail address; the invitation appears in the backend.
