@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Backend;
@@ -56,13 +57,50 @@ namespace ZenriDex.Tests.App
         [Fact]
         public async Task SelectHubSwitchesTheActiveHome()
         {
-            foreach (var target in new[] { Seed.Holiday, Seed.Home })
+            try
             {
-                var model = (SelectHubViewModel)Menu<SelectHubPage>("select_hub_page_title").BindingContext;
-                model.SelectedGateway = model.Gateways.SelectMany(g => g).Single(g => g.gatewayId == target);
-                SignedInApp.Until(() => Selected == target && app.Shown is QuickViewPage, "active home " + target);
+                foreach (var target in new[] { Seed.Holiday, Seed.Home })
+                {
+                    var model = (SelectHubViewModel)Menu<SelectHubPage>("select_hub_page_title").BindingContext;
+                    model.SelectedGateway = model.Gateways.SelectMany(g => g).Single(g => g.gatewayId == target);
+                    SignedInApp.Until(() => Selected == target && app.Shown is QuickViewPage, "active home " + target);
+                }
             }
-            await Home();
+            finally
+            {
+                await Home();
+                if (Selected != Seed.Home) await DependencyServiceGateway().SelectGatewayAsync(Seed.Home, true);
+            }
+        }
+
+        // B2: the dashboard's add screen leads to the activation page, whose two codes activate the unclaimed gateway.
+        [Fact]
+        public async Task AddHubActivatesAGatewayByItsCodes()
+        {
+            try
+            {
+                ((QuickViewPageViewModel)app.WaitFor<QuickViewPage>().BindingContext).Add.Execute(null);
+                var add = (AddScreenViewModel)app.WaitFor<AddScreenPage>().BindingContext;
+                add.AddScreenModelList.SelectMany(l => l).First(i => i.Name == Helper.Helper.GetLocalizedString("add_screen_basic_hub")).ActionCommand.Execute(null);
+                var model = (AddHubActivateViewModel)app.WaitFor<AddHubActivatePage>().BindingContext;
+                model.EntryOneText = "ABC";
+                model.EntryTwoText = "DEF";
+                model.OnActivateClickCommand.Execute(null);
+                SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Spare).Members.GetValueOrDefault("demo")) == "owner"
+                    && DependencyServiceGateway().GetGateways().Any(g => g.gatewayId == Seed.Spare) && app.Shown is QuickViewPage, "the gateway activated");
+            }
+            finally
+            {
+                app.Store(s =>
+                {
+                    s.Gateway(Seed.Spare).Members.Clear();
+                    s.Broadcast(Seed.Spare, "gatewayDeactivated", new System.Text.Json.Nodes.JsonObject { ["gatewayId"] = Seed.Spare, ["data"] = s.Gateway(Seed.Spare).Info.DeepClone(), ["status"] = "ok" }, "demo");
+                    s.Flush();
+                    return 0;
+                });
+                SignedInApp.Until(() => DependencyServiceGateway().GetGateways().All(g => g.gatewayId != Seed.Spare), "the gateway gone from the app");
+                await Home();
+            }
         }
 
         // B3: the edit-hub page's name prompt renames the home in the backend and on the page.
@@ -118,7 +156,8 @@ namespace ZenriDex.Tests.App
             finally { await Home(); }
         }
 
-        // B6: the rule wizard's hub location page shows the saved pin, saves a tapped one and removes it.
+        // B6: the hub location page, opened as the rule wizard's location command opens it (the wizard page itself can't be
+        // built on the host: its toolbar item edits the toolbar list inline), shows the saved pin, saves a tapped one and removes it.
         [Fact]
         public async Task HubLocationPageSavesAndRemovesTheLocation()
         {
@@ -145,11 +184,12 @@ namespace ZenriDex.Tests.App
         [Fact]
         public async Task TimeOffsetPageSavesTheSunOffsets()
         {
+            app.Store(s => { s.Gateway(Seed.Home).Info["sun_rise_offset"] = 10; s.Gateway(Seed.Home).Info["sun_set_offset"] = -10; return 0; });
             var page = Push(new EditTimeOffset(Nav));
             var sliders = Descendants(page).OfType<CustomSlider>().ToList();
             try
             {
-                SignedInApp.Until(() => sliders.All(s => s.IsEnabled), "the loaded offsets");
+                SignedInApp.Until(() => sliders[0].Value == 10 && sliders[1].Value == -10 && sliders.All(s => s.IsEnabled), "the loaded offsets");
                 sliders[0].Value = 15;
                 sliders[1].Value = -30;
                 Descendants(page).OfType<Button>().Single().Command.Execute(null);
@@ -237,9 +277,36 @@ namespace ZenriDex.Tests.App
             }
         }
 
+        // B11 (migrate): the confirm page (opened by the setup flow's first question; started there) moves the active
+        // physical gateway's devices, rooms, rules and scenes into a new home.
+        [Fact]
+        public async Task PhysicalGatewayIsMigratedIntoANewHome()
+        {
+            string Migrated(Store s) => s.Gateways.Keys.SingleOrDefault(k => k != Seed.Home && k != Seed.Holiday && k != Seed.Spare);
+            try
+            {
+                ((PhysicalToVirtualGatewayConfirmViewModel)Push(new PhysicalToVirtualGatewayConfirmPage()).BindingContext).RemovePhysicalGatewayCommand.Execute(null);
+                SignedInApp.Until(() => app.Store(s => Migrated(s) != null && s.Gateway(Migrated(s)).Devices.Count == s.Gateway(Seed.Home).Devices.Count)
+                    && DependencyServiceGateway().GetGateways().Any(g => g.gatewayId == app.Store(Migrated)) && app.Shown is QuickViewPage, "the new home with the devices");
+            }
+            finally
+            {
+                app.Store(s =>
+                {
+                    var id = Migrated(s);
+                    if (id == null) return 0;
+                    s.Broadcast(id, "gatewayDeactivated", new System.Text.Json.Nodes.JsonObject { ["gatewayId"] = id, ["data"] = s.Gateway(id).Info.DeepClone(), ["status"] = "ok" }, "demo");
+                    s.Flush();
+                    s.Gateways.Remove(id);
+                    return 0;
+                });
+                await Home();
+            }
+        }
+
         static ZenriDex.Data.Gateway.IGatewayService DependencyServiceGateway() => DependencyService.Get<ZenriDex.Data.Gateway.IGatewayService>();
 
-        // I1 + I3: the menu's user list shows owner, user and pending invitation; tapping the invitation and confirming removes it.
+        // I1 + I3: the menu's user list shows owner, user and pending invitation; tapping a user and confirming removes the user.
         [Fact]
         public async Task ManageUsersListsAndRemovesAUser()
         {
@@ -250,10 +317,14 @@ namespace ZenriDex.Tests.App
                 SignedInApp.Until(() => model.GroupOfUser?.Count == 3, "owner, user and pending groups");
                 Assert.Equal(new[] { "demo", "anna", "guest@example.com" }, model.GroupOfUser.SelectMany(g => g).Select(u => u.username));
                 PopupAnswers.Queue.Enqueue("true");
-                model.SelectedItem = model.GroupOfUser[2][0];
-                SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Invites.Count) == 0 && model.GroupOfUser.Count == 2, "the invitation removed");
+                model.SelectedItem = model.GroupOfUser[1].Single(u => u.username == "anna");
+                SignedInApp.Until(() => !app.Store(s => s.Gateway(Seed.Home).Members.ContainsKey("anna")) && model.GroupOfUser.SelectMany(g => g).All(u => u.username != "anna"), "anna removed");
             }
-            finally { await Home(); }
+            finally
+            {
+                app.Store(s => { var gw = s.Gateway(Seed.Home); gw.Members["anna"] = "user"; return gw.Invites.RemoveAll(i => (string)i["username"] == "guest@example.com"); });
+                await Home();
+            }
         }
 
         // I2: the add-user page invites an e-mail address; the invitation appears in the backend.
