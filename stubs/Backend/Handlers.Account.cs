@@ -209,7 +209,7 @@ namespace Backend
             ["hubs"] = new JsonArray(new JsonObject { ["id"] = "hub", ["name"] = "Gateway", ["defaultName"] = "Gateway", ["icon"] = "hub", ["help"] = "" }),
             ["services"] = new JsonArray(),
             ["webHost"] = "http://127.0.0.1", ["webRootPath"] = "/",
-            ["webPaths"] = new JsonObject { ["faq"] = "faq", ["imprint"] = "imprint", ["user-terms"] = "terms", ["alerts"] = "alerts" },
+            ["webPaths"] = new JsonObject { ["faq"] = "faq", ["imprint"] = "imprint", ["user-terms"] = "terms", ["alerts"] = "alerts", ["support"] = "support", ["whats-new"] = "whats-new" },
             ["reportClusterIds"] = new JsonArray("0006", "0008", "0406", "0402", "0201", "FF80"),
             ["separateAlerts"] = false, ["useDalrofenIdColors"] = false, ["darkMode"] = false,
             ["pairingCategories"] = new JsonObject { ["manufacturer"] = new JsonArray(), ["type"] = new JsonArray() },

@@ -73,8 +73,10 @@ namespace Xamarin.Forms.Platform.Android
 
 		void OnApplicationPropertyChanged (object sender, PropertyChangedEventArgs e)
 		{
-			if (e.PropertyName == nameof (Xamarin.Forms.Application.MainPage))
+			if (e.PropertyName == nameof (Xamarin.Forms.Application.MainPage)) {
+				modalNavigation.DropPages ();
 				ShowMainPage ();
+			}
 		}
 
 		void ShowMainPage ()
@@ -83,14 +85,16 @@ namespace Xamarin.Forms.Platform.Android
 			if (page == shownPage)
 				return;
 			shownPage?.SendDisappearing ();
-			if (shownPage != null)
-				modalNavigation?.DropPages ();
 			shownPage = page;
 			if (page != null) {
 				EnablePlatform (page);
 				page.SendAppearing ();
+				// The flyout renderer shows the detail page beside the flyout: it appears too.
+				(page as FlyoutPage)?.Detail?.SendAppearing ();
 			}
 		}
+
+		static readonly System.Runtime.CompilerServices.ConditionalWeakTable<TabbedPage, TabbedPage> tabbedPages = new System.Runtime.CompilerServices.ConditionalWeakTable<TabbedPage, TabbedPage> ();
 
 		// What a renderer does for its element: a page and everything on it is on the platform, so a
 		// page's alerts and prompts go out at once.
@@ -98,8 +102,43 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			if (element is VisualElement visual)
 				visual.IsPlatformEnabled = true;
+			if (element is TabbedPage tabs && !tabbedPages.TryGetValue (tabs, out _)) {
+				// As the tab fragments do: switching tabs makes the old tab disappear and the new one appear.
+				tabbedPages.Add (tabs, tabs);
+				var shown = tabs.CurrentPage;
+				tabs.CurrentPageChanged += (sender, e) => {
+					shown?.SendDisappearing ();
+					shown = tabs.CurrentPage;
+					shown?.SendAppearing ();
+				};
+			}
+			if (element is NavigationPage navigation && !tracked.TryGetValue (navigation, out _))
+				Track (navigation);
 			foreach (var child in element.LogicalChildren)
 				EnablePlatform (child);
+		}
+
+		static readonly System.Runtime.CompilerServices.ConditionalWeakTable<NavigationPage, object> tracked = new System.Runtime.CompilerServices.ConditionalWeakTable<NavigationPage, object> ();
+
+		// What the navigation renderer does: the page pushed on top appears, the one it covers disappears, and back.
+		static void Track (NavigationPage navigation)
+		{
+			tracked.Add (navigation, null);
+			navigation.Pushed += (sender, e) => {
+				var stack = navigation.Navigation.NavigationStack;
+				if (stack.Count > 1)
+					stack [stack.Count - 2].SendDisappearing ();
+				e.Page.SendAppearing ();
+			};
+			navigation.Popped += (sender, e) => {
+				e.Page.SendDisappearing ();
+				navigation.CurrentPage?.SendAppearing ();
+			};
+			navigation.PoppedToRoot += (sender, e) => {
+				foreach (var page in ((PoppedToRootEventArgs) e).PoppedPages)
+					page.SendDisappearing ();
+				navigation.CurrentPage?.SendAppearing ();
+			};
 		}
 
 		// The modal stack above the application's main page; page-to-page navigation needs a NavigationPage, as on Android.

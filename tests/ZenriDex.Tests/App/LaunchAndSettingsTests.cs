@@ -4,9 +4,17 @@ using System.Net.Http;
 using Xamarin.Forms;
 using Xunit;
 using ZenriDex.Controls;
+using ZenriDex.Data.Configuration;
+using ZenriDex.Manager.Theme.Models;
+using ZenriDex.PlatformInterfaces;
+using ZenriDex.ThemeResources;
 using ZenriDex.ViewModels;
+using ZenriDex.ViewModels.General;
+using ZenriDex.ViewModels.Settings;
 using ZenriDex.ViewModels.Popups;
 using ZenriDex.Views;
+using ZenriDex.Views.General;
+using ZenriDex.Views.Settings;
 using SecureStorage = Xamarin.Essentials.SecureStorage;
 
 namespace ZenriDex.Tests.App
@@ -67,6 +75,63 @@ namespace ZenriDex.Tests.App
             Assert.Null(app.Server.Tokens.Read(refresh, "refresh"));
             Assert.IsType<QuickViewPage>(app.Shown);
         }
+
+        // K1: About (menu) shows the app's version; its imprint opens the channel's imprint page, its licences the libraries.
+        [Fact]
+        public void AboutShowsTheVersionTheImprintAndTheLicences()
+        {
+            app.WaitFor<QuickViewPage>();
+            MenuItem("settings_about").ActionCommand.Execute(null);
+            var about = (AboutPageViewModel)app.WaitFor<AboutPage>().BindingContext;
+            Assert.Contains(DependencyService.Get<IAppVersion>().GetVersion(), about.Version_name);
+            about.ImprintCommand.Execute(null);
+            Assert.Equal("http://127.0.0.1/imprint", ((DALROFENWebPageViewModel)app.WaitFor<DALROFENWebPage>().BindingContext).WebPageURL);
+            Detail.PopAsync().Wait();
+            about.LicenceCommand.Execute(null);
+            Assert.Contains(((LicensePageViewModel)app.WaitFor<LicensesPage>().BindingContext).ListOfLib, l => l.LibNameAndVer.StartsWith("Xamarin.Forms.Core@"));
+            Detail.PopToRootAsync().Wait();
+        }
+
+        // K2: the appearance settings switch the app to the brand's dark theme and keep the choice, and back.
+        [Fact]
+        public void AppearanceSwitchesToTheDarkThemeAndBack()
+        {
+            app.WaitFor<QuickViewPage>();
+            new ApplicationSettingsPageViewModel(Detail.Navigation).AppearanceTappedCommand.Execute(null);
+            var model = (AppearanceSettingsViewModel)app.WaitFor<AppearanceSettings>().BindingContext;
+            model.DarkTappedCommand.Execute(null);
+            Assert.Contains(app.App.Resources.MergedDictionaries, d => d is BrivaliaDarkModeResources);
+            Assert.Equal(Themes.BrivaliaDarkTheme, DependencyService.Get<IConfigurationService>().GetCurrentAppTheme());
+            model.DefaultTappedCommand.Execute(null);
+            Assert.DoesNotContain(app.App.Resources.MergedDictionaries, d => d is BrivaliaDarkModeResources);
+            Detail.PopToRootAsync().Wait();
+        }
+
+        // K3: My account (menu) shows the signed-in user's account.
+        [Fact]
+        public void MyAccountShowsTheUsersAccount()
+        {
+            app.WaitFor<QuickViewPage>();
+            MenuItem("settings_myaccount").ActionCommand.Execute(null);
+            var account = ((MyAccountPageViewModel)app.WaitFor<MyAccountPage>().BindingContext).MyaccountModel;
+            Assert.Equal(("demo@example.com", "Demo User", "Demo", "User"), (account.email, account.name, account.given_name, account.family_name));
+            Detail.PopToRootAsync().Wait();
+        }
+
+        // K5: Support (menu) offers the channel's news and opens its contact page.
+        [Fact]
+        public void SupportOpensTheContactPage()
+        {
+            app.WaitFor<QuickViewPage>();
+            MenuItem("settings_support").ActionCommand.Execute(null);
+            var support = (SupportPageViewModel)app.WaitFor<SupportPage>().BindingContext;
+            Assert.True(support.IsWhatsNewVisible);
+            support.OpenContactPageCommand.Execute(null);
+            Assert.Equal("http://127.0.0.1/support", ((DALROFENWebPageViewModel)app.WaitFor<DALROFENWebPage>().BindingContext).WebPageURL);
+            Detail.PopToRootAsync().Wait();
+        }
+
+        NavigationPage Detail => (NavigationPage)((LandingPage)app.App.MainPage).Detail;
 
         MasterPageItem MenuItem(string key) => ((LandingPageViewModel)app.App.MainPage.BindingContext).SettingsGroup
             .SelectMany(g => g).First(i => i.Title == Helper.Helper.GetLocalizedString(key));
