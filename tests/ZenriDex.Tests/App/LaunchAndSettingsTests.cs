@@ -76,6 +76,22 @@ namespace ZenriDex.Tests.App
             Assert.IsType<QuickViewPage>(app.Shown);
         }
 
+        // A3: resumed when the backend no longer takes the refresh token, the app forgets its tokens and asks to sign in.
+        [Fact]
+        public void ResumeWithARejectedRefreshTokenShowsTheLoginPage()
+        {
+            app.WaitFor<QuickViewPage>();
+            app.App.SendSleep();
+            SignedInApp.Until(() => !ZenriDex.App.WebsocketManager.IsRunning, "the connection closed");
+            app.Server.Tokens.Revoke(SecureStorage.GetAsync("refreshToken").Result, "refresh");
+            SecureStorage.SetAsync("accessToken", app.Server.Tokens.Issue(app.Store(s => s.UserByName("demo")), "access", System.TimeSpan.FromMinutes(-1))).Wait();
+            app.App.SendResume();
+            app.WaitFor<LoginPageV2>();
+            Assert.Null(SecureStorage.GetAsync("refreshToken").Result);
+            SubmitLoginForm(OpenLoginForm(), "demo", "demo");
+            app.WaitFor<QuickViewPage>();
+        }
+
         // K1: About (menu) shows the app's version; its imprint opens the channel's imprint page, its licences the libraries.
         [Fact]
         public void AboutShowsTheVersionTheImprintAndTheLicences()
@@ -90,6 +106,18 @@ namespace ZenriDex.Tests.App
             about.LicenceCommand.Execute(null);
             Assert.Contains(((LicensePageViewModel)app.WaitFor<LicensesPage>().BindingContext).ListOfLib, l => l.LibNameAndVer.StartsWith("Xamarin.Forms.Core@"));
             Detail.PopToRootAsync().Wait();
+        }
+
+        // K1: ten taps on the version number turn expert mode (the build line) on, ten more off again.
+        [Fact]
+        public void TenTapsOnTheVersionToggleExpertMode()
+        {
+            var settings = new ApplicationSettingsPageViewModel(Detail.Navigation);
+            for (var i = 0; i < 10; i++) settings.TappedVersionNumberCommand.Execute(null);
+            Assert.True(settings.ShowBuild && DependencyService.Get<ISimpleStorage>().HasKey("enable_expert_mode"));
+            Assert.True(new ApplicationSettingsPageViewModel(Detail.Navigation).ShowBuild);
+            for (var i = 0; i < 10; i++) settings.TappedVersionNumberCommand.Execute(null);
+            Assert.False(settings.ShowBuild || DependencyService.Get<ISimpleStorage>().HasKey("enable_expert_mode"));
         }
 
         // K2: the appearance settings switch the app to the brand's dark theme and keep the choice, and back.
