@@ -124,7 +124,8 @@ namespace ZenriDex.Tests.App
         [Fact]
         public void AppearanceSwitchesToTheDarkThemeAndBack()
         {
-            app.WaitFor<QuickViewPage>();
+            var dashboard = (QuickViewPageViewModel)app.WaitFor<QuickViewPage>().BindingContext;
+            SignedInApp.Until(() => !dashboard.IsActivityIndicatorRunning, "the dashboard loaded"); // no UI thread here: a theme change must not meet its tiles being built
             new ApplicationSettingsPageViewModel(Detail.Navigation).AppearanceTappedCommand.Execute(null);
             var model = (AppearanceSettingsViewModel)app.WaitFor<AppearanceSettings>().BindingContext;
             model.DarkTappedCommand.Execute(null);
@@ -171,7 +172,9 @@ namespace ZenriDex.Tests.App
             var page = app.WaitFor<OAuthPage2>();
             var web = page.FindByName<OAuthPageWebViewControl>("webView");
             ((IElementController)web).EffectControlProvider = new WebViewHost();
-            Assert.Contains("name=\"password\"", browser.GetStringAsync(((OAuthPage2ViewModel)page.BindingContext).WebViewRequestData.url).Result);
+            var model = (OAuthPage2ViewModel)page.BindingContext;
+            SignedInApp.Until(() => model.WebViewRequestData != null, "the sign-in address");
+            Assert.Contains("name=\"password\"", browser.GetStringAsync(model.WebViewRequestData.url).Result);
             return web;
         }
 
