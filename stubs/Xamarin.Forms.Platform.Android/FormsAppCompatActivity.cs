@@ -89,8 +89,10 @@ namespace Xamarin.Forms.Platform.Android
 
 		void OnApplicationPropertyChanged (object sender, PropertyChangedEventArgs e)
 		{
-			if (e.PropertyName == nameof (Xamarin.Forms.Application.MainPage))
+			if (e.PropertyName == nameof (Xamarin.Forms.Application.MainPage)) {
+				modalNavigation.DropPages ();
 				ShowMainPage ();
+			}
 		}
 
 		void ShowMainPage ()
@@ -99,8 +101,6 @@ namespace Xamarin.Forms.Platform.Android
 			if (page == shownPage)
 				return;
 			shownPage?.SendDisappearing ();
-			if (shownPage != null)
-				modalNavigation?.DropPages ();
 			shownPage = page;
 			if (page != null) {
 				EnablePlatform (page);

@@ -4,9 +4,17 @@ using System.Net.Http;
 using Xamarin.Forms;
 using Xunit;
 using ZenriDex.Controls;
+using ZenriDex.Data.Configuration;
+using ZenriDex.Manager.Theme.Models;
+using ZenriDex.PlatformInterfaces;
+using ZenriDex.ThemeResources;
 using ZenriDex.ViewModels;
+using ZenriDex.ViewModels.General;
+using ZenriDex.ViewModels.Settings;
 using ZenriDex.ViewModels.Popups;
 using ZenriDex.Views;
+using ZenriDex.Views.General;
+using ZenriDex.Views.Settings;
 using SecureStorage = Xamarin.Essentials.SecureStorage;
 
 namespace ZenriDex.Tests.App
@@ -68,6 +76,92 @@ namespace ZenriDex.Tests.App
             Assert.IsType<QuickViewPage>(app.Shown);
         }
 
+        // A3: resumed when the backend no longer takes the refresh token, the app forgets its tokens and asks to sign in.
+        [Fact]
+        public void ResumeWithARejectedRefreshTokenShowsTheLoginPage()
+        {
+            app.WaitFor<QuickViewPage>();
+            app.App.SendSleep();
+            SignedInApp.Until(() => !ZenriDex.App.WebsocketManager.IsRunning, "the connection closed");
+            app.Server.Tokens.Revoke(SecureStorage.GetAsync("refreshToken").Result, "refresh");
+            SecureStorage.SetAsync("accessToken", app.Server.Tokens.Issue(app.Store(s => s.UserByName("demo")), "access", System.TimeSpan.FromMinutes(-1))).Wait();
+            app.App.SendResume();
+            app.WaitFor<LoginPageV2>();
+            Assert.Null(SecureStorage.GetAsync("refreshToken").Result);
+            SubmitLoginForm(OpenLoginForm(), "demo", "demo");
+            app.WaitFor<QuickViewPage>();
+        }
+
+        // K1: About (menu) shows the app's version; its imprint opens the channel's imprint page, its licences the libraries.
+        [Fact]
+        public void AboutShowsTheVersionTheImprintAndTheLicences()
+        {
+            app.WaitFor<QuickViewPage>();
+            MenuItem("settings_about").ActionCommand.Execute(null);
+            var about = (AboutPageViewModel)app.WaitFor<AboutPage>().BindingContext;
+            Assert.Contains(DependencyService.Get<IAppVersion>().GetVersion(), about.Version_name);
+            about.ImprintCommand.Execute(null);
+            Assert.Equal("http://127.0.0.1/imprint", ((DALROFENWebPageViewModel)app.WaitFor<DALROFENWebPage>().BindingContext).WebPageURL);
+            Detail.PopAsync().Wait();
+            about.LicenceCommand.Execute(null);
+            Assert.Contains(((LicensePageViewModel)app.WaitFor<LicensesPage>().BindingContext).ListOfLib, l => l.LibNameAndVer.StartsWith("Xamarin.Forms.Core@"));
+            Detail.PopToRootAsync().Wait();
+        }
+
+        // K1: ten taps on the version number turn expert mode (the build line) on, ten more off again.
+        [Fact]
+        public void TenTapsOnTheVersionToggleExpertMode()
+        {
+            var settings = new ApplicationSettingsPageViewModel(Detail.Navigation);
+            for (var i = 0; i < 10; i++) settings.TappedVersionNumberCommand.Execute(null);
+            Assert.True(settings.ShowBuild && DependencyService.Get<ISimpleStorage>().HasKey("enable_expert_mode"));
+            Assert.True(new ApplicationSettingsPageViewModel(Detail.Navigation).ShowBuild);
+            for (var i = 0; i < 10; i++) settings.TappedVersionNumberCommand.Execute(null);
+            Assert.False(settings.ShowBuild || DependencyService.Get<ISimpleStorage>().HasKey("enable_expert_mode"));
+        }
+
+        // K2: the appearance settings switch the app to the brand's dark theme and keep the choice, and back.
+        [Fact]
+        public void AppearanceSwitchesToTheDarkThemeAndBack()
+        {
+            var dashboard = (QuickViewPageViewModel)app.WaitFor<QuickViewPage>().BindingContext;
+            SignedInApp.Until(() => !dashboard.IsActivityIndicatorRunning, "the dashboard loaded"); // no UI thread here: a theme change must not meet its tiles being built
+            new ApplicationSettingsPageViewModel(Detail.Navigation).AppearanceTappedCommand.Execute(null);
+            var model = (AppearanceSettingsViewModel)app.WaitFor<AppearanceSettings>().BindingContext;
+            model.DarkTappedCommand.Execute(null);
+            Assert.Contains(app.App.Resources.MergedDictionaries, d => d is BrivaliaDarkModeResources);
+            Assert.Equal(Themes.BrivaliaDarkTheme, DependencyService.Get<IConfigurationService>().GetCurrentAppTheme());
+            model.DefaultTappedCommand.Execute(null);
+            Assert.DoesNotContain(app.App.Resources.MergedDictionaries, d => d is BrivaliaDarkModeResources);
+            Detail.PopToRootAsync().Wait();
+        }
+
+        // K3: My account (menu) shows the signed-in user's account.
+        [Fact]
+        public void MyAccountShowsTheUsersAccount()
+        {
+            app.WaitFor<QuickViewPage>();
+            MenuItem("settings_myaccount").ActionCommand.Execute(null);
+            var account = ((MyAccountPageViewModel)app.WaitFor<MyAccountPage>().BindingContext).MyaccountModel;
+            Assert.Equal(("demo@example.com", "Demo User", "Demo", "User"), (account.email, account.name, account.given_name, account.family_name));
+            Detail.PopToRootAsync().Wait();
+        }
+
+        // K5: Support (menu) offers the channel's news and opens its contact page.
+        [Fact]
+        public void SupportOpensTheContactPage()
+        {
+            app.WaitFor<QuickViewPage>();
+            MenuItem("settings_support").ActionCommand.Execute(null);
+            var support = (SupportPageViewModel)app.WaitFor<SupportPage>().BindingContext;
+            Assert.True(support.IsWhatsNewVisible);
+            support.OpenContactPageCommand.Execute(null);
+            Assert.Equal("http://127.0.0.1/support", ((DALROFENWebPageViewModel)app.WaitFor<DALROFENWebPage>().BindingContext).WebPageURL);
+            Detail.PopToRootAsync().Wait();
+        }
+
+        NavigationPage Detail => (NavigationPage)((LandingPage)app.App.MainPage).Detail;
+
         MasterPageItem MenuItem(string key) => ((LandingPageViewModel)app.App.MainPage.BindingContext).SettingsGroup
             .SelectMany(g => g).First(i => i.Title == Helper.Helper.GetLocalizedString(key));
 
@@ -78,7 +172,9 @@ namespace ZenriDex.Tests.App
             var page = app.WaitFor<OAuthPage2>();
             var web = page.FindByName<OAuthPageWebViewControl>("webView");
             ((IElementController)web).EffectControlProvider = new WebViewHost();
-            Assert.Contains("name=\"password\"", browser.GetStringAsync(((OAuthPage2ViewModel)page.BindingContext).WebViewRequestData.url).Result);
+            var model = (OAuthPage2ViewModel)page.BindingContext;
+            SignedInApp.Until(() => model.WebViewRequestData != null, "the sign-in address");
+            Assert.Contains("name=\"password\"", browser.GetStringAsync(model.WebViewRequestData.url).Result);
             return web;
         }
 
