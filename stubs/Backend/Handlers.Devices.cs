@@ -21,7 +21,9 @@ namespace Backend
             t["writeAttributes"] = c =>
             {
                 var device = DeviceOf(c);
-                foreach (var v in Values(c.Req)) c.Store.SetAttribute(c.Gw, device, c.S("endpoint") ?? "01", c.S("clusterId"), Ctx.Str(v["id"]), v["value"]);
+                foreach (var v in Values(c.Req)) // values in hex, as their ZCL data type (10 boolean, 42 string)
+                    c.Store.SetAttribute(c.Gw, device, c.S("endpoint") ?? "01", c.S("clusterId"), Ctx.Str(v["id"]),
+                        Ctx.Str(v["datatype"]) == "10" ? JsonValue.Create(Ctx.Str(v["value"]) != "00") : Ctx.Str(v["datatype"]) == "42" ? v["value"] : Hex(v["value"]) ?? v["value"]);
                 c.Data = new JsonObject { ["status"] = 0 };
             };
             t["extendDelayedAction"] = c => { Delayed(c.Store, c.Gw, c.Req, 0); c.Top("sourceAction", SourceAction(c)); };

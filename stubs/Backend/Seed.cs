@@ -32,6 +32,8 @@ namespace Backend
             home.Devices.Add(Device("000d6f0000000007", "Door lock", "DALROFEN0601", "000A", null, Cap("0101", ("0000", "01"))));
             home.Devices.Add(Device("000d6f0000000008", "Hall motion detector", "DALROFEN0301", "0402", null,
                 Cap("0406", ("0000", false)), Cap("FF83", ("0001", 20), ("0002", 60), ("0003", 300), ("0004", 50))));
+            home.Devices.Add(Device("000d6f0000000009", "Pet feeder", "DALROFEN0701", "0000", null, Cap("FF96", ("0000", 2), ("0001", 10))));
+            home.Devices.Add(Device("000d6f000000000a", "Robot vacuum", "DALROFEN0702", "0000", null, Cap("FF97", ("0000", false), ("0002", 0), ("0004", 1))));
             home.Rules.Add(JsonNode.Parse(@"{""id"":""rule1"",""name"":""Motion turns on the ceiling light"",""type"":""template"",""templateId"":""motion_light"",
                 ""enabled"":true,""state"":""idle"",""linkId"":null,""timezone"":""Europe/Berlin"",
                 ""checks"":[{""deviceId"":""000d6f0000000004"",""clusterId"":""0406"",""endpoint"":""01"",""attributeId"":""0000"",""value"":[""is"",true]}],
@@ -60,7 +62,8 @@ namespace Backend
                 Rocid("DALROFEN0201", "dc_comfort", "thermostat", "thermostat"), Rocid("DALROFEN0301", "dc_access", "motion_sensor", "motion"),
                 Rocid("DALROFEN0302", "dc_comfort", "temperature_sensor", "temperature"), Rocid("DALROFEN0401", "dc_smart_plugs", "plug", "plug"),
                 Rocid("DALROFEN0501", "dc_cameras", "camera", "camera"), Rocid("DALROFEN0003", "dc_pom", "phone", "phone"),
-                Rocid("DALROFEN0005", "dc_groups", "group", "group"), Rocid("DALROFEN0601", "dc_access", "door_lock", "lock")
+                Rocid("DALROFEN0005", "dc_groups", "group", "group"), Rocid("DALROFEN0601", "dc_access", "door_lock", "lock"),
+                Rocid("DALROFEN0701", "dc_appliances", "pet_feeder", "pet_feeder"), Rocid("DALROFEN0702", "dc_appliances", "robot_vacuum", "robot_vacuum")
             });
             ((JsonObject)s.Tables["rocid_dict"][8]["data"])["is_group"] = true;
             s.Tables["grules"] = new JsonArray(JsonNode.Parse(@"{""id"":""motion_light"",""data"":{""id"":""motion_light"",""title"":""Light on motion"",

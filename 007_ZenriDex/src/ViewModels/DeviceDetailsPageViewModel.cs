@@ -34,6 +34,8 @@ using ZenriDex.Views.UserControls.ClusterSupport.SwitchControl;
 using ZenriDex.Views.UserControls.ClusterSupport.ThermostatControl;
 using ZenriDex.Views.UserControls.ClusterSupport.ThermostatSchedulerControl;
 using ZenriDex.Views.UserControls.ClusterSupport.TimerControl;
+using ZenriDex.Views.UserControls.ClusterSupport.TuyaPetWaterControl;
+using ZenriDex.Views.UserControls.ClusterSupport.TuyaRobotVaccumControl;
 using ZenriDex.Views.UserControls.ClusterSupport.WarningDeviceControl;
 
 namespace ZenriDex.ViewModels
@@ -166,6 +168,12 @@ namespace ZenriDex.ViewModels
                                 Title = Helper.Helper.GetLocalizedString("device_settings_title"),
                                 NavigationIconKey = "settings.svg"
                             }));
+                            break;
+                        case "FF96": // Tuya pet feeder
+                            views.Add(new TuyaPetWaterControl(new TuyaPetWaterControlModel(deviceService, deviceId, device.gatewayId, ep, incap)));
+                            break;
+                        case "FF97": // Tuya robot vacuum
+                            views.Add(new TuyaRobotVaccumControl(new TuyaRobotVaccumControlModel(deviceService, deviceId, device.gatewayId, ep, incap)));
                             break;
                         case ClusterIds.Groups:
                             if (!isGroup)

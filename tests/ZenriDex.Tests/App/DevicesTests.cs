@@ -5,7 +5,11 @@ using Xamarin.Forms.Platform.Android;
 using Xunit;
 using ZenriDex.ViewModels;
 using ZenriDex.Views;
+using ZenriDex.Controls.BottomSheetControl;
+using ZenriDex.Controls.BottomSheetControl.BottomSheetContentPresenter.ViewModels;
 using ZenriDex.ViewModels.Devices;
+using ZenriDex.ViewModels.Devices.Tuya;
+using ZenriDex.Views.Devices.Tuya;
 using ZenriDex.Views.Devices;
 using ZenriDex.Views.UserControls;
 using ZenriDex.Views.UserControls.ClusterSupport;
@@ -13,6 +17,8 @@ using ZenriDex.Views.UserControls.ClusterSupport.DeviceHistoryControl;
 using ZenriDex.Views.UserControls.ClusterSupport.DoorLockControl;
 using ZenriDex.Views.UserControls.ClusterSupport.NavigationControl;
 using ZenriDex.Views.UserControls.ClusterSupport.TimerControl;
+using ZenriDex.Views.UserControls.ClusterSupport.TuyaPetWaterControl;
+using ZenriDex.Views.UserControls.ClusterSupport.TuyaRobotVaccumControl;
 using ZenriDex.Views.UserControls.ClusterSupport.SliderControl;
 using ZenriDex.Views.UserControls.ClusterSupport.ThermostatControl;
 
@@ -22,7 +28,7 @@ namespace ZenriDex.Tests.App
     public class DevicesTests
     {
         const string Dimmer = "000d6f0000000002", Thermostat = "000d6f0000000003", Motion = "000d6f0000000004", Plug = "000d6f0000000005",
-            Lock = "000d6f0000000007", Detector = "000d6f0000000008";
+            Lock = "000d6f0000000007", Detector = "000d6f0000000008", Feeder = "000d6f0000000009", Vacuum = "000d6f000000000a";
         readonly SignedInApp app;
 
         public DevicesTests(SignedInApp app) { this.app = app; }
@@ -165,6 +171,31 @@ namespace ZenriDex.Tests.App
             Assert.Equal("true", app.Store(s => Attr(s, Plug, "0006", "0000")));
             timer.OnToolBarButtonClickCommand.Execute(null);
             SignedInApp.Until(() => !timer.TimerRunning && app.Store(s => Attr(s, Plug, "0006", "0000")) == "false", "the timer stopped");
+            Nav.PopToRootAsync();
+        }
+
+        // CT3: the robot vacuum's mode picker sets the cleaning mode.
+        [Fact]
+        public void VacuumModePickerSetsTheMode()
+        {
+            Control<TuyaRobotVaccumControlModel>(OpenDevice("dc_appliances", Vacuum)).ModeCommand.Execute(null);
+            PickerPresenterViewModel picker = null;
+            SignedInApp.Until(() => (picker = Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.LastOrDefault()?.BindingContext as PickerPresenterViewModel) != null, "the mode picker");
+            picker.SelectedItemCommand.Execute(picker.PickerItems.OfType<BottomSheetModel<string>>().First(m => System.Convert.ToInt32(m.Tag) == 5));
+            picker.DoneCommand.Execute(null);
+            SignedInApp.Until(() => app.Store(s => Attr(s, Vacuum, "FF97", "0002")) == "5", "mode spiral");
+            Nav.PopToRootAsync();
+        }
+
+        // CT4: feeding now dispenses the feeder's set portion.
+        [Fact]
+        public void PetFeederFeedsThePortion()
+        {
+            Control<TuyaPetWaterControlModel>(OpenDevice("dc_appliances", Feeder)).OnFeedTappedCommand.Execute(null);
+            var feed = (TuyaPetFeedPageViewModel)app.WaitFor<TuyaPetFeedPage>().BindingContext;
+            feed.FeedPortion = 3;
+            feed.FeedCommand.Execute(null);
+            SignedInApp.Until(() => app.Store(s => Attr(s, Feeder, "FF96", "0000")) == "3", "3 portions fed");
             Nav.PopToRootAsync();
         }
     }
