@@ -29,7 +29,10 @@ namespace Backend
                 Cap("0406", ("0000", false)), Cap("0402", ("0000", 2100)), Cap("0001", ("0021", 200))));
             home.Devices.Add(Device("000d6f0000000005", "Smart plug", "DALROFEN0401", "0051", null, Cap("0006", ("0000", false)), Cap("0702", ("0400", 0))));
             home.Devices.Add(Device("000d6f0000000006", "Front door camera", "DALROFEN0501", "0000", null, Cap("C38A", ("0000", false))));
-            home.Devices.Add(Device("000d6f0000000007", "Door lock", "DALROFEN0601", "000A", null, Cap("0101", ("0000", "01"))));
+            var doorLock = Device("000d6f0000000007", "Door lock", "DALROFEN0601", "000A", null, Cap("0101", ("0000", "01")));
+            doorLock["attributes"]["0006"] = "1.0.0"; // firmware version; the OTA cluster reports an upgrade available (FF00 = 2)
+            doorLock["endpoints"][0]["outcaps"].AsArray().Add(new JsonObject { ["cluster_id"] = "0019", ["FF00"] = 2 });
+            home.Devices.Add(doorLock);
             home.Devices.Add(Device("000d6f0000000008", "Hall motion detector", "DALROFEN0301", "0402", null,
                 Cap("0406", ("0000", false)), Cap("FF83", ("0001", 20), ("0002", 60), ("0003", 300), ("0004", 50))));
             home.Devices.Add(Device("000d6f0000000009", "Pet feeder", "DALROFEN0701", "0000", null, Cap("FF96", ("0000", 2), ("0001", 10))));
@@ -66,6 +69,7 @@ namespace Backend
                 Rocid("DALROFEN0701", "dc_appliances", "pet_feeder", "pet_feeder"), Rocid("DALROFEN0702", "dc_appliances", "robot_vacuum", "robot_vacuum")
             });
             ((JsonObject)s.Tables["rocid_dict"][8]["data"])["is_group"] = true;
+            ((JsonObject)s.Tables["rocid_dict"][9]["data"])["endpoint"] = "01";
             s.Tables["grules"] = new JsonArray(JsonNode.Parse(@"{""id"":""motion_light"",""data"":{""id"":""motion_light"",""title"":""Light on motion"",
                 ""body"":""When {sensor} sees motion, turn on {light}"",""defaultTitle"":""Light on motion"",""defaultBody"":""When {sensor} sees motion, turn on {light}"",
                 ""category"":""comfort"",""categoryIcon"":""comfort"",""params"":[

@@ -14,6 +14,7 @@ using ZenriDex.Views.Devices;
 using ZenriDex.Views.UserControls;
 using ZenriDex.Views.UserControls.ClusterSupport;
 using ZenriDex.Views.UserControls.ClusterSupport.DeviceHistoryControl;
+using ZenriDex.Views.UserControls.ClusterSupport.DeviceInfoControl;
 using ZenriDex.Views.UserControls.ClusterSupport.DoorLockControl;
 using ZenriDex.Views.UserControls.ClusterSupport.NavigationControl;
 using ZenriDex.Views.UserControls.ClusterSupport.TimerControl;
@@ -196,6 +197,22 @@ namespace ZenriDex.Tests.App
             feed.FeedPortion = 3;
             feed.FeedCommand.Execute(null);
             SignedInApp.Until(() => app.Store(s => Attr(s, Feeder, "FF96", "0000")) == "3", "3 portions fed");
+            Nav.PopToRootAsync();
+        }
+
+        // C12: the device info opens its firmware page, which schedules the available upgrade.
+        [Fact]
+        public void FirmwareUpgradeIsScheduled()
+        {
+            Control<DeviceInfoControlModel>(OpenDevice("dc_access", Lock)).DeviceInfoTappedCommand.Execute(null);
+            var info = (DeviceFirmwarePageViewModel)app.WaitFor<DeviceFirmwarePage>().BindingContext;
+            Assert.Equal("1.0.0", info.FirmwareVersion);
+            info.FirmwareTappedCommand.Execute(null);
+            var update = (DeviceFirmwareUpdatePageViewModel)app.WaitFor<DeviceFirmwareUpdatePage>().BindingContext;
+            Assert.Equal(ZenriDex.Helper.Helper.GetLocalizedString("device_info_firmware_schedule_firmware_update"), update.UpdateButtonText);
+            update.UpdateFirmwareCommand.Execute(null);
+            SignedInApp.Until(() => app.Store(s => Attr(s, Lock, "0019", "FF00")) == "5", "the upgrade scheduled");
+            SignedInApp.Until(() => update.UpdateButtonEnabled, "the button back");
             Nav.PopToRootAsync();
         }
     }
