@@ -81,15 +81,16 @@ namespace ZenriDex.Tests.App
             Assert.DoesNotContain("Smart plug", names);
         }
 
-        // C2: a row's switch turns the device on and off in the backend.
+        // C2: a row's switch turns the device on; the row follows the state the device reports.
         [Fact]
-        public void RowSwitchTurnsThePlugOnAndOff()
+        public void RowSwitchTurnsThePlugOnAndFollowsItsReports()
         {
-            var row = OpenCategory("dc_smart_plugs").ListOfDevice.SelectMany(g => g).First(r => r.Id == Plug);
+            var list = OpenCategory("dc_smart_plugs");
+            var row = list.ListOfDevice.SelectMany(g => g).First(r => r.Id == Plug);
             row.SwitchEnabled = true;
             SignedInApp.Until(() => app.Store(s => Attr(s, Plug, "0006", "0000")) == "true", "the plug on");
-            row.SwitchEnabled = false;
-            SignedInApp.Until(() => app.Store(s => Attr(s, Plug, "0006", "0000")) == "false", "the plug off");
+            app.Store(s => { var gw = s.Gateway(Seed.Home); s.SetAttribute(gw, gw.Device(Plug), "01", "0006", "0000", false); return 0; });
+            SignedInApp.Until(() => !list.ListOfDevice.SelectMany(g => g).First(r => r.Id == Plug).SwitchEnabled, "the row off");
             Nav.PopToRootAsync();
         }
 
