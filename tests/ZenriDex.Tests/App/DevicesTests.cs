@@ -48,7 +48,6 @@ namespace ZenriDex.Tests.App
             View tile = null;
             SignedInApp.Until(() => (tile = Views(dashboard).FirstOrDefault(v => (v.BindingContext as QuickViewGridControlModel)?.QuickViewLabelText == name
                 && v.GestureRecognizers.Count > 0)) != null, "the tile " + name);
-
             ((TapGestureRecognizer)tile.GestureRecognizers[0]).Command.Execute(null);
             var model = (DevicesPageViewModel)app.WaitFor<DevicesPage>().BindingContext;
             SignedInApp.Until(() => model.ListOfDevice?.Count > 0, "the device list");
