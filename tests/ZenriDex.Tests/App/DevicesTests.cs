@@ -87,8 +87,9 @@ namespace ZenriDex.Tests.App
             var list = OpenCategory("dc_smart_plugs");
             var row = list.ListOfDevice.SelectMany(g => g).First(r => r.Id == Plug);
             row.SwitchEnabled = true;
-            SignedInApp.Until(() => app.Store(s => Attr(s, Plug, "0006", "0000")) == "true", "the plug on");
-            app.Store(s => { var gw = s.Gateway(Seed.Home); s.SetAttribute(gw, gw.Device(Plug), "01", "0006", "0000", false); return 0; });
+            var devices = DependencyService.Get<ZenriDex.Data.Device.IDeviceService>();
+            SignedInApp.Until(() => ZenriDex.Helper.Helper.TryGetIncap(devices.GetDevice(Plug), Plug, "01", "0006")?["0000"]?.ToString() == "True", "the plug reported on");
+            app.Store(s => { var gw = s.Gateway(Seed.Home); s.SetAttribute(gw, gw.Device(Plug), "01", "0006", "0000", false); s.Flush(); return 0; });
             SignedInApp.Until(() => !list.ListOfDevice.SelectMany(g => g).First(r => r.Id == Plug).SwitchEnabled, "the row off");
             Nav.PopToRootAsync();
         }
@@ -133,7 +134,7 @@ namespace ZenriDex.Tests.App
         [Fact]
         public void SensorGraphAndHistoryShowItsReports()
         {
-            app.Store(s => { var gw = s.Gateway(Seed.Home); s.SetAttribute(gw, gw.Device(Motion), "01", "0402", "0000", 2240); return 0; });
+            app.Store(s => { var gw = s.Gateway(Seed.Home); s.SetAttribute(gw, gw.Device(Motion), "01", "0402", "0000", 2240); s.Flush(); return 0; });
             var page = OpenDevice("dc_access", Motion);
             Control<TemperatureControlModel>(page).OnTemperatureTappedCommand.Execute(null);
             var graph = app.WaitFor<GraphsPage>();
@@ -162,7 +163,7 @@ namespace ZenriDex.Tests.App
         [Fact]
         public void TimerSwitchesOffAfterTheChosenTime()
         {
-            app.Store(s => { var gw = s.Gateway(Seed.Home); s.SetAttribute(gw, gw.Device(Plug), "01", "0006", "0000", true); return 0; });
+            app.Store(s => { var gw = s.Gateway(Seed.Home); s.SetAttribute(gw, gw.Device(Plug), "01", "0006", "0000", true); s.Flush(); return 0; });
             Control<TimerControlModel>(OpenDevice("dc_smart_plugs", Plug)).OnTimerTappedCommand.Execute(null);
             var timer = (TimerPageViewModel)app.WaitFor<TimerPage>().BindingContext;
             timer.Time = System.TimeSpan.FromMinutes(1);
