@@ -5,14 +5,21 @@ using Xamarin.Forms.Platform.Android;
 using Xunit;
 using ZenriDex.ViewModels;
 using ZenriDex.Views;
+using ZenriDex.Controls.BottomSheetControl;
+using ZenriDex.Controls.BottomSheetControl.BottomSheetContentPresenter.ViewModels;
 using ZenriDex.ViewModels.Devices;
+using ZenriDex.ViewModels.Devices.Tuya;
+using ZenriDex.Views.Devices.Tuya;
 using ZenriDex.Views.Devices;
 using ZenriDex.Views.UserControls;
 using ZenriDex.Views.UserControls.ClusterSupport;
 using ZenriDex.Views.UserControls.ClusterSupport.DeviceHistoryControl;
+using ZenriDex.Views.UserControls.ClusterSupport.DeviceInfoControl;
 using ZenriDex.Views.UserControls.ClusterSupport.DoorLockControl;
 using ZenriDex.Views.UserControls.ClusterSupport.NavigationControl;
 using ZenriDex.Views.UserControls.ClusterSupport.TimerControl;
+using ZenriDex.Views.UserControls.ClusterSupport.TuyaPetWaterControl;
+using ZenriDex.Views.UserControls.ClusterSupport.TuyaRobotVaccumControl;
 using ZenriDex.Views.UserControls.ClusterSupport.SliderControl;
 using ZenriDex.Views.UserControls.ClusterSupport.ThermostatControl;
 
@@ -22,7 +29,7 @@ namespace ZenriDex.Tests.App
     public class DevicesTests
     {
         const string Dimmer = "000d6f0000000002", Thermostat = "000d6f0000000003", Motion = "000d6f0000000004", Plug = "000d6f0000000005",
-            Lock = "000d6f0000000007", Detector = "000d6f0000000008";
+            Lock = "000d6f0000000007", Detector = "000d6f0000000008", Feeder = "000d6f0000000009", Vacuum = "000d6f000000000a";
         readonly SignedInApp app;
 
         public DevicesTests(SignedInApp app) { this.app = app.Home(); }
@@ -41,7 +48,6 @@ namespace ZenriDex.Tests.App
             View tile = null;
             SignedInApp.Until(() => (tile = Views(dashboard).FirstOrDefault(v => (v.BindingContext as QuickViewGridControlModel)?.QuickViewLabelText == name
                 && v.GestureRecognizers.Count > 0)) != null, "the tile " + name);
-
             ((TapGestureRecognizer)tile.GestureRecognizers[0]).Command.Execute(null);
             var model = (DevicesPageViewModel)app.WaitFor<DevicesPage>().BindingContext;
             SignedInApp.Until(() => model.ListOfDevice?.Count > 0, "the device list");
@@ -74,15 +80,17 @@ namespace ZenriDex.Tests.App
             Assert.DoesNotContain("Smart plug", names);
         }
 
-        // C2: a row's switch turns the device on and off in the backend.
+        // C2: a row's switch turns the device on; the row follows the state the device reports.
         [Fact]
-        public void RowSwitchTurnsThePlugOnAndOff()
+        public void RowSwitchTurnsThePlugOnAndFollowsItsReports()
         {
-            var row = OpenCategory("dc_smart_plugs").ListOfDevice.SelectMany(g => g).First(r => r.Id == Plug);
+            var list = OpenCategory("dc_smart_plugs");
+            var row = list.ListOfDevice.SelectMany(g => g).First(r => r.Id == Plug);
             row.SwitchEnabled = true;
-            SignedInApp.Until(() => app.Store(s => Attr(s, Plug, "0006", "0000")) == "true", "the plug on");
-            row.SwitchEnabled = false;
-            SignedInApp.Until(() => app.Store(s => Attr(s, Plug, "0006", "0000")) == "false", "the plug off");
+            var devices = DependencyService.Get<ZenriDex.Data.Device.IDeviceService>();
+            SignedInApp.Until(() => ZenriDex.Helper.Helper.TryGetIncap(devices.GetDevice(Plug), Plug, "01", "0006")?["0000"]?.ToString() == "True", "the plug reported on");
+            app.Store(s => { var gw = s.Gateway(Seed.Home); s.SetAttribute(gw, gw.Device(Plug), "01", "0006", "0000", false); s.Flush(); return 0; });
+            SignedInApp.Until(() => !list.ListOfDevice.SelectMany(g => g).First(r => r.Id == Plug).SwitchEnabled, "the row off");
             Nav.PopToRootAsync();
         }
 
@@ -126,7 +134,7 @@ namespace ZenriDex.Tests.App
         [Fact]
         public void SensorGraphAndHistoryShowItsReports()
         {
-            app.Store(s => { var gw = s.Gateway(Seed.Home); s.SetAttribute(gw, gw.Device(Motion), "01", "0402", "0000", 2240); return 0; });
+            app.Store(s => { var gw = s.Gateway(Seed.Home); s.SetAttribute(gw, gw.Device(Motion), "01", "0402", "0000", 2240); s.Flush(); return 0; });
             var page = OpenDevice("dc_access", Motion);
             Control<TemperatureControlModel>(page).OnTemperatureTappedCommand.Execute(null);
             var graph = app.WaitFor<GraphsPage>();
@@ -155,7 +163,7 @@ namespace ZenriDex.Tests.App
         [Fact]
         public void TimerSwitchesOffAfterTheChosenTime()
         {
-            app.Store(s => { var gw = s.Gateway(Seed.Home); s.SetAttribute(gw, gw.Device(Plug), "01", "0006", "0000", true); return 0; });
+            app.Store(s => { var gw = s.Gateway(Seed.Home); s.SetAttribute(gw, gw.Device(Plug), "01", "0006", "0000", true); s.Flush(); return 0; });
             Control<TimerControlModel>(OpenDevice("dc_smart_plugs", Plug)).OnTimerTappedCommand.Execute(null);
             var timer = (TimerPageViewModel)app.WaitFor<TimerPage>().BindingContext;
             timer.Time = System.TimeSpan.FromMinutes(1);
@@ -165,6 +173,47 @@ namespace ZenriDex.Tests.App
             Assert.Equal("true", app.Store(s => Attr(s, Plug, "0006", "0000")));
             timer.OnToolBarButtonClickCommand.Execute(null);
             SignedInApp.Until(() => !timer.TimerRunning && app.Store(s => Attr(s, Plug, "0006", "0000")) == "false", "the timer stopped");
+            Nav.PopToRootAsync();
+        }
+
+        // CT3: the robot vacuum's mode picker sets the cleaning mode.
+        [Fact]
+        public void VacuumModePickerSetsTheMode()
+        {
+            Control<TuyaRobotVaccumControlModel>(OpenDevice("dc_appliances", Vacuum)).ModeCommand.Execute(null);
+            PickerPresenterViewModel picker = null;
+            SignedInApp.Until(() => (picker = Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.LastOrDefault()?.BindingContext as PickerPresenterViewModel) != null, "the mode picker");
+            picker.SelectedItemCommand.Execute(picker.PickerItems.OfType<BottomSheetModel<string>>().First(m => System.Convert.ToInt32(m.Tag) == 5));
+            picker.DoneCommand.Execute(null);
+            SignedInApp.Until(() => app.Store(s => Attr(s, Vacuum, "FF97", "0002")) == "5", "mode spiral");
+            Nav.PopToRootAsync();
+        }
+
+        // CT4: feeding now dispenses the feeder's set portion.
+        [Fact]
+        public void PetFeederFeedsThePortion()
+        {
+            Control<TuyaPetWaterControlModel>(OpenDevice("dc_appliances", Feeder)).OnFeedTappedCommand.Execute(null);
+            var feed = (TuyaPetFeedPageViewModel)app.WaitFor<TuyaPetFeedPage>().BindingContext;
+            feed.FeedPortion = 3;
+            feed.FeedCommand.Execute(null);
+            SignedInApp.Until(() => app.Store(s => Attr(s, Feeder, "FF96", "0000")) == "3", "3 portions fed");
+            Nav.PopToRootAsync();
+        }
+
+        // C12: the device info opens its firmware page, which schedules the available upgrade.
+        [Fact]
+        public void FirmwareUpgradeIsScheduled()
+        {
+            Control<DeviceInfoControlModel>(OpenDevice("dc_access", Lock)).DeviceInfoTappedCommand.Execute(null);
+            var info = (DeviceFirmwarePageViewModel)app.WaitFor<DeviceFirmwarePage>().BindingContext;
+            Assert.Equal("1.0.0", info.FirmwareVersion);
+            info.FirmwareTappedCommand.Execute(null);
+            var update = (DeviceFirmwareUpdatePageViewModel)app.WaitFor<DeviceFirmwareUpdatePage>().BindingContext;
+            Assert.Equal(ZenriDex.Helper.Helper.GetLocalizedString("device_info_firmware_schedule_firmware_update"), update.UpdateButtonText);
+            update.UpdateFirmwareCommand.Execute(null);
+            SignedInApp.Until(() => app.Store(s => Attr(s, Lock, "0019", "FF00")) == "5", "the upgrade scheduled");
+            SignedInApp.Until(() => update.UpdateButtonEnabled, "the button back");
             Nav.PopToRootAsync();
         }
     }
