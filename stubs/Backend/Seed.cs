@@ -67,6 +67,18 @@ namespace Backend
                 ""category"":""comfort"",""categoryIcon"":""comfort"",""params"":[
                 {""id"":""sensor"",""category"":""device"",""type"":""check"",""config"":""DALROFEN0301"",""ruleJson"":{""templateParamId"":""sensor"",""clusterId"":""0406"",""attributeId"":""0000"",""value"":[""is"",true]}},
                 {""id"":""light"",""category"":""device"",""type"":""action"",""config"":""DALROFEN0101;DALROFEN0102;DALROFEN0401"",""ruleJson"":{""templateParamId"":""light"",""action"":""sendActionCmd"",""clusterId"":""0006"",""cmdId"":""01""}}]}}"));
+            // Building blocks of advanced rules: time checks (the hour and minute, the weekdays) and the gateway's mode command. Each
+            // parameter's ruleJson is the check or action it makes, tagged with its item (advancedParamCategory/advancedParamId);
+            // "{VALUE}" takes the value the user picks.
+            s.Tables["gadvancedrules"] = new JsonArray(JsonNode.Parse(@"{""id"":{},""data"":{""checks"":[
+                {""id"":""time_is"",""body"":""advanced_rule_time_is"",""defaultBody"":""the time is {time;a time}"",""params"":[
+                 {""id"":""hour"",""category"":""time"",""ruleJson"":{""advancedParamCategory"":""time"",""advancedParamId"":""time_is"",""deviceId"":""TIME"",""clusterId"":""0000"",""endpoint"":""00"",""attributeId"":""0004"",""value"":[""is"",""{VALUE}""],""paramValue"":""{VALUE}""}},
+                 {""id"":""minute"",""category"":""predefined"",""ruleJson"":{""advancedParamCategory"":""time"",""advancedParamId"":""time_is"",""deviceId"":""TIME"",""clusterId"":""0000"",""endpoint"":""00"",""attributeId"":""0005"",""value"":[""is"",""{VALUE}""],""paramValue"":""{VALUE}""}}]},
+                {""id"":""weekdays"",""body"":""advanced_rule_weekdays"",""defaultBody"":""the day is {dow;a weekday}"",""params"":[
+                 {""id"":""dow"",""category"":""dow"",""ruleJson"":{""advancedParamCategory"":""time"",""advancedParamId"":""weekdays"",""deviceId"":""TIME"",""clusterId"":""0000"",""endpoint"":""00"",""attributeId"":""0007""}}]}]}}"),
+                JsonNode.Parse(@"{""id"":{},""data"":{""actions"":[
+                {""id"":""set_mode"",""body"":""advanced_rule_set_mode"",""defaultBody"":""set the mode to {mode;a mode}"",""params"":[
+                 {""id"":""mode"",""category"":""mode"",""ruleJson"":{""advancedParamCategory"":""gateway"",""advancedParamId"":""set_mode"",""action"":""gatewayAction"",""module"":""gateway"",""function"":""setMode"",""params"":[{""mode"":""{VALUE}""}],""value"":""{VALUE}""}}]}]}}"));
             s.Integrations.Add(new JsonObject { ["id"] = "int-1", ["partnerId"] = "voice-assistant", ["username"] = "demo", ["email"] = "demo@example.com", ["valid"] = true, ["type"] = "oauth2" });
             s.OAuthIntegrations.Add(new JsonObject { ["id"] = "voice-assistant", ["type"] = "oauth2", ["url"] = "/oauth/partner/voice-assistant" });
             s.OAuthIntegrations.Add(new JsonObject { ["id"] = "weather", ["type"] = "oauth2", ["url"] = "/oauth/partner/weather" });

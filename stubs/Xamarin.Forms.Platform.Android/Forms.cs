@@ -48,7 +48,24 @@ namespace Xamarin.Forms
 			public string RuntimePlatform => Device.Android;
 			public OSAppTheme RequestedTheme => OSAppTheme.Light;
 
-			public void BeginInvokeOnMainThread (Action action) => action ();
+			// As the main looper runs posted messages: inline, but one posted while another runs on this thread waits until that one is done.
+			[ThreadStatic] static Queue<Action> posted;
+
+			public void BeginInvokeOnMainThread (Action action)
+			{
+				if (posted != null) {
+					posted.Enqueue (action);
+					return;
+				}
+				posted = new Queue<Action> ();
+				try {
+					action ();
+					while (posted.Count > 0)
+						posted.Dequeue () ();
+				} finally {
+					posted = null;
+				}
+			}
 			public Ticker CreateTicker () => new HeadlessTicker ();
 			public Assembly [] GetAssemblies () => AppDomain.CurrentDomain.GetAssemblies ();
 			public string GetHash (string input) => GetMD5Hash (input);

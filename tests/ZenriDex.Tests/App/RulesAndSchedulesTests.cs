@@ -136,6 +136,42 @@ namespace ZenriDex.Tests.App
             finally { app.Store(s => s.Gateway(Seed.Home).Rules.Select(r => (string)r["id"]).Except(before).ToList()).ForEach(Drop); }
         }
 
+        // G3: the rules tab opens an advanced rule (two time checks, a mode action) in its wizard; renamed and saved, the
+        // backend has the new name and the same checks and action, still tied to their building blocks.
+        [Fact]
+        public void AdvancedRuleEditedInTheWizardKeepsItsChecksAndActions()
+        {
+            app.Store(s =>
+            {
+                var rule = JsonNode.Parse(@"{""id"":""g3"",""name"":""Wake up"",""type"":""advanced"",""enabled"":true,""state"":""idle"",""checks"":[
+                    {""advancedParamCategory"":""time"",""advancedParamId"":""time_is"",""paramId"":""hour"",""deviceId"":""TIME"",""clusterId"":""0000"",""endpoint"":""00"",""attributeId"":""0004"",""value"":[""is"",7],""paramValue"":7},
+                    {""advancedParamCategory"":""time"",""advancedParamId"":""time_is"",""paramId"":""minute"",""deviceId"":""TIME"",""clusterId"":""0000"",""endpoint"":""00"",""attributeId"":""0005"",""value"":[""is"",30],""paramValue"":30},
+                    {""advancedParamCategory"":""time"",""advancedParamId"":""weekdays"",""paramId"":""dow"",""deviceId"":""TIME"",""clusterId"":""0000"",""endpoint"":""00"",""attributeId"":""0007"",""value"":[[""is"",1],""or"",[""is"",2]],""paramValue"":[1,2]}],
+                    ""actions"":[{""advancedParamCategory"":""gateway"",""advancedParamId"":""set_mode"",""paramId"":""mode"",""action"":""gatewayAction"",""module"":""gateway"",""function"":""setMode"",""params"":[{""mode"":""home""}],""value"":""home""}]}").AsObject();
+                s.Gateway(Seed.Home).Rules.Add(rule);
+                return rule;
+            });
+            try
+            {
+                OnRulesTab((page, model) =>
+                {
+                    SignedInApp.Until(() => model.RulesPageFilterList.OfType<RuleModel>().Any(r => r.id == "g3"), "rule g3 listed");
+                    var row = model.RulesPageFilterList.OfType<RuleModel>().Single(r => r.id == "g3");
+                    Xamarin.Forms.Device.BeginInvokeOnMainThread(() => model.SelectItemCommand.Execute(row)); // a tap, handled on the main thread
+                    var wizard = (ZenriDex.ViewModels.Rule.AdvanceRuleWizardPageViewModel)app.WaitFor<ZenriDex.Views.Rule.AdvanceRuleWizardPage>().BindingContext;
+                    Assert.Equal(2, wizard.AdvancedRuleUIModel.ChecksCollection.OfType<ZenriDex.ViewModels.Rule.Models.TimeAdvancedRuleWizardCheckUIModel>().Count());
+                    wizard.AdvancedRuleUIModel.RuleName = "Weekday wake-up";
+                    wizard.SaveAdvancedRuleCommand.Execute(null);
+                    SignedInApp.Until(() => app.Store(s => (string)Rule(s, "g3")["name"]) == "Weekday wake-up", "rule g3 renamed in the backend");
+                });
+                var saved = app.Store(s => Rule(s, "g3").DeepClone());
+                Assert.Equal(new[] { "time_is/hour/7", "time_is/minute/30", "weekdays/dow/[1,2]" },
+                    saved["checks"].AsArray().Select(c => $"{c["advancedParamId"]}/{c["paramId"]}/{c["paramValue"].ToJsonString()}").OrderBy(x => x));
+                Assert.Equal("set_mode/home", $"{saved["actions"][0]["advancedParamId"]}/{saved["actions"][0]["params"][0]["mode"]}");
+            }
+            finally { Drop("g3"); }
+        }
+
         // G4: the rules tab's swipe "delete", confirmed, deletes the rule in the backend and drops its row.
         [Fact]
         public void RulesTabDeleteRemovesTheRule()

@@ -38,6 +38,8 @@ namespace ZenriDex.Models.Responses
         public string module { get; set; }
         public string function { get; set; }
         public string advancedParamCategory { get; set; }
+        public string advancedParamId { get; set; }
+        public object paramValue { get; set; }
 
 
         /// <summary>
