@@ -33,6 +33,7 @@ using ZenriDex.Views.UserControls.ClusterSupport.SwitchControl;
 using ZenriDex.Views.UserControls.ClusterSupport.ThermostatControl;
 using ZenriDex.Views.UserControls.ClusterSupport.ThermostatSchedulerControl;
 using ZenriDex.Views.UserControls.ClusterSupport.TimerControl;
+using ZenriDex.Views.UserControls.ClusterSupport.TuyaPetWaterControl;
 using ZenriDex.Views.UserControls.ClusterSupport.WarningDeviceControl;
 
 namespace ZenriDex.ViewModels
@@ -158,6 +159,9 @@ namespace ZenriDex.ViewModels
                             break;
                         case ClusterIds.COSensor:
                             views.Add(new COSensorControl(this, ep, clusterId, incap));
+                            break;
+                        case "FF96":
+                            views.Add(new TuyaPetWaterControl(new TuyaPetWaterControlModel(deviceService, deviceId, device.gatewayId, ep, incap)));
                             break;
                         case ClusterIds.Groups:
                             if (!isGroup)

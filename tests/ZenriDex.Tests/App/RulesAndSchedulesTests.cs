@@ -207,6 +207,57 @@ namespace ZenriDex.Tests.App
             finally { Drop("h1"); }
         }
 
+        // H2: a pet feeder's page > scheduler > "add": a feeding plan (Monday, one portion) saved through the gateway's saveRules.
+        [Fact]
+        public void PetFeederScheduleIsSaved()
+        {
+            const string feeder = "000d6f00000000f1";
+            app.Store(s =>
+            {
+                var device = Seed.Device(feeder, "Pet feeder", "DALROFEN0401", "0051", null, Seed.Cap("FF96", ("0000", 0)));
+                s.Gateway(Seed.Home).Devices.Add(device);
+                s.Broadcast(Seed.Home, "deviceReport", new JsonObject { ["gatewayId"] = Seed.Home, ["data"] = device.DeepClone(), ["status"] = "ok" });
+                s.Flush();
+                return device;
+            });
+            try
+            {
+                OnTab<DevicesPage, DevicesPageViewModel>((page, model) =>
+                {
+                    ZenriDex.Models.Device.DeviceListItem row = null;
+                    SignedInApp.Until(() => (row = model.ListOfDevice?.SelectMany(g => g).OfType<ZenriDex.Models.Device.DeviceListItem>().FirstOrDefault(d => d.Id == feeder)) != null, "the pet feeder listed");
+                    model.ItemTappedCommand.Execute(row);
+                    var controls = (Xamarin.Forms.StackLayout)app.WaitFor<DeviceDetailsPage>().FindByName("controlsLayout");
+                    controls.Children.Select(c => c.BindingContext).OfType<ZenriDex.Views.UserControls.ClusterSupport.TuyaPetWaterControl.TuyaPetWaterControlModel>()
+                        .Single().SchedulerTappedCommand.Execute(null);
+                    var schedules = (ZenriDex.ViewModels.Devices.SchedulerPageViewModel)app.WaitFor<ZenriDex.Views.Devices.ScheduleListPage>().BindingContext;
+                    SignedInApp.Until(() => schedules.SchedulesList?.Count > 0, "the schedule list");
+                    schedules.SelectedItem = schedules.SchedulesList.Last();
+                    var plan = (ZenriDex.ViewModels.Devices.Tuya.TuyaPetFeederSchedulerDetailsPageViewModel)app.WaitFor<ZenriDex.Views.Devices.Tuya.TuyaPetFeederSchedulerDetailsPage>().BindingContext;
+                    plan.ScheduleName = "Breakfast";
+                    plan.MondayChecked = true;
+                    plan.ModeHomeChecked = true;
+                    plan.IncreaseFeedPortionCommand.Execute(null);
+                    plan.OnSaveScheduleCommand.Execute(null);
+                    SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Rules.Any(r => (string)r["name"] == "Breakfast")), "the feeding plan in the backend");
+                });
+                var saved = app.Store(s => s.Gateway(Seed.Home).Rules.Single(r => (string)r["name"] == "Breakfast").DeepClone());
+                Assert.Equal("scheduler", (string)saved["type"]);
+                Assert.Equal($"sendGeneralCmd/{feeder}/FF96/0001", $"{saved["actions"][0]["action"]}/{saved["actions"][0]["deviceId"]}/{saved["actions"][0]["clusterId"]}/{saved["actions"][0]["values"][0]["value"]}");
+            }
+            finally
+            {
+                app.Store(s => s.Gateway(Seed.Home).Rules.Where(r => (string)r["name"] == "Breakfast").Select(r => (string)r["id"]).ToList()).ForEach(Drop);
+                app.Store(s =>
+                {
+                    s.Gateway(Seed.Home).Devices.RemoveAll(d => (string)d["id"] == feeder);
+                    s.Broadcast(Seed.Home, "deleteDevice", new JsonObject { ["gatewayId"] = Seed.Home, ["deviceId"] = feeder, ["data"] = new JsonObject { ["deviceId"] = feeder }, ["status"] = "ok" });
+                    s.Flush();
+                    return feeder;
+                });
+            }
+        }
+
         // H3: the schedule list's "delete", confirmed, deletes the schedule in the backend and drops its row.
         [Fact]
         public void DeviceSchedulerDeleteRemovesTheSchedule()
