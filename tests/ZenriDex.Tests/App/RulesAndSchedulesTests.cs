@@ -242,7 +242,7 @@ namespace ZenriDex.Tests.App
                     SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Rules.Any(r => (string)r["name"] == "Breakfast")), "the feeding plan in the backend");
                 });
                 var saved = app.Store(s => s.Gateway(Seed.Home).Rules.Single(r => (string)r["name"] == "Breakfast").DeepClone());
-                Assert.Equal("scheduler", (string)saved["type"]);
+                Assert.Equal("scheduler/Europe/Berlin", $"{saved["type"]}/{saved["timezone"]}"); // the home's time zone
                 Assert.Equal($"sendGeneralCmd/{feeder}/FF96/0001", $"{saved["actions"][0]["action"]}/{saved["actions"][0]["deviceId"]}/{saved["actions"][0]["clusterId"]}/{saved["actions"][0]["values"][0]["value"]}");
             }
             finally

@@ -33,6 +33,7 @@ namespace ZenriDex.Models.Gateway
             this.greenCard = gateway.greenCard;
             this.branch = gateway.branch;
             this.tz = gateway.tz;
+            this.tz_iana = gateway.tz_iana;
             this.name = gateway.name;
             this.tempUnit = gateway.tempUnit;
             this.timezone = gateway.timezone;

@@ -52,6 +52,7 @@ namespace ZenriDex.Models.Responses
         public string pid { get; set; }
         public object deactivated { get; set; }
         public string tz { get; set; }
+        public string tz_iana { get; set; }
         public string lastPing { get; set; }
 		public string glientId { get; set; }
         public bool zwave { get; set; }
