@@ -2,8 +2,15 @@ using System.Linq;
 using System.Text.Json.Nodes;
 using Backend;
 using Xunit;
+using ZenriDex.Models.Device;
 using ZenriDex.ViewModels;
+using ZenriDex.ViewModels.Devices;
+using ZenriDex.ViewModels.Rule;
 using ZenriDex.Views;
+using ZenriDex.Views.Devices;
+using ZenriDex.Views.Rule;
+using ZenriDex.Views.UserControls.ClusterSupport.SchedulerControl;
+using ZenriDex.Views.UserControls.ClusterSupport.TuyaPetWaterControl;
 
 namespace ZenriDex.Tests.App
 {
@@ -72,16 +79,37 @@ namespace ZenriDex.Tests.App
             });
         }
 
-        // Devices tab > the smart plug's page > its scheduler control: the plug's schedule list.
-        ZenriDex.ViewModels.Devices.SchedulerPageViewModel OpenPlugSchedules(DevicesPage page, DevicesPageViewModel model)
+        // Devices tab > the device's page: the model of its control of type T.
+        T DeviceControl<T>(DevicesPageViewModel model, string deviceId)
         {
-            ZenriDex.Models.Device.DeviceListItem plug = null;
-            SignedInApp.Until(() => (plug = model.ListOfDevice?.SelectMany(g => g).OfType<ZenriDex.Models.Device.DeviceListItem>().FirstOrDefault(d => d.Id == "000d6f0000000005")) != null, "the smart plug listed");
-            model.ItemTappedCommand.Execute(plug);
+            DeviceListItem row = null;
+            SignedInApp.Until(() => (row = model.ListOfDevice?.SelectMany(g => g).OfType<DeviceListItem>().FirstOrDefault(d => d.Id == deviceId)) != null, deviceId + " listed");
+            model.ItemTappedCommand.Execute(row);
             var controls = (Xamarin.Forms.StackLayout)app.WaitFor<DeviceDetailsPage>().FindByName("controlsLayout");
-            controls.Children.Select(c => c.BindingContext).OfType<ZenriDex.Views.UserControls.ClusterSupport.SchedulerControl.SchedulerControlModel>()
-                .Single().OnSchedulerTappedCommand.Execute(null);
-            return (ZenriDex.ViewModels.Devices.SchedulerPageViewModel)app.WaitFor<ZenriDex.Views.Devices.ScheduleListPage>().BindingContext;
+            return controls.Children.Select(c => c.BindingContext).OfType<T>().Single();
+        }
+
+        // Devices tab > the smart plug's page > its scheduler control: the plug's schedule list.
+        SchedulerPageViewModel OpenPlugSchedules(DevicesPageViewModel model)
+        {
+            DeviceControl<SchedulerControlModel>(model, "000d6f0000000005").OnSchedulerTappedCommand.Execute(null);
+            return (SchedulerPageViewModel)app.WaitFor<ScheduleListPage>().BindingContext;
+        }
+
+        // A device pushed to the app (or taken away) as the backend does when one joins (or leaves) the home.
+        void PushDevice(JsonObject device, bool add)
+        {
+            app.Store(s =>
+            {
+                s.Gateway(Seed.Home).Devices.RemoveAll(d => (string)d["id"] == (string)device["id"]);
+                if (add) s.Gateway(Seed.Home).Devices.Add(device);
+                s.Broadcast(Seed.Home, add ? "deviceReport" : "deleteDevice", new JsonObject
+                {
+                    ["gatewayId"] = Seed.Home, ["deviceId"] = (string)device["id"], ["data"] = add ? device.DeepClone() : new JsonObject { ["deviceId"] = (string)device["id"] }, ["status"] = "ok"
+                });
+                s.Flush();
+                return device;
+            });
         }
 
         // G1: the rules tab lists the home's rules and its switch disables one in the backend.
@@ -113,9 +141,9 @@ namespace ZenriDex.Tests.App
                     model.Add.Execute(null);
                     var add = (AddScreenViewModel)app.WaitFor<AddScreenPage>().BindingContext;
                     add.AddScreenModelList.SelectMany(g => g).Last().ActionCommand.Execute(null);
-                    var categories = (ZenriDex.ViewModels.Rule.AddRuleSelectRuleCategoryViewModel)app.WaitFor<ZenriDex.Views.Rule.AddRuleSelectRuleCategory>().BindingContext;
+                    var categories = (AddRuleSelectRuleCategoryViewModel)app.WaitFor<AddRuleSelectRuleCategory>().BindingContext;
                     categories.SelectedCategory = categories.Categories.Single(c => c.Id == "comfort");
-                    ((Xamarin.Forms.ListView)app.WaitFor<ZenriDex.Views.Rule.AddRuleSelectTemplate>().FindByName("listView")).NotifyRowTapped(0);
+                    ((Xamarin.Forms.ListView)app.WaitFor<AddRuleSelectTemplate>().FindByName("listView")).NotifyRowTapped(0);
                     var editPage = app.WaitFor<EditRulePage>();
                     var edit = (EditRuleViewModel)editPage.BindingContext;
                     var picker = (Xamarin.Forms.Picker)editPage.FindByName("DevicePicker");
@@ -158,7 +186,7 @@ namespace ZenriDex.Tests.App
                     SignedInApp.Until(() => model.RulesPageFilterList.OfType<RuleModel>().Any(r => r.id == "g3"), "rule g3 listed");
                     var row = model.RulesPageFilterList.OfType<RuleModel>().Single(r => r.id == "g3");
                     Xamarin.Forms.Device.BeginInvokeOnMainThread(() => model.SelectItemCommand.Execute(row)); // a tap, handled on the main thread
-                    var wizard = (ZenriDex.ViewModels.Rule.AdvanceRuleWizardPageViewModel)app.WaitFor<ZenriDex.Views.Rule.AdvanceRuleWizardPage>().BindingContext;
+                    var wizard = (AdvanceRuleWizardPageViewModel)app.WaitFor<AdvanceRuleWizardPage>().BindingContext;
                     Assert.Equal(2, wizard.AdvancedRuleUIModel.ChecksCollection.OfType<ZenriDex.ViewModels.Rule.Models.TimeAdvancedRuleWizardCheckUIModel>().Count());
                     wizard.AdvancedRuleUIModel.RuleName = "Weekday wake-up";
                     wizard.SaveAdvancedRuleCommand.Execute(null);
@@ -200,7 +228,7 @@ namespace ZenriDex.Tests.App
             {
                 OnTab<DevicesPage, DevicesPageViewModel>((page, model) =>
                 {
-                    var schedules = OpenPlugSchedules(page, model);
+                    var schedules = OpenPlugSchedules(model);
                     SignedInApp.Until(() => schedules.SchedulesList?.Any(x => x.Id == "h1" && x.Name == "Plug off at night" && x.Enabled) == true, "schedule h1 listed");
                 });
             }
@@ -211,50 +239,32 @@ namespace ZenriDex.Tests.App
         [Fact]
         public void PetFeederScheduleIsSaved()
         {
-            const string feeder = "000d6f00000000f1";
-            app.Store(s =>
-            {
-                var device = Seed.Device(feeder, "Pet feeder", "DALROFEN0401", "0051", null, Seed.Cap("FF96", ("0000", 0)));
-                s.Gateway(Seed.Home).Devices.Add(device);
-                s.Broadcast(Seed.Home, "deviceReport", new JsonObject { ["gatewayId"] = Seed.Home, ["data"] = device.DeepClone(), ["status"] = "ok" });
-                s.Flush();
-                return device;
-            });
+            var feeder = Seed.Device("000d6f00000000f1", "Pet feeder", "DALROFEN0401", "0051", null, Seed.Cap("FF96", ("0000", 0)));
+            PushDevice(feeder, true);
             try
             {
                 OnTab<DevicesPage, DevicesPageViewModel>((page, model) =>
                 {
-                    ZenriDex.Models.Device.DeviceListItem row = null;
-                    SignedInApp.Until(() => (row = model.ListOfDevice?.SelectMany(g => g).OfType<ZenriDex.Models.Device.DeviceListItem>().FirstOrDefault(d => d.Id == feeder)) != null, "the pet feeder listed");
-                    model.ItemTappedCommand.Execute(row);
-                    var controls = (Xamarin.Forms.StackLayout)app.WaitFor<DeviceDetailsPage>().FindByName("controlsLayout");
-                    controls.Children.Select(c => c.BindingContext).OfType<ZenriDex.Views.UserControls.ClusterSupport.TuyaPetWaterControl.TuyaPetWaterControlModel>()
-                        .Single().SchedulerTappedCommand.Execute(null);
-                    var schedules = (ZenriDex.ViewModels.Devices.SchedulerPageViewModel)app.WaitFor<ZenriDex.Views.Devices.ScheduleListPage>().BindingContext;
+                    DeviceControl<TuyaPetWaterControlModel>(model, "000d6f00000000f1").SchedulerTappedCommand.Execute(null);
+                    var schedules = (SchedulerPageViewModel)app.WaitFor<ScheduleListPage>().BindingContext;
                     SignedInApp.Until(() => schedules.SchedulesList?.Count > 0, "the schedule list");
-                    schedules.SelectedItem = schedules.SchedulesList.Last();
+                    schedules.SelectedItem = schedules.SchedulesList.Last(); // the "add" row
                     var plan = (ZenriDex.ViewModels.Devices.Tuya.TuyaPetFeederSchedulerDetailsPageViewModel)app.WaitFor<ZenriDex.Views.Devices.Tuya.TuyaPetFeederSchedulerDetailsPage>().BindingContext;
                     plan.ScheduleName = "Breakfast";
-                    plan.MondayChecked = true;
-                    plan.ModeHomeChecked = true;
+                    plan.MondayChecked = plan.ModeHomeChecked = true;
                     plan.IncreaseFeedPortionCommand.Execute(null);
                     plan.OnSaveScheduleCommand.Execute(null);
                     SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Rules.Any(r => (string)r["name"] == "Breakfast")), "the feeding plan in the backend");
                 });
                 var saved = app.Store(s => s.Gateway(Seed.Home).Rules.Single(r => (string)r["name"] == "Breakfast").DeepClone());
                 Assert.Equal("scheduler/Europe/Berlin", $"{saved["type"]}/{saved["timezone"]}"); // the home's time zone
-                Assert.Equal($"sendGeneralCmd/{feeder}/FF96/0001", $"{saved["actions"][0]["action"]}/{saved["actions"][0]["deviceId"]}/{saved["actions"][0]["clusterId"]}/{saved["actions"][0]["values"][0]["value"]}");
+                var action = saved["actions"][0];
+                Assert.Equal("sendGeneralCmd/000d6f00000000f1/FF96/0001", $"{action["action"]}/{action["deviceId"]}/{action["clusterId"]}/{action["values"][0]["value"]}");
             }
             finally
             {
                 app.Store(s => s.Gateway(Seed.Home).Rules.Where(r => (string)r["name"] == "Breakfast").Select(r => (string)r["id"]).ToList()).ForEach(Drop);
-                app.Store(s =>
-                {
-                    s.Gateway(Seed.Home).Devices.RemoveAll(d => (string)d["id"] == feeder);
-                    s.Broadcast(Seed.Home, "deleteDevice", new JsonObject { ["gatewayId"] = Seed.Home, ["deviceId"] = feeder, ["data"] = new JsonObject { ["deviceId"] = feeder }, ["status"] = "ok" });
-                    s.Flush();
-                    return feeder;
-                });
+                PushDevice(feeder, false);
             }
         }
 
@@ -267,7 +277,7 @@ namespace ZenriDex.Tests.App
             {
                 OnTab<DevicesPage, DevicesPageViewModel>((page, model) =>
                 {
-                    var schedules = OpenPlugSchedules(page, model);
+                    var schedules = OpenPlugSchedules(model);
                     SignedInApp.Until(() => schedules.SchedulesList?.Any(x => x.Id == "h3") == true, "schedule h3 listed");
                     Xamarin.Forms.Platform.Android.PopupAnswers.Queue.Enqueue("true");
                     schedules.SchedulesList.Single(x => x.Id == "h3").OnScheduleDeleteCommand.Execute(null);
