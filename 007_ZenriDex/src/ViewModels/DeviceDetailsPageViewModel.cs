@@ -19,6 +19,7 @@ using ZenriDex.Views.UserControls.ClusterSupport.COSensorControl;
 using ZenriDex.Views.UserControls.ClusterSupport.ColorSliderControl;
 using ZenriDex.Views.UserControls.ClusterSupport.DeviceHistoryControl;
 using ZenriDex.Views.UserControls.ClusterSupport.DeviceInfoControl;
+using ZenriDex.Views.UserControls.ClusterSupport.DeviceRulesControl;
 using ZenriDex.Views.UserControls.ClusterSupport.DevicesControl;
 using ZenriDex.Views.UserControls.ClusterSupport.DoorLockControl;
 using ZenriDex.Views.UserControls.ClusterSupport.GroupsControl;
@@ -176,6 +177,7 @@ namespace ZenriDex.ViewModels
             {
                 views.Add(new DevicesControl(this, device.endpoints[0].endpoint));
             }
+            views.Add(new DeviceRulesControl(new DeviceRulesControlModel(deviceId, device.name)));
             views.Add(new DeviceHistoryControl(new DeviceHistoryControlModel(deviceId, device.name)));
             views.Add(new DeviceInfoControl(new DeviceInfoControlModel(deviceId, device.name)));
 

@@ -9,6 +9,7 @@ using ZenriDex.ViewModels.Rule;
 using ZenriDex.Views;
 using ZenriDex.Views.Devices;
 using ZenriDex.Views.Rule;
+using ZenriDex.Views.UserControls.ClusterSupport.DeviceRulesControl;
 using ZenriDex.Views.UserControls.ClusterSupport.SchedulerControl;
 using ZenriDex.Views.UserControls.ClusterSupport.TuyaPetWaterControl;
 
@@ -127,6 +128,18 @@ namespace ZenriDex.Tests.App
                 });
             }
             finally { Drop("g1"); }
+        }
+
+        // G1 from a device: the motion sensor's page > rules lists the rules that use it.
+        [Fact]
+        public void DevicePageRulesListTheDeviceRules()
+        {
+            OnTab<DevicesPage, DevicesPageViewModel>((page, model) =>
+            {
+                DeviceControl<DeviceRulesControlModel>(model, "000d6f0000000004").OnRuleTappedCommand.Execute(null);
+                var rules = (RulesPageViewModel)app.WaitFor<DeviceRulesPage>().BindingContext;
+                SignedInApp.Until(() => rules.RulesPageFilterList.OfType<RuleModel>().Any(r => r.id == "rule1"), "rule1 listed for the motion sensor");
+            });
         }
 
         // G2: add screen > rule > category > template, pick the template's devices, save: the backend has the new rule.
