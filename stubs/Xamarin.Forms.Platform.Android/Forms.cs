@@ -49,6 +49,7 @@ namespace Xamarin.Forms
 			public string RuntimePlatform => Device.Android;
 			public OSAppTheme RequestedTheme => OSAppTheme.Light;
 
+			// As the main looper runs posted messages: inline, but one posted while another runs on this thread waits until that one is done.
 			[ThreadStatic] static Queue<Action> posted;
 
 			public void BeginInvokeOnMainThread (Action action)

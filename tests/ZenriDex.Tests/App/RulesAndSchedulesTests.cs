@@ -2,8 +2,16 @@ using System.Linq;
 using System.Text.Json.Nodes;
 using Backend;
 using Xunit;
+using ZenriDex.Models.Device;
 using ZenriDex.ViewModels;
+using ZenriDex.ViewModels.Devices;
+using ZenriDex.ViewModels.Rule;
 using ZenriDex.Views;
+using ZenriDex.Views.Devices;
+using ZenriDex.Views.Rule;
+using ZenriDex.Views.UserControls.ClusterSupport.DeviceRulesControl;
+using ZenriDex.Views.UserControls.ClusterSupport.SchedulerControl;
+using ZenriDex.Views.UserControls.ClusterSupport.TuyaPetWaterControl;
 
 namespace ZenriDex.Tests.App
 {
@@ -72,16 +80,37 @@ namespace ZenriDex.Tests.App
             });
         }
 
-        // Devices tab > the smart plug's page > its scheduler control: the plug's schedule list.
-        ZenriDex.ViewModels.Devices.SchedulerPageViewModel OpenPlugSchedules(DevicesPage page, DevicesPageViewModel model)
+        // Devices tab > the device's page: the model of its control of type T.
+        T DeviceControl<T>(DevicesPageViewModel model, string deviceId)
         {
-            ZenriDex.Models.Device.DeviceListItem plug = null;
-            SignedInApp.Until(() => (plug = model.ListOfDevice?.SelectMany(g => g).OfType<ZenriDex.Models.Device.DeviceListItem>().FirstOrDefault(d => d.Id == "000d6f0000000005")) != null, "the smart plug listed");
-            model.ItemTappedCommand.Execute(plug);
+            DeviceListItem row = null;
+            SignedInApp.Until(() => (row = model.ListOfDevice?.SelectMany(g => g).OfType<DeviceListItem>().FirstOrDefault(d => d.Id == deviceId)) != null, deviceId + " listed");
+            model.ItemTappedCommand.Execute(row);
             var controls = (Xamarin.Forms.StackLayout)app.WaitFor<DeviceDetailsPage>().FindByName("controlsLayout");
-            controls.Children.Select(c => c.BindingContext).OfType<ZenriDex.Views.UserControls.ClusterSupport.SchedulerControl.SchedulerControlModel>()
-                .Single().OnSchedulerTappedCommand.Execute(null);
-            return (ZenriDex.ViewModels.Devices.SchedulerPageViewModel)app.WaitFor<ZenriDex.Views.Devices.ScheduleListPage>().BindingContext;
+            return controls.Children.Select(c => c.BindingContext).OfType<T>().Single();
+        }
+
+        // Devices tab > the smart plug's page > its scheduler control: the plug's schedule list.
+        SchedulerPageViewModel OpenPlugSchedules(DevicesPageViewModel model)
+        {
+            DeviceControl<SchedulerControlModel>(model, "000d6f0000000005").OnSchedulerTappedCommand.Execute(null);
+            return (SchedulerPageViewModel)app.WaitFor<ScheduleListPage>().BindingContext;
+        }
+
+        // A device pushed to the app (or taken away) as the backend does when one joins (or leaves) the home.
+        void PushDevice(JsonObject device, bool add)
+        {
+            app.Store(s =>
+            {
+                s.Gateway(Seed.Home).Devices.RemoveAll(d => (string)d["id"] == (string)device["id"]);
+                if (add) s.Gateway(Seed.Home).Devices.Add(device);
+                s.Broadcast(Seed.Home, add ? "deviceReport" : "deleteDevice", new JsonObject
+                {
+                    ["gatewayId"] = Seed.Home, ["deviceId"] = (string)device["id"], ["data"] = add ? device.DeepClone() : new JsonObject { ["deviceId"] = (string)device["id"] }, ["status"] = "ok"
+                });
+                s.Flush();
+                return device;
+            });
         }
 
         // G1: the rules tab lists the home's rules and its switch disables one in the backend.
@@ -101,6 +130,18 @@ namespace ZenriDex.Tests.App
             finally { Drop("g1"); }
         }
 
+        // G1 from a device: the motion sensor's page > rules lists the rules that use it.
+        [Fact]
+        public void DevicePageRulesListTheDeviceRules()
+        {
+            OnTab<DevicesPage, DevicesPageViewModel>((page, model) =>
+            {
+                DeviceControl<DeviceRulesControlModel>(model, "000d6f0000000004").OnRuleTappedCommand.Execute(null);
+                var rules = (RulesPageViewModel)app.WaitFor<DeviceRulesPage>().BindingContext;
+                SignedInApp.Until(() => rules.RulesPageFilterList.OfType<RuleModel>().Any(r => r.id == "rule1"), "rule1 listed for the motion sensor");
+            });
+        }
+
         // G2: add screen > rule > category > template, pick the template's devices, save: the backend has the new rule.
         [Fact]
         public void RuleFromTemplateIsSavedWithThePickedDevices()
@@ -113,9 +154,9 @@ namespace ZenriDex.Tests.App
                     model.Add.Execute(null);
                     var add = (AddScreenViewModel)app.WaitFor<AddScreenPage>().BindingContext;
                     add.AddScreenModelList.SelectMany(g => g).Last().ActionCommand.Execute(null);
-                    var categories = (ZenriDex.ViewModels.Rule.AddRuleSelectRuleCategoryViewModel)app.WaitFor<ZenriDex.Views.Rule.AddRuleSelectRuleCategory>().BindingContext;
+                    var categories = (AddRuleSelectRuleCategoryViewModel)app.WaitFor<AddRuleSelectRuleCategory>().BindingContext;
                     categories.SelectedCategory = categories.Categories.Single(c => c.Id == "comfort");
-                    ((Xamarin.Forms.ListView)app.WaitFor<ZenriDex.Views.Rule.AddRuleSelectTemplate>().FindByName("listView")).NotifyRowTapped(0);
+                    ((Xamarin.Forms.ListView)app.WaitFor<AddRuleSelectTemplate>().FindByName("listView")).NotifyRowTapped(0);
                     var editPage = app.WaitFor<EditRulePage>();
                     var edit = (EditRuleViewModel)editPage.BindingContext;
                     var picker = (Xamarin.Forms.Picker)editPage.FindByName("DevicePicker");
@@ -134,6 +175,42 @@ namespace ZenriDex.Tests.App
                 Assert.Equal("000d6f0000000005", (string)rule["actions"][0]["deviceId"]);
             }
             finally { app.Store(s => s.Gateway(Seed.Home).Rules.Select(r => (string)r["id"]).Except(before).ToList()).ForEach(Drop); }
+        }
+
+        // G3: the rules tab opens an advanced rule (two time checks, a mode action) in its wizard; renamed and saved, the
+        // backend has the new name and the same checks and action, still tied to their building blocks.
+        [Fact]
+        public void AdvancedRuleEditedInTheWizardKeepsItsChecksAndActions()
+        {
+            app.Store(s =>
+            {
+                var rule = JsonNode.Parse(@"{""id"":""g3"",""name"":""Wake up"",""type"":""advanced"",""enabled"":true,""state"":""idle"",""checks"":[
+                    {""advancedParamCategory"":""time"",""advancedParamId"":""time_is"",""paramId"":""hour"",""deviceId"":""TIME"",""clusterId"":""0000"",""endpoint"":""00"",""attributeId"":""0004"",""value"":[""is"",7],""paramValue"":7},
+                    {""advancedParamCategory"":""time"",""advancedParamId"":""time_is"",""paramId"":""minute"",""deviceId"":""TIME"",""clusterId"":""0000"",""endpoint"":""00"",""attributeId"":""0005"",""value"":[""is"",30],""paramValue"":30},
+                    {""advancedParamCategory"":""time"",""advancedParamId"":""weekdays"",""paramId"":""dow"",""deviceId"":""TIME"",""clusterId"":""0000"",""endpoint"":""00"",""attributeId"":""0007"",""value"":[[""is"",1],""or"",[""is"",2]],""paramValue"":[1,2]}],
+                    ""actions"":[{""advancedParamCategory"":""gateway"",""advancedParamId"":""set_mode"",""paramId"":""mode"",""action"":""gatewayAction"",""module"":""gateway"",""function"":""setMode"",""params"":[{""mode"":""home""}],""value"":""home""}]}").AsObject();
+                s.Gateway(Seed.Home).Rules.Add(rule);
+                return rule;
+            });
+            try
+            {
+                OnRulesTab((page, model) =>
+                {
+                    SignedInApp.Until(() => model.RulesPageFilterList.OfType<RuleModel>().Any(r => r.id == "g3"), "rule g3 listed");
+                    var row = model.RulesPageFilterList.OfType<RuleModel>().Single(r => r.id == "g3");
+                    Xamarin.Forms.Device.BeginInvokeOnMainThread(() => model.SelectItemCommand.Execute(row)); // a tap, handled on the main thread
+                    var wizard = (AdvanceRuleWizardPageViewModel)app.WaitFor<AdvanceRuleWizardPage>().BindingContext;
+                    Assert.Equal(2, wizard.AdvancedRuleUIModel.ChecksCollection.OfType<ZenriDex.ViewModels.Rule.Models.TimeAdvancedRuleWizardCheckUIModel>().Count());
+                    wizard.AdvancedRuleUIModel.RuleName = "Weekday wake-up";
+                    wizard.SaveAdvancedRuleCommand.Execute(null);
+                    SignedInApp.Until(() => app.Store(s => (string)Rule(s, "g3")["name"]) == "Weekday wake-up", "rule g3 renamed in the backend");
+                });
+                var saved = app.Store(s => Rule(s, "g3").DeepClone());
+                Assert.Equal(new[] { "time_is/hour/7", "time_is/minute/30", "weekdays/dow/[1,2]" },
+                    saved["checks"].AsArray().Select(c => $"{c["advancedParamId"]}/{c["paramId"]}/{c["paramValue"].ToJsonString()}").OrderBy(x => x));
+                Assert.Equal("set_mode/home", $"{saved["actions"][0]["advancedParamId"]}/{saved["actions"][0]["params"][0]["mode"]}");
+            }
+            finally { Drop("g3"); }
         }
 
         // G4: the rules tab's swipe "delete", confirmed, deletes the rule in the backend and drops its row.
@@ -164,11 +241,44 @@ namespace ZenriDex.Tests.App
             {
                 OnTab<DevicesPage, DevicesPageViewModel>((page, model) =>
                 {
-                    var schedules = OpenPlugSchedules(page, model);
+                    var schedules = OpenPlugSchedules(model);
                     SignedInApp.Until(() => schedules.SchedulesList?.Any(x => x.Id == "h1" && x.Name == "Plug off at night" && x.Enabled) == true, "schedule h1 listed");
                 });
             }
             finally { Drop("h1"); }
+        }
+
+        // H2: a pet feeder's page > scheduler > "add": a feeding plan (Monday, one portion) saved through the gateway's saveRules.
+        [Fact]
+        public void PetFeederScheduleIsSaved()
+        {
+            var feeder = Seed.Device("000d6f00000000f1", "Pet feeder", "DALROFEN0401", "0051", null, Seed.Cap("FF96", ("0000", 0)));
+            PushDevice(feeder, true);
+            try
+            {
+                OnTab<DevicesPage, DevicesPageViewModel>((page, model) =>
+                {
+                    DeviceControl<TuyaPetWaterControlModel>(model, "000d6f00000000f1").SchedulerTappedCommand.Execute(null);
+                    var schedules = (SchedulerPageViewModel)app.WaitFor<ScheduleListPage>().BindingContext;
+                    SignedInApp.Until(() => schedules.SchedulesList?.Count > 0, "the schedule list");
+                    schedules.SelectedItem = schedules.SchedulesList.Last(); // the "add" row
+                    var plan = (ZenriDex.ViewModels.Devices.Tuya.TuyaPetFeederSchedulerDetailsPageViewModel)app.WaitFor<ZenriDex.Views.Devices.Tuya.TuyaPetFeederSchedulerDetailsPage>().BindingContext;
+                    plan.ScheduleName = "Breakfast";
+                    plan.MondayChecked = plan.ModeHomeChecked = true;
+                    plan.IncreaseFeedPortionCommand.Execute(null);
+                    plan.OnSaveScheduleCommand.Execute(null);
+                    SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Rules.Any(r => (string)r["name"] == "Breakfast")), "the feeding plan in the backend");
+                });
+                var saved = app.Store(s => s.Gateway(Seed.Home).Rules.Single(r => (string)r["name"] == "Breakfast").DeepClone());
+                Assert.Equal("scheduler/Europe/Berlin", $"{saved["type"]}/{saved["timezone"]}"); // the home's time zone
+                var action = saved["actions"][0];
+                Assert.Equal("sendGeneralCmd/000d6f00000000f1/FF96/0001", $"{action["action"]}/{action["deviceId"]}/{action["clusterId"]}/{action["values"][0]["value"]}");
+            }
+            finally
+            {
+                app.Store(s => s.Gateway(Seed.Home).Rules.Where(r => (string)r["name"] == "Breakfast").Select(r => (string)r["id"]).ToList()).ForEach(Drop);
+                PushDevice(feeder, false);
+            }
         }
 
         // H3: the schedule list's "delete", confirmed, deletes the schedule in the backend and drops its row.
@@ -180,7 +290,7 @@ namespace ZenriDex.Tests.App
             {
                 OnTab<DevicesPage, DevicesPageViewModel>((page, model) =>
                 {
-                    var schedules = OpenPlugSchedules(page, model);
+                    var schedules = OpenPlugSchedules(model);
                     SignedInApp.Until(() => schedules.SchedulesList?.Any(x => x.Id == "h3") == true, "schedule h3 listed");
                     Xamarin.Forms.Platform.Android.PopupAnswers.Queue.Enqueue("true");
                     schedules.SchedulesList.Single(x => x.Id == "h3").OnScheduleDeleteCommand.Execute(null);
