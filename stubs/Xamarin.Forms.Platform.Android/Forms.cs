@@ -1,7 +1,6 @@
 // Stands in for Xamarin.Forms.Platform.Android (can't be had here): Forms.Init sets Xamarin.Forms up
-// without a device. The main thread is the calling thread: work sent to it runs at once (work sent from
-// inside such work runs right after it, as the main looper would), timers run on the thread pool, and
-// the idiom is Phone.
+// without a device. The main thread is the calling thread: work sent to it runs at once, timers run on
+// the thread pool, and the idiom is Phone.
 using System;
 using System.Collections.Generic;
 using System.IO;
