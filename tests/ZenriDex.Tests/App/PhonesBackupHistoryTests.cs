@@ -5,6 +5,7 @@ using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using Backend;
 using Xamarin.Forms;
+using Xamarin.Forms.Maps;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
 using ZenriDex.Data.Phone;
@@ -74,6 +75,28 @@ namespace ZenriDex.Tests.App
             manage.DeletePhone.Execute(manage.OtherPhones.First(p => p.Id == "OTHERPHONE1"));
             SignedInApp.Until(() => PhoneInStore("OTHERPHONE1") == null, "the phone deleted");
             SignedInApp.Until(() => manage.IsOtherPhonesNotAdded, "the list emptied");
+            manage.ClosePopupCommand.Execute(null);
+        }
+
+        // J2: the location page's home location entry saves a tapped position with geofencing on and its radius.
+        [Fact]
+        public void HomeLocationAndGeofenceRadiusAreSaved()
+        {
+            var manage = OpenManageLocation();
+            manage.GeoLocationSelectedCommand.Execute(null);
+            var geo = (GeoLocationViewModel)app.WaitFor<GeoLocationPage>().BindingContext;
+            SignedInApp.Until(() => geo.IsFinished && geo.LocationExists, "the saved location");
+            geo.Position = new Position(48.1, 11.5); // a tap on the map
+            geo.GeoFencingEnabled = true;
+            geo.SliderSelectedValue = 300;
+            geo.SaveLocationCommand.Execute(null);
+            string Saved() => app.Store(s => { var i = s.Gateway(Seed.Home).Info; return $"{i["latitude"]} {i["longitude"]} {i["geofence_status"]} {i["geofence_radius"]}"; });
+            SignedInApp.Until(() => Saved() == "48.1 11.5 on 300", "location, geofence and radius saved");
+            geo.Position = new Position(52.52, 13.4);
+            geo.GeoFencingEnabled = false;
+            geo.SaveLocationCommand.Execute(null);
+            SignedInApp.Until(() => Saved() == "52.52 13.4 off 300", "the seeded location back");
+            app.Store(s => s.Gateway(Seed.Home).Info["geofence_radius"] = 200);
             manage.ClosePopupCommand.Execute(null);
         }
 
