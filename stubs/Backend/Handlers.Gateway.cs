@@ -122,8 +122,14 @@ namespace Backend
             };
             t["*/get_pairing_history"] = c => c.Data = Clone(c.Gw.PairingLog);
 
-            t["geofence/get_status"] = c => c.Data = Ctx.Str(c.Gw.Info["geofence_status"]);
-            t["geofence/set_status"] = c => c.Data = Set(c, "geofence_status", c.S("status") == "true" || c.S("status") == "on" ? "on" : "off");
+            t["geofence/get_status"] = c => c.Data = (bool)c.Gw.Info["geofence_status"] ? "on" : "off";
+            t["geofence/set_status"] = c =>
+            {
+                var on = c.S("status") == "true" || c.S("status") == "on";
+                c.Gw.Info["geofence_status"] = on; // a bool in the gateway info, as the app's GatewayModel reads it
+                c.Store.BroadcastGatewayInfo(c.Gw);
+                c.Data = on ? "on" : "off";
+            };
             t["geofence/get_radius"] = c => c.Data = (int)c.Gw.Info["geofence_radius"];
             t["geofence/set_radius"] = c => { c.Gw.Info["geofence_radius"] = Int(c, "radius"); c.Data = Int(c, "radius"); };
             t["geofence/get_location"] = c => c.Data = c.Gw.Info["latitude"] == null ? null : Fields(c.Gw, "latitude", "longitude");

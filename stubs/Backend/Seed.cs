@@ -76,7 +76,7 @@ namespace Backend
             {
                 ["id"] = id, ["name"] = name, ["location"] = location, ["status"] = status, ["mode"] = mode, ["kind"] = kind, ["channel"] = "brivalia",
                 ["tempUnit"] = "c", ["timezone"] = "Europe/Berlin", ["tz"] = "CET-1CEST,M3.5.0,M10.5.0/3", ["tz_iana"] = "Europe/Berlin",
-                ["sun_rise_offset"] = 0, ["sun_set_offset"] = 0, ["latitude"] = 52.52, ["longitude"] = 13.40, ["geofence_status"] = "off", ["geofence_radius"] = 200,
+                ["sun_rise_offset"] = 0, ["sun_set_offset"] = 0, ["latitude"] = 52.52, ["longitude"] = 13.40, ["geofence_status"] = false, ["geofence_radius"] = 200,
                 ["wifi_channel"] = "6", ["wifi_power"] = "true", ["zigbee_channel"] = "15", ["zigbee_power"] = "true", ["otaAutoUpgrade"] = "true",
                 ["zwave"] = true, ["zwaveLearnMode"] = false, ["zwaveExclusionMode"] = false, ["pairing"] = false,
                 ["mac"] = id, ["zigbee_mac"] = "000d6f00000" + id.Replace(":", "").Substring(7), ["release"] = "4.2.0", ["build_id"] = "4200",

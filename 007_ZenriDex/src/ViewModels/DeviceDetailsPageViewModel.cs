@@ -19,6 +19,7 @@ using ZenriDex.Views.UserControls.ClusterSupport.COSensorControl;
 using ZenriDex.Views.UserControls.ClusterSupport.ColorSliderControl;
 using ZenriDex.Views.UserControls.ClusterSupport.DeviceHistoryControl;
 using ZenriDex.Views.UserControls.ClusterSupport.DeviceInfoControl;
+using ZenriDex.Views.UserControls.ClusterSupport.GeoFenceControl;
 using ZenriDex.Views.UserControls.ClusterSupport.DevicesControl;
 using ZenriDex.Views.UserControls.ClusterSupport.DoorLockControl;
 using ZenriDex.Views.UserControls.ClusterSupport.GroupsControl;
@@ -158,6 +159,9 @@ namespace ZenriDex.ViewModels
                             break;
                         case ClusterIds.COSensor:
                             views.Add(new COSensorControl(this, ep, clusterId, incap));
+                            break;
+                        case "FFAD":
+                            views.Add(new GeoFenceControl(new GeoFenceControlModel(deviceId, device.gatewayId, ep, clusterId, incap)));
                             break;
                         case ClusterIds.Groups:
                             if (!isGroup)

@@ -16,6 +16,9 @@ using ZenriDex.Views;
 using ZenriDex.Views.GatewayBackup;
 using ZenriDex.Views.Geofencing;
 using ZenriDex.Views.Smartphones;
+using ZenriDex.Views.UserControls.ClusterSupport.GeoFenceControl;
+using ZenriDex.Controls.BottomSheetControl;
+using ZenriDex.Controls.BottomSheetControl.BottomSheetContentPresenter.ViewModels;
 
 namespace ZenriDex.Tests.App
 {
@@ -91,12 +94,45 @@ namespace ZenriDex.Tests.App
             geo.SliderSelectedValue = 300;
             geo.SaveLocationCommand.Execute(null);
             string Saved() => app.Store(s => { var i = s.Gateway(Seed.Home).Info; return $"{i["latitude"]} {i["longitude"]} {i["geofence_status"]} {i["geofence_radius"]}"; });
-            SignedInApp.Until(() => Saved() == "48.1 11.5 on 300", "location, geofence and radius saved");
+            SignedInApp.Until(() => Saved() == "48.1 11.5 true 300", "location, geofence and radius saved");
             geo.Position = new Position(52.52, 13.4);
             geo.GeoFencingEnabled = false;
             geo.SaveLocationCommand.Execute(null);
-            SignedInApp.Until(() => Saved() == "52.52 13.4 off 300", "the seeded location back");
+            SignedInApp.Until(() => Saved() == "52.52 13.4 false 300", "the seeded location back");
             app.Store(s => s.Gateway(Seed.Home).Info["geofence_radius"] = 200);
+            manage.ClosePopupCommand.Execute(null);
+        }
+
+        static T Find<T>(Element element) where T : Element => element as T
+            ?? ((IElementController)element).LogicalChildren.Select(Find<T>).FirstOrDefault(found => found != null);
+
+        void SetGeofencing(bool on) => app.Store(s =>
+        {
+            s.Gateway(Seed.Home).Info["geofence_status"] = on;
+            s.BroadcastGatewayInfo(s.Gateway(Seed.Home));
+            return on;
+        });
+
+        // J3: a phone opened from the location page turns its presence tracking off in its location settings sheet.
+        [Fact]
+        public async Task PhoneTrackingIsTurnedOff()
+        {
+            SetGeofencing(true);
+            SignedInApp.Until(() => app.App.State.SelectedGateway.geofence_status == true, "geofencing on in the app");
+            await DependencyService.Get<IPhoneService>().CreatePhone("TRACKPHONE1", "Tracked phone", true, 0);
+            var manage = OpenManageLocation();
+            SignedInApp.Until(() => manage.OtherPhones?.Any(p => p.Id == "TRACKPHONE1") == true, "the phone listed");
+            manage.OtherPhoneSelectedCommand.Execute(manage.OtherPhones.First(p => p.Id == "TRACKPHONE1"));
+            var page = app.WaitFor<DeviceDetailsPage>();
+            GeoFenceControlModel card = null;
+            SignedInApp.Until(() => (card = Find<GeoFenceControl>(page)?.BindingContext as GeoFenceControlModel) != null, "the phone's geofence card");
+            card.TappedCommand.Execute(null);
+            var sheet = (LocationSettingsPresenterViewModel)app.WaitFor<BottomSheetControl>().BindingContext;
+            sheet.IsTrackLocationOn = false;
+            sheet.DoneCommand.Execute(null);
+            SignedInApp.Until(() => app.Store(s => (bool)Store.Incap(s.Gateway(Seed.Home).Device("TRACKPHONE1"), "01", "FFAD")["0000"]) == false, "tracking off");
+            await DependencyService.Get<IPhoneService>().DeletePhone("TRACKPHONE1");
+            SetGeofencing(false);
             manage.ClosePopupCommand.Execute(null);
         }
 

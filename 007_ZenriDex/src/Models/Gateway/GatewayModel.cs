@@ -159,6 +159,11 @@ namespace ZenriDex.Models.Gateway
         public double longitude { get; set; }
         public double geofence_radius { get; set; }
         public bool? geofence_status { get; set; }
+
+        /// <summary>
+        /// The user's role number on this gateway, 1 for the owner (from level).
+        /// </summary>
+        public int rbac => string.Equals(level, "owner") ? 1 : 0;
         public bool? wireless { get; set; }
         public bool? zigbee { get; set; }
     }

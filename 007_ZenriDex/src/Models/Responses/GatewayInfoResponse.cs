@@ -30,6 +30,10 @@ namespace ZenriDex.Models.Responses
     public class GatewayInfoData
     {
         public string gerver { get; set; }
+        public bool? geofence_status { get; set; }
+        public double? geofence_radius { get; set; }
+        public double? latitude { get; set; }
+        public double? longitude { get; set; }
         public string location { get; set; }
         public string gagent_api { get; set; }
         public string public_ip { get; set; }
