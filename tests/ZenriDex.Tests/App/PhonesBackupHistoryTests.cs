@@ -8,6 +8,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Maps;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
+using ZenriDex.Data.Gateway;
 using ZenriDex.Data.Phone;
 using ZenriDex.ViewModels;
 using ZenriDex.ViewModels.GatewayBackup;
@@ -184,21 +185,42 @@ namespace ZenriDex.Tests.App
             ((IPageController)history).SendDisappearing();
         }
 
+        // A push tapped while the app is in the background: it comes back to the front after the push is handed over.
+        void OpenPushFromBackground(string gatewayId, string alertId)
+        {
+            var activity = Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity;
+            void Lifecycle(string step) => activity.GetType().GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(activity, null);
+            Lifecycle("OnPause");
+            ((Plugin.FirebasePushNotification.FirebasePushNotificationService)Plugin.FirebasePushNotification.CrossFirebasePushNotification.Current)
+                .OpenNotification(new Dictionary<string, object> { ["gId"] = gatewayId, ["aId"] = alertId });
+            Lifecycle("OnResume");
+        }
+
+        // O2: with the connected-car integration on the account the home is a car gateway, and its alert push opens the car page.
+        [Fact]
+        public async Task CarAlertPushOpensTheCarPage()
+        {
+            app.WaitFor<QuickViewPage>();
+            app.Store(s => { s.Integrations.Add(new JsonObject { ["id"] = "car-1", ["partnerId"] = "obrobex_car", ["username"] = "demo", ["valid"] = true }); return 0; });
+            var gateways = DependencyService.Get<IGatewayService>();
+            await gateways.SelectGatewayAsync(Seed.Home); // the car integration is looked up when the home is selected
+            OpenPushFromBackground(Seed.Home, "car-alert-1");
+            var car = (ObrobexCarPageViewModel)app.WaitFor<OzomeCarPage>().BindingContext;
+            Assert.EndsWith($"?gatewayId={Seed.Home}&alertId=car-alert-1", car.ObrobexCarPageWebRequest.url);
+            app.Store(s => s.Integrations.RemoveAll(i => Ctx.Str(i["id"]) == "car-1"));
+            await gateways.SelectGatewayAsync(Seed.Home);
+            await Nav.PopToRootAsync();
+        }
+
         // P3: a tapped alert push (gateway and alert id) opens the alert's details when the app comes back to the front.
         [Fact]
         public async Task AlertPushOpensTheAlertDetails()
         {
             app.WaitFor<QuickViewPage>();
-            var alert = Ctx.Str(AddDoc("alert", "P3 alert")["id"]);
-            var activity = Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity;
-            void Lifecycle(string step) => activity.GetType().GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(activity, null);
-            Lifecycle("OnPause");
-            ((Plugin.FirebasePushNotification.FirebasePushNotificationService)Plugin.FirebasePushNotification.CrossFirebasePushNotification.Current)
-                .OpenNotification(new Dictionary<string, object> { ["gId"] = Seed.Home, ["aId"] = alert });
-            Lifecycle("OnResume");
+            OpenPushFromBackground(Seed.Home, Ctx.Str(AddDoc("alert", "P3 alert")["id"]));
             var details = (AlertDetailsViewModel)app.WaitFor<AlertDetailsPage>().BindingContext;
             SignedInApp.Until(() => details.AlertDetailsPageModelProp?.alertName == "P3 alert", "the alert shown");
             await Nav.PopToRootAsync();
         }
-}
+    }
 }
