@@ -11,9 +11,11 @@ using Xunit;
 using ZenriDex.Data.Gateway;
 using ZenriDex.Data.Phone;
 using ZenriDex.ViewModels;
+using ZenriDex.ViewModels.Devices.Pairing.Wizard.CloudDevices;
 using ZenriDex.ViewModels.GatewayBackup;
 using ZenriDex.ViewModels.Geofencing;
 using ZenriDex.Views;
+using ZenriDex.Views.Devices.Pairing.Wizard.CloudDevices;
 using ZenriDex.Views.GatewayBackup;
 using ZenriDex.Views.Geofencing;
 using ZenriDex.Views.Smartphones;
@@ -111,6 +113,7 @@ namespace ZenriDex.Tests.App
         {
             s.Gateway(Seed.Home).Info["geofence_status"] = on;
             s.BroadcastGatewayInfo(s.Gateway(Seed.Home));
+            s.Flush();
             return on;
         });
 
@@ -194,6 +197,20 @@ namespace ZenriDex.Tests.App
             ((Plugin.FirebasePushNotification.FirebasePushNotificationService)Plugin.FirebasePushNotification.CrossFirebasePushNotification.Current)
                 .OpenNotification(new Dictionary<string, object> { ["gId"] = gatewayId, ["aId"] = alertId });
             Lifecycle("OnResume");
+        }
+
+        // O1: the only page that reads the integrations is the pairing wizard's partner step: after the partner's sign-in
+        // it looks the partner up among the account's active integrations and closes once it is linked.
+        [Fact]
+        public void LinkedPartnerIsFoundAmongActiveIntegrations()
+        {
+            var step = Open(new AddDeviceWizardCloudDevice(new AddDeviceWizardCloudDeviceViewModel("Voice assistant", null,
+                app.Server.Url + "/oauth/partner/voice-assistant", new Dictionary<string, string>(), "voice-assistant")));
+            ((AddDeviceWizardCloudDeviceViewModel)step.BindingContext).AuthorizeAccountCommand.Execute(null);
+            var linking = (CloudDevicePairingPageViewModel)app.WaitFor<CloudDevicePairingPage>().BindingContext;
+            linking.PageLoadedCommand.Execute("http://127.0.0.1/signed-in"); // the sign-in redirected back
+            app.WaitFor<AddDeviceWizardCloudDevice>();
+            Nav.PopToRootAsync().Wait();
         }
 
         // O2: with the connected-car integration on the account the home is a car gateway, and its alert push opens the car page.
