@@ -20,6 +20,7 @@ using ZenriDex.Views.UserControls.ClusterSupport.ColorSliderControl;
 using ZenriDex.Views.UserControls.ClusterSupport.DeviceHistoryControl;
 using ZenriDex.Views.UserControls.ClusterSupport.DeviceInfoControl;
 using ZenriDex.Views.UserControls.ClusterSupport.DeviceRulesControl;
+using ZenriDex.Views.UserControls.ClusterSupport.GeoFenceControl;
 using ZenriDex.Views.UserControls.ClusterSupport.DevicesControl;
 using ZenriDex.Views.UserControls.ClusterSupport.DoorLockControl;
 using ZenriDex.Views.UserControls.ClusterSupport.GroupsControl;
@@ -175,6 +176,9 @@ namespace ZenriDex.ViewModels
                             break;
                         case "FF97": // Tuya robot vacuum
                             views.Add(new TuyaRobotVaccumControl(new TuyaRobotVaccumControlModel(deviceService, deviceId, device.gatewayId, ep, incap)));
+                            break;
+                        case "FFAD":
+                            views.Add(new GeoFenceControl(new GeoFenceControlModel(deviceId, device.gatewayId, ep, clusterId, incap)));
                             break;
                         case ClusterIds.Groups:
                             if (!isGroup)

@@ -5,16 +5,23 @@ using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using Backend;
 using Xamarin.Forms;
+using Xamarin.Forms.Maps;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
+using ZenriDex.Data.Gateway;
 using ZenriDex.Data.Phone;
 using ZenriDex.ViewModels;
+using ZenriDex.ViewModels.Devices.Pairing.Wizard.CloudDevices;
 using ZenriDex.ViewModels.GatewayBackup;
 using ZenriDex.ViewModels.Geofencing;
 using ZenriDex.Views;
+using ZenriDex.Views.Devices.Pairing.Wizard.CloudDevices;
 using ZenriDex.Views.GatewayBackup;
 using ZenriDex.Views.Geofencing;
 using ZenriDex.Views.Smartphones;
+using ZenriDex.Views.UserControls.ClusterSupport.GeoFenceControl;
+using ZenriDex.Controls.BottomSheetControl;
+using ZenriDex.Controls.BottomSheetControl.BottomSheetContentPresenter.ViewModels;
 
 namespace ZenriDex.Tests.App
 {
@@ -77,6 +84,62 @@ namespace ZenriDex.Tests.App
             manage.ClosePopupCommand.Execute(null);
         }
 
+        // J2: the location page's home location entry saves a tapped position with geofencing on and its radius.
+        [Fact]
+        public void HomeLocationAndGeofenceRadiusAreSaved()
+        {
+            var manage = OpenManageLocation();
+            manage.GeoLocationSelectedCommand.Execute(null);
+            var geo = (GeoLocationViewModel)app.WaitFor<GeoLocationPage>().BindingContext;
+            SignedInApp.Until(() => geo.IsFinished && geo.LocationExists, "the saved location");
+            geo.Position = new Position(48.1, 11.5); // a tap on the map
+            geo.GeoFencingEnabled = true;
+            geo.SliderSelectedValue = 300;
+            geo.SaveLocationCommand.Execute(null);
+            string Saved() => app.Store(s => { var i = s.Gateway(Seed.Home).Info; return $"{i["latitude"]} {i["longitude"]} {i["geofence_status"]} {i["geofence_radius"]}"; });
+            SignedInApp.Until(() => Saved() == "48.1 11.5 true 300", "location, geofence and radius saved");
+            geo.Position = new Position(52.52, 13.4);
+            geo.GeoFencingEnabled = false;
+            geo.SaveLocationCommand.Execute(null);
+            SignedInApp.Until(() => Saved() == "52.52 13.4 false 300", "the seeded location back");
+            app.Store(s => s.Gateway(Seed.Home).Info["geofence_radius"] = 200);
+            manage.ClosePopupCommand.Execute(null);
+        }
+
+        static T Find<T>(Element element) where T : Element => element as T
+            ?? ((IElementController)element).LogicalChildren.Select(Find<T>).FirstOrDefault(found => found != null);
+
+        void SetGeofencing(bool on) => app.Store(s =>
+        {
+            s.Gateway(Seed.Home).Info["geofence_status"] = on;
+            s.BroadcastGatewayInfo(s.Gateway(Seed.Home));
+            s.Flush();
+            return on;
+        });
+
+        // J3: a phone opened from the location page turns its presence tracking off in its location settings sheet.
+        [Fact]
+        public async Task PhoneTrackingIsTurnedOff()
+        {
+            SetGeofencing(true);
+            SignedInApp.Until(() => app.App.State.SelectedGateway.geofence_status == true, "geofencing on in the app");
+            await DependencyService.Get<IPhoneService>().CreatePhone("TRACKPHONE1", "Tracked phone", true, 0);
+            var manage = OpenManageLocation();
+            SignedInApp.Until(() => manage.OtherPhones?.Any(p => p.Id == "TRACKPHONE1") == true, "the phone listed");
+            manage.OtherPhoneSelectedCommand.Execute(manage.OtherPhones.First(p => p.Id == "TRACKPHONE1"));
+            var page = app.WaitFor<DeviceDetailsPage>();
+            GeoFenceControlModel card = null;
+            SignedInApp.Until(() => (card = Find<GeoFenceControl>(page)?.BindingContext as GeoFenceControlModel) != null, "the phone's geofence card");
+            card.TappedCommand.Execute(null);
+            var sheet = (LocationSettingsPresenterViewModel)app.WaitFor<BottomSheetControl>().BindingContext;
+            sheet.IsTrackLocationOn = false;
+            sheet.DoneCommand.Execute(null);
+            SignedInApp.Until(() => app.Store(s => (bool)Store.Incap(s.Gateway(Seed.Home).Device("TRACKPHONE1"), "01", "FFAD")["0000"]) == false, "tracking off");
+            await DependencyService.Get<IPhoneService>().DeletePhone("TRACKPHONE1");
+            SetGeofencing(false);
+            manage.ClosePopupCommand.Execute(null);
+        }
+
         // L1-L3: the backup choice opens the backup page, which backs the home up with a passphrase;
         // the restore page lists that backup and restores it with the passphrase.
         [Fact]
@@ -125,21 +188,56 @@ namespace ZenriDex.Tests.App
             ((IPageController)history).SendDisappearing();
         }
 
+        // A push tapped while the app is in the background: it comes back to the front after the push is handed over.
+        void OpenPushFromBackground(string gatewayId, string alertId)
+        {
+            var activity = Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity;
+            void Lifecycle(string step) => activity.GetType().GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(activity, null);
+            Lifecycle("OnPause");
+            ((Plugin.FirebasePushNotification.FirebasePushNotificationService)Plugin.FirebasePushNotification.CrossFirebasePushNotification.Current)
+                .OpenNotification(new Dictionary<string, object> { ["gId"] = gatewayId, ["aId"] = alertId });
+            Lifecycle("OnResume");
+        }
+
+        // O1: the only page that reads the integrations is the pairing wizard's partner step: after the partner's sign-in
+        // it looks the partner up among the account's active integrations and closes once it is linked.
+        [Fact]
+        public void LinkedPartnerIsFoundAmongActiveIntegrations()
+        {
+            var step = Open(new AddDeviceWizardCloudDevice(new AddDeviceWizardCloudDeviceViewModel("Voice assistant", null,
+                app.Server.Url + "/oauth/partner/voice-assistant", new Dictionary<string, string>(), "voice-assistant")));
+            ((AddDeviceWizardCloudDeviceViewModel)step.BindingContext).AuthorizeAccountCommand.Execute(null);
+            var linking = (CloudDevicePairingPageViewModel)app.WaitFor<CloudDevicePairingPage>().BindingContext;
+            linking.PageLoadedCommand.Execute("http://127.0.0.1/signed-in"); // the sign-in redirected back
+            app.WaitFor<AddDeviceWizardCloudDevice>();
+            Nav.PopToRootAsync().Wait();
+        }
+
+        // O2: with the connected-car integration on the account the home is a car gateway, and its alert push opens the car page.
+        [Fact]
+        public async Task CarAlertPushOpensTheCarPage()
+        {
+            app.WaitFor<QuickViewPage>();
+            app.Store(s => { s.Integrations.Add(new JsonObject { ["id"] = "car-1", ["partnerId"] = "obrobex_car", ["username"] = "demo", ["valid"] = true }); return 0; });
+            var gateways = DependencyService.Get<IGatewayService>();
+            await gateways.SelectGatewayAsync(Seed.Home); // the car integration is looked up when the home is selected
+            OpenPushFromBackground(Seed.Home, "car-alert-1");
+            var car = (ObrobexCarPageViewModel)app.WaitFor<OzomeCarPage>().BindingContext;
+            Assert.EndsWith($"?gatewayId={Seed.Home}&alertId=car-alert-1", car.ObrobexCarPageWebRequest.url);
+            app.Store(s => s.Integrations.RemoveAll(i => Ctx.Str(i["id"]) == "car-1"));
+            await gateways.SelectGatewayAsync(Seed.Home);
+            await Nav.PopToRootAsync();
+        }
+
         // P3: a tapped alert push (gateway and alert id) opens the alert's details when the app comes back to the front.
         [Fact]
         public async Task AlertPushOpensTheAlertDetails()
         {
             app.WaitFor<QuickViewPage>();
-            var alert = Ctx.Str(AddDoc("alert", "P3 alert")["id"]);
-            var activity = Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity;
-            void Lifecycle(string step) => activity.GetType().GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(activity, null);
-            Lifecycle("OnPause");
-            ((Plugin.FirebasePushNotification.FirebasePushNotificationService)Plugin.FirebasePushNotification.CrossFirebasePushNotification.Current)
-                .OpenNotification(new Dictionary<string, object> { ["gId"] = Seed.Home, ["aId"] = alert });
-            Lifecycle("OnResume");
+            OpenPushFromBackground(Seed.Home, Ctx.Str(AddDoc("alert", "P3 alert")["id"]));
             var details = (AlertDetailsViewModel)app.WaitFor<AlertDetailsPage>().BindingContext;
             SignedInApp.Until(() => details.AlertDetailsPageModelProp?.alertName == "P3 alert", "the alert shown");
             await Nav.PopToRootAsync();
         }
-}
+    }
 }
