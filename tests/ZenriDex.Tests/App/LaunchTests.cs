@@ -30,6 +30,7 @@ namespace ZenriDex.Tests.App
             var model = (QuickViewPageViewModel)app.WaitFor<QuickViewPage>().BindingContext;
             model.ChangeModeToNight.Execute(null);
             SignedInApp.Until(() => app.Store(s => (string)s.Gateway(Seed.Home).Info["mode"]) == "night", "mode night");
+            SignedInApp.Until(() => model.ListOfModeIcon?.Night_Icon_Active == true, "the night button shown active");
             model.ChangeModeToHome.Execute(null);
             SignedInApp.Until(() => app.Store(s => (string)s.Gateway(Seed.Home).Info["mode"]) == "home", "mode home");
         }
