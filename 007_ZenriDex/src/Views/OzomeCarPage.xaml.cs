@@ -1,9 +1,11 @@
 using System;
 using ZenriDex.ViewModels;
 using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
 
 namespace ZenriDex.Views
 {
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class OzomeCarPage : ContentPage
     {
         public OzomeCarPage(String gatewayId, String alertId)

@@ -194,9 +194,11 @@ namespace ZenriDex.Tests.App
             var activity = Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity;
             void Lifecycle(string step) => activity.GetType().GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(activity, null);
             Lifecycle("OnPause");
+            SignedInApp.Until(() => !ZenriDex.App.WebsocketManager.IsRunning, "the app's connection closed");
             ((Plugin.FirebasePushNotification.FirebasePushNotificationService)Plugin.FirebasePushNotification.CrossFirebasePushNotification.Current)
                 .OpenNotification(new Dictionary<string, object> { ["gId"] = gatewayId, ["aId"] = alertId });
             Lifecycle("OnResume");
+            SignedInApp.Until(() => ZenriDex.App.WebsocketManager.IsRunning, "the app connected again");
         }
 
         // O1: the only page that reads the integrations is the pairing wizard's partner step: after the partner's sign-in
@@ -221,12 +223,13 @@ namespace ZenriDex.Tests.App
             app.Store(s => { s.Integrations.Add(new JsonObject { ["id"] = "car-1", ["partnerId"] = "obrobex_car", ["username"] = "demo", ["valid"] = true }); return 0; });
             var gateways = DependencyService.Get<IGatewayService>();
             await gateways.SelectGatewayAsync(Seed.Home); // the car integration is looked up when the home is selected
+            Assert.True(gateways.IsObrobexCarGateway(Seed.Home));
             OpenPushFromBackground(Seed.Home, "car-alert-1");
             var car = (ObrobexCarPageViewModel)app.WaitFor<OzomeCarPage>().BindingContext;
             Assert.EndsWith($"?gatewayId={Seed.Home}&alertId=car-alert-1", car.ObrobexCarPageWebRequest.url);
             app.Store(s => s.Integrations.RemoveAll(i => Ctx.Str(i["id"]) == "car-1"));
-            await gateways.SelectGatewayAsync(Seed.Home);
             await Nav.PopToRootAsync();
+            await gateways.SelectGatewayAsync(Seed.Home);
         }
 
         // P3: a tapped alert push (gateway and alert id) opens the alert's details when the app comes back to the front.
