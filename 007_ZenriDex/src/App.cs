@@ -12,6 +12,8 @@ using ZenriDex.Data;
 using ZenriDex.State;
 using ZenriDex.ViewModels;
 
+// Every page's XAML is compiled at build time, as most pages already ask for themselves.
+[assembly: Xamarin.Forms.Xaml.XamlCompilation(Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
 namespace ZenriDex
 {
     public class App : Application

@@ -116,6 +116,25 @@ namespace ZenriDex.Controls
             set { SetValue(PageLoadedCommandProperty, value); }
         }
 
+        // The page's JavaScript function that the web view's renderer hands to JavaScriptCallbackCommand.
+        public static readonly BindableProperty JavaScriptCallbackFunctionNameProperty =
+            BindableProperty.Create("JavaScriptCallbackFunctionName", typeof(string), typeof(ProgressWebViewControl));
+
+        public string JavaScriptCallbackFunctionName
+        {
+            get { return (string)GetValue(JavaScriptCallbackFunctionNameProperty); }
+            set { SetValue(JavaScriptCallbackFunctionNameProperty, value); }
+        }
+
+        public static readonly BindableProperty JavaScriptCallbackCommandProperty =
+            BindableProperty.Create("JavaScriptCallbackCommand", typeof(System.Windows.Input.ICommand), typeof(ProgressWebViewControl));
+
+        public System.Windows.Input.ICommand JavaScriptCallbackCommand
+        {
+            get { return (System.Windows.Input.ICommand)GetValue(JavaScriptCallbackCommandProperty); }
+            set { SetValue(JavaScriptCallbackCommandProperty, value); }
+        }
+
         /// <summary>Links always open inside this web view; the flag states that for the page.</summary>
         public bool ShouldAlwaysStayInWebView { get; set; }
 
