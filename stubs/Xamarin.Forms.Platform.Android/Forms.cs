@@ -48,22 +48,29 @@ namespace Xamarin.Forms
 			public string RuntimePlatform => Device.Android;
 			public OSAppTheme RequestedTheme => OSAppTheme.Light;
 
-			// As the main looper runs posted messages: inline, but one posted while another runs on this thread waits until that one is done.
-			[ThreadStatic] static Queue<Action> posted;
+			// As the main looper runs posted messages: one at a time. With none running the action runs at once on the
+			// caller's thread; one posted meanwhile, from any thread, waits and runs after it, on the thread running them.
+			static readonly Queue<Action> posted = new Queue<Action> ();
+			static bool running;
 
 			public void BeginInvokeOnMainThread (Action action)
 			{
-				if (posted != null) {
-					posted.Enqueue (action);
-					return;
+				lock (posted) {
+					if (running) {
+						posted.Enqueue (action);
+						return;
+					}
+					running = true;
 				}
-				posted = new Queue<Action> ();
 				try {
-					action ();
-					while (posted.Count > 0)
-						posted.Dequeue () ();
+					while (action != null) {
+						action ();
+						lock (posted)
+							action = posted.Count > 0 ? posted.Dequeue () : null;
+					}
 				} finally {
-					posted = null;
+					lock (posted)
+						running = false;
 				}
 			}
 			public Ticker CreateTicker () => new HeadlessTicker ();
