@@ -7,14 +7,16 @@ using Xunit;
 using ZenriDex.ViewModels;
 using ZenriDex.ViewModels.Group;
 using ZenriDex.ViewModels.Rooms;
+using ZenriDex.ViewModels.Scenes;
 using ZenriDex.Views;
 using ZenriDex.Views.Group;
 using ZenriDex.Views.Rooms;
+using ZenriDex.Views.Scenes;
 
 namespace ZenriDex.Tests.App
 {
     [Collection("App settings")]
-    public class RoomsGroupsScenesTests
+    public class RoomsGroupsScenesTests : IAsyncLifetime
     {
         readonly SignedInApp app;
 
@@ -32,13 +34,21 @@ namespace ZenriDex.Tests.App
 
         static void Until(Func<bool> condition, string what) => SignedInApp.Until(condition, what);
 
+        public Task InitializeAsync() => Task.CompletedTask;
+
+        // Back to the dashboard, whatever a test left open.
+        public async Task DisposeAsync()
+        {
+            await Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopAllAsync();
+            await Nav.PopToRootAsync();
+        }
+
         // D1: the side menu's rooms entry lists the home's rooms.
         [Fact]
         public async Task RoomsMenuListsTheHomeRooms()
         {
             var rooms = OpenFromMenu<ManageRoomsPage>("rooms").ViewModel;
             Until(() => new[] { "Living room", "Bedroom" }.All(n => rooms.RoomsList.Any(r => r.Name == n)), "the seed rooms");
-            await Nav.PopToRootAsync();
         }
 
         // D2: add room, pick a predefined room, save: the home has the room and the room list shows it.
@@ -53,10 +63,11 @@ namespace ZenriDex.Tests.App
             create.SaveCommand.Execute(null);
             app.WaitFor<ManageRoomsPage>();
             Until(() => app.Store(s => s.Gateway(Seed.Home).Rooms.Any(r => (string)r["name"] == pick.Name && (string)r["icon_id"] == "room_garage")), "the room in the home");
-            Until(() => rooms.RoomsList.Any(r => r.Name == pick.Name), "the room in the list");
+            Until(() => ((ZenriDex.State.DALROFENState)app.App.State).Rooms.Any(r => r.Name == pick.Name), "the app knowing the room");
             await Nav.PopToRootAsync();
+            rooms = OpenFromMenu<ManageRoomsPage>("rooms").ViewModel;
+            Until(() => rooms.RoomsList.Any(r => r.Name == pick.Name), "the room in the list");
         }
-    
 
         // D3: the device's room picker puts the smart plug into the bedroom (moved back at the end).
         [Fact]
@@ -79,7 +90,6 @@ namespace ZenriDex.Tests.App
             finally
             {
                 await rooms.RemoveDeviceFromRoomAsync("r2", new System.Collections.Generic.List<ZenriDex.Models.RoomsDevices> { new ZenriDex.Models.RoomsDevices { DeviceId = plug, EndpointId = "01" } });
-                await Nav.PopToRootAsync();
             }
         }
 
@@ -105,7 +115,6 @@ namespace ZenriDex.Tests.App
             reorder.ItemDragged.Execute(reorder.RoomsList.First());
             reorder.ItemDropped.Execute(reorder.RoomsList.Last());
             Assert.Equal(last.Id, ((ZenriDex.State.DALROFENState)app.App.State).RoomsOrder.Last());
-            await Nav.PopToRootAsync();
         }
 
         // D5: removing a room in the room editor (confirmed) deletes it in the home and drops it from the room list.
@@ -113,6 +122,7 @@ namespace ZenriDex.Tests.App
         public async Task RemoveRoomDeletesIt()
         {
             var id = await DependencyService.Get<ZenriDex.Data.Rooms.IRoomsService>().AddNewRoomAsync("Den", "room_generic", null);
+            Until(() => ((ZenriDex.State.DALROFENState)app.App.State).Rooms?.Any(r => r.Id == id) == true, "the app knowing the room");
             var rooms = OpenFromMenu<ManageRoomsPage>("rooms").ViewModel;
             Until(() => rooms.RoomsList.Any(r => r.Id == id), "the new room listed");
             rooms.EditReorderRoomsCommand.Execute(null);
@@ -124,7 +134,6 @@ namespace ZenriDex.Tests.App
             Until(() => reorder.RoomsList.All(r => r.Id != id), "the room gone from the editor");
             await Nav.PopAsync();
             Until(() => rooms.RoomsList.All(r => r.Id != id), "the room gone from the list");
-            await Nav.PopToRootAsync();
         }
         // E1: the add screen's group entry: name, pick the ceiling light, create: the home has the group, the app lists it.
         [Fact]
@@ -169,8 +178,82 @@ namespace ZenriDex.Tests.App
             {
                 app.Store(s => { foreach (var i in s.Gateway(Seed.Home).Device(dimmer)["endpoints"][0]["incaps"].AsArray()) i["groups"] = new System.Text.Json.Nodes.JsonArray(); return 0; });
                 await devices.DeviceRemoveAsync(group);
-                await Nav.PopToRootAsync();
             }
+        }
+        const string Plug = "000d6f0000000005";
+
+        const string PlugOn = @"{""action"":""sendActionCmd"",""deviceId"":""000d6f0000000005"",""gatewayId"":""aa:bb:cc:00:00:01"",""clusterId"":""0006"",""endpoint"":""01"",""cmdId"":""01""}";
+        const string ModeHome = @"{""advancedParamCategory"":""gateway"",""advancedParamId"":""set_mode"",""paramId"":""mode"",""action"":""gatewayAction"",""module"":""gateway"",""function"":""setMode"",""params"":[{""mode"":""home""}],""value"":""home""}";
+
+        // A scene of the test's own in the home (dropped at the end), and the scenes tab's load of the scenes.
+        async Task<string> NewSceneAsync(string name, string action)
+        {
+            var id = app.Store(s =>
+            {
+                var gw = s.Gateway(Seed.Home);
+                var scene = System.Text.Json.Nodes.JsonNode.Parse(@"{""name"":""" + name + @""",""icon_id"":""scene_sun"",""actions"":[" + action + "]}").AsObject();
+                scene["id"] = gw.NextId("scene");
+                gw.Scenes.Add(scene);
+                return (string)scene["id"];
+            });
+            await DependencyService.Get<ZenriDex.Data.Rules.IRuleService>().GetScenesReadOnly();
+            return id;
+        }
+
+        void DropScenes(string name) => app.Store(s => s.Gateway(Seed.Home).Scenes.RemoveAll(x => ((string)x["name"]).EndsWith(name)));
+
+        async Task<ScenesWizardPageViewModel> OpenSceneAsync(string id)
+        {
+            Device.BeginInvokeOnMainThread(() => Nav.PushAsync(new ScenesWizardPage(id))); // the scenes tab's tap, on the main loop
+            return (ScenesWizardPageViewModel)app.WaitFor<ScenesWizardPage>().BindingContext;
+        }
+
+        // F1: a scene's duplicate action opens a copy in the wizard; saving it creates the copy with the same action.
+        [Fact]
+        public async Task DuplicateSceneSavesACopy()
+        {
+            var id = await NewSceneAsync("Scene F1", ModeHome);
+            var scene = await OpenSceneAsync(id);
+            Device.BeginInvokeOnMainThread(() => scene.DuplicateCommand.Execute(null));
+            Until(() => app.Shown is ScenesWizardPage copy && copy.BindingContext != scene, "the copy in the wizard");
+            var copy = (ScenesWizardPageViewModel)app.Shown.BindingContext;
+            copy.SaveScenesCommand.Execute(null);
+            Until(() => app.Store(s => s.Gateway(Seed.Home).Scenes.Any(x => ((string)x["name"]).EndsWith(" Scene F1") && (string)x["id"] != id
+                && (string)x["actions"][0]["advancedParamId"] == "set_mode" && (string)x["actions"][0]["params"][0]["mode"] == "home")), "the copy in the home");
+            Until(() => Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Count > 0, "the what-next sheet");
+            var sheet = (ZenriDex.Controls.BottomSheetControl.BottomSheetControlViewModel)Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Last().BindingContext;
+            sheet.CancelCommand.Execute(null); // dismissed: the wizard of the copy closes
+            Until(() => Nav.NavigationStack.Count == 2 && app.Shown.BindingContext == scene, "the copy's wizard closed");
+            DropScenes("Scene F1");
+        }
+
+        // F2: the wizard's run button runs the saved scene: the plug goes on (and is switched off again).
+        [Fact]
+        public async Task RunSceneRunsItsActions()
+        {
+            var scene = await OpenSceneAsync(await NewSceneAsync("Scene F2", PlugOn));
+            try
+            {
+                scene.RunSceneCommand.Execute(null);
+                Until(() => app.Store(s => (bool)Store.Incap(s.Gateway(Seed.Home).Device(Plug), "01", "0006")["0000"]), "the plug on");
+            }
+            finally
+            {
+                app.Store(s => { s.SetAttribute(s.Gateway(Seed.Home), s.Gateway(Seed.Home).Device(Plug), "01", "0006", "0000", false); s.Flush(); return 0; });
+                DropScenes("Scene F2");
+            }
+        }
+
+        // F3: the wizard's remove button (confirmed) deletes the scene.
+        [Fact]
+        public async Task RemoveSceneDeletesIt()
+        {
+            var id = await NewSceneAsync("Scene F3", PlugOn);
+            var scene = await OpenSceneAsync(id);
+            Xamarin.Forms.Platform.Android.PopupAnswers.Queue.Enqueue("true");
+            scene.RemoveSceneCommand.Execute(null);
+            Until(() => app.Store(s => s.Gateway(Seed.Home).Scenes.All(x => (string)x["id"] != id)), "the scene gone from the home");
+            Until(() => !(app.Shown is ScenesWizardPage), "the wizard closed");
         }
     }
 }

@@ -23,10 +23,13 @@ namespace ZenriDex.Data.Filters.Impl
             var rooms = await DependencyService.Get<IRoomsService>().GetRoomsAsync(true);
             if (rooms == null)
                 return true;
-            foreach (var room in rooms)
-                MessagingCenter.Send<object, RoomsModel>(this, "ROOM_CREATED_OR_EDITED", room);
-            foreach (var room in before?.Where(b => !rooms.Any(r => r.Id == b.Id)) ?? Enumerable.Empty<RoomsModel>())
-                MessagingCenter.Send<object, string>(this, "ROOM_DELETED", room.Id);
+            Device.BeginInvokeOnMainThread(() =>
+            {
+                foreach (var room in rooms)
+                    MessagingCenter.Send<object, RoomsModel>(this, "ROOM_CREATED_OR_EDITED", room);
+                foreach (var room in before?.Where(b => !rooms.Any(r => r.Id == b.Id)) ?? Enumerable.Empty<RoomsModel>())
+                    MessagingCenter.Send<object, string>(this, "ROOM_DELETED", room.Id);
+            });
             return true;
         }
     }
