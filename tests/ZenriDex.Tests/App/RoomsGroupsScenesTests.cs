@@ -22,7 +22,12 @@ namespace ZenriDex.Tests.App
 
         public RoomsGroupsScenesTests(SignedInApp app) { this.app = app; }
 
+        const string Light = "000d6f0000000001", Dimmer = "000d6f0000000002", Plug = "000d6f0000000005";
+
         INavigation Nav => ((NavigationPage)((LandingPage)app.App.MainPage).Detail).Navigation;
+        ZenriDex.State.DALROFENState State => (ZenriDex.State.DALROFENState)app.App.State;
+        static ZenriDex.Data.Rooms.IRoomsService Rooms => DependencyService.Get<ZenriDex.Data.Rooms.IRoomsService>();
+        static ZenriDex.Data.Device.IDeviceService Devices => DependencyService.Get<ZenriDex.Data.Device.IDeviceService>();
 
         T OpenFromMenu<T>(string titleKey) where T : Page
         {
@@ -45,7 +50,7 @@ namespace ZenriDex.Tests.App
 
         // D1: the side menu's rooms entry lists the home's rooms.
         [Fact]
-        public async Task RoomsMenuListsTheHomeRooms()
+        public void RoomsMenuListsTheHomeRooms()
         {
             var rooms = OpenFromMenu<ManageRoomsPage>("rooms").ViewModel;
             Until(() => new[] { "Living room", "Bedroom" }.All(n => rooms.RoomsList.Any(r => r.Name == n)), "the seed rooms");
@@ -63,7 +68,7 @@ namespace ZenriDex.Tests.App
             create.SaveCommand.Execute(null);
             app.WaitFor<ManageRoomsPage>();
             Until(() => app.Store(s => s.Gateway(Seed.Home).Rooms.Any(r => (string)r["name"] == pick.Name && (string)r["icon_id"] == "room_garage")), "the room in the home");
-            Until(() => ((ZenriDex.State.DALROFENState)app.App.State).Rooms.Any(r => r.Name == pick.Name), "the app knowing the room");
+            Until(() => State.Rooms.Any(r => r.Name == pick.Name), "the app knowing the room");
             await Nav.PopToRootAsync();
             rooms = OpenFromMenu<ManageRoomsPage>("rooms").ViewModel;
             Until(() => rooms.RoomsList.Any(r => r.Name == pick.Name), "the room in the list");
@@ -73,23 +78,20 @@ namespace ZenriDex.Tests.App
         [Fact]
         public async Task SelectRoomPutsTheDeviceInTheRoom()
         {
-            const string plug = "000d6f0000000005";
-            var rooms = DependencyService.Get<ZenriDex.Data.Rooms.IRoomsService>();
             try
             {
-                await Nav.PushAsync(new SelectRoomPage(plug));
+                await Nav.PushAsync(new SelectRoomPage(Plug));
                 var select = app.WaitFor<SelectRoomPage>().ViewModel;
                 Until(() => select.RoomsList.Any(r => r.Name == "Bedroom"), "the rooms to pick from");
                 select.SelectRoomCommand.Execute(select.RoomsList.First(r => r.Name == "Bedroom"));
                 select.SaveCommand.Execute(null);
-                Until(() => app.Store(s => (string)s.Gateway(Seed.Home).Device(plug)["endpoints"][0]["room_id"]) == "r2", "the plug in the bedroom");
-                var devices = DependencyService.Get<ZenriDex.Data.Device.IDeviceService>();
-                Until(() => devices.GetDevice(plug).endpoints[0].room_id == "r2", "the app showing the plug in the bedroom");
+                Until(() => app.Store(s => (string)s.Gateway(Seed.Home).Device(Plug)["endpoints"][0]["room_id"]) == "r2", "the plug in the bedroom");
+                Until(() => Devices.GetDevice(Plug).endpoints[0].room_id == "r2", "the app showing the plug in the bedroom");
                 Until(() => !(app.Shown is SelectRoomPage), "the picker closed");
             }
             finally
             {
-                await rooms.RemoveDeviceFromRoomAsync("r2", new System.Collections.Generic.List<ZenriDex.Models.RoomsDevices> { new ZenriDex.Models.RoomsDevices { DeviceId = plug, EndpointId = "01" } });
+                await Rooms.RemoveDeviceFromRoomAsync("r2", new System.Collections.Generic.List<ZenriDex.Models.RoomsDevices> { new ZenriDex.Models.RoomsDevices { DeviceId = Plug, EndpointId = "01" } });
             }
         }
 
@@ -105,7 +107,7 @@ namespace ZenriDex.Tests.App
             var last = reorder.RoomsList.Last();
             reorder.ItemDragged.Execute(last);
             reorder.ItemDropped.Execute(reorder.RoomsList.First());
-            Assert.Equal(last.Id, ((ZenriDex.State.DALROFENState)app.App.State).RoomsOrder.First());
+            Assert.Equal(last.Id, State.RoomsOrder.First());
             await Nav.PopAsync();
             Until(() => rooms.RoomsList.First().Id == last.Id, "the room list in the new order");
 
@@ -114,15 +116,15 @@ namespace ZenriDex.Tests.App
             Until(() => reorder.RoomsList.FirstOrDefault()?.Id == last.Id, "the rooms to reorder");
             reorder.ItemDragged.Execute(reorder.RoomsList.First());
             reorder.ItemDropped.Execute(reorder.RoomsList.Last());
-            Assert.Equal(last.Id, ((ZenriDex.State.DALROFENState)app.App.State).RoomsOrder.Last());
+            Assert.Equal(last.Id, State.RoomsOrder.Last());
         }
 
         // D5: removing a room in the room editor (confirmed) deletes it in the home and drops it from the room list.
         [Fact]
         public async Task RemoveRoomDeletesIt()
         {
-            var id = await DependencyService.Get<ZenriDex.Data.Rooms.IRoomsService>().AddNewRoomAsync("Den", "room_generic", null);
-            Until(() => ((ZenriDex.State.DALROFENState)app.App.State).Rooms?.Any(r => r.Id == id) == true, "the app knowing the room");
+            var id = await Rooms.AddNewRoomAsync("Den", "room_generic", null);
+            Until(() => State.Rooms?.Any(r => r.Id == id) == true, "the app knowing the room");
             var rooms = OpenFromMenu<ManageRoomsPage>("rooms").ViewModel;
             Until(() => rooms.RoomsList.Any(r => r.Id == id), "the new room listed");
             rooms.EditReorderRoomsCommand.Execute(null);
@@ -135,11 +137,11 @@ namespace ZenriDex.Tests.App
             await Nav.PopAsync();
             Until(() => rooms.RoomsList.All(r => r.Id != id), "the room gone from the list");
         }
+
         // E1: the add screen's group entry: name, pick the ceiling light, create: the home has the group, the app lists it.
         [Fact]
         public async Task AddScreenCreatesAGroup()
         {
-            var devices = DependencyService.Get<ZenriDex.Data.Device.IDeviceService>();
             ((QuickViewPageViewModel)app.WaitFor<QuickViewPage>().BindingContext).Add.Execute(null);
             var add = (AddScreenViewModel)app.WaitFor<AddScreenPage>().BindingContext;
             add.AddScreenModelList[1][0].ActionCommand.Execute(null);
@@ -147,40 +149,37 @@ namespace ZenriDex.Tests.App
             name.GroupName = "Test lights";
             name.NextCommand.Execute(null);
             var pick = (CreateGroupAddDevicePageViewModel)app.WaitFor<CreateGroupAddDevicePage>().BindingContext;
-            pick.SelectedItem = pick.CreateGroupModel.Devices.First(d => d.deviceId == "000d6f0000000001");
+            pick.SelectedItem = pick.CreateGroupModel.Devices.First(d => d.deviceId == Light);
             pick.CreateGroupCommand.Execute(null);
             app.WaitFor<QuickViewPage>();
-            var id = app.Store(s => (string)s.Gateway(Seed.Home).Devices.SingleOrDefault(d => (string)d["name"] == "Test lights" && (string)d["children"][0]["deviceId"] == "000d6f0000000001")?["id"]);
+            var id = app.Store(s => (string)s.Gateway(Seed.Home).Devices.SingleOrDefault(d => (string)d["name"] == "Test lights" && (string)d["children"][0]["deviceId"] == Light)?["id"]);
             Assert.NotNull(id);
-            Until(() => devices.GetDevice(id)?.IsGroup == true, "the group in the app");
-            await devices.DeviceRemoveAsync(id);
+            Until(() => Devices.GetDevice(id)?.IsGroup == true, "the group in the app");
+            await Devices.DeviceRemoveAsync(id);
         }
 
         // E2: the device's add-to-group page: tapping a group puts the dimmer into it (the group is removed at the end).
         [Fact]
         public async Task AddGroupPagePutsTheDeviceIntoTheGroup()
         {
-            const string dimmer = "000d6f0000000002";
-            var devices = DependencyService.Get<ZenriDex.Data.Device.IDeviceService>();
             var group = (await DependencyService.Get<ZenriDex.Data.Group.IGroupService>().CreateGroupAsync("Test group",
-                new System.Collections.Generic.List<ZenriDex.Models.Requests.Child> { new ZenriDex.Models.Requests.Child { deviceId = "000d6f0000000001", endpoint = "01" } })).id;
+                new System.Collections.Generic.List<ZenriDex.Models.Requests.Child> { new ZenriDex.Models.Requests.Child { deviceId = Light, endpoint = "01" } })).id;
             try
             {
-                Until(() => devices.GetDevice(group) != null, "the group in the app");
-                await Nav.PushAsync(new ZenriDex.Views.Devices.AddGroupPage(dimmer, "01"));
+                Until(() => Devices.GetDevice(group) != null, "the group in the app");
+                await Nav.PushAsync(new ZenriDex.Views.Devices.AddGroupPage(Dimmer, "01"));
                 var groups = (ZenriDex.ViewModels.Devices.AddGroupPageViewModel)app.WaitFor<ZenriDex.Views.Devices.AddGroupPage>().BindingContext;
                 groups.SelectedItem = groups.ListOfGroups.Single(g => g.GroupId == group);
-                Until(() => app.Store(s => s.Gateway(Seed.Home).Device(group)["children"].AsArray().Any(c => (string)c["deviceId"] == dimmer)), "the dimmer in the group");
-                Until(() => devices.GetDevice(dimmer).endpoints[0].incaps.All(i => i.groups.Contains(group)), "the app showing the dimmer in the group");
+                Until(() => app.Store(s => s.Gateway(Seed.Home).Device(group)["children"].AsArray().Any(c => (string)c["deviceId"] == Dimmer)), "the dimmer in the group");
+                Until(() => Devices.GetDevice(Dimmer).endpoints[0].incaps.All(i => i.groups.Contains(group)), "the app showing the dimmer in the group");
                 Until(() => !(app.Shown is ZenriDex.Views.Devices.AddGroupPage), "the page closed");
             }
             finally
             {
-                app.Store(s => { foreach (var i in s.Gateway(Seed.Home).Device(dimmer)["endpoints"][0]["incaps"].AsArray()) i["groups"] = new System.Text.Json.Nodes.JsonArray(); return 0; });
-                await devices.DeviceRemoveAsync(group);
+                app.Store(s => { foreach (var i in s.Gateway(Seed.Home).Device(Dimmer)["endpoints"][0]["incaps"].AsArray()) i["groups"] = new System.Text.Json.Nodes.JsonArray(); return 0; });
+                await Devices.DeviceRemoveAsync(group);
             }
         }
-        const string Plug = "000d6f0000000005";
 
         const string PlugOn = @"{""action"":""sendActionCmd"",""deviceId"":""000d6f0000000005"",""gatewayId"":""aa:bb:cc:00:00:01"",""clusterId"":""0006"",""endpoint"":""01"",""cmdId"":""01""}";
         const string ModeHome = @"{""advancedParamCategory"":""gateway"",""advancedParamId"":""set_mode"",""paramId"":""mode"",""action"":""gatewayAction"",""module"":""gateway"",""function"":""setMode"",""params"":[{""mode"":""home""}],""value"":""home""}";
