@@ -95,8 +95,33 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			if (element is VisualElement visual)
 				visual.IsPlatformEnabled = true;
+			if (element is NavigationPage navigation && !tracked.TryGetValue (navigation, out _))
+				Track (navigation);
 			foreach (var child in element.LogicalChildren)
 				EnablePlatform (child);
+		}
+
+		static readonly System.Runtime.CompilerServices.ConditionalWeakTable<NavigationPage, object> tracked = new System.Runtime.CompilerServices.ConditionalWeakTable<NavigationPage, object> ();
+
+		// What the navigation renderer does: the page pushed on top appears, the one it covers disappears, and back.
+		static void Track (NavigationPage navigation)
+		{
+			tracked.Add (navigation, null);
+			navigation.Pushed += (sender, e) => {
+				var stack = navigation.Navigation.NavigationStack;
+				if (stack.Count > 1)
+					stack [stack.Count - 2].SendDisappearing ();
+				e.Page.SendAppearing ();
+			};
+			navigation.Popped += (sender, e) => {
+				e.Page.SendDisappearing ();
+				navigation.CurrentPage?.SendAppearing ();
+			};
+			navigation.PoppedToRoot += (sender, e) => {
+				foreach (var page in ((PoppedToRootEventArgs) e).PoppedPages)
+					page.SendDisappearing ();
+				navigation.CurrentPage?.SendAppearing ();
+			};
 		}
 
 		// The modal stack above the application's main page; page-to-page navigation needs a NavigationPage, as on Android.
