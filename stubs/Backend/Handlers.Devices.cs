@@ -51,8 +51,16 @@ namespace Backend
                 foreach (var k in new[] { "deviceId", "endpoint", "clusterId", "cmdId", "caps" }) c.Top(k, c.S(k));
                 c.Data = data;
             };
-            t["zwaveRepK"] = c => c.Store.Broadcast(c.Gw.Id, "zwaveRepdK", new JsonObject { ["gatewayId"] = c.Gw.Id, ["status"] = "ok" });
-            t["zwaveReportDsk"] = c => c.Store.Broadcast(c.Gw.Id, "zwaveReportedDsk", new JsonObject { ["gatewayId"] = c.Gw.Id, ["dsk"] = c.S("dskCode") });
+            t["zwaveRepK"] = c =>
+            {
+                c.Gw.Info["zwaveGrantedKeys"] = (c.Req["keys"] ?? c.P["keys"])?.DeepClone();
+                c.Store.Broadcast(c.Gw.Id, "zwaveRepdK", new JsonObject { ["gatewayId"] = c.Gw.Id, ["status"] = "ok" });
+            };
+            t["zwaveReportDsk"] = c =>
+            {
+                c.Gw.Info["zwaveDsk"] = c.S("dskCode");
+                c.Store.Broadcast(c.Gw.Id, "zwaveReportedDsk", new JsonObject { ["gatewayId"] = c.Gw.Id, ["dsk"] = c.S("dskCode") });
+            };
             t["createGroup"] = c =>
             {
                 var children = (c.Req["children"] ?? c.P["children"]) as JsonArray ?? new JsonArray();

@@ -1,11 +1,15 @@
 using System.Linq;
+using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using Backend;
+using Xamarin.Forms.Platform.Android;
 using Xunit;
 using ZenriDex.ViewModels;
 using ZenriDex.ViewModels.Devices;
+using ZenriDex.ViewModels.Gateways;
 using ZenriDex.Views;
 using ZenriDex.Views.Devices;
+using ZenriDex.Views.Gateways;
 
 namespace ZenriDex.Tests.App
 {
@@ -34,6 +38,43 @@ namespace ZenriDex.Tests.App
             SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Devices.Count) == before + 1, "the device joined");
             SignedInApp.Until(() => pairing.PairingDevices?.Any(d => d.PairingProgress == 1) == true, "the joined device in the list");
             await Nav.PopToRootAsync();
+        }
+    
+        // M3: menu > edit home > Z-Wave: exclusion mode puts the gateway's controller in exclusion; a confirmed reset ends it.
+        [Fact]
+        public async Task ZWaveSettingsStartExclusionAndResetTheController()
+        {
+            app.WaitFor<QuickViewPage>();
+            ((LandingPageViewModel)((LandingPage)app.App.MainPage).BindingContext).SettingsGroup[0][1].ActionCommand.Execute(null);
+            ((EditHubPageViewModel)app.WaitFor<EditHubPage>().BindingContext).ZWaveSettingsSelectedCommand.Execute(null);
+            var zwave = (ZWaveSettingsPageViewModel)app.WaitFor<ZWaveSettingsPage>().BindingContext;
+
+            zwave.ZwaveExclusionModeSelectCommand.Execute(null);
+            SignedInApp.Until(() => app.Store(s => (bool)s.Gateway(Seed.Home).Info["zwaveExclusionMode"]), "exclusion mode");
+            PopupAnswers.Queue.Enqueue("true");
+            zwave.ZwaveResetSelectCommand.Execute(null);
+            SignedInApp.Until(() => !app.Store(s => (bool)s.Gateway(Seed.Home).Info["zwaveExclusionMode"]), "the controller reset");
+            await Nav.PopToRootAsync();
+        }
+
+        // M4: in a secure Z-Wave inclusion the gateway asks for S2 keys, then for the DSK: the popup grants the keys left on,
+        // the prompt reports the typed DSK.
+        [Fact]
+        public void ZWaveS2KeyRequestAndDskPromptAnswerTheGateway()
+        {
+            app.WaitFor<QuickViewPage>();
+            void Push(string info, JsonObject m) => app.Store(s => { m["gatewayId"] = Seed.Home; s.Broadcast(Seed.Home, info, m); s.Flush(); return 0; });
+
+            Push("zwaveRK", new JsonObject { ["keys"] = new JsonArray("1", "4"), ["csa"] = false, ["dsk"] = "" });
+            var keys = (ZWaveSelectKeysViewModel)app.WaitFor<ZWaveSelectKeys>().BindingContext;
+            keys.SwitchS0Toggled = false;
+            keys.OkLabelClickedCommand.Execute(null);
+            SignedInApp.Until(() => app.Shown is QuickViewPage, "the key popup closed");
+            Assert.Equal("[\"1\"]", app.Store(s => s.Gateway(Seed.Home).Info["zwaveGrantedKeys"]?.ToJsonString()));
+
+            PopupAnswers.Queue.Enqueue("12345");
+            Push("zwaveRequestDsk", new JsonObject());
+            SignedInApp.Until(() => app.Store(s => (string)s.Gateway(Seed.Home).Info["zwaveDsk"]) == "12345", "the DSK at the gateway");
         }
     }
 }
