@@ -212,11 +212,13 @@ namespace Backend
             ["webPaths"] = new JsonObject { ["faq"] = "faq", ["imprint"] = "imprint", ["user-terms"] = "terms", ["alerts"] = "alerts" },
             ["reportClusterIds"] = new JsonArray("0006", "0008", "0406", "0402", "0201", "FF80"),
             ["separateAlerts"] = false, ["useDalrofenIdColors"] = false, ["darkMode"] = false,
-            ["pairingCategories"] = new JsonObject { ["manufacturer"] = new JsonArray(new JsonObject { ["id"] = "dalrofen", ["name"] = "Dalrofen", ["items"] = new JsonArray("light", "plug", "motion") }), ["type"] = new JsonArray() },
+            ["pairingCategories"] = new JsonObject { ["manufacturer"] = new JsonArray(new JsonObject { ["id"] = "dalrofen", ["name"] = "Dalrofen", ["items"] = new JsonArray("light", "plug", "motion") },
+                new JsonObject { ["id"] = "tuya", ["name"] = "Tuya", ["defaultName"] = "Tuya", ["items"] = new JsonArray("tuya_plug") }), ["type"] = new JsonArray() },
             ["pairingDevices"] = new JsonArray(
                 new JsonObject { ["id"] = "light", ["name"] = "Light", ["category"] = "light", ["icon"] = "light", ["help"] = "pairing/light.html", ["model"] = "DALROFEN0101" },
                 new JsonObject { ["id"] = "plug", ["name"] = "Smart plug", ["category"] = "plug", ["icon"] = "plug", ["help"] = "pairing/plug.html", ["model"] = "DALROFEN0401" },
-                new JsonObject { ["id"] = "motion", ["name"] = "Motion sensor", ["category"] = "sensor", ["icon"] = "motion", ["help"] = "pairing/motion.html", ["model"] = "DALROFEN0301" }),
+                new JsonObject { ["id"] = "motion", ["name"] = "Motion sensor", ["category"] = "sensor", ["icon"] = "motion", ["help"] = "pairing/motion.html", ["model"] = "DALROFEN0301" },
+                new JsonObject { ["id"] = "tuya_plug", ["name"] = "Wi-Fi plug", ["category"] = "tuya", ["icon"] = "plug", ["help"] = "pairing/tuya_plug.html", ["model"] = "tuya" }),
             ["features"] = JsonNode.Parse(@"{""homes"":{""enabled"":true},""gateway"":{""ota"":{""enabled"":true},""backup"":{""enabled"":true},""notificationAsMailOption"":{""enabled"":true}},
                 ""advancedRules"":{""enabled"":true},""account"":{""edit"":{""enabled"":true}},""alerts"":{""showUnreadAlerts"":true},""news"":{""enabled"":false},
                 ""migration"":{""migrateHub"":{""enabled"":true}},""inAppReviews"":{""enabled"":false,""inAppReviewFeatures"":[]},""whatsNew"":{""enabled"":false,""versions"":[]}}")
