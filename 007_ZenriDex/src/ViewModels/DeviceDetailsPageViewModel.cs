@@ -42,7 +42,8 @@ namespace ZenriDex.ViewModels
         IWarningDeviceControlStateChangedListener, IMaintenaceModeStateChangedListener, IThermostateInteractionListener,
         ITemperatureClickedListener, IHumidityClickedListener, ILuminanceClickedListener, IPowerClickedListener,
         ICOSensorValClickedListener, ITimerClickedListener, ISchedulerClickedListener, IThermostatSchedulerClickedListener,
-        IGroupsClickedListener, IDevicesClickedListener, IColorSliderStateChangedListener
+        IGroupsClickedListener, IDevicesClickedListener, IColorSliderStateChangedListener,
+        Views.UserControls.ClusterSupport.CameraControl.ICameraControlStateChangedListener
     {
         /// <summary>
         /// Layout order of the controls by cluster.
@@ -136,6 +137,9 @@ namespace ZenriDex.ViewModels
                             break;
                         case ClusterIds.MaintenanceMode:
                             views.Add(new MaintenanceMode(ep, incap, this));
+                            break;
+                        case ClusterIds.Camera:
+                            views.Add(new Views.UserControls.ClusterSupport.CameraControl.CameraControl(this, clusterId, ep));
                             break;
                         case ClusterIds.Z_Wave_Thermostat:
                             views.Add(new ThermostatControl(ep, incap, this));
@@ -409,6 +413,11 @@ namespace ZenriDex.ViewModels
         private void SendColorTemperature(string endpoint, int mireds)
         {
             Send(() => deviceService.SendActionCommand(deviceId, endpoint, ClusterIds.ColorControl, "0A", Helper.Helper.GetHexFromInt(mireds, 4)));
+        }
+
+        public void OnCameraStreamButtonClicked(object sender, Views.UserControls.ClusterSupport.CameraControl.CameraControlModel cameraControlModel)
+        {
+            Helper.Helper.NavigatePage(new Views.CameraPage(deviceService.GetDevice(deviceId), cameraControlModel.ClusterId, cameraControlModel.Endpoint));
         }
     }
 }

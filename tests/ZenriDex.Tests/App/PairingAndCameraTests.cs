@@ -116,5 +116,32 @@ namespace ZenriDex.Tests.App
                 await Nav.PopToRootAsync();
             }
         }
+    
+        // N1: a camera's device page > watch stream: the camera page asks the backend (C38A) for the stream and hands its URL to the player.
+        [Fact]
+        public async Task CameraWatchStreamGetsTheStreamUrl()
+        {
+            const string camera = "000d6f00000c0001";
+            app.WaitFor<QuickViewPage>();
+            var device = Seed.Device(camera, "Camera", "DALROFEN0701", "camera", null, Seed.Cap("C38A"));
+            app.Store(s => { s.Gateway(Seed.Home).Devices.Add(device); s.Broadcast(Seed.Home, "deviceReport", new JsonObject { ["gatewayId"] = Seed.Home, ["data"] = device.DeepClone(), ["status"] = "ok" }); s.Flush(); return 0; });
+            SignedInApp.Until(() => Xamarin.Forms.DependencyService.Get<ZenriDex.Data.Device.IDeviceService>().GetDevice(camera) != null, "the camera in the app");
+            try
+            {
+                await Nav.PushAsync(new DeviceDetailsPage(camera)); // as a device row's watch-stream button does
+                var control = Views(app.WaitFor<DeviceDetailsPage>()).OfType<ZenriDex.Views.UserControls.ClusterSupport.CameraControl.CameraControl>().First();
+                ((ZenriDex.Views.UserControls.ClusterSupport.CameraControl.CameraControlModel)control.BindingContext).WatchStreamCommand.Execute(null);
+                var stream = (CameraPageViewModel)app.WaitFor<CameraPage>().BindingContext;
+                SignedInApp.Until(() => stream.StreamUrl == "rtsp://127.0.0.1:8554/" + camera, "the stream URL");
+            }
+            finally
+            {
+                await Nav.PopToRootAsync();
+                app.Store(s => { s.Gateway(Seed.Home).Devices.RemoveAll(d => (string)d["id"] == camera); s.Broadcast(Seed.Home, "deleteDevice", new JsonObject { ["gatewayId"] = Seed.Home, ["deviceId"] = camera, ["data"] = new JsonObject { ["deviceId"] = camera }, ["status"] = "ok" }); s.Flush(); return 0; });
+            }
+        }
+
+        static IEnumerable<Xamarin.Forms.Element> Views(Xamarin.Forms.Element e) =>
+            new[] { e }.Concat(e.LogicalChildren.SelectMany(Views));
     }
 }
