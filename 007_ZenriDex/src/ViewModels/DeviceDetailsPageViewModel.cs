@@ -140,6 +140,8 @@ namespace ZenriDex.ViewModels
                             break;
                         case ClusterIds.Camera:
                             views.Add(new Views.UserControls.ClusterSupport.CameraControl.CameraControl(this, clusterId, ep));
+                            views.Add(new Views.UserControls.ClusterSupport.CameraAdvanceSettingControl.CameraAdvanceSettingControl(
+                                new Views.UserControls.ClusterSupport.CameraAdvanceSettingControl.CameraAdvanceSettingControlModel(deviceId, device.gatewayId, device.name, device.endpoints)));
                             break;
                         case ClusterIds.Z_Wave_Thermostat:
                             views.Add(new ThermostatControl(ep, incap, this));

@@ -17,6 +17,9 @@ using ZenriDex.Views.Devices;
 using ZenriDex.Views.Devices.Pairing.Wizard;
 using ZenriDex.Views.Devices.Tuya;
 using ZenriDex.Views.Gateways;
+using ZenriDex.Views.UserControls.ClusterSupport.CameraAdvanceSettingControl;
+using ZenriDex.Views.UserControls.ClusterSupport.CameraControl;
+using ZenriDex.Views.UserControls.ClusterSupport.CameraMirrorControl;
 
 namespace ZenriDex.Tests.App
 {
@@ -84,6 +87,19 @@ namespace ZenriDex.Tests.App
             SignedInApp.Until(() => app.Store(s => (string)s.Gateway(Seed.Home).Info["zwaveDsk"]) == "12345", "the DSK at the gateway");
         }
     
+        /// <summary>Opens the pairing wizard (no page of the app opens it) and taps the first device of a manufacturer.</summary>
+        async Task OpenWizardDevice(string manufacturer)
+        {
+            // The wizard scans for Tuya devices. The Obrobex head ships the Tuya library (001); this process runs Brivalia,
+            // so register it as its [assembly: Dependency] would.
+            Xamarin.Forms.DependencyService.Register<ZenriDex.Tuya.ITuyaService, ZalsaTor.Tuya.Droid.TuyaService>();
+            app.WaitFor<QuickViewPage>();
+            await Nav.PushAsync(new AddDeviceWizardSelectPairingType());
+            var wizard = (AddDeviceWizardSelectPairingTypeViewModel)app.WaitFor<AddDeviceWizardSelectPairingType>().BindingContext;
+            wizard.CategoriesList.First(c => c.ManufacturerId == manufacturer).CategorySelectedCommand.Execute(null);
+            ((Xamarin.Forms.ListView)app.WaitFor<AddDeviceWizardSelectDevice>().Content).NotifyRowTapped(0, null);
+        }
+
         // M6: wizard > Tuya > a Tuya device > Wi-Fi details > help > next: the Android Tuya service (001, registered by
         // [assembly: Dependency]) starts the Tuya SDK's EZ configuration with the home Wi-Fi and the backend's token.
         [Fact]
@@ -94,13 +110,7 @@ namespace ZenriDex.Tests.App
             JniPeerMembers.MethodInvoked += record;
             try
             {
-                // The Obrobex head ships the Tuya library (001); this process runs Brivalia, so register it as its attribute would.
-                Xamarin.Forms.DependencyService.Register<ZenriDex.Tuya.ITuyaService, ZalsaTor.Tuya.Droid.TuyaService>();
-                app.WaitFor<QuickViewPage>();
-                await Nav.PushAsync(new AddDeviceWizardSelectPairingType()); // no page of the app opens the wizard
-                var wizard = (AddDeviceWizardSelectPairingTypeViewModel)app.WaitFor<AddDeviceWizardSelectPairingType>().BindingContext;
-                wizard.CategoriesList.First(c => c.ManufacturerId == "tuya").CategorySelectedCommand.Execute(null);
-                ((Xamarin.Forms.ListView)app.WaitFor<AddDeviceWizardSelectDevice>().Content).NotifyRowTapped(0, null);
+                await OpenWizardDevice("tuya");
                 var wifi = (AddTuyaDeviceConfirmWifiDetailsPageViewModel)app.WaitFor<AddTuyaDeviceConfirmWifiDetailsPage>().BindingContext;
                 wifi.SSID = "HomeNet";
                 wifi.Password = "secret";
@@ -119,25 +129,43 @@ namespace ZenriDex.Tests.App
     
         // N1: a camera's device page > watch stream: the camera page asks the backend (C38A) for the stream and hands its URL to the player.
         [Fact]
-        public async Task CameraWatchStreamGetsTheStreamUrl()
+        public Task CameraWatchStreamGetsTheStreamUrl() => OnCameraPage(page =>
         {
-            const string camera = "000d6f00000c0001";
+            Views(page).OfType<CameraControl>().Select(c => (CameraControlModel)c.BindingContext).First().WatchStreamCommand.Execute(null);
+            var stream = (CameraPageViewModel)app.WaitFor<CameraPage>().BindingContext;
+            SignedInApp.Until(() => stream.StreamUrl == "rtsp://127.0.0.1:8554/" + Camera, "the stream URL");
+        });
+
+        // N3: a camera's device page > advanced settings > mirror switch: the camera's mirror attribute is written.
+        [Fact]
+        public Task CameraSettingsMirrorIsWrittenToTheCamera() => OnCameraPage(page =>
+        {
+            Views(page).OfType<CameraAdvanceSettingControl>().Select(c => (CameraAdvanceSettingControlModel)c.BindingContext).First().OnAdvanceSettingTappedCommand.Execute(null);
+            Views(app.WaitFor<CameraAdvanceSettingsPage>()).OfType<CameraMirrorControl>().Select(c => (CameraMirrorControlModel)c.BindingContext).First().IsMirrorToggled = true;
+            SignedInApp.Until(() => app.Store(s => (bool?)Store.Incap(s.Gateway(Seed.Home).Device(Camera), "01", "C38A")["0003"]) == true, "mirror on at the camera");
+        });
+
+        const string Camera = "000d6f00000c0001";
+
+        /// <summary>Adds a camera to the home, has the app reload its devices, opens the camera's device page, runs body, then removes it.</summary>
+        async Task OnCameraPage(Action<DeviceDetailsPage> body)
+        {
             app.WaitFor<QuickViewPage>();
-            var device = Seed.Device(camera, "Camera", "DALROFEN0701", "camera", null, Seed.Cap("C38A"));
-            app.Store(s => { s.Gateway(Seed.Home).Devices.Add(device); s.Broadcast(Seed.Home, "deviceReport", new JsonObject { ["gatewayId"] = Seed.Home, ["data"] = device.DeepClone(), ["status"] = "ok" }); s.Flush(); return 0; });
-            SignedInApp.Until(() => Xamarin.Forms.DependencyService.Get<ZenriDex.Data.Device.IDeviceService>().GetDevice(camera) != null, "the camera in the app");
+            var device = Seed.Device(Camera, "Camera", "DALROFEN0701", "camera", null, Seed.Cap("C38A", ("0003", false)));
+            device["endpoints"][0]["outcaps"] = new JsonArray(Seed.Cap("C38A", ("0003", false)));
+            var devices = Xamarin.Forms.DependencyService.Get<ZenriDex.Data.Device.IDeviceService>();
+            app.Store(s => { s.Gateway(Seed.Home).Devices.Add(device); return 0; });
+            await devices.GetDevicesAsync();
             try
             {
-                await Nav.PushAsync(new DeviceDetailsPage(camera)); // as a device row's watch-stream button does
-                var control = Views(app.WaitFor<DeviceDetailsPage>()).OfType<ZenriDex.Views.UserControls.ClusterSupport.CameraControl.CameraControl>().First();
-                ((ZenriDex.Views.UserControls.ClusterSupport.CameraControl.CameraControlModel)control.BindingContext).WatchStreamCommand.Execute(null);
-                var stream = (CameraPageViewModel)app.WaitFor<CameraPage>().BindingContext;
-                SignedInApp.Until(() => stream.StreamUrl == "rtsp://127.0.0.1:8554/" + camera, "the stream URL");
+                await Nav.PushAsync(new DeviceDetailsPage(Camera)); // as a device row's watch-stream button does
+                body(app.WaitFor<DeviceDetailsPage>());
             }
             finally
             {
                 await Nav.PopToRootAsync();
-                app.Store(s => { s.Gateway(Seed.Home).Devices.RemoveAll(d => (string)d["id"] == camera); s.Broadcast(Seed.Home, "deleteDevice", new JsonObject { ["gatewayId"] = Seed.Home, ["deviceId"] = camera, ["data"] = new JsonObject { ["deviceId"] = camera }, ["status"] = "ok" }); s.Flush(); return 0; });
+                app.Store(s => s.Gateway(Seed.Home).Devices.RemoveAll(d => (string)d["id"] == Camera));
+                await devices.GetDevicesAsync();
             }
         }
 

@@ -15,12 +15,23 @@ namespace ZenriDex.Views.UserControls.ClusterSupport.CameraFlipControl
     {
         protected IDeviceService DeviceService { get; }
         private bool value;
+        private readonly string attributeId;
+        private readonly string propertyName;
 
         public CameraFlipContolModel(IDeviceService deviceService, string deviceId, string gatewayId, string clusterId, string endpoint, Outcap outcap)
+            : this(deviceService, deviceId, gatewayId, clusterId, endpoint, outcap, "0002", nameof(IsFlipToggled))
+        {
+        }
+
+        /// <summary>Another boolean attribute of the camera cluster, shown under another property name (OSDControlModel).</summary>
+        protected CameraFlipContolModel(IDeviceService deviceService, string deviceId, string gatewayId, string clusterId, string endpoint, Outcap outcap,
+            string attributeId, string propertyName)
             : base(clusterId, endpoint, deviceId, gatewayId)
         {
             DeviceService = deviceService;
-            value = Helper.Helper.TryGetAttribute<bool>(outcap, "0002");
+            this.attributeId = attributeId;
+            this.propertyName = propertyName;
+            value = Helper.Helper.TryGetAttribute<bool>(outcap, attributeId);
         }
 
         public bool IsFlipToggled
@@ -30,16 +41,16 @@ namespace ZenriDex.Views.UserControls.ClusterSupport.CameraFlipControl
             {
                 if (value != this.value)
                 {
-                    SetProperty(ref this.value, value);
+                    SetProperty(ref this.value, value, propertyName);
                     _ = Task.Run(() => DeviceService.WriteAttributes(DeviceID, endpoint, clusterId,
-                        new List<Value> { new Value { id = "0002", datatype = DataType.Boolean.ToDescriptionString(), value = IsFlipToggled } }, null));
+                        new List<Value> { new Value { id = attributeId, datatype = DataType.Boolean.ToDescriptionString(), value = IsFlipToggled } }, null));
                 }
             }
         }
 
         public override void UpdateControl(Outcap outcap)
         {
-            SetProperty(ref value, Helper.Helper.TryGetAttribute<bool>(outcap, "0002"), nameof(IsFlipToggled));
+            SetProperty(ref value, Helper.Helper.TryGetAttribute<bool>(outcap, attributeId), propertyName);
         }
     }
 }
