@@ -1,0 +1,175 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.Json.Nodes;
+using System.Threading.Tasks;
+using Backend;
+using Java.Interop;
+using Xamarin.Forms.Platform.Android;
+using Xunit;
+using ZenriDex.ViewModels;
+using ZenriDex.ViewModels.Devices;
+using ZenriDex.ViewModels.Devices.Pairing.Wizard;
+using ZenriDex.ViewModels.Devices.Tuya;
+using ZenriDex.ViewModels.Gateways;
+using ZenriDex.Views;
+using ZenriDex.Views.Devices;
+using ZenriDex.Views.Devices.Pairing.Wizard;
+using ZenriDex.Views.Devices.Tuya;
+using ZenriDex.Views.Gateways;
+using ZenriDex.Views.UserControls.ClusterSupport.CameraAdvanceSettingControl;
+using ZenriDex.Views.UserControls.ClusterSupport.CameraControl;
+using ZenriDex.Views.UserControls.ClusterSupport.CameraMirrorControl;
+
+namespace ZenriDex.Tests.App
+{
+    [Collection("App settings")]
+    public class PairingAndCameraTests
+    {
+        readonly SignedInApp app;
+
+        public PairingAndCameraTests(SignedInApp app) { this.app = app; }
+
+        Xamarin.Forms.INavigation Nav => ((LandingPage)app.App.MainPage).Detail.Navigation;
+
+        // M1: dashboard "+" > add device > a device's instructions > pair: the gateway pairs and the joined device is listed.
+        [Fact]
+        public async Task AddDeviceFromTheInstructionListPairsADevice()
+        {
+            ((QuickViewPageViewModel)app.WaitFor<QuickViewPage>().BindingContext).Add.Execute(null);
+            ((AddScreenViewModel)app.WaitFor<AddScreenPage>().BindingContext).AddScreenModelList[0][1].ActionCommand.Execute(null);
+            var list = (AddDeviceDeviceListForInstructionsPageViewModel)app.WaitFor<AddDeviceDeviceListForInstructionsPage>().BindingContext;
+            list.SelectedItem = list.Devices[0][0];
+            var pairing = (AddDeviceInstructionsPageViewModel)app.WaitFor<AddDeviceInstructionsPage>().BindingContext;
+            var before = app.Store(s => s.Gateway(Seed.Home).Devices.Count);
+
+            pairing.AddDeviceCommand.Execute(null);
+
+            SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Devices.Count) == before + 1, "the device joined");
+            SignedInApp.Until(() => pairing.PairingDevices?.Any(d => d.PairingProgress == 1) == true, "the joined device in the list");
+            await Nav.PopToRootAsync();
+        }
+    
+        // M3: menu > edit home > Z-Wave: exclusion mode puts the gateway's controller in exclusion; a confirmed reset ends it.
+        [Fact]
+        public async Task ZWaveSettingsStartExclusionAndResetTheController()
+        {
+            app.WaitFor<QuickViewPage>();
+            ((LandingPageViewModel)((LandingPage)app.App.MainPage).BindingContext).SettingsGroup[0][1].ActionCommand.Execute(null);
+            ((EditHubPageViewModel)app.WaitFor<EditHubPage>().BindingContext).ZWaveSettingsSelectedCommand.Execute(null);
+            var zwave = (ZWaveSettingsPageViewModel)app.WaitFor<ZWaveSettingsPage>().BindingContext;
+
+            zwave.ZwaveExclusionModeSelectCommand.Execute(null);
+            SignedInApp.Until(() => app.Store(s => (bool)s.Gateway(Seed.Home).Info["zwaveExclusionMode"]), "exclusion mode");
+            PopupAnswers.Queue.Enqueue("true");
+            zwave.ZwaveResetSelectCommand.Execute(null);
+            SignedInApp.Until(() => !app.Store(s => (bool)s.Gateway(Seed.Home).Info["zwaveExclusionMode"]), "the controller reset");
+            await Nav.PopToRootAsync();
+        }
+
+        // M4: in a secure Z-Wave inclusion the gateway asks for S2 keys, then for the DSK: the popup grants the keys left on,
+        // the prompt reports the typed DSK.
+        [Fact]
+        public void ZWaveS2KeyRequestAndDskPromptAnswerTheGateway()
+        {
+            app.WaitFor<QuickViewPage>();
+            void Push(string info, JsonObject m) => app.Store(s => { m["gatewayId"] = Seed.Home; s.Broadcast(Seed.Home, info, m); s.Flush(); return 0; });
+
+            Push("zwaveRK", new JsonObject { ["keys"] = new JsonArray("1", "4"), ["csa"] = false, ["dsk"] = "" });
+            var keys = (ZWaveSelectKeysViewModel)app.WaitFor<ZWaveSelectKeys>().BindingContext;
+            keys.SwitchS0Toggled = false;
+            keys.OkLabelClickedCommand.Execute(null);
+            SignedInApp.Until(() => app.Shown is QuickViewPage, "the key popup closed");
+            Assert.Equal("[\"1\"]", app.Store(s => s.Gateway(Seed.Home).Info["zwaveGrantedKeys"]?.ToJsonString()));
+
+            PopupAnswers.Queue.Enqueue("12345");
+            Push("zwaveRequestDsk", new JsonObject());
+            SignedInApp.Until(() => app.Store(s => (string)s.Gateway(Seed.Home).Info["zwaveDsk"]) == "12345", "the DSK at the gateway");
+        }
+    
+        /// <summary>Opens the pairing wizard (no page of the app opens it) and taps the first device of a manufacturer.</summary>
+        async Task OpenWizardDevice(string manufacturer)
+        {
+            // The wizard scans for Tuya devices. The Obrobex head ships the Tuya library (001); this process runs Brivalia,
+            // so register it as its [assembly: Dependency] would.
+            Xamarin.Forms.DependencyService.Register<ZenriDex.Tuya.ITuyaService, ZalsaTor.Tuya.Droid.TuyaService>();
+            app.WaitFor<QuickViewPage>();
+            await Nav.PushAsync(new AddDeviceWizardSelectPairingType());
+            var wizard = (AddDeviceWizardSelectPairingTypeViewModel)app.WaitFor<AddDeviceWizardSelectPairingType>().BindingContext;
+            wizard.CategoriesList.First(c => c.ManufacturerId == manufacturer).CategorySelectedCommand.Execute(null);
+            ((Xamarin.Forms.ListView)app.WaitFor<AddDeviceWizardSelectDevice>().Content).NotifyRowTapped(0, null);
+        }
+
+        // M6: wizard > Tuya > a Tuya device > Wi-Fi details > help > next: the Android Tuya service (001, registered by
+        // [assembly: Dependency]) starts the Tuya SDK's EZ configuration with the home Wi-Fi and the backend's token.
+        [Fact]
+        public async Task TuyaWizardStartsEzPairingInTheTuyaSdk()
+        {
+            var calls = new List<string>();
+            Action<string, string> record = (type, member) => { lock (calls) calls.Add(type + "." + member); };
+            JniPeerMembers.MethodInvoked += record;
+            try
+            {
+                await OpenWizardDevice("tuya");
+                var wifi = (AddTuyaDeviceConfirmWifiDetailsPageViewModel)app.WaitFor<AddTuyaDeviceConfirmWifiDetailsPage>().BindingContext;
+                wifi.SSID = "HomeNet";
+                wifi.Password = "secret";
+                wifi.OnConfirmClickCommand.Execute(null);
+                ((AddTuyaDeviceHelpPageViewModel)app.WaitFor<AddTuyaDeviceHelpPage>().BindingContext).OnNextClickCommand.Execute(null);
+
+                app.WaitFor<AddTuyaDevicePairingProgress>();
+                SignedInApp.Until(() => { lock (calls) return calls.Contains("com/tuya/smart/config/TuyaEZConfig.startConfig.(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;)V"); }, "the SDK's EZ configuration");
+            }
+            finally
+            {
+                JniPeerMembers.MethodInvoked -= record;
+                await Nav.PopToRootAsync();
+            }
+        }
+    
+        // N1: a camera's device page > watch stream: the camera page asks the backend (C38A) for the stream and hands its URL to the player.
+        [Fact]
+        public Task CameraWatchStreamGetsTheStreamUrl() => OnCameraPage(page =>
+        {
+            Views(page).OfType<CameraControl>().Select(c => (CameraControlModel)c.BindingContext).First().WatchStreamCommand.Execute(null);
+            var stream = (CameraPageViewModel)app.WaitFor<CameraPage>().BindingContext;
+            SignedInApp.Until(() => stream.StreamUrl == "rtsp://127.0.0.1:8554/" + Camera, "the stream URL");
+        });
+
+        // N3: a camera's device page > advanced settings > mirror switch: the camera's mirror attribute is written.
+        [Fact]
+        public Task CameraSettingsMirrorIsWrittenToTheCamera() => OnCameraPage(page =>
+        {
+            Views(page).OfType<CameraAdvanceSettingControl>().Select(c => (CameraAdvanceSettingControlModel)c.BindingContext).First().OnAdvanceSettingTappedCommand.Execute(null);
+            Views(app.WaitFor<CameraAdvanceSettingsPage>()).OfType<CameraMirrorControl>().Select(c => (CameraMirrorControlModel)c.BindingContext).First().IsMirrorToggled = true;
+            SignedInApp.Until(() => app.Store(s => (bool?)Store.Incap(s.Gateway(Seed.Home).Device(Camera), "01", "C38A")["0003"]) == true, "mirror on at the camera");
+        });
+
+        const string Camera = "000d6f00000c0001";
+
+        /// <summary>Adds a camera to the home, has the app reload its devices, opens the camera's device page, runs body, then removes it.</summary>
+        async Task OnCameraPage(Action<DeviceDetailsPage> body)
+        {
+            app.WaitFor<QuickViewPage>();
+            var device = Seed.Device(Camera, "Camera", "DALROFEN0701", "camera", null, Seed.Cap("C38A", ("0003", false)));
+            device["endpoints"][0]["outcaps"] = new JsonArray(Seed.Cap("C38A", ("0003", false)));
+            var devices = Xamarin.Forms.DependencyService.Get<ZenriDex.Data.Device.IDeviceService>();
+            app.Store(s => { s.Gateway(Seed.Home).Devices.Add(device); return 0; });
+            await devices.GetDevicesAsync();
+            try
+            {
+                await Nav.PushAsync(new DeviceDetailsPage(Camera)); // as a device row's watch-stream button does
+                body(app.WaitFor<DeviceDetailsPage>());
+            }
+            finally
+            {
+                await Nav.PopToRootAsync();
+                app.Store(s => s.Gateway(Seed.Home).Devices.RemoveAll(d => (string)d["id"] == Camera));
+                await devices.GetDevicesAsync();
+            }
+        }
+
+        static IEnumerable<Xamarin.Forms.Element> Views(Xamarin.Forms.Element e) =>
+            new[] { e }.Concat(e.LogicalChildren.SelectMany(Views));
+    }
+}
