@@ -68,6 +68,12 @@ namespace ZenriDex.Tests.App
             return this;
         }
 
+        /// <summary>Runs f on the app's main thread, as a user's tap runs there, and returns its result.</summary>
+        public static T OnMain<T>(Func<T> f) => Device.InvokeOnMainThreadAsync(f).GetAwaiter().GetResult();
+
+        /// <summary>Runs a on the app's main thread, as a user's tap runs there.</summary>
+        public static void OnMain(Action a) => Device.InvokeOnMainThreadAsync(a).GetAwaiter().GetResult();
+
         /// <summary>Waits up to 20 s for the condition, else fails with what was awaited.</summary>
         public static void Until(Func<bool> condition, string what)
         {
