@@ -45,7 +45,6 @@ namespace ZenriDex.Data.Rules
             if (response != null && gatewayId == SelectedGatewayId)
             {
                 State.RulesResponse = response;
-                MessagingCenter.Send<object, GetRulesResponse>(this, Constants.Messages.RULES_CHANGED, response);
             }
             return response;
         }
