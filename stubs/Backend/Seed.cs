@@ -41,10 +41,11 @@ namespace Backend
                 ""enabled"":true,""state"":""idle"",""linkId"":null,""timezone"":""Europe/Berlin"",
                 ""checks"":[{""templateParamId"":""sensor"",""deviceId"":""000d6f0000000004"",""clusterId"":""0406"",""endpoint"":""01"",""attributeId"":""0000"",""value"":[""is"",true]}],
                 ""actions"":[{""templateParamId"":""light"",""action"":""sendActionCmd"",""deviceId"":""000d6f0000000001"",""gatewayId"":""aa:bb:cc:00:00:01"",""clusterId"":""0006"",""endpoint"":""01"",""cmdId"":""01""}]}").AsObject());
+            // The scene as the scene wizard saves it: each action made from a building block of gadvancedrules (below).
             home.Scenes.Add(JsonNode.Parse(@"{""id"":""scene1"",""name"":""Good night"",""icon_id"":""night"",""actions"":[
-                {""action"":""sendActionCmd"",""deviceId"":""000d6f0000000001"",""gatewayId"":""aa:bb:cc:00:00:01"",""clusterId"":""0006"",""endpoint"":""01"",""cmdId"":""00""},
-                {""action"":""sendActionCmd"",""deviceId"":""000d6f0000000005"",""gatewayId"":""aa:bb:cc:00:00:01"",""clusterId"":""0006"",""endpoint"":""01"",""cmdId"":""00""},
-                {""action"":""gatewayAction"",""gatewayId"":""aa:bb:cc:00:00:01"",""module"":""gateway"",""function"":""setMode"",""params"":[{""mode"":""night""}]}]}").AsObject());
+                {""advancedParamCategory"":""device"",""advancedParamId"":""switch_off"",""paramId"":""off"",""action"":""sendActionCmd"",""deviceId"":""000d6f0000000001"",""clusterId"":""0006"",""endpoint"":""01"",""cmdId"":""00""},
+                {""advancedParamCategory"":""device"",""advancedParamId"":""switch_off"",""paramId"":""off"",""action"":""sendActionCmd"",""deviceId"":""000d6f0000000005"",""clusterId"":""0006"",""endpoint"":""01"",""cmdId"":""00""},
+                {""advancedParamCategory"":""gateway"",""advancedParamId"":""set_mode"",""paramId"":""mode"",""action"":""gatewayAction"",""module"":""gateway"",""function"":""setMode"",""params"":[{""mode"":""night""}],""value"":""night""}]}").AsObject());
             home.Bridges.Add(new JsonObject { ["id"] = "hue-1", ["model"] = "BSB002", ["name"] = "Hue bridge", ["paired"] = true });
 
             var holiday = Gateway(Holiday, "Holiday house", "Lake road 7", "ready", "away", "virtual_gateway");
@@ -77,18 +78,24 @@ namespace Backend
                 ""category"":""comfort"",""categoryIcon"":""comfort"",""params"":[
                 {""id"":""sensor"",""category"":""device"",""type"":""check"",""config"":""DALROFEN0301"",""ruleJson"":{""templateParamId"":""sensor"",""clusterId"":""0406"",""attributeId"":""0000"",""value"":[""is"",true]}},
                 {""id"":""light"",""category"":""device"",""type"":""action"",""config"":""DALROFEN0101;DALROFEN0102;DALROFEN0401"",""ruleJson"":{""templateParamId"":""light"",""action"":""sendActionCmd"",""clusterId"":""0006"",""cmdId"":""01""}}]}}"));
-            // Building blocks of advanced rules: time checks (the hour and minute, the weekdays) and the gateway's mode command. Each
-            // parameter's ruleJson is the check or action it makes, tagged with its item (advancedParamCategory/advancedParamId);
-            // "{VALUE}" takes the value the user picks.
+            // Building blocks of advanced rules and scenes: time checks (the hour and minute, the weekdays), the gateway's mode command
+            // and the on/off commands of a device with the on/off cluster. Each body names its parameters as {placeholder;param id};
+            // each parameter's ruleJson is the check or action it makes, tagged with its item (advancedParamCategory/advancedParamId);
+            // "{VALUE}" takes the value the user picks, "{MAC}" and "{EP}" the device and endpoint.
             s.Tables["gadvancedrules"] = new JsonArray(JsonNode.Parse(@"{""id"":{},""data"":{""checks"":[
-                {""id"":""time_is"",""body"":""advanced_rule_time_is"",""defaultBody"":""the time is {time;a time}"",""params"":[
+                {""id"":""time_is"",""body"":""advanced_rule_time_is"",""defaultBody"":""the time is {a time;hour}"",""params"":[
                  {""id"":""hour"",""category"":""time"",""ruleJson"":{""advancedParamCategory"":""time"",""advancedParamId"":""time_is"",""deviceId"":""TIME"",""clusterId"":""0000"",""endpoint"":""00"",""attributeId"":""0004"",""value"":[""is"",""{VALUE}""],""paramValue"":""{VALUE}""}},
                  {""id"":""minute"",""category"":""predefined"",""ruleJson"":{""advancedParamCategory"":""time"",""advancedParamId"":""time_is"",""deviceId"":""TIME"",""clusterId"":""0000"",""endpoint"":""00"",""attributeId"":""0005"",""value"":[""is"",""{VALUE}""],""paramValue"":""{VALUE}""}}]},
-                {""id"":""weekdays"",""body"":""advanced_rule_weekdays"",""defaultBody"":""the day is {dow;a weekday}"",""params"":[
+                {""id"":""weekdays"",""body"":""advanced_rule_weekdays"",""defaultBody"":""the day is {a weekday;dow}"",""params"":[
                  {""id"":""dow"",""category"":""dow"",""ruleJson"":{""advancedParamCategory"":""time"",""advancedParamId"":""weekdays"",""deviceId"":""TIME"",""clusterId"":""0000"",""endpoint"":""00"",""attributeId"":""0007""}}]}]}}"),
                 JsonNode.Parse(@"{""id"":{},""data"":{""actions"":[
-                {""id"":""set_mode"",""body"":""advanced_rule_set_mode"",""defaultBody"":""set the mode to {mode;a mode}"",""params"":[
-                 {""id"":""mode"",""category"":""mode"",""ruleJson"":{""advancedParamCategory"":""gateway"",""advancedParamId"":""set_mode"",""action"":""gatewayAction"",""module"":""gateway"",""function"":""setMode"",""params"":[{""mode"":""{VALUE}""}],""value"":""{VALUE}""}}]}]}}"));
+                {""id"":""set_mode"",""body"":""advanced_rule_set_mode"",""defaultBody"":""set the mode to {a mode;mode}"",""params"":[
+                 {""id"":""mode"",""category"":""mode"",""ruleJson"":{""advancedParamCategory"":""gateway"",""advancedParamId"":""set_mode"",""action"":""gatewayAction"",""module"":""gateway"",""function"":""setMode"",""params"":[{""mode"":""{VALUE}""}],""value"":""{VALUE}""}}]}]}}"),
+                JsonNode.Parse(@"{""id"":{""clusterId"":""0006""},""data"":{""actions"":[
+                {""id"":""switch_on"",""body"":""advanced_rule_switch_on"",""defaultBody"":""switch on"",""params"":[
+                 {""id"":""on"",""category"":""predefined"",""ruleJson"":{""advancedParamCategory"":""device"",""advancedParamId"":""switch_on"",""action"":""sendActionCmd"",""deviceId"":""{MAC}"",""endpoint"":""{EP}"",""clusterId"":""0006"",""cmdId"":""01""}}]},
+                {""id"":""switch_off"",""body"":""advanced_rule_switch_off"",""defaultBody"":""switch off"",""params"":[
+                 {""id"":""off"",""category"":""predefined"",""ruleJson"":{""advancedParamCategory"":""device"",""advancedParamId"":""switch_off"",""action"":""sendActionCmd"",""deviceId"":""{MAC}"",""endpoint"":""{EP}"",""clusterId"":""0006"",""cmdId"":""00""}}]}]}}"));
             s.Integrations.Add(new JsonObject { ["id"] = "int-1", ["partnerId"] = "voice-assistant", ["username"] = "demo", ["email"] = "demo@example.com", ["valid"] = true, ["type"] = "oauth2" });
             s.OAuthIntegrations.Add(new JsonObject { ["id"] = "voice-assistant", ["type"] = "oauth2", ["url"] = "/oauth/partner/voice-assistant" });
             s.OAuthIntegrations.Add(new JsonObject { ["id"] = "weather", ["type"] = "oauth2", ["url"] = "/oauth/partner/weather" });

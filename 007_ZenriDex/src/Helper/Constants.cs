@@ -311,6 +311,7 @@ namespace ZenriDex.Helper
             public static string VIDEO_URL_FETCHED = "VIDEO_URL_FETCHED";
             public static string CURRENT_GATEWAY_INFO_CHANGED = "CURRENT_GATEWAY_INFO_CHANGED";
             public static string DYNAMIC_ALERT_TEXT = "DYNAMIC_ALERT_TEXT";
+            public static string ADVANCED_RULE_SPAN_CLICKED = "ADVANCED_RULE_SPAN_CLICKED";
 
         }
 

@@ -2,7 +2,8 @@
  * Rule helpers: copies of rules, the JSON of a rule item's check or action with its placeholder
  * replaced by the chosen value, and the subtitle spans of a rule item. A body such as
  * "When {DEVICENAME;device} is {on;state}" gives one span per text part and one per parameter;
- * a parameter span carries its Param as BindingContext so the wizard can update its text later.
+ * a parameter span carries its Param as BindingContext so the wizard can update its text later,
+ * and a tap on it sends Messages.ADVANCED_RULE_SPAN_CLICKED.
  */
 using System.Linq;
 using Newtonsoft.Json;
@@ -91,12 +92,21 @@ namespace ZenriDex.Helper
                 }
 
                 var param = item?.@params?.FirstOrDefault(p => string.Equals(p.id, parameter.ParamAttributeId));
-                formattedString.Spans.Add(new Span
+                var span = new Span
                 {
                     Text = GetLocalizedString(parameter.ParamPlaceHolderValue),
                     BindingContext = param,
                     Style = GetStyle("SubTextValueSpanStyle")
-                });
+                };
+                if (param != null)
+                {
+                    // A tap on the value asks for it (the value pickers page answers the message).
+                    span.GestureRecognizers.Add(new TapGestureRecognizer
+                    {
+                        Command = new Command(() => MessagingCenter.Send(span, Constants.Messages.ADVANCED_RULE_SPAN_CLICKED))
+                    });
+                }
+                formattedString.Spans.Add(span);
                 position = parameter.EndIndex + 1;
             }
 

@@ -1,8 +1,8 @@
 /*
  * The gateway command and scene entries of the rule wizard's actions, built like the
  * notification entry: the advanced rule item comes from the saved actions, and the values the
- * user gave its params (for a scene: the scene id) are kept by param id and written into each
- * param's ruleJson ({VALUE}) on saving.
+ * user gave its params (picked on the value pickers page; for a scene: the scene id) are kept by
+ * param id and written into each param's ruleJson ({VALUE}) on saving.
  */
 using System.Collections.Generic;
 using System.Linq;
@@ -10,6 +10,7 @@ using Newtonsoft.Json.Linq;
 using ZenriDex.Data.Gateway;
 using ZenriDex.Data.MetaTables;
 using ZenriDex.Data.Rules;
+using ZenriDex.Models.Responses;
 using Xamarin.Forms;
 using static ZenriDex.Helper.Constants;
 
@@ -34,6 +35,10 @@ namespace ZenriDex.ViewModels.Rule.Models
             if (AdvancedRuleItem != null)
             {
                 SubTitle = Helper.Helper.ConvertToSpansModel(Helper.Helper.GetLocalizedString(AdvancedRuleItem.body, AdvancedRuleItem.defaultBody), this, AdvancedRuleItem);
+                foreach (var param in AdvancedRuleItem.@params.Where(p => ParamValues.ContainsKey(p.id)).ToList())
+                {
+                    SetParamValue(param, ParamValues[param.id]);
+                }
             }
         }
 
@@ -42,9 +47,18 @@ namespace ZenriDex.ViewModels.Rule.Models
         /// </summary>
         public IDictionary<string, object> ParamValues { get; } = new Dictionary<string, object>();
 
+        /// <summary>
+        /// Keeps the value given to a param and shows it in the subtitle (a mode by its name).
+        /// </summary>
+        public void SetParamValue(Param param, object value)
+        {
+            ParamValues[param.id] = value;
+            UpdateParamValue(param.category, string.Equals(param.category, "mode") ? Helper.Helper.GetCurrentMode(value?.ToString()) : value?.ToString());
+        }
+
         public override bool IsActionValid()
         {
-            return AdvancedRuleItem?.@params?.Count > 0;
+            return AdvancedRuleItem?.@params?.Count > 0 && AdvancedRuleItem.@params.All(param => ParamValues.ContainsKey(param.id));
         }
 
         public override IList<JObject> ToAction()
