@@ -79,7 +79,7 @@ namespace Backend
             if (deviceId == "TIME")
             {
                 var local = Local(gw, s.Now());
-                current = attr == "0004" ? local.Hour : attr == "0005" ? local.Minute : attr == "0007" ? (int)local.DayOfWeek : (JsonNode)null;
+                current = attr == "0004" ? local.Hour : attr == "0005" ? local.Minute : attr == "0007" ? (local.DayOfWeek == DayOfWeek.Sunday ? 7 : (int)local.DayOfWeek) : (JsonNode)null; // weekdays 1 (Monday) to 7
             }
             else if (deviceId == gw.DocId)
                 current = attr == "FFF1" ? gw.Info["mode"] : attr == "FFF2" ? gw.Info["timezone"] : attr == "FFF3" ? gw.Info["tempUnit"] : null;
