@@ -142,7 +142,8 @@ namespace ZenriDex.Tests.App
             });
         }
 
-        // G2: add screen > rule > category > template, pick the template's devices, save: the backend has the new rule.
+        // G2: add screen > rule > category > template, pick the template's devices (the hall motion detector, the dimmer), save:
+        // the backend has the new rule checking the picked sensor, and back on the rules tab it is listed.
         [Fact]
         public void RuleFromTemplateIsSavedWithThePickedDevices()
         {
@@ -160,7 +161,7 @@ namespace ZenriDex.Tests.App
                     var editPage = app.WaitFor<EditRulePage>();
                     var edit = (EditRuleViewModel)editPage.BindingContext;
                     var picker = (Xamarin.Forms.Picker)editPage.FindByName("DevicePicker");
-                    foreach (var (param, device) in new[] { ("sensor", "Motion sensor"), ("light", "Smart plug") })
+                    foreach (var (param, device) in new[] { ("sensor", "Hall motion detector"), ("light", "Dimmer") })
                     {
                         var span = edit.ClickableSpans.Single(x => (x.Tag as ZenriDex.Models.Responses.Param)?.id == param);
                         span.OnSpanClick(span, new ZenriDex.Controls.Models.SpanClickEventArgs(span));
@@ -168,11 +169,15 @@ namespace ZenriDex.Tests.App
                     }
                     edit.OnEditRule.Execute(null);
                     SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Rules.Any(r => !before.Contains((string)r["id"]))), "the new rule in the backend");
+                    var id = app.Store(s => (string)s.Gateway(Seed.Home).Rules.Single(r => !before.Contains((string)r["id"]))["id"]);
+                    SignedInApp.Until(() => !(app.Shown is EditRulePage), "the editor closed");
+                    SignedInApp.OnMain(() => page.Navigation.PopToRootAsync()); // back to the rules tab
+                    SignedInApp.Until(() => model.RulesPageFilterList.OfType<RuleModel>().Any(r => r.id == id), "the new rule listed");
                 });
                 var rule = app.Store(s => s.Gateway(Seed.Home).Rules.Single(r => !before.Contains((string)r["id"])).DeepClone());
                 Assert.Equal("motion_light", (string)rule["templateId"]);
-                Assert.Equal("000d6f0000000004", (string)rule["checks"].AsArray().Single(c => (string)c["templateParamId"] == "sensor")["deviceId"]);
-                Assert.Equal("000d6f0000000005", (string)rule["actions"][0]["deviceId"]);
+                Assert.Equal("000d6f0000000008", (string)rule["checks"].AsArray().Single(c => (string)c["templateParamId"] == "sensor")["deviceId"]);
+                Assert.Equal("000d6f0000000002", (string)rule["actions"][0]["deviceId"]);
             }
             finally { app.Store(s => s.Gateway(Seed.Home).Rules.Select(r => (string)r["id"]).Except(before).ToList()).ForEach(Drop); }
         }
