@@ -1,7 +1,7 @@
 // Stands in for Android.App of Mono.Android (can't be had here): activities, services, the
 // application object and the notification/alarm managers as the code uses them. Without a device,
 // the framework's part is done in-process: starting an activity or service creates it and runs its
-// lifecycle callbacks on the calling thread; notifications are kept as posted, alarms are not set.
+// lifecycle callbacks on the main looper's thread; notifications are kept as posted, alarms are not set.
 using System;
 using System.Collections.Generic;
 using Android.Content;

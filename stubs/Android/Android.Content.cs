@@ -60,15 +60,16 @@ namespace Android.Content
 			}
 		}
 
+		// As the framework does, the activity or service is started afterwards on the main thread.
 		public virtual void StartActivity (Intent intent)
 		{
 			if (intent.Component != null)
-				Activity.Launch (intent);
+				new Handler (Looper.MainLooper).Post (() => Activity.Launch (intent));
 		}
 
 		public virtual ComponentName StartService (Intent service)
 		{
-			Android.App.Service.Start (service);
+			new Handler (Looper.MainLooper).Post (() => Android.App.Service.Start (service));
 			return new ComponentName (this, service.Component.FullName);
 		}
 

@@ -1,7 +1,10 @@
-// Stands in for Android.OS of Mono.Android (can't be had here): handlers, binders and parcels as
-// the code names them. Nothing reaches a device.
+// Stands in for Android.OS of Mono.Android (can't be had here): the main looper, handlers, binders and
+// parcels as the code names them. Nothing reaches a device.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Runtime.ExceptionServices;
+using System.Threading;
 using Android.Runtime;
 using Java.Interop;
 
@@ -39,11 +42,69 @@ namespace Android.OS
 		}
 	}
 
-	// The main looper is the thread that runs the app here, so posted work runs on the caller's thread.
+	// The main looper: one thread, named "main", runs the app's main-thread work one message at a time, in the
+	// order posted. Its SynchronizationContext posts to it, so an await in code on the main thread continues
+	// there. An exception a message throws ends the app, as on Android.
 	[Register ("android/os/Looper", DoNotGenerateAcw = true)]
 	public sealed class Looper : Java.Lang.Object
 	{
 		public static Looper MainLooper { get; } = new Looper ();
+
+		public static Looper MyLooper () => MainLooper.IsCurrentThread ? MainLooper : null;
+
+		readonly BlockingCollection<Action> queue = new BlockingCollection<Action> ();
+		readonly Thread thread;
+
+		Looper ()
+		{
+			thread = new Thread (Loop) { IsBackground = true, Name = "main" };
+			thread.Start ();
+		}
+
+		public bool IsCurrentThread => Thread.CurrentThread == thread;
+
+		internal void Post (Action action) => queue.Add (action);
+
+		void Loop ()
+		{
+			SynchronizationContext.SetSynchronizationContext (new MainContext (this));
+			foreach (var action in queue.GetConsumingEnumerable ())
+				action ();
+		}
+
+		sealed class MainContext : SynchronizationContext
+		{
+			readonly Looper looper;
+
+			public MainContext (Looper looper) { this.looper = looper; }
+
+			public override void Post (SendOrPostCallback d, object state) => looper.Post (() => d (state));
+
+			public override void Send (SendOrPostCallback d, object state)
+			{
+				if (looper.IsCurrentThread) {
+					d (state);
+					return;
+				}
+				Exception failure = null;
+				using (var done = new ManualResetEventSlim ()) {
+					looper.Post (() => {
+						try {
+							d (state);
+						} catch (Exception e) {
+							failure = e;
+						} finally {
+							done.Set ();
+						}
+					});
+					done.Wait ();
+				}
+				if (failure != null)
+					ExceptionDispatchInfo.Capture (failure).Throw ();
+			}
+
+			public override SynchronizationContext CreateCopy () => this;
+		}
 	}
 
 	public static class Build
@@ -89,22 +150,25 @@ namespace Android.OS
 	[Register ("android/os/Parcelable$Creator", "", "Android.OS.IParcelableCreatorInvoker")]
 	public interface IParcelableCreator : IJavaObject, IJavaPeerable { }
 
+	// Posts to its looper (the main looper: the only one here).
 	[Register ("android/os/Handler", DoNotGenerateAcw = true)]
 	public class Handler : Java.Lang.Object
 	{
-		public Handler () { }
-		public Handler (Looper looper) { }
-		protected Handler (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		public Handler () : this (Looper.MainLooper) { }
+		public Handler (Looper looper) { Looper = looper; }
+		protected Handler (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { Looper = Looper.MainLooper; }
+
+		public Looper Looper { get; }
 
 		public bool Post (Action action)
 		{
-			action ();
+			Looper.Post (action);
 			return true;
 		}
 
 		public bool PostDelayed (Action action, long delayMillis)
 		{
-			System.Threading.Tasks.Task.Delay (TimeSpan.FromMilliseconds (delayMillis)).ContinueWith (_ => action ());
+			System.Threading.Tasks.Task.Delay (TimeSpan.FromMilliseconds (delayMillis)).ContinueWith (_ => Looper.Post (action));
 			return true;
 		}
 

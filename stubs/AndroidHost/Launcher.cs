@@ -1,5 +1,5 @@
-// Stands in for the Android OS starting an app (no device here): as the manifest would say, the brand
-// assembly's [Application] class is created and gets OnCreate, then its launcher activity is started
+// Stands in for the Android OS starting an app (no device here): on the main thread, as the manifest would
+// say, the brand assembly's [Application] class is created and gets OnCreate, then its launcher activity is started
 // (created, started, resumed) the way Context.StartActivity does it; whatever that activity starts
 // follows. The page the Xamarin.Forms application then shows is described by its title and the texts
 // of its labels, entries and buttons.
@@ -38,6 +38,36 @@ namespace AndroidHost
 
             var assembly = Assembly.Load(Brands[brand]);
             var types = assembly.GetTypes();
+            // The process's main thread creates the application and runs the launcher activity; the caller watches.
+            var started = new TaskCompletionSource<bool>();
+            new Handler(Looper.MainLooper).Post(() =>
+            {
+                try
+                {
+                    started.SetResult(Launch(types, assembly, log));
+                }
+                catch (Exception e)
+                {
+                    started.SetException(e);
+                }
+            });
+            if (!started.Task.GetAwaiter().GetResult())
+                return null;
+
+            var page = WaitForPage(timeout);
+            if (page == null)
+            {
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                foreach (var failure in failures)
+                    log("[Failed] " + failure);
+                log("[Page] none shown");
+            }
+            return page;
+        }
+
+        static bool Launch(Type[] types, Assembly assembly, Action<string> log)
+        {
 
             var applicationType = types.FirstOrDefault(t => t.GetCustomAttribute<ApplicationAttribute>() != null);
             log(applicationType == null
@@ -56,21 +86,11 @@ namespace AndroidHost
             if (launcher == null)
             {
                 log($"[Launcher] no launcher activity in {assembly.GetName().Name}");
-                return null;
+                return false;
             }
             log($"[Launcher] {launcher.FullName}");
             application.StartActivity(new Intent(application, launcher).SetFlags(ActivityFlags.NewTask));
-
-            var page = WaitForPage(timeout);
-            if (page == null)
-            {
-                GC.Collect();
-                GC.WaitForPendingFinalizers();
-                foreach (var failure in failures)
-                    log("[Failed] " + failure);
-                log("[Page] none shown");
-            }
-            return page;
+            return true;
         }
 
         // The page on screen: the top modal page, else the main page, followed into navigation, flyout and tab pages.

@@ -95,8 +95,14 @@ namespace Xamarin.Essentials
 
     public static class MainThread
     {
+        /// <summary>Runs the action at once on the main thread, else posts it there.</summary>
         public static Task InvokeOnMainThreadAsync(Action action)
         {
+            if (!Device.IsInvokeRequired)
+            {
+                action();
+                return Task.CompletedTask;
+            }
             var done = new TaskCompletionSource<bool>();
             Device.BeginInvokeOnMainThread(() =>
             {

@@ -1,6 +1,6 @@
 // Stands in for Xamarin.Forms.Platform.Android (can't be had here): Forms.Init sets Xamarin.Forms up
-// without a device. The main thread is the calling thread: work sent to it runs at once, timers run on
-// the thread pool, and the idiom is Phone.
+// without a device. Work sent to the main thread, timers and animation frames run on the main looper's
+// thread (Android.OS.Looper), and the idiom is Phone.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -44,35 +44,14 @@ namespace Xamarin.Forms
 		{
 			static readonly HttpClient http = new HttpClient ();
 
-			public bool IsInvokeRequired => false;
+			static readonly Handler main = new Handler (Looper.MainLooper);
+
+			public bool IsInvokeRequired => !Looper.MainLooper.IsCurrentThread;
 			public string RuntimePlatform => Device.Android;
 			public OSAppTheme RequestedTheme => OSAppTheme.Light;
 
-			// As the main looper runs posted messages: one at a time. With none running the action runs at once on the
-			// caller's thread; one posted meanwhile, from any thread, waits and runs after it, on the thread running them.
-			static readonly Queue<Action> posted = new Queue<Action> ();
-			static bool running;
-
-			public void BeginInvokeOnMainThread (Action action)
-			{
-				lock (posted) {
-					if (running) {
-						posted.Enqueue (action);
-						return;
-					}
-					running = true;
-				}
-				try {
-					while (action != null) {
-						action ();
-						lock (posted)
-							action = posted.Count > 0 ? posted.Dequeue () : null;
-					}
-				} finally {
-					lock (posted)
-						running = false;
-				}
-			}
+			// As on Android: posted to the main looper, which runs one action at a time, in order.
+			public void BeginInvokeOnMainThread (Action action) => main.Post (action);
 			public Ticker CreateTicker () => new HeadlessTicker ();
 			public Assembly [] GetAssemblies () => AppDomain.CurrentDomain.GetAssemblies ();
 			public string GetHash (string input) => GetMD5Hash (input);
@@ -115,20 +94,28 @@ namespace Xamarin.Forms
 			// Nothing is measured without a display.
 			public SizeRequest GetNativeSize (VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest (Size.Zero);
 
+			// The callback runs on the main thread after each interval, for as long as it returns true.
 			public void StartTimer (TimeSpan interval, Func<bool> callback)
 			{
-				Timer timer = null;
-				timer = new Timer (_ => {
-					if (!callback ())
-						timer.Dispose ();
-				}, null, interval, interval);
+				main.PostDelayed (() => {
+					if (callback ())
+						StartTimer (interval, callback);
+				}, (long) interval.TotalMilliseconds);
 			}
 		}
 
+		// Animation frames every 16 ms, on the main thread; a frame waits while the previous one hasn't run.
 		sealed class HeadlessTicker : Ticker
 		{
 			Timer timer;
-			protected override void EnableTimer () => timer = new Timer (_ => SendSignals (), null, 16, 16);
+			int pending;
+			protected override void EnableTimer () => timer = new Timer (_ => {
+				if (Interlocked.Exchange (ref pending, 1) == 0)
+					Device.BeginInvokeOnMainThread (() => {
+						pending = 0;
+						SendSignals ();
+					});
+			}, null, 16, 16);
 			protected override void DisableTimer ()
 			{
 				timer?.Dispose ();

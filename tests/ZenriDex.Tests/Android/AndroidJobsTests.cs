@@ -10,6 +10,7 @@ using Brivalia.Droid.Widget;
 using Plugin.Geofence;
 using Xamarin.Forms;
 using Xunit;
+using static ZenriDex.Tests.App.SignedInApp;
 using ZenriDex.Controls.GatewayInvitationControl;
 using ZenriDex.Data.Gateway;
 using ZenriDex.Tests.App;
@@ -42,7 +43,7 @@ namespace ZenriDex.Tests.Android
             app.Store(s => s.Gateway(Seed.Home).Info["mode"] = "away");
             try
             {
-                new AppWidget().OnReceive(Context, new Intent("update"));
+                OnMain(() => new AppWidget().OnReceive(Context, new Intent("update")));
                 var widgets = AppWidgetManager.GetInstance(Context).Views;
                 SignedInApp.Until(() => widgets[typeof(AppWidget).FullName] is var views
                     && views.Visibilities.TryGetValue(Brivalia.Droid.Resource.Id.widget_smartmodes, out var modes) && modes == ViewStates.Visible
@@ -59,9 +60,9 @@ namespace ZenriDex.Tests.Android
         [Fact]
         public void WidgetModeButtonsSetTheHomeMode()
         {
-            new AppWidget().OnReceive(Context, new Intent("night"));
+            OnMain(() => new AppWidget().OnReceive(Context, new Intent("night")));
             SignedInApp.Until(() => HomeMode == "night", "mode night");
-            new AppWidget().OnReceive(Context, new Intent("home"));
+            OnMain(() => new AppWidget().OnReceive(Context, new Intent("home")));
             SignedInApp.Until(() => HomeMode == "home", "mode home");
         }
 
@@ -98,11 +99,11 @@ namespace ZenriDex.Tests.Android
             Context.StartActivity(Context.PackageManager.GetLaunchIntentForPackage(Context.PackageName).SetAction(Intent.ActionView).SetData(global::Android.Net.Uri.Parse(link)));
             var invitation = app.WaitFor<GatewayInvitationControl>().ViewModel;
             SignedInApp.Until(() => invitation.IsNextVisible && !invitation.IsBusy && invitation.IsDismissVisible, "the invitation checked");
-            invitation.GoNextCommand.Execute(null);
+            OnMain(() => invitation.GoNextCommand.Execute(null));
             SignedInApp.Until(() => state.CurrentGatewayId == id && !invitation.IsBusy, "the invited home selected");
             Assert.Equal("user", app.Store(s => s.Gateways[id].Members["demo"]));
 
-            invitation.DismissCommand.Execute(null);
+            OnMain(() => invitation.DismissCommand.Execute(null));
             var service = DependencyService.Get<IGatewayService>();
             service.SelectGatewayAsync(Seed.Home, true).Wait();
             app.Store(s => s.Gateways.Remove(id));
@@ -114,9 +115,9 @@ namespace ZenriDex.Tests.Android
         [Fact]
         public void GeofenceServiceShowsItsNotificationWhileRunning()
         {
-            MessagingCenter.Send<object, bool>(this, "StopService", false);
+            OnMain(() => MessagingCenter.Send<object, bool>(this, "StopService", false));
             SignedInApp.Until(() => Shown("Brivalia") != null, "the geofence service's notification");
-            MessagingCenter.Send<object, bool>(this, "StopService", true);
+            OnMain(() => MessagingCenter.Send<object, bool>(this, "StopService", true));
             SignedInApp.Until(() => Shown("Brivalia") == null, "the notification gone");
         }
 
@@ -124,7 +125,7 @@ namespace ZenriDex.Tests.Android
         [Fact]
         public void AlarmBroadcastShowsANotification()
         {
-            new AlarmHandler().OnReceive(Context, new Intent().PutExtra("title", "Window open").PutExtra("message", "The kitchen window is open"));
+            OnMain(() => new AlarmHandler().OnReceive(Context, new Intent().PutExtra("title", "Window open").PutExtra("message", "The kitchen window is open")));
             Assert.Equal("The kitchen window is open", Shown("Window open")?.Extras.GetString("android.text"));
         }
     }

@@ -3,6 +3,7 @@ using Backend;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
+using static ZenriDex.Tests.App.SignedInApp;
 using ZenriDex.ViewModels;
 using ZenriDex.Views;
 using ZenriDex.Controls.BottomSheetControl;
@@ -42,13 +43,13 @@ namespace ZenriDex.Tests.App
         /// <summary>Taps the dashboard tile of a quick-view category and waits for its device list.</summary>
         DevicesPageViewModel OpenCategory(string category)
         {
-            Nav.PopToRootAsync();
+            OnMain(() => Nav.PopToRootAsync());
             var dashboard = app.WaitFor<QuickViewPage>();
             var name = ZenriDex.Helper.Helper.GetLocalizedString(category + "_text", category);
             View tile = null;
             SignedInApp.Until(() => (tile = Views(dashboard).FirstOrDefault(v => (v.BindingContext as QuickViewGridControlModel)?.QuickViewLabelText == name
                 && v.GestureRecognizers.Count > 0)) != null, "the tile " + name);
-            ((TapGestureRecognizer)tile.GestureRecognizers[0]).Command.Execute(null);
+            OnMain(() => ((TapGestureRecognizer)tile.GestureRecognizers[0]).Command.Execute(null));
             var model = (DevicesPageViewModel)app.WaitFor<DevicesPage>().BindingContext;
             SignedInApp.Until(() => model.ListOfDevice?.Count > 0, "the device list");
             return model;
@@ -58,7 +59,7 @@ namespace ZenriDex.Tests.App
         DeviceDetailsPage OpenDevice(string category, string id)
         {
             var list = OpenCategory(category);
-            list.ItemTappedCommand.Execute(list.ListOfDevice.SelectMany(g => g).First(r => r.Id == id));
+            OnMain(() => list.ItemTappedCommand.Execute(list.ListOfDevice.SelectMany(g => g).First(r => r.Id == id)));
             return app.WaitFor<DeviceDetailsPage>();
         }
 
@@ -74,7 +75,7 @@ namespace ZenriDex.Tests.App
         {
             var list = OpenCategory("dc_lights");
             var names = list.ListOfDevice.SelectMany(g => g).Select(r => r.Name).ToList();
-            Nav.PopToRootAsync();
+            OnMain(() => Nav.PopToRootAsync());
             Assert.Contains("Dimmer", names);
             Assert.Contains("Ceiling light", names);
             Assert.DoesNotContain("Smart plug", names);
@@ -86,12 +87,12 @@ namespace ZenriDex.Tests.App
         {
             var list = OpenCategory("dc_smart_plugs");
             var row = list.ListOfDevice.SelectMany(g => g).First(r => r.Id == Plug);
-            row.SwitchEnabled = true;
+            OnMain(() => row.SwitchEnabled = true);
             var devices = DependencyService.Get<ZenriDex.Data.Device.IDeviceService>();
             SignedInApp.Until(() => ZenriDex.Helper.Helper.TryGetIncap(devices.GetDevice(Plug), Plug, "01", "0006")?["0000"]?.ToString() == "True", "the plug reported on");
             app.Store(s => { var gw = s.Gateway(Seed.Home); s.SetAttribute(gw, gw.Device(Plug), "01", "0006", "0000", false); s.Flush(); return 0; });
             SignedInApp.Until(() => !list.ListOfDevice.SelectMany(g => g).First(r => r.Id == Plug).SwitchEnabled, "the row off");
-            Nav.PopToRootAsync();
+            OnMain(() => Nav.PopToRootAsync());
         }
 
         // C3 + C4: tapping the dimmer's row opens its page; its slider dims the lamp.
@@ -100,10 +101,10 @@ namespace ZenriDex.Tests.App
         {
             var page = OpenDevice("dc_lights", Dimmer);
             var slider = Control<DimSliderControlModel>(page);
-            slider.SliderValue = 51;
-            slider.SliderReleased();
+            OnMain(() => slider.SliderValue = 51);
+            OnMain(() => slider.SliderReleased());
             SignedInApp.Until(() => app.Store(s => Attr(s, Dimmer, "0008", "0000")) == "51", "level 51");
-            Nav.PopToRootAsync();
+            OnMain(() => Nav.PopToRootAsync());
         }
 
         // C5: the thermostat's set-point picker sends the chosen temperature.
@@ -112,10 +113,10 @@ namespace ZenriDex.Tests.App
         {
             var thermostat = Control<ThermostatControlModel>(OpenDevice("dc_comfort", Thermostat));
             PopupAnswers.Queue.Enqueue("22.5 °C");
-            thermostat.OnThermostateTempTapped.Execute(null);
+            OnMain(() => thermostat.OnThermostateTempTapped.Execute(null));
             SignedInApp.Until(() => app.Store(s => Attr(s, Thermostat, "FF80", "0001")) == "2250", "set-point 22.5");
             Assert.Equal("22.5 °C", thermostat.TempValue);
-            Nav.PopToRootAsync();
+            OnMain(() => Nav.PopToRootAsync());
         }
 
         // C6: the door lock's switch unlocks and locks the door.
@@ -123,11 +124,11 @@ namespace ZenriDex.Tests.App
         public void DoorLockSwitchUnlocksAndLocks()
         {
             var door = Control<DoorLockControlModel>(OpenDevice("dc_access", Lock));
-            door.IsSwitchEnabled = false;
+            OnMain(() => door.IsSwitchEnabled = false);
             SignedInApp.Until(() => app.Store(s => Attr(s, Lock, "0101", "0000")) == "02", "unlocked");
-            door.IsSwitchEnabled = true;
+            OnMain(() => door.IsSwitchEnabled = true);
             SignedInApp.Until(() => app.Store(s => Attr(s, Lock, "0101", "0000")) == "01", "locked");
-            Nav.PopToRootAsync();
+            OnMain(() => Nav.PopToRootAsync());
         }
 
         // C7: the sensor's temperature tile opens a chart of its reports; its history tile lists its events.
@@ -136,27 +137,28 @@ namespace ZenriDex.Tests.App
         {
             app.Store(s => { var gw = s.Gateway(Seed.Home); s.SetAttribute(gw, gw.Device(Motion), "01", "0402", "0000", 2240); s.Flush(); return 0; });
             var page = OpenDevice("dc_access", Motion);
-            Control<TemperatureControlModel>(page).OnTemperatureTappedCommand.Execute(null);
+            OnMain(() => Control<TemperatureControlModel>(page).OnTemperatureTappedCommand.Execute(null));
             var graph = app.WaitFor<GraphsPage>();
             SignedInApp.Until(() => graph.FindByName<Grid>("grid").Children.Any(c => Views(c).OfType<OxyPlot.Xamarin.Forms.PlotView>().Any()), "the chart");
-            Nav.PopAsync();
-            Control<DeviceHistoryControlModel>(page).OnHistoryTappedCommand.Execute(null);
+            OnMain(() => Nav.PopAsync());
+            OnMain(() => Control<DeviceHistoryControlModel>(page).OnHistoryTappedCommand.Execute(null));
             var history = (DeviceHistoryPageViewModel)app.WaitFor<DeviceHistoryPage>().BindingContext;
             SignedInApp.Until(() => history.DeviceHistoryPageFilterList?.Count > 0, "history rows");
-            Nav.PopToRootAsync();
+            OnMain(() => Nav.PopToRootAsync());
         }
 
         // C8: the motion settings card opens the settings page, whose sensitivity goes to the sensor.
         [Fact]
         public void MotionSettingsSendTheSensitivity()
         {
-            Control<NavigationControlViewModel>(OpenDevice("dc_access", Detector)).NavigateCommand.Execute(null);
+            var control = Control<NavigationControlViewModel>(OpenDevice("dc_access", Detector));
+            OnMain(() => control.NavigateCommand.Execute(null));
             var settings = (DeviceSettingsPageViewModel)app.WaitFor<DeviceSettingsPage>().BindingContext;
             Assert.Equal(50, settings.Sensitivity);
-            settings.Sensitivity = 80;
-            settings.SendChangeMotionSensitivityCommand.Execute(null);
+            OnMain(() => settings.Sensitivity = 80);
+            OnMain(() => settings.SendChangeMotionSensitivityCommand.Execute(null));
             SignedInApp.Until(() => app.Store(s => Attr(s, Detector, "FF83", "0004")) == "80", "sensitivity 80");
-            Nav.PopToRootAsync();
+            OnMain(() => Nav.PopToRootAsync());
         }
 
         // C9: a timer switches the plug off after the chosen time, not before.
@@ -164,57 +166,61 @@ namespace ZenriDex.Tests.App
         public void TimerSwitchesOffAfterTheChosenTime()
         {
             app.Store(s => { var gw = s.Gateway(Seed.Home); s.SetAttribute(gw, gw.Device(Plug), "01", "0006", "0000", true); s.Flush(); return 0; });
-            Control<TimerControlModel>(OpenDevice("dc_smart_plugs", Plug)).OnTimerTappedCommand.Execute(null);
+            var control = Control<TimerControlModel>(OpenDevice("dc_smart_plugs", Plug));
+            OnMain(() => control.OnTimerTappedCommand.Execute(null));
             var timer = (TimerPageViewModel)app.WaitFor<TimerPage>().BindingContext;
-            timer.Time = System.TimeSpan.FromMinutes(1);
-            timer.OnToolBarButtonClickCommand.Execute(null);
+            OnMain(() => timer.Time = System.TimeSpan.FromMinutes(1));
+            OnMain(() => timer.OnToolBarButtonClickCommand.Execute(null));
             SignedInApp.Until(() => timer.TimerRunning && !string.IsNullOrEmpty(timer.TimerValue), "the countdown");
             System.Threading.Thread.Sleep(1000);
             Assert.Equal("true", app.Store(s => Attr(s, Plug, "0006", "0000")));
-            timer.OnToolBarButtonClickCommand.Execute(null);
+            OnMain(() => timer.OnToolBarButtonClickCommand.Execute(null));
             SignedInApp.Until(() => !timer.TimerRunning && app.Store(s => Attr(s, Plug, "0006", "0000")) == "false", "the timer stopped");
-            Nav.PopToRootAsync();
+            OnMain(() => Nav.PopToRootAsync());
         }
 
         // CT3: the robot vacuum's mode picker sets the cleaning mode.
         [Fact]
         public void VacuumModePickerSetsTheMode()
         {
-            Control<TuyaRobotVaccumControlModel>(OpenDevice("dc_appliances", Vacuum)).ModeCommand.Execute(null);
+            var control = Control<TuyaRobotVaccumControlModel>(OpenDevice("dc_appliances", Vacuum));
+            OnMain(() => control.ModeCommand.Execute(null));
             PickerPresenterViewModel picker = null;
             SignedInApp.Until(() => (picker = Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.LastOrDefault()?.BindingContext as PickerPresenterViewModel) != null, "the mode picker");
-            picker.SelectedItemCommand.Execute(picker.PickerItems.OfType<BottomSheetModel<string>>().First(m => System.Convert.ToInt32(m.Tag) == 5));
-            picker.DoneCommand.Execute(null);
+            OnMain(() => picker.SelectedItemCommand.Execute(picker.PickerItems.OfType<BottomSheetModel<string>>().First(m => System.Convert.ToInt32(m.Tag) == 5)));
+            OnMain(() => picker.DoneCommand.Execute(null));
             SignedInApp.Until(() => app.Store(s => Attr(s, Vacuum, "FF97", "0002")) == "5", "mode spiral");
-            Nav.PopToRootAsync();
+            OnMain(() => Nav.PopToRootAsync());
         }
 
         // CT4: feeding now dispenses the feeder's set portion.
         [Fact]
         public void PetFeederFeedsThePortion()
         {
-            Control<TuyaPetWaterControlModel>(OpenDevice("dc_appliances", Feeder)).OnFeedTappedCommand.Execute(null);
+            var control = Control<TuyaPetWaterControlModel>(OpenDevice("dc_appliances", Feeder));
+            OnMain(() => control.OnFeedTappedCommand.Execute(null));
             var feed = (TuyaPetFeedPageViewModel)app.WaitFor<TuyaPetFeedPage>().BindingContext;
-            feed.FeedPortion = 3;
-            feed.FeedCommand.Execute(null);
+            OnMain(() => feed.FeedPortion = 3);
+            OnMain(() => feed.FeedCommand.Execute(null));
             SignedInApp.Until(() => app.Store(s => Attr(s, Feeder, "FF96", "0000")) == "3", "3 portions fed");
-            Nav.PopToRootAsync();
+            OnMain(() => Nav.PopToRootAsync());
         }
 
         // C12: the device info opens its firmware page, which schedules the available upgrade.
         [Fact]
         public void FirmwareUpgradeIsScheduled()
         {
-            Control<DeviceInfoControlModel>(OpenDevice("dc_access", Lock)).DeviceInfoTappedCommand.Execute(null);
+            var control = Control<DeviceInfoControlModel>(OpenDevice("dc_access", Lock));
+            OnMain(() => control.DeviceInfoTappedCommand.Execute(null));
             var info = (DeviceFirmwarePageViewModel)app.WaitFor<DeviceFirmwarePage>().BindingContext;
             Assert.Equal("1.0.0", info.FirmwareVersion);
-            info.FirmwareTappedCommand.Execute(null);
+            OnMain(() => info.FirmwareTappedCommand.Execute(null));
             var update = (DeviceFirmwareUpdatePageViewModel)app.WaitFor<DeviceFirmwareUpdatePage>().BindingContext;
             Assert.Equal(ZenriDex.Helper.Helper.GetLocalizedString("device_info_firmware_schedule_firmware_update"), update.UpdateButtonText);
-            update.UpdateFirmwareCommand.Execute(null);
+            OnMain(() => update.UpdateFirmwareCommand.Execute(null));
             SignedInApp.Until(() => app.Store(s => Attr(s, Lock, "0019", "FF00")) == "5", "the upgrade scheduled");
             SignedInApp.Until(() => update.UpdateButtonEnabled, "the button back");
-            Nav.PopToRootAsync();
+            OnMain(() => Nav.PopToRootAsync());
         }
     }
 }

@@ -6,6 +6,7 @@ using Backend;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
+using static ZenriDex.Tests.App.SignedInApp;
 using ZenriDex.Controls;
 using ZenriDex.Controls.BottomSheetControl;
 using ZenriDex.Controls.BottomSheetControl.BottomSheetContentPresenter.ViewModels;
@@ -35,20 +36,23 @@ namespace ZenriDex.Tests.App
         T Menu<T>(string titleKey) where T : Page
         {
             var menu = (LandingPageViewModel)((LandingPage)app.App.MainPage).BindingContext;
-            menu.SettingsGroup.SelectMany(g => g).Single(i => i.Title == Helper.Helper.GetLocalizedString(titleKey)).ActionCommand.Execute(null);
+            OnMain(() => menu.SettingsGroup.SelectMany(g => g).Single(i => i.Title == Helper.Helper.GetLocalizedString(titleKey)).ActionCommand.Execute(null));
             return app.WaitFor<T>();
         }
 
         T Push<T>(T page) where T : Page
         {
-            Nav.PushAsync(page).Wait();
+            OnMain(() => Nav.PushAsync(page));
             return app.WaitFor<T>();
         }
 
         async Task Home()
         {
-            while (app.App.MainPage.Navigation.ModalStack.Count > 0) await app.App.MainPage.Navigation.PopModalAsync();
-            await Nav.PopToRootAsync();
+            OnMain(async () =>
+            {
+                while (app.App.MainPage.Navigation.ModalStack.Count > 0) await app.App.MainPage.Navigation.PopModalAsync();
+            });
+            OnMain(() => Nav.PopToRootAsync());
         }
 
         string Selected => ((ZenriDex.State.DALROFENState)app.App.State).CurrentGatewayId;
@@ -62,7 +66,7 @@ namespace ZenriDex.Tests.App
                 foreach (var target in new[] { Seed.Holiday, Seed.Home })
                 {
                     var model = (SelectHubViewModel)Menu<SelectHubPage>("select_hub_page_title").BindingContext;
-                    model.SelectedGateway = model.Gateways.SelectMany(g => g).Single(g => g.gatewayId == target);
+                    OnMain(() => model.SelectedGateway = model.Gateways.SelectMany(g => g).Single(g => g.gatewayId == target));
                     SignedInApp.Until(() => Selected == target && app.Shown is QuickViewPage, "active home " + target);
                 }
             }
@@ -79,13 +83,14 @@ namespace ZenriDex.Tests.App
         {
             try
             {
-                ((QuickViewPageViewModel)app.WaitFor<QuickViewPage>().BindingContext).Add.Execute(null);
+                var quick = (QuickViewPageViewModel)app.WaitFor<QuickViewPage>().BindingContext;
+                OnMain(() => quick.Add.Execute(null));
                 var add = (AddScreenViewModel)app.WaitFor<AddScreenPage>().BindingContext;
-                add.AddScreenModelList.SelectMany(l => l).First(i => i.Name == Helper.Helper.GetLocalizedString("add_screen_basic_hub")).ActionCommand.Execute(null);
+                OnMain(() => add.AddScreenModelList.SelectMany(l => l).First(i => i.Name == Helper.Helper.GetLocalizedString("add_screen_basic_hub")).ActionCommand.Execute(null));
                 var model = (AddHubActivateViewModel)app.WaitFor<AddHubActivatePage>().BindingContext;
-                model.EntryOneText = "ABC";
-                model.EntryTwoText = "DEF";
-                model.OnActivateClickCommand.Execute(null);
+                OnMain(() => model.EntryOneText = "ABC");
+                OnMain(() => model.EntryTwoText = "DEF");
+                OnMain(() => model.OnActivateClickCommand.Execute(null));
                 SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Spare).Members.GetValueOrDefault("demo")) == "owner"
                     && DependencyServiceGateway().GetGateways().Any(g => g.gatewayId == Seed.Spare) && app.Shown is QuickViewPage, "the gateway activated");
             }
@@ -113,7 +118,7 @@ namespace ZenriDex.Tests.App
                 foreach (var name in new[] { "Town house", "Home" })
                 {
                     PopupAnswers.Queue.Enqueue(name);
-                    model.ChangeNameCommand.Execute(null);
+                    OnMain(() => model.ChangeNameCommand.Execute(null));
                     SignedInApp.Until(() => Info().S("name") == name && model.EdithubPageModelProp.name == name, "name " + name);
                 }
             }
@@ -128,9 +133,10 @@ namespace ZenriDex.Tests.App
             {
                 foreach (var zone in new[] { "Europe/London", "Europe/Berlin" })
                 {
-                    ((EditHubPageViewModel)Menu<EditHubPage>("edit_hub_page_title").BindingContext).ChangeTimeZone.Execute(null);
+                    var hub = (EditHubPageViewModel)Menu<EditHubPage>("edit_hub_page_title").BindingContext;
+                    OnMain(() => hub.ChangeTimeZone.Execute(null));
                     var model = (ChangeTimeZoneViewModel)app.WaitFor<ChangeTimeZonePage>().BindingContext;
-                    model.SelectedItem = model.ListOfTimeZone.First(z => z.value == zone);
+                    OnMain(() => model.SelectedItem = model.ListOfTimeZone.First(z => z.value == zone));
                     SignedInApp.Until(() => Info().S("timezone") == zone && app.Shown is EditHubPage, "time zone " + zone);
                     await Home();
                 }
@@ -146,9 +152,10 @@ namespace ZenriDex.Tests.App
             {
                 foreach (var unit in new[] { "f", "c" })
                 {
-                    ((EditHubPageViewModel)Menu<EditHubPage>("edit_hub_page_title").BindingContext).ChangeTempUnit.Execute(null);
+                    var hub = (EditHubPageViewModel)Menu<EditHubPage>("edit_hub_page_title").BindingContext;
+                    OnMain(() => hub.ChangeTempUnit.Execute(null));
                     var model = (ChangeTempUnitViewModel)app.WaitFor<ChangeTempUnitPage>().BindingContext;
-                    model.SelectedItem = model.ListOfTemp.Single(t => t.TempUnit == unit);
+                    OnMain(() => model.SelectedItem = model.ListOfTemp.Single(t => t.TempUnit == unit));
                     SignedInApp.Until(() => Info().S("tempUnit") == unit && app.Shown is EditHubPage, "unit " + unit);
                     await Home();
                 }
@@ -166,10 +173,10 @@ namespace ZenriDex.Tests.App
             try
             {
                 SignedInApp.Until(() => model.ShowRemoveButton && model.Position.Latitude == 52.52, "the saved location");
-                model.Position = new Xamarin.Forms.Maps.Position(48.14, 11.58);
-                model.SaveLocationCommand.Execute(null);
+                OnMain(() => model.Position = new Xamarin.Forms.Maps.Position(48.14, 11.58));
+                OnMain(() => model.SaveLocationCommand.Execute(null));
                 SignedInApp.Until(() => Info().D("latitude") == 48.14 && Info().D("longitude") == 11.58, "the new location");
-                model.RemoveLocationCommand.Execute(null);
+                OnMain(() => model.RemoveLocationCommand.Execute(null));
                 SignedInApp.Until(() => Info().S("latitude") == null && !model.ShowRemoveButton, "no location");
             }
             finally
@@ -190,9 +197,9 @@ namespace ZenriDex.Tests.App
             try
             {
                 SignedInApp.Until(() => sliders[0].Value == 10 && sliders[1].Value == -10 && sliders.All(s => s.IsEnabled), "the loaded offsets");
-                sliders[0].Value = 15;
-                sliders[1].Value = -30;
-                Descendants(page).OfType<Button>().Single().Command.Execute(null);
+                OnMain(() => sliders[0].Value = 15);
+                OnMain(() => sliders[1].Value = -30);
+                OnMain(() => Descendants(page).OfType<Button>().Single().Command.Execute(null));
                 SignedInApp.Until(() => Info().S("sun_rise_offset") == "15" && Info().S("sun_set_offset") == "-30" && app.Shown is QuickViewPage, "offsets saved");
             }
             finally
@@ -211,20 +218,20 @@ namespace ZenriDex.Tests.App
             try
             {
                 SignedInApp.Until(() => model.AdvancedOTAUpdatesVisible && model.AdvancedOTAUpdatesToggled, "OTA on");
-                model.AdvancedOTAUpdatesToggled = false;
+                OnMain(() => model.AdvancedOTAUpdatesToggled = false);
                 SignedInApp.Until(() => Info().S("otaAutoUpgrade") == "false", "OTA off");
                 foreach (var (key, field, page) in new[] { ("advanced_settings_ZigBee", "zigbee_channel", typeof(ZigBeeSettingsPage)), ("advanced_settings_WiFi", "wifi_channel", typeof(WifiSettingsPage)) })
                 {
-                    model.SelectedItemCommand.Execute(model.ListOfAdvancedSettings.Single(i => i.SettingsName == Helper.Helper.GetLocalizedString(key)));
+                    OnMain(() => model.SelectedItemCommand.Execute(model.ListOfAdvancedSettings.Single(i => i.SettingsName == Helper.Helper.GetLocalizedString(key))));
                     SignedInApp.Until(() => app.Shown.GetType() == page, page.Name);
                     var channels = app.Shown.BindingContext;
                     SignedInApp.Until(() => (string)channels.GetType().GetProperty("SelectedChannel").GetValue(channels) == Info().S(field), "channel shown");
-                    ((System.Windows.Input.ICommand)channels.GetType().GetProperty("ChannelCommand").GetValue(channels)).Execute(null);
+                    OnMain(() => ((System.Windows.Input.ICommand)channels.GetType().GetProperty("ChannelCommand").GetValue(channels)).Execute(null));
                     var picker = (PickerPresenterViewModel)app.WaitFor<BottomSheetControl>().BindingContext;
-                    picker.SelectedItemCommand.Execute(picker.PickerItems.OfType<ZenriDex.Controls.BottomSheetControl.BottomSheetModel<string>>().Single(c => c.Caption == "11"));
-                    picker.DoneCommand.Execute(null);
+                    OnMain(() => picker.SelectedItemCommand.Execute(picker.PickerItems.OfType<ZenriDex.Controls.BottomSheetControl.BottomSheetModel<string>>().Single(c => c.Caption == "11")));
+                    OnMain(() => picker.DoneCommand.Execute(null));
                     SignedInApp.Until(() => Info().S(field) == "11", field);
-                    await Nav.PopAsync();
+                    OnMain(() => Nav.PopAsync());
                 }
             }
             finally
@@ -239,13 +246,14 @@ namespace ZenriDex.Tests.App
         public async Task ConnectedModulesListsAndRemovesABridge()
         {
             app.Store(s => { s.Gateway(Seed.Home).Bridges.Add(new System.Text.Json.Nodes.JsonObject { ["id"] = "hue-test", ["model"] = "BSB002", ["name"] = "Test bridge", ["paired"] = true }); return 0; });
-            ((EditHubPageViewModel)Menu<EditHubPage>("edit_hub_page_title").BindingContext).ModulesSelectedCommand.Execute(null);
+            var hub = (EditHubPageViewModel)Menu<EditHubPage>("edit_hub_page_title").BindingContext;
+            OnMain(() => hub.ModulesSelectedCommand.Execute(null));
             var model = (ConnectedModulesPageViewModel)app.WaitFor<ConnectedModulesPage>().BindingContext;
             try
             {
                 SignedInApp.Until(() => model.Modules?.Count == 2, "two bridges");
                 PopupAnswers.Queue.Enqueue("true");
-                model.SelectedModule = model.Modules.Single(m => m.id == "hue-test");
+                OnMain(() => model.SelectedModule = model.Modules.Single(m => m.id == "hue-test"));
                 SignedInApp.Until(() => model.Modules?.Count == 1 && app.Store(s => s.Gateway(Seed.Home).Bridges.Count) == 1, "the bridge removed");
             }
             finally { await Home(); }
@@ -259,15 +267,16 @@ namespace ZenriDex.Tests.App
             try
             {
                 var create = (CreateHomesViewModel)Push(new CreateHomesPage()).BindingContext;
-                create.HomeName = "Cabin";
-                create.SaveCommand.Execute(null);
+                OnMain(() => create.HomeName = "Cabin");
+                OnMain(() => create.SaveCommand.Execute(null));
                 app.WaitFor<HomeSetupFlowPage>();
                 var id = app.Store(s => s.Gateways.Values.Single(g => (string)g.Info["name"] == "Cabin").Id);
                 SignedInApp.Until(() => DependencyServiceGateway().GetGateways().Any(g => g.gatewayId == id), "the new home in the app");
                 await Home();
 
-                await DependencyServiceGateway().SelectGatewayAsync(id, true);
-                ((RemoveHomeViewModel)Push(new RemoveHomePage()).BindingContext).RemoveHomeCommand.Execute(null);
+                OnMain(() => DependencyServiceGateway().SelectGatewayAsync(id, true));
+                var hub = (RemoveHomeViewModel)Push(new RemoveHomePage()).BindingContext;
+                OnMain(() => hub.RemoveHomeCommand.Execute(null));
                 SignedInApp.Until(() => app.Store(s => s.Gateway(id)) == null && DependencyServiceGateway().GetGateways().All(g => g.gatewayId != id), "the home removed");
             }
             finally
@@ -285,7 +294,8 @@ namespace ZenriDex.Tests.App
             string Migrated(Store s) => s.Gateways.Keys.SingleOrDefault(k => k != Seed.Home && k != Seed.Holiday && k != Seed.Spare);
             try
             {
-                ((PhysicalToVirtualGatewayConfirmViewModel)Push(new PhysicalToVirtualGatewayConfirmPage()).BindingContext).RemovePhysicalGatewayCommand.Execute(null);
+                var hub = (PhysicalToVirtualGatewayConfirmViewModel)Push(new PhysicalToVirtualGatewayConfirmPage()).BindingContext;
+                OnMain(() => hub.RemovePhysicalGatewayCommand.Execute(null));
                 SignedInApp.Until(() => app.Store(s => Migrated(s) != null && s.Gateway(Migrated(s)).Devices.Count == s.Gateway(Seed.Home).Devices.Count)
                     && DependencyServiceGateway().GetGateways().Any(g => g.gatewayId == app.Store(Migrated)) && app.Shown is QuickViewPage, "the new home with the devices");
             }
@@ -317,7 +327,7 @@ namespace ZenriDex.Tests.App
                 SignedInApp.Until(() => model.GroupOfUser?.Count == 3, "owner, user and pending groups");
                 Assert.Equal(new[] { "demo", "anna", "guest@example.com" }, model.GroupOfUser.SelectMany(g => g).Select(u => u.username));
                 PopupAnswers.Queue.Enqueue("true");
-                model.SelectedItem = model.GroupOfUser[1].Single(u => u.username == "anna");
+                OnMain(() => model.SelectedItem = model.GroupOfUser[1].Single(u => u.username == "anna"));
                 SignedInApp.Until(() => !app.Store(s => s.Gateway(Seed.Home).Members.ContainsKey("anna")) && model.GroupOfUser.SelectMany(g => g).All(u => u.username != "anna"), "anna removed");
             }
             finally
@@ -334,8 +344,8 @@ namespace ZenriDex.Tests.App
             var model = (ZenriDex.ViewModels.User.AddNewUserViewModel)Push(new ZenriDex.Views.User.AddNewUser()).BindingContext;
             try
             {
-                model.Username = "friend@example.com";
-                model.InviteUser.Execute(null);
+                OnMain(() => model.Username = "friend@example.com");
+                OnMain(() => model.InviteUser.Execute(null));
                 SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Invites.Any(i => (string)i["username"] == "friend@example.com")) && app.Shown is QuickViewPage, "the invitation");
             }
             finally

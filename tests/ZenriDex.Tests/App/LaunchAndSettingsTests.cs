@@ -3,6 +3,7 @@ using System.Linq;
 using System.Net.Http;
 using Xamarin.Forms;
 using Xunit;
+using static ZenriDex.Tests.App.SignedInApp;
 using ZenriDex.Controls;
 using ZenriDex.Data.Configuration;
 using ZenriDex.Manager.Theme.Models;
@@ -33,7 +34,7 @@ namespace ZenriDex.Tests.App
         {
             app.WaitFor<QuickViewPage>();
             var refresh = SecureStorage.GetAsync("refreshToken").Result;
-            MenuItem("logout").ActionCommand.Execute(null);
+            OnMain(() => MenuItem("logout").ActionCommand.Execute(null));
             app.WaitFor<LoginPageV2>();
             SignedInApp.Until(() => app.Server.Tokens.Read(refresh, "refresh") == null, "the refresh token revoked");
             Assert.Null(SecureStorage.GetAsync("accessToken").Result);
@@ -48,7 +49,7 @@ namespace ZenriDex.Tests.App
         {
             app.WaitFor<QuickViewPage>();
             app.App.BackendHandlerRunner.StopAsync().Wait();
-            new ReconnectingPopupPageViewModel().LogoutClickCommand.Execute(null);
+            OnMain(() => new ReconnectingPopupPageViewModel().LogoutClickCommand.Execute(null));
             var web = OpenLoginForm();
             var model = (OAuthPage2ViewModel)app.Shown.BindingContext;
             SubmitLoginForm(web, "demo", "wrong");
@@ -66,10 +67,10 @@ namespace ZenriDex.Tests.App
         {
             app.WaitFor<QuickViewPage>();
             var refresh = SecureStorage.GetAsync("refreshToken").Result;
-            app.App.SendSleep();
+            OnMain(() => app.App.SendSleep());
             SignedInApp.Until(() => !ZenriDex.App.WebsocketManager.IsRunning, "the connection closed");
             SecureStorage.SetAsync("accessToken", app.Server.Tokens.Issue(app.Store(s => s.UserByName("demo")), "access", System.TimeSpan.FromMinutes(-1))).Wait();
-            app.App.SendResume();
+            OnMain(() => app.App.SendResume());
             SignedInApp.Until(() => ZenriDex.App.WebsocketManager.IsRunning, "the connection again");
             Assert.NotNull(app.Server.Tokens.Read(SecureStorage.GetAsync("accessToken").Result, "access"));
             Assert.Null(app.Server.Tokens.Read(refresh, "refresh"));
@@ -81,11 +82,11 @@ namespace ZenriDex.Tests.App
         public void ResumeWithARejectedRefreshTokenShowsTheLoginPage()
         {
             app.WaitFor<QuickViewPage>();
-            app.App.SendSleep();
+            OnMain(() => app.App.SendSleep());
             SignedInApp.Until(() => !ZenriDex.App.WebsocketManager.IsRunning, "the connection closed");
             app.Server.Tokens.Revoke(SecureStorage.GetAsync("refreshToken").Result, "refresh");
             SecureStorage.SetAsync("accessToken", app.Server.Tokens.Issue(app.Store(s => s.UserByName("demo")), "access", System.TimeSpan.FromMinutes(-1))).Wait();
-            app.App.SendResume();
+            OnMain(() => app.App.SendResume());
             app.WaitFor<LoginPageV2>();
             Assert.Null(SecureStorage.GetAsync("refreshToken").Result);
             SubmitLoginForm(OpenLoginForm(), "demo", "demo");
@@ -97,15 +98,15 @@ namespace ZenriDex.Tests.App
         public void AboutShowsTheVersionTheImprintAndTheLicences()
         {
             app.WaitFor<QuickViewPage>();
-            MenuItem("settings_about").ActionCommand.Execute(null);
+            OnMain(() => MenuItem("settings_about").ActionCommand.Execute(null));
             var about = (AboutPageViewModel)app.WaitFor<AboutPage>().BindingContext;
             Assert.Contains(DependencyService.Get<IAppVersion>().GetVersion(), about.Version_name);
-            about.ImprintCommand.Execute(null);
+            OnMain(() => about.ImprintCommand.Execute(null));
             Assert.Equal("http://127.0.0.1/imprint", ((DALROFENWebPageViewModel)app.WaitFor<DALROFENWebPage>().BindingContext).WebPageURL);
-            Detail.PopAsync().Wait();
-            about.LicenceCommand.Execute(null);
+            OnMain(() => Detail.PopAsync());
+            OnMain(() => about.LicenceCommand.Execute(null));
             Assert.Contains(((LicensePageViewModel)app.WaitFor<LicensesPage>().BindingContext).ListOfLib, l => l.LibNameAndVer.StartsWith("Xamarin.Forms.Core@"));
-            Detail.PopToRootAsync().Wait();
+            OnMain(() => Detail.PopToRootAsync());
         }
 
         // K1: ten taps on the version number turn expert mode (the build line) on, ten more off again.
@@ -113,10 +114,10 @@ namespace ZenriDex.Tests.App
         public void TenTapsOnTheVersionToggleExpertMode()
         {
             var settings = new ApplicationSettingsPageViewModel(Detail.Navigation);
-            for (var i = 0; i < 10; i++) settings.TappedVersionNumberCommand.Execute(null);
+            for (var i = 0; i < 10; i++) OnMain(() => settings.TappedVersionNumberCommand.Execute(null));
             Assert.True(settings.ShowBuild && DependencyService.Get<ISimpleStorage>().HasKey("enable_expert_mode"));
             Assert.True(new ApplicationSettingsPageViewModel(Detail.Navigation).ShowBuild);
-            for (var i = 0; i < 10; i++) settings.TappedVersionNumberCommand.Execute(null);
+            for (var i = 0; i < 10; i++) OnMain(() => settings.TappedVersionNumberCommand.Execute(null));
             Assert.False(settings.ShowBuild || DependencyService.Get<ISimpleStorage>().HasKey("enable_expert_mode"));
         }
 
@@ -126,14 +127,14 @@ namespace ZenriDex.Tests.App
         {
             var dashboard = (QuickViewPageViewModel)app.WaitFor<QuickViewPage>().BindingContext;
             SignedInApp.Until(() => !dashboard.IsActivityIndicatorRunning, "the dashboard loaded"); // no UI thread here: a theme change must not meet its tiles being built
-            new ApplicationSettingsPageViewModel(Detail.Navigation).AppearanceTappedCommand.Execute(null);
+            OnMain(() => new ApplicationSettingsPageViewModel(Detail.Navigation).AppearanceTappedCommand.Execute(null));
             var model = (AppearanceSettingsViewModel)app.WaitFor<AppearanceSettings>().BindingContext;
-            model.DarkTappedCommand.Execute(null);
+            OnMain(() => model.DarkTappedCommand.Execute(null));
             Assert.Contains(app.App.Resources.MergedDictionaries, d => d is BrivaliaDarkModeResources);
             Assert.Equal(Themes.BrivaliaDarkTheme, DependencyService.Get<IConfigurationService>().GetCurrentAppTheme());
-            model.DefaultTappedCommand.Execute(null);
+            OnMain(() => model.DefaultTappedCommand.Execute(null));
             Assert.DoesNotContain(app.App.Resources.MergedDictionaries, d => d is BrivaliaDarkModeResources);
-            Detail.PopToRootAsync().Wait();
+            OnMain(() => Detail.PopToRootAsync());
         }
 
         // K3: My account (menu) shows the signed-in user's account.
@@ -141,10 +142,10 @@ namespace ZenriDex.Tests.App
         public void MyAccountShowsTheUsersAccount()
         {
             app.WaitFor<QuickViewPage>();
-            MenuItem("settings_myaccount").ActionCommand.Execute(null);
+            OnMain(() => MenuItem("settings_myaccount").ActionCommand.Execute(null));
             var account = ((MyAccountPageViewModel)app.WaitFor<MyAccountPage>().BindingContext).MyaccountModel;
             Assert.Equal(("demo@example.com", "Demo User", "Demo", "User"), (account.email, account.name, account.given_name, account.family_name));
-            Detail.PopToRootAsync().Wait();
+            OnMain(() => Detail.PopToRootAsync());
         }
 
         // K5: Support (menu) offers the channel's news and opens its contact page.
@@ -152,12 +153,12 @@ namespace ZenriDex.Tests.App
         public void SupportOpensTheContactPage()
         {
             app.WaitFor<QuickViewPage>();
-            MenuItem("settings_support").ActionCommand.Execute(null);
+            OnMain(() => MenuItem("settings_support").ActionCommand.Execute(null));
             var support = (SupportPageViewModel)app.WaitFor<SupportPage>().BindingContext;
             Assert.True(support.IsWhatsNewVisible);
-            support.OpenContactPageCommand.Execute(null);
+            OnMain(() => support.OpenContactPageCommand.Execute(null));
             Assert.Equal("http://127.0.0.1/support", ((DALROFENWebPageViewModel)app.WaitFor<DALROFENWebPage>().BindingContext).WebPageURL);
-            Detail.PopToRootAsync().Wait();
+            OnMain(() => Detail.PopToRootAsync());
         }
 
         NavigationPage Detail => (NavigationPage)((LandingPage)app.App.MainPage).Detail;
@@ -168,10 +169,11 @@ namespace ZenriDex.Tests.App
         // The login page's button opens the web sign-in; its web view (attached as its renderer would) shows the form.
         OAuthPageWebViewControl OpenLoginForm()
         {
-            ((LoginPageV2ViewModel)app.WaitFor<LoginPageV2>().BindingContext).LoginButtonClickCommand.Execute(null);
+            var login = (LoginPageV2ViewModel)app.WaitFor<LoginPageV2>().BindingContext;
+            OnMain(() => login.LoginButtonClickCommand.Execute(null));
             var page = app.WaitFor<OAuthPage2>();
             var web = page.FindByName<OAuthPageWebViewControl>("webView");
-            ((IElementController)web).EffectControlProvider = new WebViewHost();
+            OnMain(() => ((IElementController)web).EffectControlProvider = new WebViewHost());
             var model = (OAuthPage2ViewModel)page.BindingContext;
             SignedInApp.Until(() => model.WebViewRequestData != null, "the sign-in address");
             Assert.Contains("name=\"password\"", browser.GetStringAsync(model.WebViewRequestData.url).Result);
@@ -188,7 +190,7 @@ namespace ZenriDex.Tests.App
             foreach (var cookie in reply.Headers.TryGetValues("Set-Cookie", out var cookies) ? cookies : new string[0])
                 global::Android.Webkit.CookieManager.Instance.SetCookie(app.Server.Url, cookie);
             var url = app.Server.Url + "/oauth/login";
-            ((IWebViewController)web).SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = url }, url, WebNavigationResult.Success));
+            OnMain(() => ((IWebViewController)web).SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = url }, url, WebNavigationResult.Success)));
         }
 
         // The web view's renderer: it attaches the view's effects.

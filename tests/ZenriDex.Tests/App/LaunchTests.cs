@@ -1,6 +1,7 @@
 using System.Linq;
 using Backend;
 using Xunit;
+using static ZenriDex.Tests.App.SignedInApp;
 using ZenriDex.ViewModels;
 using ZenriDex.Views;
 
@@ -28,10 +29,10 @@ namespace ZenriDex.Tests.App
         public void DashboardModeButtonSetsTheHomeMode()
         {
             var model = (QuickViewPageViewModel)app.WaitFor<QuickViewPage>().BindingContext;
-            model.ChangeModeToNight.Execute(null);
+            OnMain(() => model.ChangeModeToNight.Execute(null));
             SignedInApp.Until(() => app.Store(s => (string)s.Gateway(Seed.Home).Info["mode"]) == "night", "mode night");
             SignedInApp.Until(() => model.ListOfModeIcon?.Night_Icon_Active == true, "the night button shown active");
-            model.ChangeModeToHome.Execute(null);
+            OnMain(() => model.ChangeModeToHome.Execute(null));
             SignedInApp.Until(() => app.Store(s => (string)s.Gateway(Seed.Home).Info["mode"]) == "home", "mode home");
         }
     }

@@ -7,6 +7,7 @@ using Backend;
 using Java.Interop;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
+using static ZenriDex.Tests.App.SignedInApp;
 using ZenriDex.ViewModels;
 using ZenriDex.ViewModels.Devices;
 using ZenriDex.ViewModels.Devices.Pairing.Wizard;
@@ -36,18 +37,20 @@ namespace ZenriDex.Tests.App
         [Fact]
         public async Task AddDeviceFromTheInstructionListPairsADevice()
         {
-            ((QuickViewPageViewModel)app.WaitFor<QuickViewPage>().BindingContext).Add.Execute(null);
-            ((AddScreenViewModel)app.WaitFor<AddScreenPage>().BindingContext).AddScreenModelList[0][1].ActionCommand.Execute(null);
+            var quick = (QuickViewPageViewModel)app.WaitFor<QuickViewPage>().BindingContext;
+            OnMain(() => quick.Add.Execute(null));
+            var add = (AddScreenViewModel)app.WaitFor<AddScreenPage>().BindingContext;
+            OnMain(() => add.AddScreenModelList[0][1].ActionCommand.Execute(null));
             var list = (AddDeviceDeviceListForInstructionsPageViewModel)app.WaitFor<AddDeviceDeviceListForInstructionsPage>().BindingContext;
-            list.SelectedItem = list.Devices[0][0];
+            OnMain(() => list.SelectedItem = list.Devices[0][0]);
             var pairing = (AddDeviceInstructionsPageViewModel)app.WaitFor<AddDeviceInstructionsPage>().BindingContext;
             var before = app.Store(s => s.Gateway(Seed.Home).Devices.Count);
 
-            pairing.AddDeviceCommand.Execute(null);
+            OnMain(() => pairing.AddDeviceCommand.Execute(null));
 
             SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Devices.Count) == before + 1, "the device joined");
             SignedInApp.Until(() => pairing.PairingDevices?.Any(d => d.PairingProgress == 1) == true, "the joined device in the list");
-            await Nav.PopToRootAsync();
+            OnMain(() => Nav.PopToRootAsync());
         }
     
         // M3: menu > edit home > Z-Wave: exclusion mode puts the gateway's controller in exclusion; a confirmed reset ends it.
@@ -55,16 +58,17 @@ namespace ZenriDex.Tests.App
         public async Task ZWaveSettingsStartExclusionAndResetTheController()
         {
             app.WaitFor<QuickViewPage>();
-            ((LandingPageViewModel)((LandingPage)app.App.MainPage).BindingContext).SettingsGroup[0][1].ActionCommand.Execute(null);
-            ((EditHubPageViewModel)app.WaitFor<EditHubPage>().BindingContext).ZWaveSettingsSelectedCommand.Execute(null);
+            OnMain(() => ((LandingPageViewModel)((LandingPage)app.App.MainPage).BindingContext).SettingsGroup[0][1].ActionCommand.Execute(null));
+            var hub = (EditHubPageViewModel)app.WaitFor<EditHubPage>().BindingContext;
+            OnMain(() => hub.ZWaveSettingsSelectedCommand.Execute(null));
             var zwave = (ZWaveSettingsPageViewModel)app.WaitFor<ZWaveSettingsPage>().BindingContext;
 
-            zwave.ZwaveExclusionModeSelectCommand.Execute(null);
+            OnMain(() => zwave.ZwaveExclusionModeSelectCommand.Execute(null));
             SignedInApp.Until(() => app.Store(s => (bool)s.Gateway(Seed.Home).Info["zwaveExclusionMode"]), "exclusion mode");
             PopupAnswers.Queue.Enqueue("true");
-            zwave.ZwaveResetSelectCommand.Execute(null);
+            OnMain(() => zwave.ZwaveResetSelectCommand.Execute(null));
             SignedInApp.Until(() => !app.Store(s => (bool)s.Gateway(Seed.Home).Info["zwaveExclusionMode"]), "the controller reset");
-            await Nav.PopToRootAsync();
+            OnMain(() => Nav.PopToRootAsync());
         }
 
         // M4: in a secure Z-Wave inclusion the gateway asks for S2 keys, then for the DSK: the popup grants the keys left on,
@@ -77,8 +81,8 @@ namespace ZenriDex.Tests.App
 
             Push("zwaveRK", new JsonObject { ["keys"] = new JsonArray("1", "4"), ["csa"] = false, ["dsk"] = "" });
             var keys = (ZWaveSelectKeysViewModel)app.WaitFor<ZWaveSelectKeys>().BindingContext;
-            keys.SwitchS0Toggled = false;
-            keys.OkLabelClickedCommand.Execute(null);
+            OnMain(() => keys.SwitchS0Toggled = false);
+            OnMain(() => keys.OkLabelClickedCommand.Execute(null));
             SignedInApp.Until(() => app.Shown is QuickViewPage, "the key popup closed");
             Assert.Equal("[\"1\"]", app.Store(s => s.Gateway(Seed.Home).Info["zwaveGrantedKeys"]?.ToJsonString()));
 
@@ -94,10 +98,11 @@ namespace ZenriDex.Tests.App
             // so register it as its [assembly: Dependency] would.
             Xamarin.Forms.DependencyService.Register<ZenriDex.Tuya.ITuyaService, ZalsaTor.Tuya.Droid.TuyaService>();
             app.WaitFor<QuickViewPage>();
-            await Nav.PushAsync(new AddDeviceWizardSelectPairingType());
+            OnMain(() => Nav.PushAsync(new AddDeviceWizardSelectPairingType()));
             var wizard = (AddDeviceWizardSelectPairingTypeViewModel)app.WaitFor<AddDeviceWizardSelectPairingType>().BindingContext;
-            wizard.CategoriesList.First(c => c.ManufacturerId == manufacturer).CategorySelectedCommand.Execute(null);
-            ((Xamarin.Forms.ListView)app.WaitFor<AddDeviceWizardSelectDevice>().Content).NotifyRowTapped(0, null);
+            OnMain(() => wizard.CategoriesList.First(c => c.ManufacturerId == manufacturer).CategorySelectedCommand.Execute(null));
+            var devices = (Xamarin.Forms.ListView)app.WaitFor<AddDeviceWizardSelectDevice>().Content;
+            OnMain(() => devices.NotifyRowTapped(0, null));
         }
 
         // M6: wizard > Tuya > a Tuya device > Wi-Fi details > help > next: the Android Tuya service (001, registered by
@@ -112,10 +117,11 @@ namespace ZenriDex.Tests.App
             {
                 await OpenWizardDevice("tuya");
                 var wifi = (AddTuyaDeviceConfirmWifiDetailsPageViewModel)app.WaitFor<AddTuyaDeviceConfirmWifiDetailsPage>().BindingContext;
-                wifi.SSID = "HomeNet";
-                wifi.Password = "secret";
-                wifi.OnConfirmClickCommand.Execute(null);
-                ((AddTuyaDeviceHelpPageViewModel)app.WaitFor<AddTuyaDeviceHelpPage>().BindingContext).OnNextClickCommand.Execute(null);
+                OnMain(() => wifi.SSID = "HomeNet");
+                OnMain(() => wifi.Password = "secret");
+                OnMain(() => wifi.OnConfirmClickCommand.Execute(null));
+                var help = (AddTuyaDeviceHelpPageViewModel)app.WaitFor<AddTuyaDeviceHelpPage>().BindingContext;
+                OnMain(() => help.OnNextClickCommand.Execute(null));
 
                 app.WaitFor<AddTuyaDevicePairingProgress>();
                 SignedInApp.Until(() => { lock (calls) return calls.Contains("com/tuya/smart/config/TuyaEZConfig.startConfig.(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;)V"); }, "the SDK's EZ configuration");
@@ -123,7 +129,7 @@ namespace ZenriDex.Tests.App
             finally
             {
                 JniPeerMembers.MethodInvoked -= record;
-                await Nav.PopToRootAsync();
+                OnMain(() => Nav.PopToRootAsync());
             }
         }
     
@@ -131,7 +137,7 @@ namespace ZenriDex.Tests.App
         [Fact]
         public Task CameraWatchStreamGetsTheStreamUrl() => OnCameraPage(page =>
         {
-            Views(page).OfType<CameraControl>().Select(c => (CameraControlModel)c.BindingContext).First().WatchStreamCommand.Execute(null);
+            OnMain(() => Views(page).OfType<CameraControl>().Select(c => (CameraControlModel)c.BindingContext).First().WatchStreamCommand.Execute(null));
             var stream = (CameraPageViewModel)app.WaitFor<CameraPage>().BindingContext;
             SignedInApp.Until(() => stream.StreamUrl == "rtsp://127.0.0.1:8554/" + Camera, "the stream URL");
         });
@@ -140,8 +146,9 @@ namespace ZenriDex.Tests.App
         [Fact]
         public Task CameraSettingsMirrorIsWrittenToTheCamera() => OnCameraPage(page =>
         {
-            Views(page).OfType<CameraAdvanceSettingControl>().Select(c => (CameraAdvanceSettingControlModel)c.BindingContext).First().OnAdvanceSettingTappedCommand.Execute(null);
-            Views(app.WaitFor<CameraAdvanceSettingsPage>()).OfType<CameraMirrorControl>().Select(c => (CameraMirrorControlModel)c.BindingContext).First().IsMirrorToggled = true;
+            OnMain(() => Views(page).OfType<CameraAdvanceSettingControl>().Select(c => (CameraAdvanceSettingControlModel)c.BindingContext).First().OnAdvanceSettingTappedCommand.Execute(null));
+            var settings = app.WaitFor<CameraAdvanceSettingsPage>();
+            OnMain(() => Views(settings).OfType<CameraMirrorControl>().Select(c => (CameraMirrorControlModel)c.BindingContext).First().IsMirrorToggled = true);
             SignedInApp.Until(() => app.Store(s => (bool?)Store.Incap(s.Gateway(Seed.Home).Device(Camera), "01", "C38A")["0003"]) == true, "mirror on at the camera");
         });
 
@@ -158,12 +165,12 @@ namespace ZenriDex.Tests.App
             await devices.GetDevicesAsync();
             try
             {
-                await Nav.PushAsync(new DeviceDetailsPage(Camera)); // as a device row's watch-stream button does
+                OnMain(() => Nav.PushAsync(new DeviceDetailsPage(Camera))); // as a device row's watch-stream button does
                 body(app.WaitFor<DeviceDetailsPage>());
             }
             finally
             {
-                await Nav.PopToRootAsync();
+                OnMain(() => Nav.PopToRootAsync());
                 app.Store(s => s.Gateway(Seed.Home).Devices.RemoveAll(d => (string)d["id"] == Camera));
                 await devices.GetDevicesAsync();
             }

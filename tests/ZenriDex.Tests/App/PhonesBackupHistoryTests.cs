@@ -8,6 +8,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Maps;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
+using static ZenriDex.Tests.App.SignedInApp;
 using ZenriDex.Data.Gateway;
 using ZenriDex.Data.Phone;
 using ZenriDex.ViewModels;
@@ -39,18 +40,17 @@ namespace ZenriDex.Tests.App
         T Open<T>(T page) where T : Page
         {
             app.WaitFor<QuickViewPage>();
-            Nav.PushAsync(page).Wait();
+            OnMain(() => Nav.PushAsync(page));
             return app.WaitFor<T>();
         }
 
         string PhoneInStore(string id) => app.Store(s => s.Gateway(Seed.Home).Device(id) is { } d ? Ctx.Str(d["name"]) : null);
 
-        // The location page opened as a modal (its close button shows only then; pushed, it hides that
-        // button by editing the toolbar list while the page binds it, which the inline main thread here can't take).
+        // The location page opened as a modal (its close button shows only then).
         ManageLocationViewModel OpenManageLocation()
         {
             app.WaitFor<QuickViewPage>();
-            Nav.PushModalAsync(new NavigationPage(new ManageLocationPage(true))).Wait();
+            OnMain(() => Nav.PushModalAsync(new NavigationPage(new ManageLocationPage(true))));
             return (ManageLocationViewModel)app.WaitFor<ManageLocationPage>().BindingContext;
         }
 
@@ -60,14 +60,17 @@ namespace ZenriDex.Tests.App
         {
             var id = Helper.Helper.GetDeviceIdForPhone();
             var manage = OpenManageLocation();
-            manage.MyPhoneSelectedCommand.Execute(null);
+            OnMain(() => manage.MyPhoneSelectedCommand.Execute(null));
             var wizard = (SmartphoneWizardPageViewModel)app.WaitFor<SmartphoneWizardPage>().BindingContext;
-            wizard.PhoneName = "Test phone";
-            wizard.SaveCommand.Execute(null);
+            OnMain(() =>
+            {
+                wizard.PhoneName = "Test phone";
+                wizard.SaveCommand.Execute(null);
+            });
             SignedInApp.Until(() => PhoneInStore(id) == "Test phone", "the phone on the home");
             app.WaitFor<ManageLocationPage>();
             await DependencyService.Get<IPhoneService>().DeletePhone(id);
-            manage.ClosePopupCommand.Execute(null);
+            OnMain(() => manage.ClosePopupCommand.Execute(null));
         }
 
         // J4: another paired phone is listed on the location page and deleted there.
@@ -78,10 +81,10 @@ namespace ZenriDex.Tests.App
             SignedInApp.Until(() => DependencyService.Get<IPhoneService>().GetAllPhones().Any(p => p.Id == "OTHERPHONE1"), "the other phone in the app");
             var manage = OpenManageLocation();
             SignedInApp.Until(() => manage.OtherPhones?.Any(p => p.Id == "OTHERPHONE1") == true, "the other phone listed");
-            manage.DeletePhone.Execute(manage.OtherPhones.First(p => p.Id == "OTHERPHONE1"));
+            OnMain(() => manage.DeletePhone.Execute(manage.OtherPhones.First(p => p.Id == "OTHERPHONE1")));
             SignedInApp.Until(() => PhoneInStore("OTHERPHONE1") == null, "the phone deleted");
             SignedInApp.Until(() => manage.IsOtherPhonesNotAdded, "the list emptied");
-            manage.ClosePopupCommand.Execute(null);
+            OnMain(() => manage.ClosePopupCommand.Execute(null));
         }
 
         // J2: the location page's home location entry saves a tapped position with geofencing on and its radius.
@@ -89,21 +92,27 @@ namespace ZenriDex.Tests.App
         public void HomeLocationAndGeofenceRadiusAreSaved()
         {
             var manage = OpenManageLocation();
-            manage.GeoLocationSelectedCommand.Execute(null);
+            OnMain(() => manage.GeoLocationSelectedCommand.Execute(null));
             var geo = (GeoLocationViewModel)app.WaitFor<GeoLocationPage>().BindingContext;
             SignedInApp.Until(() => geo.IsFinished && geo.LocationExists, "the saved location");
-            geo.Position = new Position(48.1, 11.5); // a tap on the map
-            geo.GeoFencingEnabled = true;
-            geo.SliderSelectedValue = 300;
-            geo.SaveLocationCommand.Execute(null);
+            OnMain(() =>
+            {
+                geo.Position = new Position(48.1, 11.5); // a tap on the map
+                geo.GeoFencingEnabled = true;
+                geo.SliderSelectedValue = 300;
+                geo.SaveLocationCommand.Execute(null);
+            });
             string Saved() => app.Store(s => { var i = s.Gateway(Seed.Home).Info; return $"{i["latitude"]} {i["longitude"]} {i["geofence_status"]} {i["geofence_radius"]}"; });
             SignedInApp.Until(() => Saved() == "48.1 11.5 true 300", "location, geofence and radius saved");
-            geo.Position = new Position(52.52, 13.4);
-            geo.GeoFencingEnabled = false;
-            geo.SaveLocationCommand.Execute(null);
+            OnMain(() =>
+            {
+                geo.Position = new Position(52.52, 13.4);
+                geo.GeoFencingEnabled = false;
+                geo.SaveLocationCommand.Execute(null);
+            });
             SignedInApp.Until(() => Saved() == "52.52 13.4 false 300", "the seeded location back");
             app.Store(s => s.Gateway(Seed.Home).Info["geofence_radius"] = 200);
-            manage.ClosePopupCommand.Execute(null);
+            OnMain(() => manage.ClosePopupCommand.Execute(null));
         }
 
         static T Find<T>(Element element) where T : Element => element as T
@@ -126,18 +135,21 @@ namespace ZenriDex.Tests.App
             await DependencyService.Get<IPhoneService>().CreatePhone("TRACKPHONE1", "Tracked phone", true, 0);
             var manage = OpenManageLocation();
             SignedInApp.Until(() => manage.OtherPhones?.Any(p => p.Id == "TRACKPHONE1") == true, "the phone listed");
-            manage.OtherPhoneSelectedCommand.Execute(manage.OtherPhones.First(p => p.Id == "TRACKPHONE1"));
+            OnMain(() => manage.OtherPhoneSelectedCommand.Execute(manage.OtherPhones.First(p => p.Id == "TRACKPHONE1")));
             var page = app.WaitFor<DeviceDetailsPage>();
             GeoFenceControlModel card = null;
             SignedInApp.Until(() => (card = Find<GeoFenceControl>(page)?.BindingContext as GeoFenceControlModel) != null, "the phone's geofence card");
-            card.TappedCommand.Execute(null);
+            OnMain(() => card.TappedCommand.Execute(null));
             var sheet = (LocationSettingsPresenterViewModel)app.WaitFor<BottomSheetControl>().BindingContext;
-            sheet.IsTrackLocationOn = false;
-            sheet.DoneCommand.Execute(null);
+            OnMain(() =>
+            {
+                sheet.IsTrackLocationOn = false;
+                sheet.DoneCommand.Execute(null);
+            });
             SignedInApp.Until(() => app.Store(s => (bool)Store.Incap(s.Gateway(Seed.Home).Device("TRACKPHONE1"), "01", "FFAD")["0000"]) == false, "tracking off");
             await DependencyService.Get<IPhoneService>().DeletePhone("TRACKPHONE1");
             SetGeofencing(false);
-            manage.ClosePopupCommand.Execute(null);
+            OnMain(() => manage.ClosePopupCommand.Execute(null));
         }
 
         // L1-L3: the backup choice opens the backup page, which backs the home up with a passphrase;
@@ -146,21 +158,24 @@ namespace ZenriDex.Tests.App
         public async Task GatewayIsBackedUpAndRestored()
         {
             var choice = (SelectGatewayBackupViewModel)Open(new SelectGatewayBackupPage()).BindingContext;
-            choice.OpenBackupCommand.Execute(null);
+            OnMain(() => choice.OpenBackupCommand.Execute(null));
             var backup = (GatewayBackupViewModel)app.WaitFor<GatewayBackupPage>().BindingContext;
             var count = app.Store(s => s.Gateway(Seed.Home).Backups.Count);
-            backup.Passphrase = "secret words";
-            backup.BackupCommand.Execute(null);
+            OnMain(() =>
+            {
+                backup.Passphrase = "secret words";
+                backup.BackupCommand.Execute(null);
+            });
             SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Backups.Count) == count + 1, "a backup stored");
-            await Nav.PopAsync();
+            OnMain(() => Nav.PopAsync());
 
-            choice.OpenRestoreCommand.Execute(null);
+            OnMain(() => choice.OpenRestoreCommand.Execute(null));
             var restore = (GatewayRestoreViewModel)app.WaitFor<GatewayRestorePage>().BindingContext;
             SignedInApp.Until(() => restore.Backups.Count == count + 1, "the backups listed");
             PopupAnswers.Queue.Enqueue("secret words");
-            restore.ChosenBackupComand.Execute(restore.Backups.Last());
+            OnMain(() => restore.ChosenBackupComand.Execute(restore.Backups.Last()));
             SignedInApp.Until(() => restore.CurrentState == Xamarin.CommunityToolkit.UI.Views.LayoutState.Success, "restore done");
-            await Nav.PopToRootAsync();
+            OnMain(() => Nav.PopToRootAsync());
         }
     
         JsonObject AddDoc(string tag, string text) => app.Store(s => s.AddDoc(s.Gateway(Seed.Home), new JsonObject
@@ -179,13 +194,16 @@ namespace ZenriDex.Tests.App
             var details = (DetailsPage)((NavigationPage)((LandingPage)app.App.MainPage).Detail).RootPage;
             var history = details.Children.OfType<HistoryPage>().Single();
             var model = (HistoryPageViewModel)history.BindingContext;
-            ((IPageController)history).SendAppearing(); // the tab is chosen
+            OnMain(() => ((IPageController)history).SendAppearing()); // the tab is chosen
             SignedInApp.Until(() => model.HistoryPageFilterList?.Any(h => h.deviceText == "P1 event") == true, "the event listed");
-            model.SelectedIndex = 3;
+            OnMain(() => model.SelectedIndex = 3);
             SignedInApp.Until(() => model.HistoryPageFilterList?.Any(h => h.deviceText == "P1 alert") == true
                 && model.HistoryPageFilterList.All(h => h.deviceText != "P1 event"), "the alerts alone");
-            model.SelectedIndex = 0;
-            ((IPageController)history).SendDisappearing();
+            OnMain(() =>
+            {
+                model.SelectedIndex = 0;
+                ((IPageController)history).SendDisappearing();
+            });
         }
 
         // A push tapped while the app is in the background: it comes back to the front after the push is handed over.
@@ -193,11 +211,11 @@ namespace ZenriDex.Tests.App
         {
             var activity = Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity;
             void Lifecycle(string step) => activity.GetType().GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(activity, null);
-            Lifecycle("OnPause");
+            OnMain(() => Lifecycle("OnPause"));
             SignedInApp.Until(() => !ZenriDex.App.WebsocketManager.IsRunning, "the app's connection closed");
             ((Plugin.FirebasePushNotification.FirebasePushNotificationService)Plugin.FirebasePushNotification.CrossFirebasePushNotification.Current)
                 .OpenNotification(new Dictionary<string, object> { ["gId"] = gatewayId, ["aId"] = alertId });
-            Lifecycle("OnResume");
+            OnMain(() => Lifecycle("OnResume"));
             SignedInApp.Until(() => ZenriDex.App.WebsocketManager.IsRunning, "the app connected again");
         }
 
@@ -208,11 +226,11 @@ namespace ZenriDex.Tests.App
         {
             var step = Open(new AddDeviceWizardCloudDevice(new AddDeviceWizardCloudDeviceViewModel("Voice assistant", null,
                 app.Server.Url + "/oauth/partner/voice-assistant", new Dictionary<string, string>(), "voice-assistant")));
-            ((AddDeviceWizardCloudDeviceViewModel)step.BindingContext).AuthorizeAccountCommand.Execute(null);
+            OnMain(() => ((AddDeviceWizardCloudDeviceViewModel)step.BindingContext).AuthorizeAccountCommand.Execute(null));
             var linking = (CloudDevicePairingPageViewModel)app.WaitFor<CloudDevicePairingPage>().BindingContext;
-            linking.PageLoadedCommand.Execute("http://127.0.0.1/signed-in"); // the sign-in redirected back
+            OnMain(() => linking.PageLoadedCommand.Execute("http://127.0.0.1/signed-in")); // the sign-in redirected back
             app.WaitFor<AddDeviceWizardCloudDevice>();
-            Nav.PopToRootAsync().Wait();
+            OnMain(() => Nav.PopToRootAsync());
         }
 
         // O2: with the connected-car integration on the account the home is a car gateway, and its alert push opens the car page.
@@ -228,7 +246,7 @@ namespace ZenriDex.Tests.App
             var car = (ObrobexCarPageViewModel)app.WaitFor<OzomeCarPage>().BindingContext;
             Assert.EndsWith($"?gatewayId={Seed.Home}&alertId=car-alert-1", car.ObrobexCarPageWebRequest.url);
             app.Store(s => s.Integrations.RemoveAll(i => Ctx.Str(i["id"]) == "car-1"));
-            await Nav.PopToRootAsync();
+            OnMain(() => Nav.PopToRootAsync());
             await gateways.SelectGatewayAsync(Seed.Home);
         }
 
@@ -240,7 +258,7 @@ namespace ZenriDex.Tests.App
             OpenPushFromBackground(Seed.Home, Ctx.Str(AddDoc("alert", "P3 alert")["id"]));
             var details = (AlertDetailsViewModel)app.WaitFor<AlertDetailsPage>().BindingContext;
             SignedInApp.Until(() => details.AlertDetailsPageModelProp?.alertName == "P3 alert", "the alert shown");
-            await Nav.PopToRootAsync();
+            OnMain(() => Nav.PopToRootAsync());
         }
     }
 }

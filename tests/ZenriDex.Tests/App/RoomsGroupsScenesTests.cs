@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using Backend;
 using Xamarin.Forms;
 using Xunit;
+using static ZenriDex.Tests.App.SignedInApp;
 using ZenriDex.ViewModels;
 using ZenriDex.ViewModels.Group;
 using ZenriDex.ViewModels.Rooms;
@@ -33,7 +34,7 @@ namespace ZenriDex.Tests.App
         {
             var menu = (LandingPageViewModel)((LandingPage)app.App.MainPage).BindingContext;
             var title = ZenriDex.Helper.Helper.GetLocalizedString(titleKey);
-            menu.SettingsGroup.SelectMany(g => g).Single(i => i.Title == title).ActionCommand.Execute(null);
+            OnMain(() => menu.SettingsGroup.SelectMany(g => g).Single(i => i.Title == title).ActionCommand.Execute(null));
             return app.WaitFor<T>();
         }
 
@@ -44,8 +45,8 @@ namespace ZenriDex.Tests.App
         // Back to the dashboard, whatever a test left open.
         public async Task DisposeAsync()
         {
-            await Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopAllAsync();
-            await Nav.PopToRootAsync();
+            OnMain(() => Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopAllAsync());
+            OnMain(() => Nav.PopToRootAsync());
         }
 
         // D1: the side menu's rooms entry lists the home's rooms.
@@ -64,12 +65,12 @@ namespace ZenriDex.Tests.App
             Device.BeginInvokeOnMainThread(() => rooms.AddRoomCommand.Execute(null)); // a tap, on the main loop
             var create = app.WaitFor<CreateRoomPage>().ViewModel;
             var pick = create.RoomsList.First(r => r.Icon == "room_garage");
-            create.SelectRoomCommand.Execute(pick);
-            create.SaveCommand.Execute(null);
+            OnMain(() => create.SelectRoomCommand.Execute(pick));
+            OnMain(() => create.SaveCommand.Execute(null));
             app.WaitFor<ManageRoomsPage>();
             Until(() => app.Store(s => s.Gateway(Seed.Home).Rooms.Any(r => (string)r["name"] == pick.Name && (string)r["icon_id"] == "room_garage")), "the room in the home");
             Until(() => State.Rooms.Any(r => r.Name == pick.Name), "the app knowing the room");
-            await Nav.PopToRootAsync();
+            OnMain(() => Nav.PopToRootAsync());
             rooms = OpenFromMenu<ManageRoomsPage>("rooms").ViewModel;
             Until(() => rooms.RoomsList.Any(r => r.Name == pick.Name), "the room in the list");
         }
@@ -80,11 +81,11 @@ namespace ZenriDex.Tests.App
         {
             try
             {
-                await Nav.PushAsync(new SelectRoomPage(Plug));
+                OnMain(() => Nav.PushAsync(new SelectRoomPage(Plug)));
                 var select = app.WaitFor<SelectRoomPage>().ViewModel;
                 Until(() => select.RoomsList.Any(r => r.Name == "Bedroom"), "the rooms to pick from");
-                select.SelectRoomCommand.Execute(select.RoomsList.First(r => r.Name == "Bedroom"));
-                select.SaveCommand.Execute(null);
+                OnMain(() => select.SelectRoomCommand.Execute(select.RoomsList.First(r => r.Name == "Bedroom")));
+                OnMain(() => select.SaveCommand.Execute(null));
                 Until(() => app.Store(s => (string)s.Gateway(Seed.Home).Device(Plug)["endpoints"][0]["room_id"]) == "r2", "the plug in the bedroom");
                 Until(() => Devices.GetDevice(Plug).endpoints[0].room_id == "r2", "the app showing the plug in the bedroom");
                 Until(() => !(app.Shown is SelectRoomPage), "the picker closed");
@@ -101,21 +102,21 @@ namespace ZenriDex.Tests.App
         {
             var rooms = OpenFromMenu<ManageRoomsPage>("rooms").ViewModel;
             Until(() => rooms.RoomsList.Count >= 2, "the rooms");
-            rooms.EditReorderRoomsCommand.Execute(null);
+            OnMain(() => rooms.EditReorderRoomsCommand.Execute(null));
             var reorder = app.WaitFor<ReorderRoomsPage>().BindingContext as ReorderRoomsPageViewModel;
             Until(() => reorder.RoomsList.Count == rooms.RoomsList.Count, "the rooms to reorder");
             var last = reorder.RoomsList.Last();
-            reorder.ItemDragged.Execute(last);
-            reorder.ItemDropped.Execute(reorder.RoomsList.First());
+            OnMain(() => reorder.ItemDragged.Execute(last));
+            OnMain(() => reorder.ItemDropped.Execute(reorder.RoomsList.First()));
             Assert.Equal(last.Id, State.RoomsOrder.First());
-            await Nav.PopAsync();
+            OnMain(() => Nav.PopAsync());
             Until(() => rooms.RoomsList.First().Id == last.Id, "the room list in the new order");
 
-            rooms.EditReorderRoomsCommand.Execute(null); // and back
+            OnMain(() => rooms.EditReorderRoomsCommand.Execute(null)); // and back
             reorder = app.WaitFor<ReorderRoomsPage>().BindingContext as ReorderRoomsPageViewModel;
             Until(() => reorder.RoomsList.FirstOrDefault()?.Id == last.Id, "the rooms to reorder");
-            reorder.ItemDragged.Execute(reorder.RoomsList.First());
-            reorder.ItemDropped.Execute(reorder.RoomsList.Last());
+            OnMain(() => reorder.ItemDragged.Execute(reorder.RoomsList.First()));
+            OnMain(() => reorder.ItemDropped.Execute(reorder.RoomsList.Last()));
             Assert.Equal(last.Id, State.RoomsOrder.Last());
         }
 
@@ -127,14 +128,14 @@ namespace ZenriDex.Tests.App
             Until(() => State.Rooms?.Any(r => r.Id == id) == true, "the app knowing the room");
             var rooms = OpenFromMenu<ManageRoomsPage>("rooms").ViewModel;
             Until(() => rooms.RoomsList.Any(r => r.Id == id), "the new room listed");
-            rooms.EditReorderRoomsCommand.Execute(null);
+            OnMain(() => rooms.EditReorderRoomsCommand.Execute(null));
             var reorder = app.WaitFor<ReorderRoomsPage>().BindingContext as ReorderRoomsPageViewModel;
             Until(() => reorder.RoomsList.Any(r => r.Id == id), "the room in the editor");
             Xamarin.Forms.Platform.Android.PopupAnswers.Queue.Enqueue("true");
-            reorder.RemoveRoomCommand.Execute(reorder.RoomsList.First(r => r.Id == id));
+            OnMain(() => reorder.RemoveRoomCommand.Execute(reorder.RoomsList.First(r => r.Id == id)));
             Until(() => app.Store(s => s.Gateway(Seed.Home).Rooms.All(r => (string)r["room_id"] != id)), "the room deleted in the home");
             Until(() => reorder.RoomsList.All(r => r.Id != id), "the room gone from the editor");
-            await Nav.PopAsync();
+            OnMain(() => Nav.PopAsync());
             Until(() => rooms.RoomsList.All(r => r.Id != id), "the room gone from the list");
         }
 
@@ -142,15 +143,16 @@ namespace ZenriDex.Tests.App
         [Fact]
         public async Task AddScreenCreatesAGroup()
         {
-            ((QuickViewPageViewModel)app.WaitFor<QuickViewPage>().BindingContext).Add.Execute(null);
+            var quick = (QuickViewPageViewModel)app.WaitFor<QuickViewPage>().BindingContext;
+            OnMain(() => quick.Add.Execute(null));
             var add = (AddScreenViewModel)app.WaitFor<AddScreenPage>().BindingContext;
-            add.AddScreenModelList[1][0].ActionCommand.Execute(null);
+            OnMain(() => add.AddScreenModelList[1][0].ActionCommand.Execute(null));
             var name = (CreateGroupPageViewModel)app.WaitFor<CreateGroupPage>().BindingContext;
-            name.GroupName = "Test lights";
-            name.NextCommand.Execute(null);
+            OnMain(() => name.GroupName = "Test lights");
+            OnMain(() => name.NextCommand.Execute(null));
             var pick = (CreateGroupAddDevicePageViewModel)app.WaitFor<CreateGroupAddDevicePage>().BindingContext;
-            pick.SelectedItem = pick.CreateGroupModel.Devices.First(d => d.deviceId == Light);
-            pick.CreateGroupCommand.Execute(null);
+            OnMain(() => pick.SelectedItem = pick.CreateGroupModel.Devices.First(d => d.deviceId == Light));
+            OnMain(() => pick.CreateGroupCommand.Execute(null));
             app.WaitFor<QuickViewPage>();
             var id = app.Store(s => (string)s.Gateway(Seed.Home).Devices.SingleOrDefault(d => (string)d["name"] == "Test lights" && (string)d["children"][0]["deviceId"] == Light)?["id"]);
             Assert.NotNull(id);
@@ -167,9 +169,9 @@ namespace ZenriDex.Tests.App
             try
             {
                 Until(() => Devices.GetDevice(group) != null, "the group in the app");
-                await Nav.PushAsync(new ZenriDex.Views.Devices.AddGroupPage(Dimmer, "01"));
+                OnMain(() => Nav.PushAsync(new ZenriDex.Views.Devices.AddGroupPage(Dimmer, "01")));
                 var groups = (ZenriDex.ViewModels.Devices.AddGroupPageViewModel)app.WaitFor<ZenriDex.Views.Devices.AddGroupPage>().BindingContext;
-                groups.SelectedItem = groups.ListOfGroups.Single(g => g.GroupId == group);
+                OnMain(() => groups.SelectedItem = groups.ListOfGroups.Single(g => g.GroupId == group));
                 Until(() => app.Store(s => s.Gateway(Seed.Home).Device(group)["children"].AsArray().Any(c => (string)c["deviceId"] == Dimmer)), "the dimmer in the group");
                 Until(() => Devices.GetDevice(Dimmer).endpoints[0].incaps.All(i => i.groups.Contains(group)), "the app showing the dimmer in the group");
                 Until(() => !(app.Shown is ZenriDex.Views.Devices.AddGroupPage), "the page closed");
@@ -213,15 +215,15 @@ namespace ZenriDex.Tests.App
         {
             var id = await NewSceneAsync("Scene F1", ModeHome);
             var scene = await OpenSceneAsync(id);
-            Device.BeginInvokeOnMainThread(() => scene.DuplicateCommand.Execute(null));
+            OnMain(() => scene.DuplicateCommand.Execute(null));
             Until(() => app.Shown is ScenesWizardPage copy && copy.BindingContext != scene, "the copy in the wizard");
             var copy = (ScenesWizardPageViewModel)app.Shown.BindingContext;
-            copy.SaveScenesCommand.Execute(null);
+            OnMain(() => copy.SaveScenesCommand.Execute(null));
             Until(() => app.Store(s => s.Gateway(Seed.Home).Scenes.Any(x => ((string)x["name"]).EndsWith(" Scene F1") && (string)x["id"] != id
                 && (string)x["actions"][0]["advancedParamId"] == "set_mode" && (string)x["actions"][0]["params"][0]["mode"] == "home")), "the copy in the home");
             Until(() => Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Count > 0, "the what-next sheet");
             var sheet = (ZenriDex.Controls.BottomSheetControl.BottomSheetControlViewModel)Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Last().BindingContext;
-            sheet.CancelCommand.Execute(null); // dismissed: the wizard of the copy closes
+            OnMain(() => sheet.CancelCommand.Execute(null)); // dismissed: the wizard of the copy closes
             Until(() => Nav.NavigationStack.Count == 2 && app.Shown.BindingContext == scene, "the copy's wizard closed");
             DropScenes("Scene F1");
         }
@@ -233,7 +235,7 @@ namespace ZenriDex.Tests.App
             var scene = await OpenSceneAsync(await NewSceneAsync("Scene F2", PlugOn));
             try
             {
-                scene.RunSceneCommand.Execute(null);
+                OnMain(() => scene.RunSceneCommand.Execute(null));
                 Until(() => app.Store(s => (bool)Store.Incap(s.Gateway(Seed.Home).Device(Plug), "01", "0006")["0000"]), "the plug on");
             }
             finally
@@ -250,7 +252,7 @@ namespace ZenriDex.Tests.App
             var id = await NewSceneAsync("Scene F3", PlugOn);
             var scene = await OpenSceneAsync(id);
             Xamarin.Forms.Platform.Android.PopupAnswers.Queue.Enqueue("true");
-            scene.RemoveSceneCommand.Execute(null);
+            OnMain(() => scene.RemoveSceneCommand.Execute(null));
             Until(() => app.Store(s => s.Gateway(Seed.Home).Scenes.All(x => (string)x["id"] != id)), "the scene gone from the home");
             Until(() => !(app.Shown is ScenesWizardPage), "the wizard closed");
         }

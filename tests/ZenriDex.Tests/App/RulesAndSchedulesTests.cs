@@ -2,6 +2,7 @@ using System.Linq;
 using System.Text.Json.Nodes;
 using Backend;
 using Xunit;
+using static ZenriDex.Tests.App.SignedInApp;
 using ZenriDex.Models.Device;
 using ZenriDex.ViewModels;
 using ZenriDex.ViewModels.Devices;
@@ -54,12 +55,15 @@ namespace ZenriDex.Tests.App
             var details = (DetailsPage)app.WaitFor<QuickViewPage>().Parent;
             var home = details.CurrentPage;
             var tab = details.Children.OfType<TPage>().Single();
-            details.CurrentPage = tab;
+            OnMain(() => details.CurrentPage = tab);
             try { test(tab, (TModel)tab.BindingContext); }
             finally
             {
-                details.Navigation.PopToRootAsync(false).Wait();
-                details.CurrentPage = home;
+                OnMain(async () =>
+                {
+                    await details.Navigation.PopToRootAsync(false);
+                    details.CurrentPage = home;
+                });
             }
         }
 
@@ -85,7 +89,7 @@ namespace ZenriDex.Tests.App
         {
             DeviceListItem row = null;
             SignedInApp.Until(() => (row = model.ListOfDevice?.SelectMany(g => g).OfType<DeviceListItem>().FirstOrDefault(d => d.Id == deviceId)) != null, deviceId + " listed");
-            model.ItemTappedCommand.Execute(row);
+            OnMain(() => model.ItemTappedCommand.Execute(row));
             var controls = (Xamarin.Forms.StackLayout)app.WaitFor<DeviceDetailsPage>().FindByName("controlsLayout");
             return controls.Children.Select(c => c.BindingContext).OfType<T>().Single();
         }
@@ -93,7 +97,8 @@ namespace ZenriDex.Tests.App
         // Devices tab > the smart plug's page > its scheduler control: the plug's schedule list.
         SchedulerPageViewModel OpenPlugSchedules(DevicesPageViewModel model)
         {
-            DeviceControl<SchedulerControlModel>(model, "000d6f0000000005").OnSchedulerTappedCommand.Execute(null);
+            var control = DeviceControl<SchedulerControlModel>(model, "000d6f0000000005");
+            OnMain(() => control.OnSchedulerTappedCommand.Execute(null));
             return (SchedulerPageViewModel)app.WaitFor<ScheduleListPage>().BindingContext;
         }
 
@@ -123,7 +128,7 @@ namespace ZenriDex.Tests.App
                 OnRulesTab((page, model) =>
                 {
                     SignedInApp.Until(() => model.RulesPageFilterList.OfType<RuleModel>().Any(r => r.id == "g1" && r.enabled), "rule g1 listed");
-                    model.ToggleRule(model.RulesPageFilterList.OfType<RuleModel>().Single(r => r.id == "g1"), false);
+                    OnMain(() => model.ToggleRule(model.RulesPageFilterList.OfType<RuleModel>().Single(r => r.id == "g1"), false));
                     SignedInApp.Until(() => app.Store(s => (bool)Rule(s, "g1")["enabled"]) == false, "rule g1 disabled in the backend");
                 });
             }
@@ -136,7 +141,8 @@ namespace ZenriDex.Tests.App
         {
             OnTab<DevicesPage, DevicesPageViewModel>((page, model) =>
             {
-                DeviceControl<DeviceRulesControlModel>(model, "000d6f0000000004").OnRuleTappedCommand.Execute(null);
+                var control = DeviceControl<DeviceRulesControlModel>(model, "000d6f0000000004");
+                OnMain(() => control.OnRuleTappedCommand.Execute(null));
                 var rules = (RulesPageViewModel)app.WaitFor<DeviceRulesPage>().BindingContext;
                 SignedInApp.Until(() => rules.RulesPageFilterList.OfType<RuleModel>().Any(r => r.id == "rule1"), "rule1 listed for the motion sensor");
             });
@@ -151,22 +157,26 @@ namespace ZenriDex.Tests.App
             {
                 OnRulesTab((page, model) =>
                 {
-                    model.Add.Execute(null);
+                    OnMain(() => model.Add.Execute(null));
                     var add = (AddScreenViewModel)app.WaitFor<AddScreenPage>().BindingContext;
-                    add.AddScreenModelList.SelectMany(g => g).Last().ActionCommand.Execute(null);
+                    OnMain(() => add.AddScreenModelList.SelectMany(g => g).Last().ActionCommand.Execute(null));
                     var categories = (AddRuleSelectRuleCategoryViewModel)app.WaitFor<AddRuleSelectRuleCategory>().BindingContext;
-                    categories.SelectedCategory = categories.Categories.Single(c => c.Id == "comfort");
-                    ((Xamarin.Forms.ListView)app.WaitFor<AddRuleSelectTemplate>().FindByName("listView")).NotifyRowTapped(0);
+                    OnMain(() => categories.SelectedCategory = categories.Categories.Single(c => c.Id == "comfort"));
+                    var templates = (Xamarin.Forms.ListView)app.WaitFor<AddRuleSelectTemplate>().FindByName("listView");
+                    OnMain(() => templates.NotifyRowTapped(0));
                     var editPage = app.WaitFor<EditRulePage>();
                     var edit = (EditRuleViewModel)editPage.BindingContext;
                     var picker = (Xamarin.Forms.Picker)editPage.FindByName("DevicePicker");
-                    foreach (var (param, device) in new[] { ("sensor", "Motion sensor"), ("light", "Smart plug") })
+                    OnMain(() =>
                     {
-                        var span = edit.ClickableSpans.Single(x => (x.Tag as ZenriDex.Models.Responses.Param)?.id == param);
-                        span.OnSpanClick(span, new ZenriDex.Controls.Models.SpanClickEventArgs(span));
-                        picker.SelectedIndex = picker.ItemsSource.Cast<DevicesWithMulEp>().ToList().FindIndex(d => d.deviceName == device);
-                    }
-                    edit.OnEditRule.Execute(null);
+                        foreach (var (param, device) in new[] { ("sensor", "Motion sensor"), ("light", "Smart plug") })
+                        {
+                            var span = edit.ClickableSpans.Single(x => (x.Tag as ZenriDex.Models.Responses.Param)?.id == param);
+                            span.OnSpanClick(span, new ZenriDex.Controls.Models.SpanClickEventArgs(span));
+                            picker.SelectedIndex = picker.ItemsSource.Cast<DevicesWithMulEp>().ToList().FindIndex(d => d.deviceName == device);
+                        }
+                        edit.OnEditRule.Execute(null);
+                    });
                     SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Rules.Any(r => !before.Contains((string)r["id"]))), "the new rule in the backend");
                 });
                 var rule = app.Store(s => s.Gateway(Seed.Home).Rules.Single(r => !before.Contains((string)r["id"])).DeepClone());
@@ -197,12 +207,14 @@ namespace ZenriDex.Tests.App
                 OnRulesTab((page, model) =>
                 {
                     SignedInApp.Until(() => model.RulesPageFilterList.OfType<RuleModel>().Any(r => r.id == "g3"), "rule g3 listed");
-                    var row = model.RulesPageFilterList.OfType<RuleModel>().Single(r => r.id == "g3");
-                    Xamarin.Forms.Device.BeginInvokeOnMainThread(() => model.SelectItemCommand.Execute(row)); // a tap, handled on the main thread
+                    OnMain(() => model.SelectItemCommand.Execute(model.RulesPageFilterList.OfType<RuleModel>().Single(r => r.id == "g3")));
                     var wizard = (AdvanceRuleWizardPageViewModel)app.WaitFor<AdvanceRuleWizardPage>().BindingContext;
-                    Assert.Equal(2, wizard.AdvancedRuleUIModel.ChecksCollection.OfType<ZenriDex.ViewModels.Rule.Models.TimeAdvancedRuleWizardCheckUIModel>().Count());
-                    wizard.AdvancedRuleUIModel.RuleName = "Weekday wake-up";
-                    wizard.SaveAdvancedRuleCommand.Execute(null);
+                    Assert.Equal(2, OnMain(() => wizard.AdvancedRuleUIModel.ChecksCollection.OfType<ZenriDex.ViewModels.Rule.Models.TimeAdvancedRuleWizardCheckUIModel>().Count()));
+                    OnMain(() =>
+                    {
+                        wizard.AdvancedRuleUIModel.RuleName = "Weekday wake-up";
+                        wizard.SaveAdvancedRuleCommand.Execute(null);
+                    });
                     SignedInApp.Until(() => app.Store(s => (string)Rule(s, "g3")["name"]) == "Weekday wake-up", "rule g3 renamed in the backend");
                 });
                 var saved = app.Store(s => Rule(s, "g3").DeepClone());
@@ -224,7 +236,7 @@ namespace ZenriDex.Tests.App
                 {
                     SignedInApp.Until(() => model.RulesPageFilterList.OfType<RuleModel>().Any(r => r.id == "g4"), "rule g4 listed");
                     Xamarin.Forms.Platform.Android.PopupAnswers.Queue.Enqueue("true");
-                    page.OnDelete(new Xamarin.Forms.MenuItem { CommandParameter = model.RulesPageFilterList.OfType<RuleModel>().Single(r => r.id == "g4") }, System.EventArgs.Empty);
+                    OnMain(() => page.OnDelete(new Xamarin.Forms.MenuItem { CommandParameter = model.RulesPageFilterList.OfType<RuleModel>().Single(r => r.id == "g4") }, System.EventArgs.Empty));
                     SignedInApp.Until(() => app.Store(s => Rule(s, "g4")) == null, "rule g4 deleted in the backend");
                     SignedInApp.Until(() => !model.RulesPageFilterList.OfType<RuleModel>().Any(r => r.id == "g4"), "rule g4 no longer listed");
                 });
@@ -258,15 +270,19 @@ namespace ZenriDex.Tests.App
             {
                 OnTab<DevicesPage, DevicesPageViewModel>((page, model) =>
                 {
-                    DeviceControl<TuyaPetWaterControlModel>(model, "000d6f00000000f1").SchedulerTappedCommand.Execute(null);
+                    var control = DeviceControl<TuyaPetWaterControlModel>(model, "000d6f00000000f1");
+                    OnMain(() => control.SchedulerTappedCommand.Execute(null));
                     var schedules = (SchedulerPageViewModel)app.WaitFor<ScheduleListPage>().BindingContext;
                     SignedInApp.Until(() => schedules.SchedulesList?.Count > 0, "the schedule list");
-                    schedules.SelectedItem = schedules.SchedulesList.Last(); // the "add" row
+                    OnMain(() => schedules.SelectedItem = schedules.SchedulesList.Last()); // the "add" row
                     var plan = (ZenriDex.ViewModels.Devices.Tuya.TuyaPetFeederSchedulerDetailsPageViewModel)app.WaitFor<ZenriDex.Views.Devices.Tuya.TuyaPetFeederSchedulerDetailsPage>().BindingContext;
-                    plan.ScheduleName = "Breakfast";
-                    plan.MondayChecked = plan.ModeHomeChecked = true;
-                    plan.IncreaseFeedPortionCommand.Execute(null);
-                    plan.OnSaveScheduleCommand.Execute(null);
+                    OnMain(() =>
+                    {
+                        plan.ScheduleName = "Breakfast";
+                        plan.MondayChecked = plan.ModeHomeChecked = true;
+                        plan.IncreaseFeedPortionCommand.Execute(null);
+                        plan.OnSaveScheduleCommand.Execute(null);
+                    });
                     SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Rules.Any(r => (string)r["name"] == "Breakfast")), "the feeding plan in the backend");
                 });
                 var saved = app.Store(s => s.Gateway(Seed.Home).Rules.Single(r => (string)r["name"] == "Breakfast").DeepClone());
@@ -293,7 +309,7 @@ namespace ZenriDex.Tests.App
                     var schedules = OpenPlugSchedules(model);
                     SignedInApp.Until(() => schedules.SchedulesList?.Any(x => x.Id == "h3") == true, "schedule h3 listed");
                     Xamarin.Forms.Platform.Android.PopupAnswers.Queue.Enqueue("true");
-                    schedules.SchedulesList.Single(x => x.Id == "h3").OnScheduleDeleteCommand.Execute(null);
+                    OnMain(() => schedules.SchedulesList.Single(x => x.Id == "h3").OnScheduleDeleteCommand.Execute(null));
                     SignedInApp.Until(() => app.Store(s => Rule(s, "h3")) == null, "schedule h3 deleted in the backend");
                     SignedInApp.Until(() => !schedules.SchedulesList.Any(x => x.Id == "h3"), "schedule h3 no longer listed");
                 });

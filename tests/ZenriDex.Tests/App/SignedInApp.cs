@@ -59,11 +59,14 @@ namespace ZenriDex.Tests.App
         {
             Until(() => App.MainPage is ZenriDex.Views.LandingPage, "the landing page");
             var landing = (ZenriDex.Views.LandingPage)App.MainPage;
-            while (landing.Navigation.ModalStack.Count > 0)
-                landing.Navigation.PopModalAsync().Wait();
-            landing.Detail.Navigation.PopToRootAsync().Wait();
-            if (((NavigationPage)landing.Detail).RootPage is TabbedPage tabs)
-                tabs.CurrentPage = tabs.Children[0];
+            OnMain(async () =>
+            {
+                while (landing.Navigation.ModalStack.Count > 0)
+                    await landing.Navigation.PopModalAsync();
+                await landing.Detail.Navigation.PopToRootAsync();
+                if (((NavigationPage)landing.Detail).RootPage is TabbedPage tabs)
+                    tabs.CurrentPage = tabs.Children[0];
+            });
             WaitFor<ZenriDex.Views.QuickViewPage>();
             return this;
         }
@@ -71,14 +74,19 @@ namespace ZenriDex.Tests.App
         /// <summary>Runs f on the app's main thread, as a user's tap runs there, and returns its result.</summary>
         public static T OnMain<T>(Func<T> f) => Device.InvokeOnMainThreadAsync(f).GetAwaiter().GetResult();
 
+        /// <summary>Runs f on the app's main thread and waits for the task it starts there.</summary>
+        public static void OnMain(Func<System.Threading.Tasks.Task> f) => Device.InvokeOnMainThreadAsync(f).GetAwaiter().GetResult();
+
         /// <summary>Runs a on the app's main thread, as a user's tap runs there.</summary>
         public static void OnMain(Action a) => Device.InvokeOnMainThreadAsync(a).GetAwaiter().GetResult();
 
-        /// <summary>Waits up to 20 s for the condition, else fails with what was awaited.</summary>
+        /// <summary>Waits up to 20 s for the condition, checked on the main thread, else fails with what was awaited.</summary>
         public static void Until(Func<bool> condition, string what)
         {
+            if (!Device.IsInvokeRequired)
+                throw new InvalidOperationException("Waiting for " + what + " on the main thread would block it");
             var end = DateTime.UtcNow.AddSeconds(20);
-            while (!condition())
+            while (!OnMain(condition))
             {
                 if (DateTime.UtcNow > end)
                     throw new Xunit.Sdk.XunitException("Timed out waiting for " + what);
