@@ -37,6 +37,12 @@ namespace Backend
                 Cap("0406", ("0000", false)), Cap("FF83", ("0001", 20), ("0002", 60), ("0003", 300), ("0004", 50))));
             home.Devices.Add(Device("000d6f0000000009", "Pet feeder", "DALROFEN0701", "0000", null, Cap("FF96", ("0000", 2), ("0001", 10))));
             home.Devices.Add(Device("000d6f000000000a", "Robot vacuum", "DALROFEN0702", "0000", null, Cap("FF97", ("0000", false), ("0002", 0), ("0004", 1))));
+            // IR hub with one air-conditioner remote (Handlers.IR.cs): the hub's F200 0000 lists its remotes.
+            var irHub = Device("000d6f0000000301", "IR hub", "DALROFEN0801", "0000", null, Cap("F200", ("0001", false)));
+            irHub["endpoints"][0]["incaps"][0]["0000"] = new JsonArray("000d6f0000000302");
+            home.Devices.Add(irHub);
+            home.Devices.Add(Device("000d6f0000000302", "Bedroom AC", "DALROFEN0802", "0000", null,
+                Cap("F204", ("0000", "000d6f0000000301"), ("0001", "1021"), ("0002", "Coolwave"), ("0003", "2051"), ("00B0", "23"))));
             home.Rules.Add(JsonNode.Parse(@"{""id"":""rule1"",""name"":""Motion turns on the ceiling light"",""type"":""template"",""templateId"":""motion_light"",
                 ""enabled"":true,""state"":""idle"",""linkId"":null,""timezone"":""Europe/Berlin"",
                 ""checks"":[{""templateParamId"":""sensor"",""deviceId"":""000d6f0000000004"",""clusterId"":""0406"",""endpoint"":""01"",""attributeId"":""0000"",""value"":[""is"",true]}],
@@ -70,6 +76,14 @@ namespace Backend
             });
             ((JsonObject)s.Tables["rocid_dict"][8]["data"])["is_group"] = true;
             ((JsonObject)s.Tables["rocid_dict"][9]["data"])["endpoint"] = "01";
+            // IR hub and its remotes (TV, air conditioner, fan); a remote opens on its endpoint 01.
+            s.Tables["rocid_dict"].Add(Rocid("DALROFEN0801", "dc_appliances", "ir_hub", "ir_hub"));
+            foreach (var (rocid, type) in new[] { ("DALROFEN0802", "ir_ac"), ("DALROFEN0803", "ir_tv"), ("DALROFEN0804", "ir_fan") })
+            {
+                var remote = Rocid(rocid, "dc_appliances", type, type);
+                ((JsonObject)remote["data"])["endpoint"] = "01";
+                s.Tables["rocid_dict"].Add(remote);
+            }
             // A template: its body names each parameter as {id;placeholder}; a device parameter lists the device types it takes (config)
             // and the check or action it makes (ruleJson, tagged with the parameter's id).
             s.Tables["grules"] = new JsonArray(JsonNode.Parse(@"{""id"":""motion_light"",""data"":{""id"":""motion_light"",""title"":""Light on motion"",
