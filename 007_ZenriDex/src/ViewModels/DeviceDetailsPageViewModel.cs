@@ -25,6 +25,10 @@ using ZenriDex.Views.UserControls.ClusterSupport.DevicesControl;
 using ZenriDex.Views.UserControls.ClusterSupport.DoorLockControl;
 using ZenriDex.Views.UserControls.ClusterSupport.GroupsControl;
 using ZenriDex.Views.UserControls.ClusterSupport.HumidityControl;
+using ZenriDex.Views.UserControls.ClusterSupport.IRControl;
+using ZenriDex.Views.UserControls.ClusterSupport.IRControlACControl;
+using ZenriDex.Views.UserControls.ClusterSupport.IRControlFanControl;
+using ZenriDex.Views.UserControls.ClusterSupport.IRControlTVControl;
 using ZenriDex.Views.UserControls.ClusterSupport.LuminanceControl;
 using ZenriDex.Views.UserControls.ClusterSupport.MaintenanceModeControl;
 using ZenriDex.Views.UserControls.ClusterSupport.NavigationControl;
@@ -185,6 +189,18 @@ namespace ZenriDex.ViewModels
                             break;
                         case "FFAD":
                             views.Add(new GeoFenceControl(new GeoFenceControlModel(deviceId, device.gatewayId, ep, clusterId, incap)));
+                            break;
+                        case "F200": // IR hub: its remotes
+                            views.Add(new IRControl(new IRControlModel(deviceId, device.gatewayId, ep, clusterId, incap)));
+                            break;
+                        case "F201": // IR remotes: TV, air conditioner, fan
+                            views.Add(new IRControlTVControl(new IRControlTVControlModel(deviceId, device.gatewayId, ep, incap)));
+                            break;
+                        case "F204":
+                            views.Add(new IRControlACControl(new IRControlACControlModel(deviceId, device.gatewayId, ep, incap)));
+                            break;
+                        case "F205":
+                            views.Add(new IRControlFanControl(new IRControlFanControlModel(deviceId, device.gatewayId, ep, incap)));
                             break;
                         case ClusterIds.Groups:
                             if (!isGroup)

@@ -2,7 +2,7 @@
  * Drives the step-by-step trial of candidate infrared remote indexes and the final confirmation.
  * The constructor stores the device and brand values and the index list. NextRemoteCommand moves a
  * 1-based counter forward and passes the matching index to TestableRemote. OnContinueSetupCommand
- * sends the index at that counter through the device service and returns to the root page on
+ * sends the index at that counter through the device service and raises OnSetupContinued on
  * success. SetRemoteControl has to be called before the first next-step press, because
  * NextRemoteCommand calls into TestableRemote.
  */
@@ -151,8 +151,8 @@ namespace ZenriDex.ViewModels.Devices.Tuya.IR
             // and keeps the user on this page.
             if (result != null && String.Equals(result.status, "ok") && result.data != null)
             {
-                // Returns past every page of the setup flow, not just this one.
-                await Navigation.PopToRootAsync();
+                // The page shows the success page, which returns past every page of the setup flow.
+                OnSetupContinued?.Invoke(this, EventArgs.Empty);
             }
             else
             {

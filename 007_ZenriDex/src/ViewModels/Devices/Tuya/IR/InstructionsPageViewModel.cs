@@ -1,11 +1,15 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
+using Newtonsoft.Json.Linq;
 using Xamarin.Forms;
 using ZenriDex.Data.Device;
 using ZenriDex.Helper;
 using ZenriDex.Models.Responses;
 using ZenriDex.PlatformInterfaces;
+using ZenriDex.Views.Devices.Tuya.IR;
 
 namespace ZenriDex.ViewModels.Devices.Tuya.IR
 {
@@ -38,6 +42,7 @@ namespace ZenriDex.ViewModels.Devices.Tuya.IR
             DeviceId = deviceId;
             EndpointId = endpointId;
             CategoryId = categoryId;
+            RequestCodeCommand = new Command(() => IsFlowRunning = true);
         }
 
         #endregion
@@ -140,6 +145,8 @@ namespace ZenriDex.ViewModels.Devices.Tuya.IR
                 return;
             }
 
+            MessagingCenter.Subscribe<object, Tuple<DeviceReportDatum, string, string>>(this, Constants.Messages.DEVICE_CHANGED, OnDeviceChanged);
+
             _ = Task.Run(async () =>
               {
                   try
@@ -172,10 +179,45 @@ namespace ZenriDex.ViewModels.Devices.Tuya.IR
                 return;
             }
 
+            MessagingCenter.Unsubscribe<object, Tuple<DeviceReportDatum, string, string>>(this, Constants.Messages.DEVICE_CHANGED);
             _ = Task.Run(async () =>
               {
                   _ = await DeviceService.SendActionCommand(DeviceId, EndpointId, "F200", "00", "false");
               });
+        }
+
+        /// <summary>
+        /// While the flow runs, the hub reports the brands the learned key matched (F200 attribute 0002:
+        /// [{brand_id, brand_name, ris}], one row per brand and remote index); the first brand's remote indexes are then
+        /// tried one after another on the remote control page.
+        /// </summary>
+        private void OnDeviceChanged(object sender, Tuple<DeviceReportDatum, string, string> change)
+        {
+            var incap = Helper.Helper.TryGetIncap(change?.Item1, DeviceId, EndpointId, "F200");
+            var matches = Helper.Helper.TryGetAttribute<JArray>(incap, "0002");
+            if (!IsFlowRunning || matches == null)
+            {
+                return;
+            }
+
+            var brands = matches.SelectMany(brand => brand["ris"].Select(remoteIndex => new BrandViewModel
+            {
+                BrandId = (string)brand["brand_id"],
+                BrandName = (string)brand["brand_name"],
+                RemoteIndex = (string)remoteIndex
+            })).ToList();
+            if (brands.Count == 0)
+            {
+                return;
+            }
+
+            var first = brands[0];
+            List<string> remoteIndexes = brands.Where(b => b.BrandId == first.BrandId).Select(b => b.RemoteIndex).ToList();
+            IsFlowRunning = false;
+            Device.BeginInvokeOnMainThread(() =>
+            {
+                _ = Navigation.PushAsync(new IRRemoteControlBasePage(DeviceId, EndpointId, CategoryId, first.BrandId, first.BrandName, remoteIndexes));
+            });
         }
 
         #endregion
