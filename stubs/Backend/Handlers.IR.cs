@@ -32,8 +32,7 @@ namespace Backend
                         Seed.Cap(kind.cluster, ("0000", Ctx.Str(hub["id"])), ("0001", parts[1]), ("0002", parts[2]), ("0003", parts[3])));
                     gw.Devices.Add(remote);
                     DeviceReport(s, gw, remote);
-                    var remotes = Store.Incap(hub, ep, "F200")?["0000"] as JsonArray ?? new JsonArray();
-                    remotes = (JsonArray)remotes.DeepClone();
+                    var remotes = (JsonArray)(Store.Incap(hub, ep, "F200")?["0000"] as JsonArray ?? new JsonArray()).DeepClone();
                     remotes.Add(Ctx.Str(remote["id"]));
                     s.SetAttribute(gw, hub, ep, "F200", "0000", remotes, depth);
                     return Ctx.Str(remote["id"]);
