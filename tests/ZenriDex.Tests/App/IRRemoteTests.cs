@@ -30,7 +30,7 @@ namespace ZenriDex.Tests.App
         /// <summary>The IR hub's tile on its device page (dashboard > appliances > the hub).</summary>
         IRControlModel HubTile()
         {
-            Nav.PopToRootAsync();
+            SignedInApp.OnMain(() => Nav.PopToRootAsync());
             var dashboard = app.WaitFor<QuickViewPage>();
             var name = ZenriDex.Helper.Helper.GetLocalizedString("dc_appliances_text", "dc_appliances");
             View tile = null;
@@ -82,7 +82,7 @@ namespace ZenriDex.Tests.App
             SignedInApp.OnMain(() => tile.OnIRTappedCommand.Execute(null));
             var list = app.WaitFor<RemoteChildrenPage>().FindByName<ListView>("listView");
             SignedInApp.Until(() => list.ItemsSource.Cast<RemoteChildViewModel>().Any(r => r.Id == id && r.Name == "Breezer 311"), "the new remote listed");
-            Nav.PopToRootAsync();
+            SignedInApp.OnMain(() => Nav.PopToRootAsync());
         }
 
         // AC remote being set up: its power key goes to the hub as F200/08 with the remote index tried, then the next one.
@@ -96,7 +96,7 @@ namespace ZenriDex.Tests.App
             SignedInApp.OnMain(() => ((IRRemoteControlBasePageViewModel)page.BindingContext).OnNextRemoteClicked.Execute(null));
             SignedInApp.OnMain(() => ac.SendPowerCommand.Execute(null));
             SignedInApp.Until(() => app.Store(s => Ctx.Str(HubCap(s)["0008"])) == "2,4022,01", "power with remote index 4022");
-            Nav.PopToRootAsync();
+            SignedInApp.OnMain(() => Nav.PopToRootAsync());
         }
     }
 }
