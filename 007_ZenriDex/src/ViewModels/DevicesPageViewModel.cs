@@ -1,5 +1,5 @@
 /*
- * View model of the devices tab (and of the device list of one quick-view category). It lists the
+ * View model of the devices tab (and of the device list of one quick-view category or room). It lists the
  * current gateway's devices grouped by device category, keeps the rows in step with device
  * broadcasts, opens a device's page on tap and lets a thermostat row pick a new set-point through
  * the page's hidden picker.
@@ -84,6 +84,11 @@ namespace ZenriDex.ViewModels
         /// </summary>
         public string SelectedQuickViewCategory { get; set; }
 
+        /// <summary>
+        /// The room this list is limited to (opened from the room list); null for all rooms.
+        /// </summary>
+        public RoomsModel SelectedRoom { get; set; }
+
         private ObservableCollection<GroupedDeviceList> listOfDevice;
         public ObservableCollection<GroupedDeviceList> ListOfDevice
         {
@@ -148,6 +153,11 @@ namespace ZenriDex.ViewModels
                 {
                     continue;
                 }
+                // A device's room is its first endpoint's, as in the room list.
+                if (SelectedRoom != null && !string.Equals(device.endpoints?.FirstOrDefault()?.room_id, SelectedRoom.Id))
+                {
+                    continue;
+                }
                 var category = Helper.Helper.GetDeviceCategory(table?.category);
                 var group = groups.FirstOrDefault(g => g.Category == category);
                 if (group == null)
@@ -201,16 +211,16 @@ namespace ZenriDex.ViewModels
             row.EndPoint = onOff?.Item1 ?? thermostat?.Item1 ?? device.endpoints?.FirstOrDefault()?.endpoint;
             row.IsActive = IsOn(onOff?.Item2);
             row.UpdateSwitch(row.IsActive);
-            row.SwitchVisible = row.HasSwitch && !row.IsGroup;
-            row.OnOffSwitchVisible = row.HasSwitch && row.IsGroup;
-            row.CameraStreamButtonVisible = row.HasCameraButton;
+            row.Status = device.status;
+            row.SwitchVisible = row.HasSwitch && !row.IsGroup && !row.Unreachable;
+            row.OnOffSwitchVisible = row.HasSwitch && row.IsGroup && !row.Unreachable;
+            row.CameraStreamButtonVisible = row.HasCameraButton && !row.Unreachable;
             if (thermostat != null)
             {
                 row.ThermostatSetTemperature = Helper.Helper.SetThermostateTempUi(thermostat.Item2);
                 row.IsSetThermostatTempEnabled = Helper.Helper.GetThermostatMode(thermostat.Item2) != 0;
-                row.ThermostatSetTempVisible = true;
+                row.ThermostatSetTempVisible = !row.Unreachable;
             }
-            row.Status = device.status;
             row.DeviceImageSource = Helper.Helper.GetImage(row.IsActive, device)[0];
         }
 

@@ -47,10 +47,11 @@ namespace ZenriDex.Views
             listview.FlowItemAppearing += Listview_FlowItemAppearing;
         }
 
-        // Opened from the room list: shows the device list under the room's name (no room filter yet).
+        // Opened from the room list: shows the room's devices under the room's name.
         public DevicesPage (ZenriDex.Models.RoomsModel room) : this ()
         {
             Title = room?.Name;
+            deviceVM.SelectedRoom = room;
         }
 
         protected override void OnAppearing()
