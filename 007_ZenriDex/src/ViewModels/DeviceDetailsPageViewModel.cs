@@ -137,6 +137,10 @@ namespace ZenriDex.ViewModels
                         case ClusterIds.Doorlock:
                             views.Add(new DoorLockControl(ep, incap, this));
                             break;
+                        case "0102": // window covering (roller shutter)
+                            views.Add(new Views.UserControls.ClusterSupport.RollerShutterControl.RollerShutterControl(
+                                new Views.UserControls.ClusterSupport.RollerShutterControl.RollerShutterControlModel(deviceService, deviceId, device.gatewayId, clusterId, ep, incap)));
+                            break;
                         case ClusterIds.IASWD:
                             views.Add(new WarningDeviceControl(ep, incap, this));
                             break;
