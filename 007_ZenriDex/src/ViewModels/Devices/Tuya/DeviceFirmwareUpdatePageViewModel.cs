@@ -4,7 +4,8 @@
  * device's "0019" outcap into status text, button text and one of four state banners. SetUI runs
  * once from the constructor and sets clusterId, which gates both the status display and the update
  * command. SetFirmwareStatus is the one place that rebuilds the firmware UI state. It runs again
- * after every successful command response and after every matching DEVICE_CHANGED message. The
+ * after every successful command response, after every matching DEVICE_CHANGED message and after
+ * every DEVICES_CHANGED list that carries a new report of the device. The
  * update command picks its request from the last stored deviceFirmwareStatus, so the request
  * always matches the button text that the same switch chose. Device change messages arrive only
  * between the page becoming active and becoming inactive.
@@ -276,6 +277,8 @@ namespace ZenriDex.ViewModels.Devices.Tuya
             // MessagingCenter matches on the exact sender and argument types, so the sender must
             // publish this same Tuple shape for OnDeviceChanged to be called.
             MessagingCenter.Subscribe<object, Tuple<DeviceReportDatum, string, string>>(this, Messages.DEVICE_CHANGED, OnDeviceChanged);
+            // A new report of the whole device (its progress, its new version) comes as the device list.
+            MessagingCenter.Subscribe<object, DeviceReportsResponse>(this, Messages.DEVICES_CHANGED, OnDevicesChanged);
         }
 
         /// <summary>
@@ -289,6 +292,7 @@ namespace ZenriDex.ViewModels.Devices.Tuya
             // Unsubscribes with the same type arguments used in the subscribe call, so no status
             // updates reach this instance while the page is inactive.
             MessagingCenter.Unsubscribe<object, Tuple<DeviceReportDatum, string, string>>(this, Messages.DEVICE_CHANGED);
+            MessagingCenter.Unsubscribe<object, DeviceReportsResponse>(this, Messages.DEVICES_CHANGED);
         }
 
         /// <summary>
@@ -462,9 +466,9 @@ namespace ZenriDex.ViewModels.Devices.Tuya
             // Messages about other devices are ignored by this id check.
             if (this.device != null && this.device.id == this.deviceId)
             {
-                // The status is rebuilt only when the message's second item is "0019". The version
-                // below is refreshed for any change to this device. The third item is never read.
-                if(String.Equals(deviceData.Item2, "0019"))
+                // The status is rebuilt only when the message's cluster (its third item, after the
+                // endpoint) is "0019". The version below is refreshed for any change to this device.
+                if(String.Equals(deviceData.Item3, "0019"))
                 {
                     SetFirmwareStatus();
                 }
@@ -472,6 +476,27 @@ namespace ZenriDex.ViewModels.Devices.Tuya
                 {
                     FirmwareVersion = Helper.Helper.GetDeviceAttribute(device, "0006");
                 }
+            }
+        }
+
+        /// <summary>
+        /// A new device list: when it holds a new report of this device, its status and version are shown.
+        /// </summary>
+        private void OnDevicesChanged(object sender, DeviceReportsResponse devices)
+        {
+            var reported = devices?.data?.FirstOrDefault(d => d.id == this.deviceId);
+            if (reported == null || reported == this.device)
+            {
+                return;
+            }
+            this.device = reported;
+            if (string.Equals(clusterId, "0019"))
+            {
+                SetFirmwareStatus();
+            }
+            if (this.device.attributes?.ContainsKey("0006") == true)
+            {
+                FirmwareVersion = Helper.Helper.GetDeviceAttribute(device, "0006");
             }
         }
 
