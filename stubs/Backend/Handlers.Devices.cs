@@ -21,9 +21,16 @@ namespace Backend
             t["writeAttributes"] = c =>
             {
                 var device = DeviceOf(c);
+                string ep = c.S("endpoint") ?? "01", cluster = c.S("clusterId");
+                // A client cluster the device has only as an outcap (the OTA cluster 0019) keeps its attributes there; the device reports itself anew.
+                var outcap = Store.Incap(device, ep, cluster) == null ? Outcap(device, ep, cluster) : null;
                 foreach (var v in Values(c.Req)) // values in hex, as their ZCL data type (10 boolean, 42 string)
-                    c.Store.SetAttribute(c.Gw, device, c.S("endpoint") ?? "01", c.S("clusterId"), Ctx.Str(v["id"]),
-                        Ctx.Str(v["datatype"]) == "10" ? JsonValue.Create(Ctx.Str(v["value"]) != "00") : Ctx.Str(v["datatype"]) == "42" ? v["value"] : Hex(v["value"]) ?? v["value"]);
+                {
+                    var value = Ctx.Str(v["datatype"]) == "10" ? JsonValue.Create(Ctx.Str(v["value"]) is not ("00" or "false")) : Ctx.Str(v["datatype"]) == "42" ? v["value"] : Hex(v["value"]) ?? v["value"];
+                    if (outcap != null) outcap[Ctx.Str(v["id"])] = value?.DeepClone();
+                    else c.Store.SetAttribute(c.Gw, device, ep, cluster, Ctx.Str(v["id"]), value);
+                }
+                if (outcap != null) DeviceReport(c.Store, c.Gw, device);
                 c.Data = new JsonObject { ["status"] = 0 };
             };
             t["extendDelayedAction"] = c => { Delayed(c.Store, c.Gw, c.Req, 0); c.Top("sourceAction", SourceAction(c)); };
@@ -174,9 +181,11 @@ namespace Backend
                 case "FF83": // motion settings: command 00..03 writes attribute 0001..0004 (hex value)
                     s.SetAttribute(gw, device, ep, cluster, "000" + (int.Parse(cmd) + 1), Hex(value), depth);
                     break;
-                case "FF80":
+                case "FF80": // 00 mode (hex), 01 set-point (1/100 °C)
+                    s.SetAttribute(gw, device, ep, cluster, cmd == "00" ? "0000" : "0001", cmd == "00" ? Hex(value) ?? value : int.TryParse(Ctx.Str(value), out var centi) ? JsonValue.Create(centi) : value, depth);
+                    break;
                 case "0201":
-                    s.SetAttribute(gw, device, ep, cluster, cmd == "00" ? "0000" : cluster == "FF80" ? "0001" : "0012", value, depth);
+                    s.SetAttribute(gw, device, ep, cluster, cmd == "00" ? "0000" : "0012", value, depth);
                     break;
                 case "FFAD":
                     s.SetAttribute(gw, device, ep, cluster, "0001", value, depth);
@@ -198,7 +207,7 @@ namespace Backend
             return "ok";
         }
 
-        /// <summary>extendDelayedAction: run cmdId after delayed ms; a newer request for the same target replaces the older.</summary>
+        /// <summary>extendDelayedAction: run cmdId after delayed ms; a newer request for the same target replaces the older, and delayed 0 cancels it.</summary>
         public static void Delayed(Store s, Gw gw, JsonObject a, int depth)
         {
             if (gw.Device(Ctx.Str(a["deviceId"])) == null) throw new BackendError("unknown_device");
@@ -206,6 +215,7 @@ namespace Backend
             var version = gw.Timers[key] = gw.Timers.GetValueOrDefault(key) + 1;
             var command = new JsonObject { ["deviceId"] = Ctx.Str(a["deviceId"]), ["endpoint"] = Ctx.Str(a["endpoint"]), ["clusterId"] = Ctx.Str(a["clusterId"]), ["cmdId"] = Ctx.Str(a["cmdId"]) };
             int.TryParse(Ctx.Str(a["delayed"]), out var ms);
+            if (ms <= 0) return;
             s.Later(ms, () => { if (gw.Timers[key] == version) Command(s, gw, command, depth); });
         }
 
@@ -221,6 +231,8 @@ namespace Backend
         static JsonObject DeviceOf(Ctx c) => c.Gw.Device(c.S("deviceId")) ?? throw new BackendError("unknown_device");
         static JsonObject Phone(Ctx c) => c.Gw.Device(c.S("id")) ?? throw new BackendError("unknown_device");
         static IEnumerable<JsonObject> Endpoints(JsonObject d) => (d["endpoints"] as JsonArray ?? new JsonArray()).OfType<JsonObject>();
+        static JsonObject Outcap(JsonObject d, string ep, string cluster) =>
+            (Endpoint(d, ep)?["outcaps"] as JsonArray)?.OfType<JsonObject>().FirstOrDefault(o => Ctx.Str(o["cluster_id"]) == cluster);
         static JsonObject Endpoint(JsonObject d, string ep) => Endpoints(d).FirstOrDefault(e => ep == null || Ctx.Str(e["endpoint"]) == ep);
         static JsonObject Room(Ctx c) => c.Gw.Rooms.FirstOrDefault(r => Ctx.Str(r["room_id"]) == c.S("room_id")) ?? throw new BackendError("unknown_room");
 
@@ -247,7 +259,8 @@ namespace Backend
             ["id"] = Guid.NewGuid().ToString("N"), ["_gagent_ts"] = Store.Ts(c.Store.Now())
         });
 
-        static void DeviceReport(Store s, Gw gw, JsonObject device) =>
+        /// <summary>The device's report of its whole state (a device's own report, e.g. its firmware, too).</summary>
+        public static void DeviceReport(Store s, Gw gw, JsonObject device) =>
             s.Broadcast(gw.Id, "deviceReport", new JsonObject { ["gatewayId"] = gw.Id, ["data"] = device.DeepClone(), ["status"] = "ok" });
 
         static void RemoveDevice(Store s, Gw gw, string id)

@@ -24,7 +24,7 @@ namespace Backend
             home.Devices.Add(Device("000d6f0000000001", "Ceiling light", "DALROFEN0101", "0100", "r1", Cap("0006", ("0000", false))));
             home.Devices.Add(Device("000d6f0000000002", "Dimmer", "DALROFEN0102", "0101", "r2", Cap("0006", ("0000", true)), Cap("0008", ("0000", 128))));
             home.Devices.Add(Device("000d6f0000000003", "Thermostat", "DALROFEN0201", "0301", "r1",
-                Cap("0201", ("0000", 2150), ("0012", 2100)), Cap("FF80", ("0000", "heat"), ("0001", "21.0"))));
+                Cap("0201", ("0000", 2150), ("0012", 2100)), Cap("FF80", ("0000", 1), ("0001", 2100), ("0002", 7)))); // FF80: mode 1 heating, 21.00 °C, modes off|heat|cool
             home.Devices.Add(Device("000d6f0000000004", "Motion sensor", "DALROFEN0301", "0402", "r1",
                 Cap("0406", ("0000", false)), Cap("0402", ("0000", 2100)), Cap("0001", ("0021", 200))));
             home.Devices.Add(Device("000d6f0000000005", "Smart plug", "DALROFEN0401", "0051", null, Cap("0006", ("0000", false)), Cap("0702", ("0400", 0))));
@@ -70,6 +70,9 @@ namespace Backend
             });
             ((JsonObject)s.Tables["rocid_dict"][8]["data"])["is_group"] = true;
             ((JsonObject)s.Tables["rocid_dict"][9]["data"])["endpoint"] = "01";
+            // Devices of issue 23: a roller shutter in the bedroom (window covering 0102: 0011 auto configuration running, 0017 mode, FF00 direction).
+            home.Devices.Add(Device("000d6f0000000401", "Roller shutter", "DALROFEN0801", "0202", "r2", Cap("0102", ("0011", 0), ("0017", 0), ("FF00", false))));
+            s.Tables["rocid_dict"].Add(Rocid("DALROFEN0801", "dc_shade", "roller_shutter", "shutter"));
             // A template: its body names each parameter as {id;placeholder}; a device parameter lists the device types it takes (config)
             // and the check or action it makes (ruleJson, tagged with the parameter's id).
             s.Tables["grules"] = new JsonArray(JsonNode.Parse(@"{""id"":""motion_light"",""data"":{""id"":""motion_light"",""title"":""Light on motion"",
@@ -120,7 +123,7 @@ namespace Backend
         public static JsonObject Device(string id, string name, string rocid, string deviceType, string room, params JsonObject[] caps) => new JsonObject
         {
             ["id"] = id, ["mac"] = id, ["name"] = name, ["dalrofenId"] = rocid, ["profileId"] = "0104", ["device_type"] = deviceType,
-            ["status"] = "online", ["lqi"] = "255", ["rssi"] = "-52", ["power"] = "mains", ["FF00"] = "1.0.0", ["FF01"] = "Zalsa",
+            ["status"] = "reachable", ["lqi"] = "255", ["rssi"] = "-52", ["power"] = "mains", ["FF00"] = "1.0.0", ["FF01"] = "Zalsa",
             ["genieCount"] = 0, ["schedulesCount"] = 0, ["timersCount"] = 0, ["presenceCount"] = 0, ["attributes"] = new JsonObject(), ["IsGroup"] = false,
             ["endpoints"] = new JsonArray(new JsonObject
             {
