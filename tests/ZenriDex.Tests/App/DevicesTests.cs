@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Text.Json.Nodes;
 using Backend;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
@@ -22,6 +24,8 @@ using ZenriDex.Views.UserControls.ClusterSupport.TuyaPetWaterControl;
 using ZenriDex.Views.UserControls.ClusterSupport.TuyaRobotVaccumControl;
 using ZenriDex.Views.UserControls.ClusterSupport.SliderControl;
 using ZenriDex.Views.UserControls.ClusterSupport.ThermostatControl;
+using ZenriDex.Views.UserControls.ClusterSupport.RollerShutterControl;
+using ZenriDex.Views.Rooms;
 
 namespace ZenriDex.Tests.App
 {
@@ -29,7 +33,8 @@ namespace ZenriDex.Tests.App
     public class DevicesTests
     {
         const string Dimmer = "000d6f0000000002", Thermostat = "000d6f0000000003", Motion = "000d6f0000000004", Plug = "000d6f0000000005",
-            Lock = "000d6f0000000007", Detector = "000d6f0000000008", Feeder = "000d6f0000000009", Vacuum = "000d6f000000000a";
+            Lock = "000d6f0000000007", Detector = "000d6f0000000008", Feeder = "000d6f0000000009", Vacuum = "000d6f000000000a",
+            Shutter = "000d6f0000000401";
         readonly SignedInApp app;
 
         public DevicesTests(SignedInApp app) { this.app = app.Home(); }
@@ -68,6 +73,12 @@ namespace ZenriDex.Tests.App
         static System.Collections.Generic.IEnumerable<View> Views(Element e) =>
             e.LogicalChildren.SelectMany(c => (c is View v ? new[] { v } : new View[0]).Concat(Views(c)));
 
+        static JsonObject Ota(JsonObject device) => device["endpoints"][0]["outcaps"].AsArray().OfType<JsonObject>().First(o => (string)o["cluster_id"] == "0019");
+
+        /// <summary>The device changes and reports its whole state to the stand-in's clients.</summary>
+        void Report(string id, Action<JsonObject> change) =>
+            app.Store(s => { var gw = s.Gateway(Seed.Home); var device = gw.Device(id); change(device); Handlers.DeviceReport(s, gw, device); s.Flush(); return 0; });
+
         // C1: a dashboard category tile opens the list of that category's devices.
         [Fact]
         public void DashboardTileListsTheCategorysDevices()
@@ -78,6 +89,30 @@ namespace ZenriDex.Tests.App
             Assert.Contains("Dimmer", names);
             Assert.Contains("Ceiling light", names);
             Assert.DoesNotContain("Smart plug", names);
+        }
+
+        // C1: a room in the room list opens the list of that room's devices, each reachable row with its switch.
+        [Fact]
+        public void RoomListsItsDevices()
+        {
+            var menu = (LandingPageViewModel)((LandingPage)app.App.MainPage).BindingContext;
+            var title = ZenriDex.Helper.Helper.GetLocalizedString("rooms");
+            SignedInApp.OnMain(() => menu.SettingsGroup.SelectMany(g => g).Single(i => i.Title == title).ActionCommand.Execute(null));
+            var rooms = app.WaitFor<ManageRoomsPage>().ViewModel;
+            ZenriDex.Models.Settings.RoomsDraggableModel bedroom = null;
+            SignedInApp.Until(() => (bedroom = rooms.RoomsList.FirstOrDefault(r => r.Name == "Bedroom")) != null, "the bedroom");
+            SignedInApp.OnMain(() => rooms.RoomDetailsCommand.Execute(bedroom));
+            var page = app.WaitFor<DevicesPage>();
+            var list = (DevicesPageViewModel)page.BindingContext;
+            SignedInApp.Until(() => list.ListOfDevice?.Count > 0, "the bedroom's devices");
+            var rows = list.ListOfDevice.SelectMany(g => g).ToList();
+            Nav.PopToRootAsync();
+            Assert.Equal("Bedroom", page.Title);
+            var devices = DependencyService.Get<ZenriDex.Data.Device.IDeviceService>();
+            Assert.All(rows, r => Assert.Equal("r2", devices.GetDevice(r.Id).endpoints[0].room_id));
+            Assert.Contains(rows, r => r.Name == "Dimmer");
+            Assert.Contains(rows, r => r.Name == "Roller shutter");
+            Assert.True(rows.Single(r => r.Name == "Dimmer").SwitchVisible);
         }
 
         // C2: a row's switch turns the device on; the row follows the state the device reports.
@@ -115,6 +150,19 @@ namespace ZenriDex.Tests.App
             thermostat.OnThermostateTempTapped.Execute(null);
             SignedInApp.Until(() => app.Store(s => Attr(s, Thermostat, "FF80", "0001")) == "2250", "set-point 22.5");
             Assert.Equal("22.5 °C", thermostat.TempValue);
+            Nav.PopToRootAsync();
+        }
+
+        // C6: the roller shutter's card starts its auto configuration and changes its direction.
+        [Fact]
+        public void RollerShutterConfiguresAndChangesDirection()
+        {
+            var shutter = Control<RollerShutterControlModel>(OpenDevice("dc_shade", Shutter));
+            Assert.True(shutter.ShowDirectionControl);
+            SignedInApp.OnMain(() => shutter.StartCommand.Execute(null));
+            SignedInApp.Until(() => app.Store(s => Attr(s, Shutter, "0102", "0011")) == "1", "the auto configuration running");
+            SignedInApp.OnMain(() => shutter.IsSwitchEnabled = true);
+            SignedInApp.Until(() => app.Store(s => Attr(s, Shutter, "0102", "FF00")) == "true", "the direction reversed");
             Nav.PopToRootAsync();
         }
 
@@ -159,9 +207,9 @@ namespace ZenriDex.Tests.App
             Nav.PopToRootAsync();
         }
 
-        // C9: a timer switches the plug off after the chosen time, not before.
+        // C9: a timer switches the plug off after the chosen time, not before; stopping it cancels the switch-off.
         [Fact]
-        public void TimerSwitchesOffAfterTheChosenTime()
+        public void TimerSwitchesOffAfterTheChosenTimeUnlessStopped()
         {
             app.Store(s => { var gw = s.Gateway(Seed.Home); s.SetAttribute(gw, gw.Device(Plug), "01", "0006", "0000", true); s.Flush(); return 0; });
             Control<TimerControlModel>(OpenDevice("dc_smart_plugs", Plug)).OnTimerTappedCommand.Execute(null);
@@ -172,7 +220,9 @@ namespace ZenriDex.Tests.App
             System.Threading.Thread.Sleep(1000);
             Assert.Equal("true", app.Store(s => Attr(s, Plug, "0006", "0000")));
             timer.OnToolBarButtonClickCommand.Execute(null);
-            SignedInApp.Until(() => !timer.TimerRunning && app.Store(s => Attr(s, Plug, "0006", "0000")) == "false", "the timer stopped");
+            SignedInApp.Until(() => !timer.TimerRunning, "the timer stopped");
+            System.Threading.Thread.Sleep(500);
+            Assert.Equal("true", app.Store(s => Attr(s, Plug, "0006", "0000")));
             Nav.PopToRootAsync();
         }
 
@@ -201,19 +251,30 @@ namespace ZenriDex.Tests.App
             Nav.PopToRootAsync();
         }
 
-        // C12: the device info opens its firmware page, which schedules the available upgrade.
+        // C12: the device info opens its firmware page, which schedules the available upgrade and follows the device's
+        // progress to its new version.
         [Fact]
-        public void FirmwareUpgradeIsScheduled()
+        public void FirmwareUpgradeShowsProgressAndTheNewVersion()
         {
-            Control<DeviceInfoControlModel>(OpenDevice("dc_access", Lock)).DeviceInfoTappedCommand.Execute(null);
+            Report(Lock, d => { d["attributes"]["0006"] = "3.4.7"; Ota(d)["FF00"] = 2; Ota(d).Remove("FF01"); });
+            var devices = DependencyService.Get<ZenriDex.Data.Device.IDeviceService>();
+            SignedInApp.Until(() => ZenriDex.Helper.Helper.GetDeviceAttribute(devices.GetDevice(Lock), "0006") == "3.4.7", "the app knowing 3.4.7");
+            var deviceInfo = Control<DeviceInfoControlModel>(OpenDevice("dc_access", Lock));
+            SignedInApp.OnMain(() => deviceInfo.DeviceInfoTappedCommand.Execute(null));
             var info = (DeviceFirmwarePageViewModel)app.WaitFor<DeviceFirmwarePage>().BindingContext;
-            Assert.Equal("1.0.0", info.FirmwareVersion);
-            info.FirmwareTappedCommand.Execute(null);
+            Assert.Equal("3.4.7", info.FirmwareVersion);
+            SignedInApp.OnMain(() => info.FirmwareTappedCommand.Execute(null));
             var update = (DeviceFirmwareUpdatePageViewModel)app.WaitFor<DeviceFirmwareUpdatePage>().BindingContext;
             Assert.Equal(ZenriDex.Helper.Helper.GetLocalizedString("device_info_firmware_schedule_firmware_update"), update.UpdateButtonText);
-            update.UpdateFirmwareCommand.Execute(null);
-            SignedInApp.Until(() => app.Store(s => Attr(s, Lock, "0019", "FF00")) == "5", "the upgrade scheduled");
+            SignedInApp.OnMain(() => update.UpdateFirmwareCommand.Execute(null));
+            SignedInApp.Until(() => app.Store(s => Ctx.Str(Ota(s.Gateway(Seed.Home).Device(Lock))["FF00"])) == "5", "the upgrade scheduled");
             SignedInApp.Until(() => update.UpdateButtonEnabled, "the button back");
+
+            Report(Lock, d => { Ota(d)["FF00"] = 4; Ota(d)["FF01"] = 37; });
+            var progress = ZenriDex.Helper.Helper.GetLocalizedString("device_info_firmware_updating") + "(37%)";
+            SignedInApp.Until(() => update.UpdateInProgress && update.FirmwareStatus == progress, "37 %");
+            Report(Lock, d => { d["attributes"]["0006"] = "3.5.0"; Ota(d)["FF00"] = 1; Ota(d).Remove("FF01"); });
+            SignedInApp.Until(() => update.FirmwareVersion == "3.5.0" && update.UpdateSuccessVisible && !update.UpdateInProgress, "the new version");
             Nav.PopToRootAsync();
         }
     }
