@@ -181,6 +181,8 @@ namespace Backend
                 case "FFAD":
                     s.SetAttribute(gw, device, ep, cluster, "0001", value, depth);
                     break;
+                case "FF9B": // Tuya smart lock (Handlers.Lock.cs)
+                    return TuyaLock(s, gw, device, ep, cmd, value, depth);
                 case "C38A":
                     return Ctx.Str(value) == "03" ? s.Server.Url + "/media/" + device["id"] + "/stream.m3u8" : "rtsp://127.0.0.1:8554/" + device["id"];
                 case "0008": // move to level (with on/off): the level in hex

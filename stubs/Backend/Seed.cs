@@ -37,6 +37,8 @@ namespace Backend
                 Cap("0406", ("0000", false)), Cap("FF83", ("0001", 20), ("0002", 60), ("0003", 300), ("0004", 50))));
             home.Devices.Add(Device("000d6f0000000009", "Pet feeder", "DALROFEN0701", "0000", null, Cap("FF96", ("0000", 2), ("0001", 10))));
             home.Devices.Add(Device("000d6f000000000a", "Robot vacuum", "DALROFEN0702", "0000", null, Cap("FF97", ("0000", false), ("0002", 0), ("0004", 1))));
+            // A Tuya smart lock (cluster FF9B, Handlers.Lock.cs): locked, dynamic and offline passwords, no remote unlock asked for.
+            home.Devices.Add(Device("000d6f0000000201", "Smart lock", "DALROFEN0601", "000A", null, Cap("FF9B", ("0000", "01"), ("0001", 6), ("0002", false), ("0003", 0))));
             home.Rules.Add(JsonNode.Parse(@"{""id"":""rule1"",""name"":""Motion turns on the ceiling light"",""type"":""template"",""templateId"":""motion_light"",
                 ""enabled"":true,""state"":""idle"",""linkId"":null,""timezone"":""Europe/Berlin"",
                 ""checks"":[{""templateParamId"":""sensor"",""deviceId"":""000d6f0000000004"",""clusterId"":""0406"",""endpoint"":""01"",""attributeId"":""0000"",""value"":[""is"",true]}],
