@@ -38,6 +38,7 @@ using ZenriDex.Views.UserControls.ClusterSupport.ThermostatSchedulerControl;
 using ZenriDex.Views.UserControls.ClusterSupport.TimerControl;
 using ZenriDex.Views.UserControls.ClusterSupport.TuyaPetWaterControl;
 using ZenriDex.Views.UserControls.ClusterSupport.TuyaRobotVaccumControl;
+using ZenriDex.Views.UserControls.ClusterSupport.TuyaSmartDoorLockControl;
 using ZenriDex.Views.UserControls.ClusterSupport.WarningDeviceControl;
 
 namespace ZenriDex.ViewModels
@@ -182,6 +183,9 @@ namespace ZenriDex.ViewModels
                             break;
                         case "FF97": // Tuya robot vacuum
                             views.Add(new TuyaRobotVaccumControl(new TuyaRobotVaccumControlModel(deviceService, deviceId, device.gatewayId, ep, incap)));
+                            break;
+                        case "FF9B": // Tuya smart lock
+                            views.Add(new TuyaSmartDoorLockControl(new TuyaSmartDoorLockControlModel(deviceService, deviceId, device.gatewayId, ep, incap)));
                             break;
                         case "FFAD":
                             views.Add(new GeoFenceControl(new GeoFenceControlModel(deviceId, device.gatewayId, ep, clusterId, incap)));

@@ -1,6 +1,8 @@
+using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using ZenriDex.Helper;
+using ZenriDex.ViewModels.Devices.Tuya;
 
 namespace ZenriDex.Views.Devices.Tuya
 {
@@ -10,6 +12,18 @@ namespace ZenriDex.Views.Devices.Tuya
         private Label timerValidFromTimeButton;
         private Label timerValidToDateButton;
         private Label timerValidToTimeButton;
+
+        public CreateOfflinePasswordPage(string deviceId, string endpointId, OfflinePasswordType passwordType)
+        {
+            InitializeComponent();
+            BindingContext = new CreateOfflinePasswordPageViewModel(deviceId, endpointId, passwordType);
+        }
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            ((CreateOfflinePasswordPageViewModel)BindingContext).OnViewModelActiveAsync(this, EventArgs.Empty);
+        }
 
         private void InitializeComponent()
         {

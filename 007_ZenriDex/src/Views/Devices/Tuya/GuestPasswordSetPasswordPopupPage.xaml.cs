@@ -86,7 +86,7 @@ namespace ZenriDex.Views.Devices.Tuya
 
             HintFrame = new MessageControl { Margin = new Thickness(8, 8) };
             HintFrame.Image = (ImageSource)ResolveImage("info.svg", HintFrame, MessageControl.ImageProperty);
-            HintFrame.Text = Translate<FormattedString>("tuya_door_lock_guest_password_set_password_hint_text", HintFrame, MessageControl.TextProperty);
+            HintFrame.Text = Translate<string>("tuya_door_lock_guest_password_set_password_hint_text", HintFrame, MessageControl.TextProperty);
             HintFrame.Title = Translate<string>("tuya_door_lock_guest_password_set_password_hint_title", HintFrame, MessageControl.TitleProperty);
             HintFrame.SetValue(MessageControl.MessageStyleProperty, MessageControl.MessageType.Standard);
             HintFrame.SetValue(MessageControl.MessageLevelProperty, MessageControl.MessageLevelEnum.Info);

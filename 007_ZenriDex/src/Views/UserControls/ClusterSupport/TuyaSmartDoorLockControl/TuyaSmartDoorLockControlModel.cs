@@ -253,7 +253,7 @@ namespace ZenriDex.Views.UserControls.ClusterSupport.TuyaSmartDoorLockControl
 
                     if (response != null && response.data != null)
                     {
-                        DynamicPassword = response.data.Value<string>("dynamic_password");
+                        DynamicPassword = JObject.Parse(response.data).Value<string>("dynamic_password");
 
                         // Publishes the password under DYNAMIC_ALERT_TEXT so subscribers receive
                         // the new value.
