@@ -43,6 +43,8 @@ namespace Backend
             home.Devices.Add(irHub);
             home.Devices.Add(Device("000d6f0000000302", "Bedroom AC", "DALROFEN0802", "0000", null,
                 Cap("F204", ("0000", "000d6f0000000301"), ("0001", "1021"), ("0002", "Coolwave"), ("0003", "2051"), ("00B0", "23"))));
+            // A Tuya smart lock (cluster FF9B, Handlers.Lock.cs): locked, dynamic and offline passwords, no remote unlock asked for.
+            home.Devices.Add(Device("000d6f0000000201", "Smart lock", "DALROFEN0601", "000A", null, Cap("FF9B", ("0000", "01"), ("0001", 6), ("0002", false), ("0003", 0))));
             home.Rules.Add(JsonNode.Parse(@"{""id"":""rule1"",""name"":""Motion turns on the ceiling light"",""type"":""template"",""templateId"":""motion_light"",
                 ""enabled"":true,""state"":""idle"",""linkId"":null,""timezone"":""Europe/Berlin"",
                 ""checks"":[{""templateParamId"":""sensor"",""deviceId"":""000d6f0000000004"",""clusterId"":""0406"",""endpoint"":""01"",""attributeId"":""0000"",""value"":[""is"",true]}],
