@@ -30,6 +30,7 @@ namespace ZenriDex.ViewModels
                     CreateItem("select_hub_page_title", "settings_select_hub.svg", () => new SelectHubPage(navigation)),
                     CreateItem("rooms", "room_main.svg", () => new ManageRoomsPage()),
                     CreateItem("manage_users", "remove_user.svg", () => new ManageUsersPage()),
+                    CreateItem("settings_application", "settings.svg", () => new ApplicationSettingsPage(navigation)),
                     CreateItem("settings_support", "contact_support.svg", () => new SupportPage()),
                     CreateItem("settings_about", "info.svg", () => new AboutPage(navigation)),
                 },
