@@ -72,6 +72,7 @@ namespace ZenriDex.ViewModels.Settings
             DragEndedCommand = new Command(OnDragEnded);
             RemoveFavouriteScene = new Command(RemoveFavouriteSceneFromList);
             AddFavouriteScene = new Command(AddFavouriteSceneToList);
+            SaveScenesCommand = new Command(SaveFavouriteScenes);
 
             gatewayService = DependencyService.Get<IGatewayService>(DependencyFetchTarget.GlobalInstance);
             ruleService = DependencyService.Get<IRuleService>(DependencyFetchTarget.GlobalInstance);
@@ -481,6 +482,12 @@ namespace ZenriDex.ViewModels.Settings
         public ICommand ItemDropped { get; }
         public ICommand RemoveFavouriteScene { get; }
         public ICommand AddFavouriteScene { get; }
+
+        /// <summary>
+        /// Saves the favourites as the page's list shows them after a drop (its parameter, the
+        /// list's items, is ListOfFavouriteScenes itself).
+        /// </summary>
+        public ICommand SaveScenesCommand { get; }
 
         /// <summary>
         /// DragEnded Command

@@ -90,6 +90,19 @@ namespace ZenriDex.Views.Settings
         public FavoriteDevices()
         {
             InitializeComponent();
+            BindingContext = new FavoriteDevicesViewModel();
+        }
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            ((FavoriteDevicesViewModel)BindingContext).OnViewModelActiveAsync(this, System.EventArgs.Empty);
+        }
+
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            ((FavoriteDevicesViewModel)BindingContext).OnViewModelInactiveAsync(this, System.EventArgs.Empty);
         }
 
         private sealed partial class FavoriteDeviceTemplate
@@ -432,7 +445,12 @@ namespace ZenriDex.Views.Settings
                 Xamarin.Forms.Internals.NameScope.GetNameScope(this));
             serviceProvider.Add(typeof(IProvideValueTarget), valueTargetProvider);
             serviceProvider.Add(typeof(IReferenceProvider), valueTargetProvider);
-            return extension.ProvideValue(serviceProvider);
+            // As XAML does, a value not of the property's type goes through the type's implicit
+            // conversion (a translated string on a FormattedString property).
+            var value = extension.ProvideValue(serviceProvider);
+            var type = ((BindableProperty)targetProperty).ReturnType;
+            var conversion = value == null || type.IsInstanceOfType(value) ? null : type.GetMethod("op_Implicit", new[] { value.GetType() });
+            return conversion == null ? value : conversion.Invoke(null, new[] { value });
         }
 
         private static Style FindStyle(string key)

@@ -1,6 +1,7 @@
 using FFImageLoading.Forms;
 using ZenriDex.Controls;
 using ZenriDex.Helper;
+using ZenriDex.Models;
 using ZenriDex.ViewModels.Settings;
 using System;
 using System.Collections;
@@ -14,11 +15,47 @@ namespace ZenriDex.Views.Settings
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class FavoriteScenes : ContentPage
     {
+        /// <summary>Row a drag started from; -1 when the dragged scene came from the other list.</summary>
+        int initialDragRow = -1;
+
         public FavoriteScenes()
         {
             InitializeComponent();
             BindableLayout.SetItemTemplate(FavoritescenesCollectionView, CreateFavoriteSceneTemplate());
             BindingContext = new FavoriteScenesViewModel();
+        }
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            ((FavoriteScenesViewModel)BindingContext).OnViewModelActiveAsync(this, EventArgs.Empty);
+        }
+
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            ((FavoriteScenesViewModel)BindingContext).OnViewModelInactiveAsync(this, EventArgs.Empty);
+        }
+
+        /// <summary>The hint a list shows where a dragged scene would be dropped.</summary>
+        static class DropHint
+        {
+            /// <summary>Push: the scenes part to show the place (the hover frame above or below a scene).</summary>
+            public enum DropHintMode { Push }
+        }
+
+        /// <summary>
+        /// Shows the drop place in list: the scene at index gets its hover frame, below it when below is
+        /// set, else above it; every other scene loses its frame (index -1 clears them all).
+        /// </summary>
+        void ShowDragNDropHint(StackLayout list, int index, DropHint.DropHintMode mode, bool below = false)
+        {
+            var scenes = BindableLayout.GetItemsSource(list).OfType<SceneSpecificationModel>().ToList();
+            for (int i = 0; i < scenes.Count; i++)
+            {
+                scenes[i].IsBeingDraggedOver = i == index && below;
+                scenes[i].IsBeingDraggedUp = i == index && !below;
+            }
         }
 
         void DragGestureRecognizer_DragStarting(System.Object sender, Xamarin.Forms.DragStartingEventArgs e)

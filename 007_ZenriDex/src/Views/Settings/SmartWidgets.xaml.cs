@@ -75,7 +75,7 @@ namespace ZenriDex.Views.Settings
                 MessageStyle = MessageControl.MessageType.Standard,
                 MessageLevel = MessageControl.MessageLevelEnum.Info
             };
-            noDevicesMessage.Text = (FormattedString)ProvideValue(new TranslateExtension { Text = "wgt_selected_smartwgt_no_devices_pair" });
+            noDevicesMessage.Text = (FormattedString)ProvideValue(new TranslateExtension { Text = "wgt_selected_smartwgt_no_devices_pair" }, MessageControl.TextProperty);
             noDevicesMessage.Title = (string)ProvideValue(new TranslateExtension { Text = "wgt_selected_smartwgt_no_devices" });
             noDevicesMessage.Image = (ImageSource)ProvideValue(new ImageResolverExtension { Source = "hint.svg" });
             noDevicesMessage.SetBinding(VisualElement.IsVisibleProperty, new Binding("NoDevicesInGateway"));
@@ -115,7 +115,7 @@ namespace ZenriDex.Views.Settings
                 MessageLevel = MessageControl.MessageLevelEnum.Info,
                 Title = ""
             };
-            emptyFavoritesMessage.Text = (FormattedString)ProvideValue(new TranslateExtension { Text = "wgt_selected_smartwgt_empty_message" });
+            emptyFavoritesMessage.Text = (FormattedString)ProvideValue(new TranslateExtension { Text = "wgt_selected_smartwgt_empty_message" }, MessageControl.TextProperty);
             emptyFavoritesMessage.Image = (ImageSource)ProvideValue(new ImageResolverExtension { Source = "hint.svg" });
             emptyFavoritesMessage.SetBinding(VisualElement.IsVisibleProperty, new Binding("NoFavoriteSmartWidgets"));
             containerStack.Children.Add(emptyFavoritesMessage);
@@ -277,9 +277,14 @@ namespace ZenriDex.Views.Settings
             return (Style)Application.Current.Resources[key];
         }
 
-        private static object ProvideValue(IMarkupExtension extension)
+        private static object ProvideValue(IMarkupExtension extension, BindableProperty property = null)
         {
-            return extension.ProvideValue(null);
+            // As XAML does, a value not of the property's type goes through the type's implicit
+            // conversion (a translated string on a FormattedString property).
+            var value = extension.ProvideValue(null);
+            var conversion = value == null || property == null || property.ReturnType.IsInstanceOfType(value)
+                ? null : property.ReturnType.GetMethod("op_Implicit", new[] { value.GetType() });
+            return conversion == null ? value : conversion.Invoke(null, new[] { value });
         }
 
 		public SmartWidgets ()
