@@ -1,5 +1,6 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using ZenriDex.ViewModels.Settings;
 
 namespace ZenriDex.Views.Settings
 {
@@ -9,6 +10,7 @@ namespace ZenriDex.Views.Settings
         public UserFeedbackPage()
         {
             InitializeComponent();
+            BindingContext = new UserFeedbackPageViewModel();
         }
     }
 }
