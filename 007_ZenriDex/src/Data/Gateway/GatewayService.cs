@@ -381,8 +381,20 @@ namespace ZenriDex.Data.Gateway
 
         #region Activation and invitations
 
-        public Task<CheckGatewayResponse> CheckGateway(string code1, string code2)
-            => SendAsync<CheckGatewayRequest, CheckGatewayResponse>(new CheckGatewayRequest { action = Constants.CheckGatewayAction, code = code1 + code2 });
+        /// <summary>
+        /// A rejected code (status error) comes back as the answer with its status, which the caller reads.
+        /// </summary>
+        public async Task<CheckGatewayResponse> CheckGateway(string code1, string code2)
+        {
+            try
+            {
+                return await SendAsync<CheckGatewayRequest, CheckGatewayResponse>(new CheckGatewayRequest { action = Constants.CheckGatewayAction, code = code1 + code2 });
+            }
+            catch (OperationFailedApiException e)
+            {
+                return new CheckGatewayResponse { status = e.Status };
+            }
+        }
 
         public async Task<ActivateGatewayResponse> ActivateGateway(string code1, string code2)
         {
