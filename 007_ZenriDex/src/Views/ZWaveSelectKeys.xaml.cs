@@ -14,5 +14,18 @@ namespace ZenriDex.Views
             InitializeComponent();
             BindingContext = new ZWaveSelectKeysViewModel(zWaveRKBroadcast);
         }
+
+        /// <summary>
+        /// Closed, the popup clears the shared modal flag (as the key bottom sheet does), so the next
+        /// secure inclusion's key request opens it again.
+        /// </summary>
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            lock (ViewModelBase.modalLockObject)
+            {
+                ViewModelBase.modalOpened = false;
+            }
+        }
     }
 }
