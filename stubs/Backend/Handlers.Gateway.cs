@@ -161,9 +161,10 @@ namespace Backend
                 var percent = step * 50;
                 s.Later(400 * (step + 1), () =>
                 {
+                    // The joining devices are Zigbee: no Z-Wave security level (-1); the rocid names the device type the app shows.
                     var joining = new JsonObject
                     {
-                        ["gatewayId"] = gw.Id, ["id"] = id, ["pairState"] = percent.ToString(), ["status"] = "ok", ["zwaveSecurityLevel"] = 0,
+                        ["gatewayId"] = gw.Id, ["id"] = id, ["pairState"] = percent.ToString(), ["status"] = "ok", ["zwaveSecurityLevel"] = -1,
                         ["ts"] = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), ["rocid"] = found.rocid
                     };
                     if (percent == 100) gw.PairingLog.Add((JsonObject)joining.DeepClone());

@@ -11,6 +11,7 @@ using System.Windows.Input;
 using Acr.UserDialogs;
 using ZenriDex.Data.Device;
 using ZenriDex.Data.Gateway;
+using ZenriDex.Data.MetaTables;
 using ZenriDex.Helper;
 using ZenriDex.Models.Device;
 using ZenriDex.Models.Gateway;
@@ -133,7 +134,8 @@ namespace ZenriDex.ViewModels.Devices.Pairing.Wizard.LocalDevices
             {
                 Id = device.id;
                 var joining = double.TryParse(device.pairState, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out var percent);
-                Title = device.info ?? Helper.Helper.GetLocalizedString(!joining ? (device.pairState == "not_approved" ? "add_rule_device_home_page_list_view_device_not_approved_name" : "add_rule_device_home_page_list_view_device_error_name")
+                var type = joining && device.rocid != null ? DependencyService.Get<IMetaTablesService>().GetDalrofenMetaTableEntry(device.rocid)?.type : null;
+                Title = type != null ? Helper.Helper.GetLocalizedString(type, type) : Helper.Helper.GetLocalizedString(!joining ? (device.pairState == "not_approved" ? "add_rule_device_home_page_list_view_device_not_approved_name" : "add_rule_device_home_page_list_view_device_error_name")
                     : percent >= 100 ? "add_rule_device_home_page_list_view_device_joined_name" : "add_rule_device_home_page_list_view_device_joining_name");
                 Status = device.status ?? string.Empty;
                 PairingProgress = joining ? percent / 100 : 1;
