@@ -123,7 +123,8 @@ namespace Backend
             return Page(200, "<p>Signed out.</p>");
         }
 
-        /// <summary>H4: {id, loc, ts, gwId} with the access token in Authorization; stored on the phone's FFAD 0002.</summary>
+        /// <summary>H4: {id, loc, ts, gwId} with the access token in Authorization; loc "home" or "away" is stored on the
+        /// phone's FFAD 0002 as the number the app reads (0 until the phone reports, 1 home, 2 away).</summary>
         async Task<IResult> PhoneStatus(HttpContext ctx)
         {
             var token = ctx.Request.Headers.Authorization.ToString();
@@ -137,7 +138,9 @@ namespace Backend
                 var user = Store.UserBySub(Ctx.Str(claims["sub"]));
                 var phone = gw?.Device(Ctx.Str(body["id"]));
                 if (phone == null || !gw.Members.ContainsKey(user.Username)) return Results.NotFound();
-                Store.SetAttribute(gw, phone, "01", "FFAD", "0002", body["loc"]?.DeepClone());
+                var status = Array.IndexOf(new[] { "home", "away" }, Ctx.Str(body["loc"])) + 1;
+                if (status == 0) return Results.BadRequest();
+                Store.SetAttribute(gw, phone, "01", "FFAD", "0002", status);
                 Store.Flush();
             }
             return Results.Ok();

@@ -178,8 +178,8 @@ namespace Backend
                 case "0201":
                     s.SetAttribute(gw, device, ep, cluster, cmd == "00" ? "0000" : cluster == "FF80" ? "0001" : "0012", value, depth);
                     break;
-                case "FFAD":
-                    s.SetAttribute(gw, device, ep, cluster, "0001", value, depth);
+                case "FFAD": // phone mode: the mode number in hex
+                    s.SetAttribute(gw, device, ep, cluster, "0001", Hex(value) ?? value, depth);
                     break;
                 case "C38A":
                     return Ctx.Str(value) == "03" ? s.Server.Url + "/media/" + device["id"] + "/stream.m3u8" : "rtsp://127.0.0.1:8554/" + device["id"];

@@ -1,6 +1,7 @@
 // Stand-in for the Xam.Plugin.Geofence library (Plugin.Geofence, not served here): the monitored
 // regions and settings, and the Android set-up (implementation factory, listener). No location
-// service reaches this process, so regions are only kept.
+// service reaches this process: regions are kept, and a crossing of a monitored region's border is
+// raised by ReportTransition, which stands for the location service.
 using System;
 using System.Collections.Generic;
 
@@ -69,16 +70,42 @@ namespace Plugin.Geofence
             GeofenceListener = new TListener();
         }
 
+        /// <summary>
+        /// The location service reports that the device crossed the border of a monitored region; as the
+        /// plug-in's transition service does, the listener is told. A region not monitored is not reported.
+        /// </summary>
+        public static void ReportTransition(string regionId, GeofenceTransition transition)
+        {
+            if (Current.Regions.ContainsKey(regionId))
+                GeofenceListener?.OnRegionStateChanged(new GeofenceResult { RegionId = regionId, Transition = transition });
+        }
+
         /// <summary>Minimum movement in meters between location updates.</summary>
         public static float SmallestDisplacement { get; set; }
 
         public static GeofencePriority GeofencePriority { get; set; }
     }
 
+    public enum GeofenceTransition
+    {
+        Entered,
+        Exited,
+        Stayed,
+        Unknown
+    }
+
+    /// <summary>A region's state change: the region and how its border was crossed.</summary>
+    public class GeofenceResult
+    {
+        public string RegionId { get; set; }
+        public GeofenceTransition Transition { get; set; }
+    }
+
     /// <summary>The app's geofence events (Android).</summary>
     public interface IGeofenceListener
     {
         void OnAppStarted();
+        void OnRegionStateChanged(GeofenceResult result);
     }
 
     /// <summary>Internal, so that it doesn't clash with an app's own GeofenceImplementation.</summary>

@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using Backend;
+using Plugin.Geofence;
 using Xamarin.Forms;
 using Xamarin.Forms.Maps;
 using Xamarin.Forms.Platform.Android;
@@ -54,19 +55,60 @@ namespace ZenriDex.Tests.App
             return (ManageLocationViewModel)app.WaitFor<ManageLocationPage>().BindingContext;
         }
 
-        // J1: "this phone" on the location page opens the smartphone wizard, which registers the phone on the home.
+        // J1: "this phone" on the location page opens the smartphone wizard, which registers the phone on the home;
+        // back on the location page, it is shown as this phone.
         [Fact]
         public async Task ThisPhoneIsRegisteredAsPresenceDevice()
         {
             var id = Helper.Helper.GetDeviceIdForPhone();
-            var manage = OpenManageLocation();
-            manage.MyPhoneSelectedCommand.Execute(null);
-            var wizard = (SmartphoneWizardPageViewModel)app.WaitFor<SmartphoneWizardPage>().BindingContext;
-            wizard.PhoneName = "Test phone";
-            wizard.SaveCommand.Execute(null);
-            SignedInApp.Until(() => PhoneInStore(id) == "Test phone", "the phone on the home");
-            app.WaitFor<ManageLocationPage>();
+            var manage = RegisterThisPhone("Test phone");
+            Assert.Equal(id, manage.MyPhone.Id);
             await DependencyService.Get<IPhoneService>().DeletePhone(id);
+            manage.ClosePopupCommand.Execute(null);
+        }
+
+        /// <summary>Location page > this phone > the wizard saves the phone (tracking off) and goes back, which lists it.</summary>
+        ManageLocationViewModel RegisterThisPhone(string name)
+        {
+            var manage = OpenManageLocation();
+            SignedInApp.OnMain(() => manage.MyPhoneSelectedCommand.Execute(null));
+            var wizard = (SmartphoneWizardPageViewModel)app.WaitFor<SmartphoneWizardPage>().BindingContext;
+            wizard.PhoneName = name;
+            SignedInApp.OnMain(() => wizard.SaveCommand.Execute(null));
+            SignedInApp.Until(() => PhoneInStore(Helper.Helper.GetDeviceIdForPhone()) == name, "the phone on the home");
+            app.WaitFor<ManageLocationPage>();
+            SignedInApp.Until(() => manage.MyPhone?.Name == name, "this phone on the location page");
+            return manage;
+        }
+
+        // R3: this phone registered on the home with its tracking turned on in its location settings (which watches the
+        // home's region): entering the region reports the phone at home to the backend, leaving it away.
+        [Fact]
+        public async Task EnteringAndLeavingTheHomeReportThePhonesPresence()
+        {
+            var id = Helper.Helper.GetDeviceIdForPhone();
+            SetGeofencing(true);
+            SignedInApp.Until(() => app.App.State.SelectedGateway.geofence_status == true, "geofencing on in the app");
+            var manage = RegisterThisPhone("Presence phone");
+            SignedInApp.OnMain(() => manage.MyPhoneSelectedCommand.Execute(manage.MyPhone));
+            var page = app.WaitFor<DeviceDetailsPage>();
+            GeoFenceControlModel card = null;
+            SignedInApp.Until(() => (card = Find<GeoFenceControl>(page)?.BindingContext as GeoFenceControlModel) != null, "the phone's geofence card");
+            SignedInApp.OnMain(() => card.TappedCommand.Execute(null));
+            var sheet = (LocationSettingsPresenterViewModel)app.WaitFor<BottomSheetControl>().BindingContext;
+            sheet.IsTrackLocationOn = true;
+            SignedInApp.OnMain(() => sheet.DoneCommand.Execute(null));
+            SignedInApp.Until(() => CrossGeofence.Current.Regions.ContainsKey(Seed.Home), "the home's region watched");
+
+            int Presence() => app.Store(s => (int)Store.Incap(s.Gateway(Seed.Home).Device(id), "01", "FFAD")["0002"]);
+            CrossGeofence.ReportTransition(Seed.Home, GeofenceTransition.Entered);
+            SignedInApp.Until(() => Presence() == 1, "the phone at home");
+            CrossGeofence.ReportTransition(Seed.Home, GeofenceTransition.Exited);
+            SignedInApp.Until(() => Presence() == 2, "the phone away");
+
+            await DependencyService.Get<IPhoneService>().DeletePhone(id);
+            ((PhoneService)DependencyService.Get<IPhoneService>()).StopGeofenceMonitoring(Seed.Home);
+            SetGeofencing(false);
             manage.ClosePopupCommand.Execute(null);
         }
 

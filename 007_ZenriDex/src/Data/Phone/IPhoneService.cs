@@ -15,5 +15,6 @@ namespace ZenriDex.Data.Phone
         Task<DeviceRemoveResponse> DeletePhone(string phoneId);
         List<PhoneModel> GetAllPhones();
         Task UpdatePhone(string phoneId, string name, bool tracking, Constants.DevicesGroup.GeofenceCluster.PhoneModes mode);
+        void ChangePhoneStatus(string gatewayId, string phoneId, string phoneStatus, string phoneAPIURL, string token);
     }
 }

@@ -5,6 +5,8 @@ using System.Windows.Input;
 using ZenriDex.Data.Gateway;
 using ZenriDex.Data.Phone;
 using ZenriDex.Data.Phone.Model;
+using ZenriDex.Helper;
+using ZenriDex.Models.Responses;
 using ZenriDex.Views;
 using ZenriDex.Views.Geofencing;
 using ZenriDex.Views.Smartphones;
@@ -66,6 +68,8 @@ namespace ZenriDex.ViewModels.Geofencing
         public override async void OnViewModelActiveAsync(Page sender, EventArgs eventArgs)
         {
             base.OnViewModelActiveAsync(sender, eventArgs);
+            // A phone registered meanwhile (the wizard returns before its device report) is listed when it arrives.
+            MessagingCenter.Subscribe<object, DeviceReportsResponse>(this, Constants.Messages.DEVICES_CHANGED, (s, report) => Device.BeginInvokeOnMainThread(LoadPhones));
             LoadPhones();
             try
             {
@@ -80,6 +84,12 @@ namespace ZenriDex.ViewModels.Geofencing
             {
                 Helper.Helper.Log($"ManageLocationViewModel: {e.Message}");
             }
+        }
+
+        public override void OnViewModelInactiveAsync(Page sender, EventArgs eventArgs)
+        {
+            base.OnViewModelInactiveAsync(sender, eventArgs);
+            MessagingCenter.Unsubscribe<object, DeviceReportsResponse>(this, Constants.Messages.DEVICES_CHANGED);
         }
 
         private void LoadPhones()
