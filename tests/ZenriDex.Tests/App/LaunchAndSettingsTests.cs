@@ -1,11 +1,13 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
+using Backend;
 using Xamarin.Forms;
 using Xunit;
 using ZenriDex.Controls;
 using ZenriDex.Data.Configuration;
 using ZenriDex.Manager.Theme.Models;
+using ZenriDex.Models.Scenes;
 using ZenriDex.PlatformInterfaces;
 using ZenriDex.ThemeResources;
 using ZenriDex.ViewModels;
@@ -108,25 +110,30 @@ namespace ZenriDex.Tests.App
             Detail.PopToRootAsync().Wait();
         }
 
-        // K1: ten taps on the version number turn expert mode (the build line) on, ten more off again.
+        // K1: menu > app settings: ten taps on the version number turn expert mode (the build line) on, kept for
+        // the page opened again; ten more turn it off.
         [Fact]
         public void TenTapsOnTheVersionToggleExpertMode()
         {
-            var settings = new ApplicationSettingsPageViewModel(Detail.Navigation);
-            for (var i = 0; i < 10; i++) settings.TappedVersionNumberCommand.Execute(null);
+            var settings = OpenAppSettings();
+            for (var i = 0; i < 10; i++) SignedInApp.OnMain(() => settings.TappedVersionNumberCommand.Execute(null));
             Assert.True(settings.ShowBuild && DependencyService.Get<ISimpleStorage>().HasKey("enable_expert_mode"));
-            Assert.True(new ApplicationSettingsPageViewModel(Detail.Navigation).ShowBuild);
-            for (var i = 0; i < 10; i++) settings.TappedVersionNumberCommand.Execute(null);
+            Detail.PopToRootAsync().Wait();
+            settings = OpenAppSettings();
+            Assert.True(settings.ShowBuild);
+            for (var i = 0; i < 10; i++) SignedInApp.OnMain(() => settings.TappedVersionNumberCommand.Execute(null));
             Assert.False(settings.ShowBuild || DependencyService.Get<ISimpleStorage>().HasKey("enable_expert_mode"));
+            Detail.PopToRootAsync().Wait();
         }
 
-        // K2: the appearance settings switch the app to the brand's dark theme and keep the choice, and back.
+        // K2: menu > app settings > appearance switches the app to the brand's dark theme and keeps the choice, and back.
         [Fact]
         public void AppearanceSwitchesToTheDarkThemeAndBack()
         {
             var dashboard = (QuickViewPageViewModel)app.WaitFor<QuickViewPage>().BindingContext;
             SignedInApp.Until(() => !dashboard.IsActivityIndicatorRunning, "the dashboard loaded"); // no UI thread here: a theme change must not meet its tiles being built
-            new ApplicationSettingsPageViewModel(Detail.Navigation).AppearanceTappedCommand.Execute(null);
+            var settings = OpenAppSettings();
+            SignedInApp.OnMain(() => settings.AppearanceTappedCommand.Execute(null));
             var model = (AppearanceSettingsViewModel)app.WaitFor<AppearanceSettings>().BindingContext;
             model.DarkTappedCommand.Execute(null);
             Assert.Contains(app.App.Resources.MergedDictionaries, d => d is BrivaliaDarkModeResources);
@@ -160,7 +167,83 @@ namespace ZenriDex.Tests.App
             Detail.PopToRootAsync().Wait();
         }
 
+        // K5: Support (menu) > submit feedback: the rating and the comment go to the backend with the user; a low rating
+        // is thanked for.
+        [Fact]
+        public void FeedbackSendsTheRatingAndTheComment()
+        {
+            app.WaitFor<QuickViewPage>();
+            SignedInApp.OnMain(() => MenuItem("settings_support").ActionCommand.Execute(null));
+            var support = (SupportPageViewModel)app.WaitFor<SupportPage>().BindingContext;
+            SignedInApp.OnMain(() => support.OpenSubmitFeedbackPageCommand.Execute(null));
+            var feedback = (UserFeedbackPageViewModel)app.WaitFor<UserFeedbackPage>().BindingContext;
+            Assert.False(feedback.IsSubmitRatingEnabled);
+            SignedInApp.OnMain(() =>
+            {
+                feedback.Rating = 2;
+                feedback.Comment = "The widget could show the rooms";
+                feedback.SubmitRatingCommand.Execute(null);
+            });
+            SignedInApp.Until(() => feedback.IsNegativeReviewVisible && !feedback.IsRatingPopupVisible, "the thanks for a low rating");
+            var sent = app.Store(s => s.Feedback.Last()["data"]);
+            Assert.Equal((2, "The widget could show the rooms", "u-demo", Seed.Home), ((int)sent["rating"], (string)sent["comment"], (string)sent["user"]["sub"], (string)sent["user"]["gatewayId"]));
+            SignedInApp.OnMain(() => feedback.DoneCommand.Execute(null));
+            app.WaitFor<SupportPage>();
+            Detail.PopToRootAsync().Wait();
+        }
+
+        // K7: the favourite devices page (its own entry: no page of the app opens it) keeps a device added to the home's
+        // favourites, shown among them when the page is opened again; removed, it is among the others again.
+        [Fact]
+        public void FavouriteDeviceIsKeptForTheHome()
+        {
+            var devices = (FavoriteDevicesViewModel)OpenFavourites(new FavoriteDevices()).BindingContext;
+            SignedInApp.Until(() => devices.ListOfOtherDevices.Any(d => d.Id == "000d6f0000000005"), "the home's devices");
+            SignedInApp.OnMain(() => devices.AddFavouriteDevice.Execute(devices.ListOfOtherDevices.First(d => d.Id == "000d6f0000000005")));
+            SignedInApp.Until(() => DependencyService.Get<IConfigurationService>().GetFavouriteDevices(Seed.Home, null)?.Any(f => f.DeviceID == "000d6f0000000005") == true, "the favourite saved");
+            Detail.PopToRootAsync().Wait();
+
+            devices = (FavoriteDevicesViewModel)OpenFavourites(new FavoriteDevices()).BindingContext;
+            SignedInApp.Until(() => devices.ListOfFavouriteDevices.Any(d => d.Id == "000d6f0000000005"), "the favourite shown");
+            SignedInApp.OnMain(() => devices.RemoveFavouriteDevice.Execute(devices.ListOfFavouriteDevices.First(d => d.Id == "000d6f0000000005")));
+            SignedInApp.Until(() => devices.ListOfOtherDevices.Any(d => d.Id == "000d6f0000000005")
+                && DependencyService.Get<IConfigurationService>().GetFavouriteDevices(Seed.Home, null).Count == 0, "the favourite removed");
+            Detail.PopToRootAsync().Wait();
+        }
+
+        // K7: the favourite scenes page (its own entry) keeps the home's scene chosen as favourite, shown among them when
+        // the page is opened again.
+        [Fact]
+        public void FavouriteSceneIsKeptForTheHome()
+        {
+            DependencyService.Get<IConfigurationService>().SaveFavouriteScenes(new List<FavoriteScene>(), Seed.Home); // none chosen yet
+            var scenes = (FavoriteScenesViewModel)OpenFavourites(new FavoriteScenes()).BindingContext;
+            SignedInApp.Until(() => scenes.ListOfOtherScenes.Any(s => s.Id == "scene1"), "the home's scenes");
+            SignedInApp.OnMain(() => scenes.AddFavouriteScene.Execute(scenes.ListOfOtherScenes.First(s => s.Id == "scene1")));
+            SignedInApp.Until(() => DependencyService.Get<IConfigurationService>().GetFavouriteScenes(Seed.Home, null)?.Any(f => f.Id == "scene1") == true, "the favourite saved");
+            Detail.PopToRootAsync().Wait();
+
+            scenes = (FavoriteScenesViewModel)OpenFavourites(new FavoriteScenes()).BindingContext;
+            SignedInApp.Until(() => scenes.ListOfFavouriteScenes.Any(s => s.Id == "scene1") && !scenes.NoFavouriteScenes, "the favourite shown");
+            DependencyService.Get<IConfigurationService>().SaveFavouriteScenes(new List<FavoriteScene>(), Seed.Home);
+            Detail.PopToRootAsync().Wait();
+        }
+
+        T OpenFavourites<T>(T page) where T : Page
+        {
+            app.WaitFor<QuickViewPage>();
+            SignedInApp.OnMain(() => { Detail.PushAsync(page); });
+            return app.WaitFor<T>();
+        }
+
         NavigationPage Detail => (NavigationPage)((LandingPage)app.App.MainPage).Detail;
+
+        ApplicationSettingsPageViewModel OpenAppSettings()
+        {
+            app.WaitFor<QuickViewPage>();
+            SignedInApp.OnMain(() => MenuItem("settings_application").ActionCommand.Execute(null));
+            return (ApplicationSettingsPageViewModel)app.WaitFor<ApplicationSettingsPage>().BindingContext;
+        }
 
         MasterPageItem MenuItem(string key) => ((LandingPageViewModel)app.App.MainPage.BindingContext).SettingsGroup
             .SelectMany(g => g).First(i => i.Title == Helper.Helper.GetLocalizedString(key));
