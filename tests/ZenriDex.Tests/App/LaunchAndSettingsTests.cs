@@ -4,6 +4,7 @@ using System.Net.Http;
 using Backend;
 using Xamarin.Forms;
 using Xunit;
+using static ZenriDex.Tests.App.SignedInApp;
 using ZenriDex.Controls;
 using ZenriDex.Data.Configuration;
 using ZenriDex.Manager.Theme.Models;
@@ -35,7 +36,7 @@ namespace ZenriDex.Tests.App
         {
             app.WaitFor<QuickViewPage>();
             var refresh = SecureStorage.GetAsync("refreshToken").Result;
-            MenuItem("logout").ActionCommand.Execute(null);
+            OnMain(() => MenuItem("logout").ActionCommand.Execute(null));
             app.WaitFor<LoginPageV2>();
             SignedInApp.Until(() => app.Server.Tokens.Read(refresh, "refresh") == null, "the refresh token revoked");
             Assert.Null(SecureStorage.GetAsync("accessToken").Result);
@@ -50,7 +51,7 @@ namespace ZenriDex.Tests.App
         {
             app.WaitFor<QuickViewPage>();
             app.App.BackendHandlerRunner.StopAsync().Wait();
-            new ReconnectingPopupPageViewModel().LogoutClickCommand.Execute(null);
+            OnMain(() => new ReconnectingPopupPageViewModel().LogoutClickCommand.Execute(null));
             var web = OpenLoginForm();
             var model = (OAuthPage2ViewModel)app.Shown.BindingContext;
             SubmitLoginForm(web, "demo", "wrong");
@@ -68,10 +69,10 @@ namespace ZenriDex.Tests.App
         {
             app.WaitFor<QuickViewPage>();
             var refresh = SecureStorage.GetAsync("refreshToken").Result;
-            app.App.SendSleep();
+            OnMain(() => app.App.SendSleep());
             SignedInApp.Until(() => !ZenriDex.App.WebsocketManager.IsRunning, "the connection closed");
             SecureStorage.SetAsync("accessToken", app.Server.Tokens.Issue(app.Store(s => s.UserByName("demo")), "access", System.TimeSpan.FromMinutes(-1))).Wait();
-            app.App.SendResume();
+            OnMain(() => app.App.SendResume());
             SignedInApp.Until(() => ZenriDex.App.WebsocketManager.IsRunning, "the connection again");
             Assert.NotNull(app.Server.Tokens.Read(SecureStorage.GetAsync("accessToken").Result, "access"));
             Assert.Null(app.Server.Tokens.Read(refresh, "refresh"));
@@ -83,11 +84,11 @@ namespace ZenriDex.Tests.App
         public void ResumeWithARejectedRefreshTokenShowsTheLoginPage()
         {
             app.WaitFor<QuickViewPage>();
-            app.App.SendSleep();
+            OnMain(() => app.App.SendSleep());
             SignedInApp.Until(() => !ZenriDex.App.WebsocketManager.IsRunning, "the connection closed");
             app.Server.Tokens.Revoke(SecureStorage.GetAsync("refreshToken").Result, "refresh");
             SecureStorage.SetAsync("accessToken", app.Server.Tokens.Issue(app.Store(s => s.UserByName("demo")), "access", System.TimeSpan.FromMinutes(-1))).Wait();
-            app.App.SendResume();
+            OnMain(() => app.App.SendResume());
             app.WaitFor<LoginPageV2>();
             Assert.Null(SecureStorage.GetAsync("refreshToken").Result);
             SubmitLoginForm(OpenLoginForm(), "demo", "demo");
@@ -99,15 +100,15 @@ namespace ZenriDex.Tests.App
         public void AboutShowsTheVersionTheImprintAndTheLicences()
         {
             app.WaitFor<QuickViewPage>();
-            MenuItem("settings_about").ActionCommand.Execute(null);
+            OnMain(() => MenuItem("settings_about").ActionCommand.Execute(null));
             var about = (AboutPageViewModel)app.WaitFor<AboutPage>().BindingContext;
             Assert.Contains(DependencyService.Get<IAppVersion>().GetVersion(), about.Version_name);
-            about.ImprintCommand.Execute(null);
+            OnMain(() => about.ImprintCommand.Execute(null));
             Assert.Equal("http://127.0.0.1/imprint", ((DALROFENWebPageViewModel)app.WaitFor<DALROFENWebPage>().BindingContext).WebPageURL);
-            Detail.PopAsync().Wait();
-            about.LicenceCommand.Execute(null);
+            OnMain(() => Detail.PopAsync());
+            OnMain(() => about.LicenceCommand.Execute(null));
             Assert.Contains(((LicensePageViewModel)app.WaitFor<LicensesPage>().BindingContext).ListOfLib, l => l.LibNameAndVer.StartsWith("Xamarin.Forms.Core@"));
-            Detail.PopToRootAsync().Wait();
+            OnMain(() => Detail.PopToRootAsync());
         }
 
         // K1: menu > app settings: ten taps on the version number turn expert mode (the build line) on, kept for
@@ -116,14 +117,14 @@ namespace ZenriDex.Tests.App
         public void TenTapsOnTheVersionToggleExpertMode()
         {
             var settings = OpenAppSettings();
-            for (var i = 0; i < 10; i++) SignedInApp.OnMain(() => settings.TappedVersionNumberCommand.Execute(null));
+            for (var i = 0; i < 10; i++) OnMain(() => settings.TappedVersionNumberCommand.Execute(null));
             Assert.True(settings.ShowBuild && DependencyService.Get<ISimpleStorage>().HasKey("enable_expert_mode"));
-            Detail.PopToRootAsync().Wait();
+            OnMain(() => Detail.PopToRootAsync());
             settings = OpenAppSettings();
             Assert.True(settings.ShowBuild);
-            for (var i = 0; i < 10; i++) SignedInApp.OnMain(() => settings.TappedVersionNumberCommand.Execute(null));
+            for (var i = 0; i < 10; i++) OnMain(() => settings.TappedVersionNumberCommand.Execute(null));
             Assert.False(settings.ShowBuild || DependencyService.Get<ISimpleStorage>().HasKey("enable_expert_mode"));
-            Detail.PopToRootAsync().Wait();
+            OnMain(() => Detail.PopToRootAsync());
         }
 
         // K2: menu > app settings > appearance switches the app to the brand's dark theme and keeps the choice, and back.
@@ -133,14 +134,14 @@ namespace ZenriDex.Tests.App
             var dashboard = (QuickViewPageViewModel)app.WaitFor<QuickViewPage>().BindingContext;
             SignedInApp.Until(() => !dashboard.IsActivityIndicatorRunning, "the dashboard loaded"); // no UI thread here: a theme change must not meet its tiles being built
             var settings = OpenAppSettings();
-            SignedInApp.OnMain(() => settings.AppearanceTappedCommand.Execute(null));
+            OnMain(() => settings.AppearanceTappedCommand.Execute(null));
             var model = (AppearanceSettingsViewModel)app.WaitFor<AppearanceSettings>().BindingContext;
-            model.DarkTappedCommand.Execute(null);
+            OnMain(() => model.DarkTappedCommand.Execute(null));
             Assert.Contains(app.App.Resources.MergedDictionaries, d => d is BrivaliaDarkModeResources);
             Assert.Equal(Themes.BrivaliaDarkTheme, DependencyService.Get<IConfigurationService>().GetCurrentAppTheme());
-            model.DefaultTappedCommand.Execute(null);
+            OnMain(() => model.DefaultTappedCommand.Execute(null));
             Assert.DoesNotContain(app.App.Resources.MergedDictionaries, d => d is BrivaliaDarkModeResources);
-            Detail.PopToRootAsync().Wait();
+            OnMain(() => Detail.PopToRootAsync());
         }
 
         // K3: My account (menu) shows the signed-in user's account.
@@ -148,10 +149,10 @@ namespace ZenriDex.Tests.App
         public void MyAccountShowsTheUsersAccount()
         {
             app.WaitFor<QuickViewPage>();
-            MenuItem("settings_myaccount").ActionCommand.Execute(null);
+            OnMain(() => MenuItem("settings_myaccount").ActionCommand.Execute(null));
             var account = ((MyAccountPageViewModel)app.WaitFor<MyAccountPage>().BindingContext).MyaccountModel;
             Assert.Equal(("demo@example.com", "Demo User", "Demo", "User"), (account.email, account.name, account.given_name, account.family_name));
-            Detail.PopToRootAsync().Wait();
+            OnMain(() => Detail.PopToRootAsync());
         }
 
         // K5: Support (menu) offers the channel's news and opens its contact page.
@@ -159,12 +160,12 @@ namespace ZenriDex.Tests.App
         public void SupportOpensTheContactPage()
         {
             app.WaitFor<QuickViewPage>();
-            MenuItem("settings_support").ActionCommand.Execute(null);
+            OnMain(() => MenuItem("settings_support").ActionCommand.Execute(null));
             var support = (SupportPageViewModel)app.WaitFor<SupportPage>().BindingContext;
             Assert.True(support.IsWhatsNewVisible);
-            support.OpenContactPageCommand.Execute(null);
+            OnMain(() => support.OpenContactPageCommand.Execute(null));
             Assert.Equal("http://127.0.0.1/support", ((DALROFENWebPageViewModel)app.WaitFor<DALROFENWebPage>().BindingContext).WebPageURL);
-            Detail.PopToRootAsync().Wait();
+            OnMain(() => Detail.PopToRootAsync());
         }
 
         // K5: Support (menu) > submit feedback: the rating and the comment go to the backend with the user; a low rating
@@ -173,12 +174,12 @@ namespace ZenriDex.Tests.App
         public void FeedbackSendsTheRatingAndTheComment()
         {
             app.WaitFor<QuickViewPage>();
-            SignedInApp.OnMain(() => MenuItem("settings_support").ActionCommand.Execute(null));
+            OnMain(() => MenuItem("settings_support").ActionCommand.Execute(null));
             var support = (SupportPageViewModel)app.WaitFor<SupportPage>().BindingContext;
-            SignedInApp.OnMain(() => support.OpenSubmitFeedbackPageCommand.Execute(null));
+            OnMain(() => support.OpenSubmitFeedbackPageCommand.Execute(null));
             var feedback = (UserFeedbackPageViewModel)app.WaitFor<UserFeedbackPage>().BindingContext;
             Assert.False(feedback.IsSubmitRatingEnabled);
-            SignedInApp.OnMain(() =>
+            OnMain(() =>
             {
                 feedback.Rating = 2;
                 feedback.Comment = "The widget could show the rooms";
@@ -187,9 +188,9 @@ namespace ZenriDex.Tests.App
             SignedInApp.Until(() => feedback.IsNegativeReviewVisible && !feedback.IsRatingPopupVisible, "the thanks for a low rating");
             var sent = app.Store(s => s.Feedback.Last()["data"]);
             Assert.Equal((2, "The widget could show the rooms", "u-demo", Seed.Home), ((int)sent["rating"], (string)sent["comment"], (string)sent["user"]["sub"], (string)sent["user"]["gatewayId"]));
-            SignedInApp.OnMain(() => feedback.DoneCommand.Execute(null));
+            OnMain(() => feedback.DoneCommand.Execute(null));
             app.WaitFor<SupportPage>();
-            Detail.PopToRootAsync().Wait();
+            OnMain(() => Detail.PopToRootAsync());
         }
 
         // K7: the favourite devices page (its own entry: no page of the app opens it) keeps a device added to the home's
@@ -199,16 +200,16 @@ namespace ZenriDex.Tests.App
         {
             var devices = (FavoriteDevicesViewModel)OpenFavourites(new FavoriteDevices()).BindingContext;
             SignedInApp.Until(() => devices.ListOfOtherDevices.Any(d => d.Id == "000d6f0000000005"), "the home's devices");
-            SignedInApp.OnMain(() => devices.AddFavouriteDevice.Execute(devices.ListOfOtherDevices.First(d => d.Id == "000d6f0000000005")));
+            OnMain(() => devices.AddFavouriteDevice.Execute(devices.ListOfOtherDevices.First(d => d.Id == "000d6f0000000005")));
             SignedInApp.Until(() => DependencyService.Get<IConfigurationService>().GetFavouriteDevices(Seed.Home, null)?.Any(f => f.DeviceID == "000d6f0000000005") == true, "the favourite saved");
-            Detail.PopToRootAsync().Wait();
+            OnMain(() => Detail.PopToRootAsync());
 
             devices = (FavoriteDevicesViewModel)OpenFavourites(new FavoriteDevices()).BindingContext;
             SignedInApp.Until(() => devices.ListOfFavouriteDevices.Any(d => d.Id == "000d6f0000000005"), "the favourite shown");
-            SignedInApp.OnMain(() => devices.RemoveFavouriteDevice.Execute(devices.ListOfFavouriteDevices.First(d => d.Id == "000d6f0000000005")));
+            OnMain(() => devices.RemoveFavouriteDevice.Execute(devices.ListOfFavouriteDevices.First(d => d.Id == "000d6f0000000005")));
             SignedInApp.Until(() => devices.ListOfOtherDevices.Any(d => d.Id == "000d6f0000000005")
                 && DependencyService.Get<IConfigurationService>().GetFavouriteDevices(Seed.Home, null).Count == 0, "the favourite removed");
-            Detail.PopToRootAsync().Wait();
+            OnMain(() => Detail.PopToRootAsync());
         }
 
         // K7: the favourite scenes page (its own entry) keeps the home's scene chosen as favourite, shown among them when
@@ -219,20 +220,20 @@ namespace ZenriDex.Tests.App
             DependencyService.Get<IConfigurationService>().SaveFavouriteScenes(new List<FavoriteScene>(), Seed.Home); // none chosen yet
             var scenes = (FavoriteScenesViewModel)OpenFavourites(new FavoriteScenes()).BindingContext;
             SignedInApp.Until(() => scenes.ListOfOtherScenes.Any(s => s.Id == "scene1"), "the home's scenes");
-            SignedInApp.OnMain(() => scenes.AddFavouriteScene.Execute(scenes.ListOfOtherScenes.First(s => s.Id == "scene1")));
+            OnMain(() => scenes.AddFavouriteScene.Execute(scenes.ListOfOtherScenes.First(s => s.Id == "scene1")));
             SignedInApp.Until(() => DependencyService.Get<IConfigurationService>().GetFavouriteScenes(Seed.Home, null)?.Any(f => f.Id == "scene1") == true, "the favourite saved");
-            Detail.PopToRootAsync().Wait();
+            OnMain(() => Detail.PopToRootAsync());
 
             scenes = (FavoriteScenesViewModel)OpenFavourites(new FavoriteScenes()).BindingContext;
             SignedInApp.Until(() => scenes.ListOfFavouriteScenes.Any(s => s.Id == "scene1") && !scenes.NoFavouriteScenes, "the favourite shown");
             DependencyService.Get<IConfigurationService>().SaveFavouriteScenes(new List<FavoriteScene>(), Seed.Home);
-            Detail.PopToRootAsync().Wait();
+            OnMain(() => Detail.PopToRootAsync());
         }
 
         T OpenFavourites<T>(T page) where T : Page
         {
             app.WaitFor<QuickViewPage>();
-            SignedInApp.OnMain(() => { Detail.PushAsync(page); });
+            OnMain(() => Detail.PushAsync(page));
             return app.WaitFor<T>();
         }
 
@@ -241,7 +242,7 @@ namespace ZenriDex.Tests.App
         ApplicationSettingsPageViewModel OpenAppSettings()
         {
             app.WaitFor<QuickViewPage>();
-            SignedInApp.OnMain(() => MenuItem("settings_application").ActionCommand.Execute(null));
+            OnMain(() => MenuItem("settings_application").ActionCommand.Execute(null));
             return (ApplicationSettingsPageViewModel)app.WaitFor<ApplicationSettingsPage>().BindingContext;
         }
 
@@ -251,10 +252,11 @@ namespace ZenriDex.Tests.App
         // The login page's button opens the web sign-in; its web view (attached as its renderer would) shows the form.
         OAuthPageWebViewControl OpenLoginForm()
         {
-            ((LoginPageV2ViewModel)app.WaitFor<LoginPageV2>().BindingContext).LoginButtonClickCommand.Execute(null);
+            var login = (LoginPageV2ViewModel)app.WaitFor<LoginPageV2>().BindingContext;
+            OnMain(() => login.LoginButtonClickCommand.Execute(null));
             var page = app.WaitFor<OAuthPage2>();
             var web = page.FindByName<OAuthPageWebViewControl>("webView");
-            ((IElementController)web).EffectControlProvider = new WebViewHost();
+            OnMain(() => ((IElementController)web).EffectControlProvider = new WebViewHost());
             var model = (OAuthPage2ViewModel)page.BindingContext;
             SignedInApp.Until(() => model.WebViewRequestData != null, "the sign-in address");
             Assert.Contains("name=\"password\"", browser.GetStringAsync(model.WebViewRequestData.url).Result);
@@ -271,7 +273,7 @@ namespace ZenriDex.Tests.App
             foreach (var cookie in reply.Headers.TryGetValues("Set-Cookie", out var cookies) ? cookies : new string[0])
                 global::Android.Webkit.CookieManager.Instance.SetCookie(app.Server.Url, cookie);
             var url = app.Server.Url + "/oauth/login";
-            ((IWebViewController)web).SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = url }, url, WebNavigationResult.Success));
+            OnMain(() => ((IWebViewController)web).SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = url }, url, WebNavigationResult.Success)));
         }
 
         // The web view's renderer: it attaches the view's effects.
