@@ -178,8 +178,9 @@ namespace Backend
                 case "0201":
                     s.SetAttribute(gw, device, ep, cluster, cmd == "00" ? "0000" : cluster == "FF80" ? "0001" : "0012", value, depth);
                     break;
-                case "FFAD": // phone mode: the mode number in hex
-                    s.SetAttribute(gw, device, ep, cluster, "0001", Hex(value) ?? value, depth);
+                case "FFAD": // phone mode: the mode number in hex, reported when it changes
+                    if (Ctx.Str(current?["0001"]) != Ctx.Str(Hex(value) ?? value))
+                        s.SetAttribute(gw, device, ep, cluster, "0001", Hex(value) ?? value, depth);
                     break;
                 case "F200": // IR hub (Handlers.IR.cs)
                     return IrHub(s, gw, device, ep, cmd, value, depth);

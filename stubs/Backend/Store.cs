@@ -100,7 +100,7 @@ namespace Backend
         {
             var child = new JsonObject { ["id"] = attr };
             var key = value is JsonValue v && v.TryGetValue(out bool _) ? "val_bool"
-                : value is JsonValue n && n.TryGetValue(out double _) ? "val_int" : value is JsonValue ? "val_string" : "val_json";
+                : value is JsonValue n && n.GetValueKind() == System.Text.Json.JsonValueKind.Number ? "val_int" : value is JsonValue ? "val_string" : "val_json";
             child[key] = value?.DeepClone();
             return child;
         }
