@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using Backend;
+using Plugin.Geofence;
 using Xamarin.Forms;
 using Xamarin.Forms.Maps;
 using Xamarin.Forms.Platform.Android;
@@ -54,22 +55,66 @@ namespace ZenriDex.Tests.App
             return (ManageLocationViewModel)app.WaitFor<ManageLocationPage>().BindingContext;
         }
 
-        // J1: "this phone" on the location page opens the smartphone wizard, which registers the phone on the home.
+        // J1: "this phone" on the location page opens the smartphone wizard, which registers the phone on the home;
+        // back on the location page, it is shown as this phone.
         [Fact]
         public async Task ThisPhoneIsRegisteredAsPresenceDevice()
         {
             var id = Helper.Helper.GetDeviceIdForPhone();
+            var manage = RegisterThisPhone("Test phone");
+            Assert.Equal(id, manage.MyPhone.Id);
+            await DependencyService.Get<IPhoneService>().DeletePhone(id);
+            OnMain(() => manage.ClosePopupCommand.Execute(null));
+        }
+
+        /// <summary>Location page > this phone > the wizard saves the phone (tracking off) and goes back, which lists it.</summary>
+        ManageLocationViewModel RegisterThisPhone(string name)
+        {
             var manage = OpenManageLocation();
             OnMain(() => manage.MyPhoneSelectedCommand.Execute(null));
             var wizard = (SmartphoneWizardPageViewModel)app.WaitFor<SmartphoneWizardPage>().BindingContext;
             OnMain(() =>
             {
-                wizard.PhoneName = "Test phone";
+                wizard.PhoneName = name;
                 wizard.SaveCommand.Execute(null);
             });
-            SignedInApp.Until(() => PhoneInStore(id) == "Test phone", "the phone on the home");
+            SignedInApp.Until(() => PhoneInStore(Helper.Helper.GetDeviceIdForPhone()) == name, "the phone on the home");
             app.WaitFor<ManageLocationPage>();
+            SignedInApp.Until(() => manage.MyPhone?.Name == name, "this phone on the location page");
+            return manage;
+        }
+
+        // R3: this phone registered on the home with its tracking turned on in its location settings (which watches the
+        // home's region): entering the region reports the phone at home to the backend, leaving it away.
+        [Fact]
+        public async Task EnteringAndLeavingTheHomeReportThePhonesPresence()
+        {
+            var id = Helper.Helper.GetDeviceIdForPhone();
+            SetGeofencing(true);
+            SignedInApp.Until(() => app.App.State.SelectedGateway.geofence_status == true, "geofencing on in the app");
+            var manage = RegisterThisPhone("Presence phone");
+            OnMain(() => manage.MyPhoneSelectedCommand.Execute(manage.MyPhone));
+            var page = app.WaitFor<DeviceDetailsPage>();
+            GeoFenceControlModel card = null;
+            SignedInApp.Until(() => (card = Find<GeoFenceControl>(page)?.BindingContext as GeoFenceControlModel) != null, "the phone's geofence card");
+            OnMain(() => card.TappedCommand.Execute(null));
+            var sheet = (LocationSettingsPresenterViewModel)app.WaitFor<BottomSheetControl>().BindingContext;
+            OnMain(() =>
+            {
+                sheet.IsTrackLocationOn = true;
+                sheet.DoneCommand.Execute(null);
+            });
+            SignedInApp.Until(() => CrossGeofence.Current.Regions.ContainsKey(Seed.Home), "the home's region watched");
+
+            int Presence() => app.Store(s => (int)Store.Incap(s.Gateway(Seed.Home).Device(id), "01", "FFAD")["0002"]);
+            CrossGeofence.ReportTransition(Seed.Home, GeofenceTransition.Entered);
+            SignedInApp.Until(() => Presence() == 1, "the phone at home");
+            CrossGeofence.ReportTransition(Seed.Home, GeofenceTransition.Exited);
+            SignedInApp.Until(() => Presence() == 2, "the phone away");
+
             await DependencyService.Get<IPhoneService>().DeletePhone(id);
+            OnMain(() => ((PhoneService)DependencyService.Get<IPhoneService>()).StopGeofenceMonitoring(Seed.Home));
+            SetGeofencing(false);
             OnMain(() => manage.ClosePopupCommand.Execute(null));
         }
 
