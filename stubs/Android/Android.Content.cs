@@ -5,7 +5,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Xml.Linq;
 using Android.App;
 using Android.Content.PM;
 using Android.Content.Res;
@@ -224,13 +226,31 @@ namespace Android.Content.Res
 		public static ColorStateList ValueOf (Android.Graphics.Color color) => new ColorStateList (new [] { new int [0] }, new [] { color.ToArgb () });
 	}
 
-	// No compiled resource table exists here: identifiers are not found (0) and texts are empty.
+	// The running app's resources: an identifier is the field of its Resource class (as aapt assigned it), and a
+	// string's text comes from its res/values/strings.xml, which the build embeds in the app as the APK carries it.
+	// What the app doesn't hold is not found (0), and its text is empty.
 	[Register ("android/content/res/Resources", DoNotGenerateAcw = true)]
 	public class Resources : Java.Lang.Object
 	{
 		public Android.Util.DisplayMetrics DisplayMetrics { get; } = new Android.Util.DisplayMetrics ();
-		public int GetIdentifier (string name, string defType, string defPackage) => 0;
-		public string GetText (int id) => string.Empty;
+
+		static Assembly App => Android.App.Application.Current?.GetType ().Assembly;
+
+		static Type Kind (string defType) => App?.GetTypes ().FirstOrDefault (t => t.Name == "Resource" && t.IsClass && !t.IsNested)
+			?.GetNestedType (char.ToUpperInvariant (defType [0]) + defType.Substring (1));
+
+		public int GetIdentifier (string name, string defType, string defPackage) =>
+			Kind (defType)?.GetField (name.Replace ('.', '_'))?.GetValue (null) is int id ? id : 0;
+
+		public string GetText (int id)
+		{
+			var name = Kind ("string")?.GetFields ().FirstOrDefault (f => f.GetValue (null) is int value && value == id)?.Name;
+			using (var strings = name == null ? null : App.GetManifestResourceStream ("res/values/strings.xml")) {
+				if (strings == null)
+					return string.Empty;
+				return XDocument.Load (strings).Root.Elements ("string").FirstOrDefault (e => (string) e.Attribute ("name") == name)?.Value ?? string.Empty;
+			}
+		}
 
 		[Register ("android/content/res/Resources$Theme", DoNotGenerateAcw = true)]
 		public sealed class Theme : Java.Lang.Object

@@ -22,8 +22,8 @@ namespace Backend
             switch (cmd)
             {
                 case "00": // learning anew forgets the brands matched before
-                    s.SetAttribute(gw, hub, ep, "F200", "0001", Ctx.Str(value) == "true", depth);
                     if (Ctx.Str(value) == "true") s.SetAttribute(gw, hub, ep, "F200", "0002", new JsonArray(), depth);
+                    s.SetAttribute(gw, hub, ep, "F200", "0001", Ctx.Str(value) == "true", depth);
                     return "ok";
                 case "03":
                     var kind = IrCategories.FirstOrDefault(k => parts.Length == 4 && k.category == parts[0]);

@@ -157,7 +157,7 @@ namespace ZenriDex.ViewModels
 
             if (arguments != null && arguments.id == deviceId)
             {
-                await SetDataForUi(arguments, false,deviceData.Item2,deviceData.Item3);
+                await SetDataForUi(arguments, false, deviceData.Item3, deviceData.Item2);
             }
         }
 

@@ -56,6 +56,26 @@ namespace ZenriDex.Tests.Android
             }
         }
 
+        // Q1: with the home's gateway not ready, the widget's update shows the app's "gateway unreachable" text.
+        [Fact]
+        public void WidgetUpdateShowsAnUnreachableHome()
+        {
+            app.Store(s => s.Gateway(Seed.Home).Info["status"] = "offline");
+            try
+            {
+                OnMain(() => new AppWidget().OnReceive(Context, new Intent("update")));
+                var widgets = AppWidgetManager.GetInstance(Context).Views;
+                SignedInApp.Until(() => widgets[typeof(AppWidget).FullName] is var views
+                    && views.Texts.TryGetValue(Brivalia.Droid.Resource.Id.widget_message, out var message) && message == "Gateway unreachable"
+                    && views.Visibilities.TryGetValue(Brivalia.Droid.Resource.Id.widget_smartmodes, out var modes) && modes == ViewStates.Gone,
+                    "the widget's unreachable message");
+            }
+            finally
+            {
+                app.Store(s => s.Gateway(Seed.Home).Info["status"] = "ready");
+            }
+        }
+
         // Q2: the widget's mode buttons set the home's mode.
         [Fact]
         public void WidgetModeButtonsSetTheHomeMode()

@@ -57,7 +57,8 @@ namespace ZenriDex.Tests.App
             var categories = app.WaitFor<SelectCategoryPage>().FindByName<ListView>("listView");
             SignedInApp.OnMain(() => categories.SelectedItem = categories.ItemsSource.Cast<CategoryViewModel>().First(c => c.Name == ZenriDex.Helper.Helper.GetLocalizedString(category)));
             var instructions = (InstructionsPageViewModel)app.WaitFor<InstructionsPage>().BindingContext;
-            SignedInApp.Until(() => app.Store(s => Ctx.Str(HubCap(s)["0001"])) == "true", "learn mode on");
+            var devices = DependencyService.Get<ZenriDex.Data.Device.IDeviceService>();
+            SignedInApp.Until(() => ZenriDex.Helper.Helper.TryGetIncap(devices.GetDevice(Hub), Hub, "01", "F200")?["0001"]?.ToString() == "True", "learn mode on in the app");
             SignedInApp.OnMain(() => instructions.RequestCodeCommand.Execute(null));
             app.Store(s => { var gw = s.Gateway(Seed.Home); s.SetAttribute(gw, gw.Device(Hub), "01", "F200", "0002", JsonNode.Parse(brandMatches)); s.Flush(); return 0; });
             return app.WaitFor<IRRemoteControlBasePage>();
