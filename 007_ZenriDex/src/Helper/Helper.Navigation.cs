@@ -157,9 +157,13 @@ namespace ZenriDex.Helper
             var modalStack = mainPage.Navigation.ModalStack;
             var pageBelow = modalStack.Count > 1 ? GetVisiblePage(modalStack[modalStack.Count - 2]) : GetVisiblePage(mainPage);
 
+            // Another pop may run first (a page closed by its own message too), so the count is checked again when this one runs.
             Device.BeginInvokeOnMainThread(async () =>
             {
-                await mainPage.Navigation.PopModalAsync();
+                if (mainPage.Navigation.ModalStack.Count > 0)
+                {
+                    await mainPage.Navigation.PopModalAsync();
+                }
             });
 
             return pageBelow;

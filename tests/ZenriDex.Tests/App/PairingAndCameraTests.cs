@@ -8,6 +8,7 @@ using Java.Interop;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
 using ZenriDex.ViewModels;
+using ZenriDex.Models.Responses;
 using ZenriDex.ViewModels.Devices;
 using ZenriDex.ViewModels.Devices.Pairing.Wizard;
 using ZenriDex.ViewModels.Devices.Tuya;
@@ -85,6 +86,38 @@ namespace ZenriDex.Tests.App
             PopupAnswers.Queue.Enqueue("12345");
             Push("zwaveRequestDsk", new JsonObject());
             SignedInApp.Until(() => app.Store(s => (string)s.Gateway(Seed.Home).Info["zwaveDsk"]) == "12345", "the DSK at the gateway");
+        }
+
+        // C11: a failed Z-Wave node's removal page > force remove: the gateway drops the node, and its removal message, which
+        // closes the page too, arrives before the tap's own close has run: the page closes once and the app goes on.
+        [Fact]
+        public async Task ForceRemoveDropsTheNodeAndClosesItsPageOnce()
+        {
+            const string node = "000d6f0000000701";
+            app.WaitFor<QuickViewPage>();
+            app.Store(s => { s.Gateway(Seed.Home).Devices.Add(Seed.Device(node, "Hall siren", "DALROFEN0401", "0051", null, Seed.Cap("0006", ("0000", false)))); return 0; });
+            await Xamarin.Forms.DependencyService.Get<ZenriDex.Data.Device.IDeviceService>().GetDevicesAsync();
+            // Nothing in the app opens the page; it is a modal page, as its close (PopModalPage) says.
+            SignedInApp.OnMain(() => app.App.MainPage.Navigation.PushModalAsync(new Xamarin.Forms.NavigationPage(new RemoveDeviceInstructionPage(node, "Hall siren", null, Nav))));
+            var page = (RemoveDeviceInstructionPageViewModel)app.WaitFor<RemoveDeviceInstructionPage>().BindingContext;
+            var removed = new System.Threading.ManualResetEventSlim();
+            Xamarin.Forms.MessagingCenter.Subscribe<object, DeviceRemoveResponse>(this, ZenriDex.Helper.Constants.Messages.ZWAVE_DEVICE_REMOVE_BR, (_, r) => removed.Set());
+            try
+            {
+                SignedInApp.OnMain(() =>
+                {
+                    page.ForceRemoveCommand.Execute(null);
+                    Assert.True(removed.Wait(TimeSpan.FromSeconds(20)), "the gateway's removal message");
+                });
+                SignedInApp.Until(() => app.Shown is QuickViewPage, "the page closed");
+                Assert.Null(app.Store(s => s.Gateway(Seed.Home).Device(node)));
+                SignedInApp.OnMain(() => { }); // both closes have run
+                Assert.IsType<QuickViewPage>(app.Shown);
+            }
+            finally
+            {
+                Xamarin.Forms.MessagingCenter.Unsubscribe<object, DeviceRemoveResponse>(this, ZenriDex.Helper.Constants.Messages.ZWAVE_DEVICE_REMOVE_BR);
+            }
         }
     
         /// <summary>Opens the pairing wizard (no page of the app opens it) and taps the first device of a manufacturer.</summary>
