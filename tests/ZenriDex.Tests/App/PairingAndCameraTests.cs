@@ -4,19 +4,14 @@ using System.Linq;
 using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using Backend;
-using Java.Interop;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
 using ZenriDex.ViewModels;
 using ZenriDex.Models.Responses;
 using ZenriDex.ViewModels.Devices;
-using ZenriDex.ViewModels.Devices.Pairing.Wizard;
-using ZenriDex.ViewModels.Devices.Tuya;
 using ZenriDex.ViewModels.Gateways;
 using ZenriDex.Views;
 using ZenriDex.Views.Devices;
-using ZenriDex.Views.Devices.Pairing.Wizard;
-using ZenriDex.Views.Devices.Tuya;
 using ZenriDex.Views.Gateways;
 using ZenriDex.Views.UserControls.ClusterSupport.CameraAdvanceSettingControl;
 using ZenriDex.Views.UserControls.ClusterSupport.CameraControl;
@@ -117,46 +112,6 @@ namespace ZenriDex.Tests.App
             finally
             {
                 Xamarin.Forms.MessagingCenter.Unsubscribe<object, DeviceRemoveResponse>(this, ZenriDex.Helper.Constants.Messages.ZWAVE_DEVICE_REMOVE_BR);
-            }
-        }
-    
-        /// <summary>Opens the pairing wizard (no page of the app opens it) and taps the first device of a manufacturer.</summary>
-        async Task OpenWizardDevice(string manufacturer)
-        {
-            // The wizard scans for Tuya devices. The Obrobex head ships the Tuya library (001); this process runs Brivalia,
-            // so register it as its [assembly: Dependency] would.
-            Xamarin.Forms.DependencyService.Register<ZenriDex.Tuya.ITuyaService, ZalsaTor.Tuya.Droid.TuyaService>();
-            app.WaitFor<QuickViewPage>();
-            await Nav.PushAsync(new AddDeviceWizardSelectPairingType());
-            var wizard = (AddDeviceWizardSelectPairingTypeViewModel)app.WaitFor<AddDeviceWizardSelectPairingType>().BindingContext;
-            wizard.CategoriesList.First(c => c.ManufacturerId == manufacturer).CategorySelectedCommand.Execute(null);
-            ((Xamarin.Forms.ListView)app.WaitFor<AddDeviceWizardSelectDevice>().Content).NotifyRowTapped(0, null);
-        }
-
-        // M6: wizard > Tuya > a Tuya device > Wi-Fi details > help > next: the Android Tuya service (001, registered by
-        // [assembly: Dependency]) starts the Tuya SDK's EZ configuration with the home Wi-Fi and the backend's token.
-        [Fact]
-        public async Task TuyaWizardStartsEzPairingInTheTuyaSdk()
-        {
-            var calls = new List<string>();
-            Action<string, string> record = (type, member) => { lock (calls) calls.Add(type + "." + member); };
-            JniPeerMembers.MethodInvoked += record;
-            try
-            {
-                await OpenWizardDevice("tuya");
-                var wifi = (AddTuyaDeviceConfirmWifiDetailsPageViewModel)app.WaitFor<AddTuyaDeviceConfirmWifiDetailsPage>().BindingContext;
-                wifi.SSID = "HomeNet";
-                wifi.Password = "secret";
-                wifi.OnConfirmClickCommand.Execute(null);
-                ((AddTuyaDeviceHelpPageViewModel)app.WaitFor<AddTuyaDeviceHelpPage>().BindingContext).OnNextClickCommand.Execute(null);
-
-                app.WaitFor<AddTuyaDevicePairingProgress>();
-                SignedInApp.Until(() => { lock (calls) return calls.Contains("com/tuya/smart/config/TuyaEZConfig.startConfig.(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;)V"); }, "the SDK's EZ configuration");
-            }
-            finally
-            {
-                JniPeerMembers.MethodInvoked -= record;
-                await Nav.PopToRootAsync();
             }
         }
     

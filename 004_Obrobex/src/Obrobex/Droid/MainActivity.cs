@@ -74,6 +74,10 @@ namespace Obrobex.Droid
             // base class can already resolve IAnalytics.
             DependencyService.RegisterSingleton<IAnalytics>(analaticsService);
 
+            // The Tuya library registers its service with [assembly: Dependency]; Forms.Init in base.OnCreate has the
+            // DependencyService scan the loaded assemblies, so the library's assembly is loaded before it.
+            _ = typeof(TuyaService).Assembly;
+
             base.OnCreate(savedInstanceState);
 
             // This lookup needs the dependency registrations done in base.OnCreate, so it must

@@ -1,0 +1,108 @@
+// Jobs of the Obrobex head, the brand that ships the Tuya library (001). Xamarin.Forms keeps one application per
+// process and the shared test app is Brivalia, so each job runs in its own process (`dotnet ZenriDex.Tests.dll <job>`,
+// with empty storage): it starts its own backend stand-in, stores the demo user's tokens (job A1), starts Obrobex on
+// the Android host and goes through the app's pages; the exit code tells the outcome, the error output why.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using AndroidHost;
+using Backend;
+using Java.Interop;
+using PCLAppConfig;
+using Xamarin.Forms;
+using Xunit;
+using ZenriDex.Tests.App;
+using ZenriDex.ViewModels.Devices.Pairing.Wizard;
+using ZenriDex.ViewModels.Devices.Tuya;
+using ZenriDex.Views;
+using ZenriDex.Views.Devices.Pairing.Wizard;
+using ZenriDex.Views.Devices.Tuya;
+
+namespace ZenriDex.Tests.Android
+{
+    public class ObrobexJobsTests
+    {
+        // M6: wizard > Tuya > a Tuya device > Wi-Fi details > help > next: the Android Tuya service (001, registered by its
+        // [assembly: Dependency]) starts the Tuya SDK's EZ configuration with the home Wi-Fi and the backend's token.
+        [Fact]
+        public void TuyaWizardStartsEzPairingInTheTuyaSdk() => Run(nameof(TuyaWizardStartsEzPairingInTheTuyaSdk));
+
+        static void Run(string job)
+        {
+            var start = new ProcessStartInfo("dotnet", $"\"{typeof(ObrobexJobsTests).Assembly.Location}\" {job}")
+            {
+                RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false
+            };
+            start.Environment["XAMARIN_ESSENTIALS_DATA"] = Path.Combine(Path.GetTempPath(), "ZenriDex.Tests", Guid.NewGuid().ToString("N"));
+            using var host = Process.Start(start);
+            _ = host.StandardOutput.ReadToEndAsync(); // the app's log
+            var errors = host.StandardError.ReadToEndAsync();
+            if (!host.WaitForExit(120000))
+                host.Kill(true);
+            host.WaitForExit();
+            Assert.True(host.ExitCode == 0, job + ": " + errors.Result);
+        }
+
+        /// <summary>The job's own process: runs the job named on the command line.</summary>
+        public static int Main(string[] args)
+        {
+            var jobs = new Dictionary<string, Action<INavigation>>
+            {
+                [nameof(TuyaWizardStartsEzPairingInTheTuyaSdk)] = TuyaWizard,
+            };
+            try
+            {
+                using var server = BackendServer.StartAsync("http://127.0.0.1:0").GetAwaiter().GetResult();
+                // The shipped settings, with the stand-in's address where they name 127.0.0.1:5080.
+                ConfigurationManager.Initialise(typeof(ZenriDex.App).Assembly.GetManifestResourceStream("ZenriDex.App.config"));
+                var address = new Uri(server.Url).Authority;
+                foreach (var setting in ConfigurationManager.AppSettings.Where(s => s.Value.Contains("127.0.0.1:5080")))
+                    setting.Value = setting.Value.Replace("127.0.0.1:5080", address);
+                var demo = server.Store.UserByName("demo");
+                Xamarin.Essentials.SecureStorage.SetAsync("accessToken", server.Tokens.Issue(demo, "access")).Wait();
+                Xamarin.Essentials.SecureStorage.SetAsync("refreshToken", server.Tokens.Issue(demo, "refresh")).Wait();
+
+                Launcher.Start("Obrobex", Console.WriteLine, TimeSpan.FromSeconds(60));
+                Shown<QuickViewPage>();
+                jobs[args[0]](((LandingPage)Application.Current.MainPage).Detail.Navigation);
+                return 0;
+            }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine(e);
+                return 1;
+            }
+        }
+
+        static T Shown<T>() where T : Page
+        {
+            SignedInApp.Until(() => Launcher.ShownPage() is T, typeof(T).Name + " (shown: " + Launcher.ShownPage()?.GetType().Name + ")");
+            return (T)Launcher.ShownPage();
+        }
+
+        static void TuyaWizard(INavigation nav)
+        {
+            var calls = new List<string>();
+            JniPeerMembers.MethodInvoked += (type, member) => { lock (calls) calls.Add(type + "." + member); };
+            // No page of the app opens the pairing wizard.
+            SignedInApp.OnMain(() => nav.PushAsync(new AddDeviceWizardSelectPairingType()));
+            var wizard = (AddDeviceWizardSelectPairingTypeViewModel)Shown<AddDeviceWizardSelectPairingType>().BindingContext;
+            SignedInApp.OnMain(() => wizard.CategoriesList.First(c => c.ManufacturerId == "tuya").CategorySelectedCommand.Execute(null));
+            var devices = (ListView)Shown<AddDeviceWizardSelectDevice>().Content;
+            SignedInApp.OnMain(() => devices.NotifyRowTapped(0, null));
+            var wifi = (AddTuyaDeviceConfirmWifiDetailsPageViewModel)Shown<AddTuyaDeviceConfirmWifiDetailsPage>().BindingContext;
+            SignedInApp.OnMain(() =>
+            {
+                wifi.SSID = "Attic-5G";
+                wifi.Password = "k3ttle-drum";
+                wifi.OnConfirmClickCommand.Execute(null);
+            });
+            var help = (AddTuyaDeviceHelpPageViewModel)Shown<AddTuyaDeviceHelpPage>().BindingContext;
+            SignedInApp.OnMain(() => help.OnNextClickCommand.Execute(null));
+            Shown<AddTuyaDevicePairingProgress>();
+            SignedInApp.Until(() => { lock (calls) return calls.Contains("com/tuya/smart/config/TuyaEZConfig.startConfig.(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;)V"); }, "the SDK's EZ configuration");
+        }
+    }
+}
