@@ -181,6 +181,7 @@ namespace ZenriDex.Core
                             ((App)Application.Current).MainPage = new LandingPage();
                             Helper.Log("Opend Login page---");
                         });
+                        OpenStoredNotification();
                     }
 
                     DependencyService.Get<IAppUpdate>().CheckForUpdate();
@@ -280,10 +281,7 @@ namespace ZenriDex.Core
                 }
             }
 
-            if (App.OpenedFromNotification && !string.IsNullOrEmpty(App.AlertIdFromNotification))
-            {
-                LaunchAlertDetailsPage();
-            }
+            OpenStoredNotification();
 
             var gatewayService = DependencyService.Get<IGatewayService>();
             gatewayService.OnApplicationResume();
@@ -304,7 +302,6 @@ namespace ZenriDex.Core
         {
             _logger.Debug("On Push Notification opened");
             var appStateService = DependencyService.Get<IGetApplicationState>();
-            var gatewayService = DependencyService.Get<IGatewayService>();
 
             if (e.Data.ContainsKey("type") && e.Data["type"].ToString() == "whats_new")
             {
@@ -313,23 +310,12 @@ namespace ZenriDex.Core
 
                 if (!App.IsBackground && Application.Current.MainPage is FlyoutPage)
                 {
-                    App.OpenedFromNotification = false;
-                    App.ShowWhatsNewFromNotification = false;
-
+                    // Otherwise kept for OpenStoredNotification, which opens it on resume.
                     if (appStateService.GetState() == ApplicationState.Inactive || appStateService.GetState() == ApplicationState.Background)
                     {
-                        Device.BeginInvokeOnMainThread(async () =>
-                        {
-                            if (Application.Current.MainPage is FlyoutPage flyoutPage &&
-                                flyoutPage.Detail is NavigationPage detailPage)
-                            {
-                                App.ShowWhatsNewFromNotification = true;
-                                await detailPage.Navigation.PushModalAsync(new WhatsNewPage(true));
-
-                                DependencyService.Get<ISimpleStorage>().Put("last_acknowledged_version",
-                                    DependencyService.Get<IPlatformInfo>().GetVersion());
-                            }
-                        });
+                        App.OpenedFromNotification = false;
+                        App.ShowWhatsNewFromNotification = false;
+                        LaunchWhatsNewPage();
                     }
                 }
                 return;
@@ -385,43 +371,7 @@ namespace ZenriDex.Core
                 {
                     if (Application.Current.MainPage is FlyoutPage)
                     {
-                        _ = Task.Run(async () =>
-                        {
-                            if (gatewayService.GetSelectedGateway() != null &&
-                                gatewayService.GetSelectedGateway().gatewayId != App.GatewayIdFromNotification)
-                            {
-                                try
-                                {
-                                    simpleStorage.Put("selected_gateway_id", App.GatewayIdFromNotification);
-                                    await DependencyService.Get<IGatewayService>().SelectGatewayAsync(App.GatewayIdFromNotification, true);
-
-                                    var gatewayChangeListener = new TaskCompletionSource<bool>();
-
-                                    MessagingCenter.Subscribe<object, DeviceReportsResponse>(this, Constants.Messages.DEVICES_CHANGED, (x, y) =>
-                                    {
-                                        gatewayChangeListener.TrySetResult(true);
-                                        MessagingCenter.Unsubscribe<object, DeviceReportsResponse>(this, Constants.Messages.DEVICES_CHANGED);
-                                    });
-
-                                    await gatewayChangeListener.Task;
-                                }
-                                catch (Exception ex)
-                                {
-                                    _ = Task.Run(() =>
-                                    {
-                                        DependencyService.Get<ILogManager>().GetLog().Error(ex.ToString(), groups: LogsToWrite.DataLogs);
-                                        DependencyService.Get<IAnalytics>().TrackError(Helper.GetLocalizedString("msg_select_gateway_error"));
-                                    });
-                                    Helper.ShowToast("msg_select_gateway_error");
-                                }
-                            }
-
-
-                            if (!App.IsBackground)
-                            {
-                                LaunchDeviceDetailsPage(App.DeviceIdFromNotification);
-                            }
-                        });
+                        _ = Task.Run(OpenDeviceFromNotificationAsync);
                     }
                 }
             }
@@ -434,33 +384,7 @@ namespace ZenriDex.Core
                 {
                     if (Application.Current.MainPage is FlyoutPage)
                     {
-                        _ = Task.Run(async () =>
-                        {
-                            if (gatewayService.GetSelectedGateway() != null &&
-                                gatewayService.GetSelectedGateway().gatewayId != App.GatewayIdFromNotification)
-                            {
-                                try
-                                {
-                                    simpleStorage.Put("selected_gateway_id", App.GatewayIdFromNotification);
-                                    await DependencyService.Get<IGatewayService>().SelectGatewayAsync(App.GatewayIdFromNotification, true);
-                                }
-                                catch (Exception ex)
-                                {
-                                    _ = Task.Run(() =>
-                                    {
-                                        DependencyService.Get<ILogManager>().GetLog().Error(ex.ToString(), groups: LogsToWrite.DataLogs);
-                                        DependencyService.Get<IAnalytics>().TrackError(Helper.GetLocalizedString("msg_select_gateway_error"));
-                                    });
-                                    Helper.ShowToast("msg_select_gateway_error");
-                                }
-                            }
-
-
-                            if (!App.IsBackground)
-                            {
-                                LaunchAlertDetailsPage();
-                            }
-                        });
+                        _ = Task.Run(OpenAlertFromNotificationAsync);
                     }
                 }
             }
@@ -494,6 +418,124 @@ namespace ZenriDex.Core
                     _logger.Error($"Error in {nameof(App)}.{nameof(OnAppLinkRequestReceived)}: {ex}");
                 }
             }
+        }
+
+        /// <summary>
+        /// Acts on the push OnPushNotificationOpened stored for later, once the landing page is up (after a start and on
+        /// resume), as the handling of a push opened in the background does: what's new, or the push's home and then its
+        /// alert or device.
+        /// </summary>
+        private void OpenStoredNotification()
+        {
+            if (!App.OpenedFromNotification || !(Application.Current.MainPage is FlyoutPage))
+            {
+                return;
+            }
+
+            if (App.ShowWhatsNewFromNotification)
+            {
+                App.OpenedFromNotification = false;
+                App.ShowWhatsNewFromNotification = false;
+                LaunchWhatsNewPage();
+            }
+            else if (!string.IsNullOrEmpty(App.AlertIdFromNotification) && !string.IsNullOrEmpty(App.GatewayIdFromNotification))
+            {
+                _ = OpenAlertFromNotificationAsync();
+            }
+            else if (!string.IsNullOrEmpty(App.DeviceIdFromNotification) && !string.IsNullOrEmpty(App.GatewayIdFromNotification))
+            {
+                _ = OpenDeviceFromNotificationAsync();
+            }
+        }
+
+        /// <summary>
+        /// Switches to the push's home unless it is the selected one, waits for its devices and opens the push's device.
+        /// </summary>
+        private async Task OpenDeviceFromNotificationAsync()
+        {
+            var gatewayService = DependencyService.Get<IGatewayService>();
+            if (gatewayService.GetSelectedGateway() != null &&
+                gatewayService.GetSelectedGateway().gatewayId != App.GatewayIdFromNotification)
+            {
+                try
+                {
+                    // Listening before the switch, which loads the home's devices.
+                    var gatewayChangeListener = new TaskCompletionSource<bool>();
+
+                    MessagingCenter.Subscribe<object, DeviceReportsResponse>(this, Constants.Messages.DEVICES_CHANGED, (x, y) =>
+                    {
+                        gatewayChangeListener.TrySetResult(true);
+                        MessagingCenter.Unsubscribe<object, DeviceReportsResponse>(this, Constants.Messages.DEVICES_CHANGED);
+                    });
+
+                    simpleStorage.Put("selected_gateway_id", App.GatewayIdFromNotification);
+                    await DependencyService.Get<IGatewayService>().SelectGatewayAsync(App.GatewayIdFromNotification, true);
+
+                    await gatewayChangeListener.Task;
+                }
+                catch (Exception ex)
+                {
+                    _ = Task.Run(() =>
+                    {
+                        DependencyService.Get<ILogManager>().GetLog().Error(ex.ToString(), groups: LogsToWrite.DataLogs);
+                        DependencyService.Get<IAnalytics>().TrackError(Helper.GetLocalizedString("msg_select_gateway_error"));
+                    });
+                    Helper.ShowToast("msg_select_gateway_error");
+                }
+            }
+
+
+            if (!App.IsBackground)
+            {
+                LaunchDeviceDetailsPage(App.DeviceIdFromNotification);
+            }
+        }
+
+        /// <summary>
+        /// Switches to the push's home unless it is the selected one and opens the push's alert.
+        /// </summary>
+        private async Task OpenAlertFromNotificationAsync()
+        {
+            var gatewayService = DependencyService.Get<IGatewayService>();
+            if (gatewayService.GetSelectedGateway() != null &&
+                gatewayService.GetSelectedGateway().gatewayId != App.GatewayIdFromNotification)
+            {
+                try
+                {
+                    simpleStorage.Put("selected_gateway_id", App.GatewayIdFromNotification);
+                    await DependencyService.Get<IGatewayService>().SelectGatewayAsync(App.GatewayIdFromNotification, true);
+                }
+                catch (Exception ex)
+                {
+                    _ = Task.Run(() =>
+                    {
+                        DependencyService.Get<ILogManager>().GetLog().Error(ex.ToString(), groups: LogsToWrite.DataLogs);
+                        DependencyService.Get<IAnalytics>().TrackError(Helper.GetLocalizedString("msg_select_gateway_error"));
+                    });
+                    Helper.ShowToast("msg_select_gateway_error");
+                }
+            }
+
+
+            if (!App.IsBackground)
+            {
+                LaunchAlertDetailsPage();
+            }
+        }
+
+        private void LaunchWhatsNewPage()
+        {
+            Device.BeginInvokeOnMainThread(async () =>
+            {
+                if (Application.Current.MainPage is FlyoutPage flyoutPage &&
+                    flyoutPage.Detail is NavigationPage detailPage)
+                {
+                    await detailPage.Navigation.PushModalAsync(new WhatsNewPage(true));
+
+                    DependencyService.Get<ISimpleStorage>().Put("last_acknowledged_version",
+                        DependencyService.Get<IPlatformInfo>().GetVersion());
+                }
+            });
         }
 
         private void LaunchDeviceDetailsPage(string deviceId)
@@ -549,6 +591,7 @@ namespace ZenriDex.Core
                                     App.GatewayIdFromNotification));
                                 App.GatewayIdFromNotification = null;
                             }
+                            App.AlertIdFromNotification = null;
                         }
                     });
                 }

@@ -1,7 +1,8 @@
 // The Android-only jobs of the Brivalia head, each started from its entry class on the Android stand-in
-// against the running signed-in app: the home-screen widget (Q1, Q2), the splash hand-off (R1), an
-// invitation link (R2), the geofence foreground service (R3) and local notifications (R4).
+// against the running signed-in app: the home-screen widget (Q1, Q2), the splash hand-off (R1) and pushes it hands on
+// from the background (P3, K6), an invitation link (R2), the geofence foreground service (R3) and local notifications (R4).
 using System.Linq;
+using System.Reflection;
 using System.Text.Json.Nodes;
 using Android.Appwidget;
 using Android.Content;
@@ -13,6 +14,8 @@ using Xunit;
 using ZenriDex.Controls.GatewayInvitationControl;
 using ZenriDex.Data.Gateway;
 using ZenriDex.Tests.App;
+using ZenriDex.ViewModels;
+using ZenriDex.Views;
 using AndroidApp = Android.App.Application;
 using Notification = Android.App.Notification;
 using NotificationManager = Android.App.NotificationManager;
@@ -78,6 +81,59 @@ namespace ZenriDex.Tests.Android
             Assert.Equal(Seed.Home, ZenriDex.App.GatewayIdFromNotification);
             ZenriDex.App.OpenedFromNotification = false;
             ZenriDex.App.DeepLinkURL = ZenriDex.App.GatewayIdFromNotification = ZenriDex.App.DeviceIdFromNotification = null;
+        }
+
+        // A push tapped while the app is in the background: the launcher (splash) hands it to the main activity, which comes
+        // back to the front.
+        void TapPushInTheBackground(params (string key, string value)[] data)
+        {
+            var activity = Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity;
+            activity.GetType().GetMethod("OnPause", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(activity, null);
+            SignedInApp.Until(() => !ZenriDex.App.WebsocketManager.IsRunning, "the app's connection closed");
+            var intent = Context.PackageManager.GetLaunchIntentForPackage(Context.PackageName);
+            foreach (var (key, value) in data)
+                intent.PutExtra(key, value);
+            Context.StartActivity(intent);
+            SignedInApp.Until(() => ZenriDex.App.WebsocketManager.IsRunning, "the app connected again");
+        }
+
+        // K6: a tapped "what's new" push opens what's new when the app comes back to the front.
+        [Fact]
+        public void WhatsNewPushOpensWhatsNew()
+        {
+            TapPushInTheBackground(("type", "whats_new"));
+            var whatsNew = (WhatsNewPageViewModel)app.WaitFor<WhatsNewPage>().BindingContext;
+            SignedInApp.OnMain(() => whatsNew.CloseCommand.Execute(null));
+            app.WaitFor<QuickViewPage>();
+        }
+
+        // P3: an alert push opens the alert; the next push, of a device in the other home, switches to that home and opens
+        // the device, not the alert again.
+        [Fact]
+        public void DevicePushOfTheOtherHomeSwitchesHomeAndOpensTheDevice()
+        {
+            var alert = app.Store(s => s.AddDoc(s.Gateway(Seed.Home), new JsonObject
+            {
+                ["tags"] = new JsonArray("alert"), ["deviceId"] = "000d6f0000000005", ["deviceName"] = "Smart plug", ["endpoint"] = "01", ["cluster_id"] = "0006",
+                ["defaultText"] = "Plug overload", ["alertMsg"] = "Plug overload", ["retired"] = false, ["sourceReports"] = new JsonArray()
+            }));
+            var state = app.App.State;
+            try
+            {
+                TapPushInTheBackground(("gId", Seed.Home), ("aId", Ctx.Str(alert["id"])));
+                app.WaitFor<AlertDetailsPage>();
+                SignedInApp.OnMain(() => ((LandingPage)app.App.MainPage).Detail.Navigation.PopToRootAsync());
+
+                TapPushInTheBackground(("gId", Seed.Holiday), ("deviceId", "000d6f0000000101"), ("endpointId", "01"));
+                var device = (DeviceDetailsPageViewModel)app.WaitFor<DeviceDetailsPage>().BindingContext;
+                Assert.Equal("Kitchen light", device.DeviceName);
+                Assert.Equal(Seed.Holiday, state.CurrentGatewayId);
+            }
+            finally
+            {
+                app.Home();
+                DependencyService.Get<IGatewayService>().SelectGatewayAsync(Seed.Home).Wait();
+            }
         }
 
         // R2: an invitation link opens the invitation popup; accepting it joins the home and switches to it.

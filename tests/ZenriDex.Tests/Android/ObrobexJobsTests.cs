@@ -1,7 +1,8 @@
-// Jobs of the Obrobex head, the brand that ships the Tuya library (001). Xamarin.Forms keeps one application per
-// process and the shared test app is Brivalia, so each job runs in its own process (`dotnet ZenriDex.Tests.dll <job>`,
-// with empty storage): it starts its own backend stand-in, stores the demo user's tokens (job A1), starts Obrobex on
-// the Android host and goes through the app's pages; the exit code tells the outcome, the error output why.
+// Jobs of the Obrobex head (the brand that ships the Tuya library, 001) and starts of a closed app. Xamarin.Forms keeps
+// one application per process and the shared test app is Brivalia, so each job runs in its own process
+// (`dotnet ZenriDex.Tests.dll <job>`, with empty storage): it starts its own backend stand-in, stores the demo user's
+// tokens (job A1), starts Obrobex on the Android host and goes through the app's pages; the exit code tells the
+// outcome, the error output why.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -9,11 +10,15 @@ using System.IO;
 using System.Linq;
 using AndroidHost;
 using Backend;
+using Android.Content;
+using Android.Runtime;
 using Java.Interop;
 using PCLAppConfig;
 using Xamarin.Forms;
+using Application = Xamarin.Forms.Application;
 using Xunit;
 using ZenriDex.Tests.App;
+using ZenriDex.ViewModels;
 using ZenriDex.ViewModels.Devices.Pairing.Wizard;
 using ZenriDex.ViewModels.Devices.Tuya;
 using ZenriDex.Views;
@@ -28,6 +33,11 @@ namespace ZenriDex.Tests.Android
         // [assembly: Dependency]) starts the Tuya SDK's EZ configuration with the home Wi-Fi and the backend's token.
         [Fact]
         public void TuyaWizardStartsEzPairingInTheTuyaSdk() => Run(nameof(TuyaWizardStartsEzPairingInTheTuyaSdk));
+
+        // R1, P3: a tapped push starts the closed app (the launcher, the splash, hands it to the main activity): once the
+        // landing page is up, the app switches to the push's home, the second one, and opens the push's device there.
+        [Fact]
+        public void PushThatStartsTheAppOpensItsDeviceInItsHome() => Run(nameof(PushThatStartsTheAppOpensItsDeviceInItsHome));
 
         static void Run(string job)
         {
@@ -48,9 +58,10 @@ namespace ZenriDex.Tests.Android
         /// <summary>The job's own process: runs the job named on the command line.</summary>
         public static int Main(string[] args)
         {
-            var jobs = new Dictionary<string, Action<INavigation>>
+            var jobs = new Dictionary<string, Action>
             {
                 [nameof(TuyaWizardStartsEzPairingInTheTuyaSdk)] = TuyaWizard,
+                [nameof(PushThatStartsTheAppOpensItsDeviceInItsHome)] = PushStart,
             };
             try
             {
@@ -63,10 +74,7 @@ namespace ZenriDex.Tests.Android
                 var demo = server.Store.UserByName("demo");
                 Xamarin.Essentials.SecureStorage.SetAsync("accessToken", server.Tokens.Issue(demo, "access")).Wait();
                 Xamarin.Essentials.SecureStorage.SetAsync("refreshToken", server.Tokens.Issue(demo, "refresh")).Wait();
-
-                Launcher.Start("Obrobex", Console.WriteLine, TimeSpan.FromSeconds(60));
-                Shown<QuickViewPage>();
-                jobs[args[0]](((LandingPage)Application.Current.MainPage).Detail.Navigation);
+                jobs[args[0]]();
                 return 0;
             }
             catch (Exception e)
@@ -78,12 +86,22 @@ namespace ZenriDex.Tests.Android
 
         static T Shown<T>() where T : Page
         {
-            SignedInApp.Until(() => Launcher.ShownPage() is T, typeof(T).Name + " (shown: " + Launcher.ShownPage()?.GetType().Name + ")");
+            try
+            {
+                SignedInApp.Until(() => Launcher.ShownPage() is T, typeof(T).Name);
+            }
+            catch (Exception e)
+            {
+                throw new Exception(e.Message + " (shown: " + Launcher.ShownPage()?.GetType().Name + ")");
+            }
             return (T)Launcher.ShownPage();
         }
 
-        static void TuyaWizard(INavigation nav)
+        static void TuyaWizard()
         {
+            Launcher.Start("Obrobex", Console.WriteLine, TimeSpan.FromSeconds(60));
+            Shown<QuickViewPage>();
+            var nav = ((LandingPage)Application.Current.MainPage).Detail.Navigation;
             var calls = new List<string>();
             JniPeerMembers.MethodInvoked += (type, member) => { lock (calls) calls.Add(type + "." + member); };
             // No page of the app opens the pairing wizard.
@@ -103,6 +121,19 @@ namespace ZenriDex.Tests.Android
             SignedInApp.OnMain(() => help.OnNextClickCommand.Execute(null));
             Shown<AddTuyaDevicePairingProgress>();
             SignedInApp.Until(() => { lock (calls) return calls.Contains("com/tuya/smart/config/TuyaEZConfig.startConfig.(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;)V"); }, "the SDK's EZ configuration");
+        }
+
+        static void PushStart()
+        {
+            // What Android does with the tapped push's intent while the app is closed: creates the application and
+            // starts the launcher with the push's data.
+            var application = new Obrobex.Droid.MainApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
+            application.OnCreate();
+            application.StartActivity(application.PackageManager.GetLaunchIntentForPackage(application.PackageName).SetFlags(ActivityFlags.NewTask)
+                .PutExtra("gId", Seed.Holiday).PutExtra("deviceId", "000d6f0000000101").PutExtra("endpointId", "01"));
+            var device = (DeviceDetailsPageViewModel)Shown<DeviceDetailsPage>().BindingContext;
+            Assert.Equal("Kitchen light", device.DeviceName);
+            Assert.Equal(Seed.Holiday, ((ZenriDex.App)Application.Current).State.CurrentGatewayId);
         }
     }
 }
