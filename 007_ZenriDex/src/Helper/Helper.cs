@@ -646,6 +646,41 @@ namespace ZenriDex.Helper
         }
 
         /// <summary>
+        /// The cookie as a Set-Cookie header value, e.g. "token=abc; domain=host; path=/; expires=...; secure".
+        /// </summary>
+        public static string GetCookieInStringFormat(Cookie cookie)
+        {
+            var text = cookie.Name + "=" + cookie.Value;
+            if (!string.IsNullOrEmpty(cookie.Domain))
+            {
+                text += "; domain=" + cookie.Domain;
+            }
+            if (!string.IsNullOrEmpty(cookie.Path))
+            {
+                text += "; path=" + cookie.Path;
+            }
+            if (cookie.Expires != DateTime.MinValue)
+            {
+                text += "; expires=" + cookie.Expires.ToUniversalTime().ToString("R", CultureInfo.InvariantCulture);
+            }
+            if (cookie.Secure)
+            {
+                text += "; secure";
+            }
+            if (cookie.HttpOnly)
+            {
+                text += "; httponly";
+            }
+            return text;
+        }
+
+        /// <summary>
+        /// The address a cookie of that domain and path belongs to, e.g. ("https", ".host", "/app") gives https://host/app.
+        /// </summary>
+        public static Uri GetHttpUri(string scheme, string domain, string path)
+            => new UriBuilder(scheme, domain.TrimStart('.')) { Path = path }.Uri;
+
+        /// <summary>
         /// Puts the value in place of the template's placeholder ("{...}"), e.g. "Now {VALUE}" and
         /// "21 °C" give "Now 21 °C". The telemetry form styles the value span as a value.
         /// </summary>
