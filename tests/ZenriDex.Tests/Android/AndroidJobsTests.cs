@@ -11,6 +11,7 @@ using Brivalia.Droid.Widget;
 using Plugin.Geofence;
 using Xamarin.Forms;
 using Xunit;
+using static ZenriDex.Tests.App.SignedInApp;
 using ZenriDex.Controls.GatewayInvitationControl;
 using ZenriDex.Data.Gateway;
 using ZenriDex.Tests.App;
@@ -45,7 +46,7 @@ namespace ZenriDex.Tests.Android
             app.Store(s => s.Gateway(Seed.Home).Info["mode"] = "away");
             try
             {
-                new AppWidget().OnReceive(Context, new Intent("update"));
+                OnMain(() => new AppWidget().OnReceive(Context, new Intent("update")));
                 var widgets = AppWidgetManager.GetInstance(Context).Views;
                 SignedInApp.Until(() => widgets[typeof(AppWidget).FullName] is var views
                     && views.Visibilities.TryGetValue(Brivalia.Droid.Resource.Id.widget_smartmodes, out var modes) && modes == ViewStates.Visible
@@ -62,9 +63,9 @@ namespace ZenriDex.Tests.Android
         [Fact]
         public void WidgetModeButtonsSetTheHomeMode()
         {
-            new AppWidget().OnReceive(Context, new Intent("night"));
+            OnMain(() => new AppWidget().OnReceive(Context, new Intent("night")));
             SignedInApp.Until(() => HomeMode == "night", "mode night");
-            new AppWidget().OnReceive(Context, new Intent("home"));
+            OnMain(() => new AppWidget().OnReceive(Context, new Intent("home")));
             SignedInApp.Until(() => HomeMode == "home", "mode home");
         }
 
@@ -88,7 +89,7 @@ namespace ZenriDex.Tests.Android
         void TapPushInTheBackground(params (string key, string value)[] data)
         {
             var activity = Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity;
-            activity.GetType().GetMethod("OnPause", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(activity, null);
+            OnMain(() => activity.GetType().GetMethod("OnPause", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(activity, null));
             SignedInApp.Until(() => !ZenriDex.App.WebsocketManager.IsRunning, "the app's connection closed");
             var intent = Context.PackageManager.GetLaunchIntentForPackage(Context.PackageName);
             foreach (var (key, value) in data)
@@ -103,7 +104,7 @@ namespace ZenriDex.Tests.Android
         {
             TapPushInTheBackground(("type", "whats_new"));
             var whatsNew = (WhatsNewPageViewModel)app.WaitFor<WhatsNewPage>().BindingContext;
-            SignedInApp.OnMain(() => whatsNew.CloseCommand.Execute(null));
+            OnMain(() => whatsNew.CloseCommand.Execute(null));
             app.WaitFor<QuickViewPage>();
         }
 
@@ -122,7 +123,7 @@ namespace ZenriDex.Tests.Android
             {
                 TapPushInTheBackground(("gId", Seed.Home), ("aId", Ctx.Str(alert["id"])));
                 app.WaitFor<AlertDetailsPage>();
-                SignedInApp.OnMain(() => ((LandingPage)app.App.MainPage).Detail.Navigation.PopToRootAsync());
+                OnMain(() => ((LandingPage)app.App.MainPage).Detail.Navigation.PopToRootAsync());
 
                 TapPushInTheBackground(("gId", Seed.Holiday), ("deviceId", "000d6f0000000101"), ("endpointId", "01"));
                 var device = (DeviceDetailsPageViewModel)app.WaitFor<DeviceDetailsPage>().BindingContext;
@@ -154,11 +155,11 @@ namespace ZenriDex.Tests.Android
             Context.StartActivity(Context.PackageManager.GetLaunchIntentForPackage(Context.PackageName).SetAction(Intent.ActionView).SetData(global::Android.Net.Uri.Parse(link)));
             var invitation = app.WaitFor<GatewayInvitationControl>().ViewModel;
             SignedInApp.Until(() => invitation.IsNextVisible && !invitation.IsBusy && invitation.IsDismissVisible, "the invitation checked");
-            invitation.GoNextCommand.Execute(null);
+            OnMain(() => invitation.GoNextCommand.Execute(null));
             SignedInApp.Until(() => state.CurrentGatewayId == id && !invitation.IsBusy, "the invited home selected");
             Assert.Equal("user", app.Store(s => s.Gateways[id].Members["demo"]));
 
-            invitation.DismissCommand.Execute(null);
+            OnMain(() => invitation.DismissCommand.Execute(null));
             var service = DependencyService.Get<IGatewayService>();
             service.SelectGatewayAsync(Seed.Home, true).Wait();
             app.Store(s => s.Gateways.Remove(id));
@@ -170,9 +171,9 @@ namespace ZenriDex.Tests.Android
         [Fact]
         public void GeofenceServiceShowsItsNotificationWhileRunning()
         {
-            MessagingCenter.Send<object, bool>(this, "StopService", false);
+            OnMain(() => MessagingCenter.Send<object, bool>(this, "StopService", false));
             SignedInApp.Until(() => Shown("Brivalia") != null, "the geofence service's notification");
-            MessagingCenter.Send<object, bool>(this, "StopService", true);
+            OnMain(() => MessagingCenter.Send<object, bool>(this, "StopService", true));
             SignedInApp.Until(() => Shown("Brivalia") == null, "the notification gone");
         }
 
@@ -180,7 +181,7 @@ namespace ZenriDex.Tests.Android
         [Fact]
         public void AlarmBroadcastShowsANotification()
         {
-            new AlarmHandler().OnReceive(Context, new Intent().PutExtra("title", "Window open").PutExtra("message", "The kitchen window is open"));
+            OnMain(() => new AlarmHandler().OnReceive(Context, new Intent().PutExtra("title", "Window open").PutExtra("message", "The kitchen window is open")));
             Assert.Equal("The kitchen window is open", Shown("Window open")?.Extras.GetString("android.text"));
         }
     }

@@ -8,9 +8,11 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using AndroidHost;
 using Backend;
 using Android.Content;
+using Android.OS;
 using Android.Runtime;
 using Java.Interop;
 using PCLAppConfig;
@@ -125,12 +127,16 @@ namespace ZenriDex.Tests.Android
 
         static void PushStart()
         {
-            // What Android does with the tapped push's intent while the app is closed: creates the application and
-            // starts the launcher with the push's data.
-            var application = new Obrobex.Droid.MainApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
-            application.OnCreate();
-            application.StartActivity(application.PackageManager.GetLaunchIntentForPackage(application.PackageName).SetFlags(ActivityFlags.NewTask)
-                .PutExtra("gId", Seed.Holiday).PutExtra("deviceId", "000d6f0000000101").PutExtra("endpointId", "01"));
+            // What Android does with the tapped push's intent while the app is closed: on the main thread, creates the
+            // application and starts the launcher with the push's data.
+            new Handler(Looper.MainLooper).Post(() =>
+            {
+                var application = new Obrobex.Droid.MainApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
+                application.OnCreate();
+                application.StartActivity(application.PackageManager.GetLaunchIntentForPackage(application.PackageName).SetFlags(ActivityFlags.NewTask)
+                    .PutExtra("gId", Seed.Holiday).PutExtra("deviceId", "000d6f0000000101").PutExtra("endpointId", "01"));
+            });
+            SpinWait.SpinUntil(() => Forms.IsInitialized, TimeSpan.FromSeconds(30));
             var device = (DeviceDetailsPageViewModel)Shown<DeviceDetailsPage>().BindingContext;
             Assert.Equal("Kitchen light", device.DeviceName);
             Assert.Equal(Seed.Holiday, ((ZenriDex.App)Application.Current).State.CurrentGatewayId);
