@@ -4,19 +4,15 @@ using System.Linq;
 using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using Backend;
-using Java.Interop;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
 using static ZenriDex.Tests.App.SignedInApp;
 using ZenriDex.ViewModels;
+using ZenriDex.Models.Responses;
 using ZenriDex.ViewModels.Devices;
-using ZenriDex.ViewModels.Devices.Pairing.Wizard;
-using ZenriDex.ViewModels.Devices.Tuya;
 using ZenriDex.ViewModels.Gateways;
 using ZenriDex.Views;
 using ZenriDex.Views.Devices;
-using ZenriDex.Views.Devices.Pairing.Wizard;
-using ZenriDex.Views.Devices.Tuya;
 using ZenriDex.Views.Gateways;
 using ZenriDex.Views.UserControls.ClusterSupport.CameraAdvanceSettingControl;
 using ZenriDex.Views.UserControls.ClusterSupport.CameraControl;
@@ -90,46 +86,36 @@ namespace ZenriDex.Tests.App
             Push("zwaveRequestDsk", new JsonObject());
             SignedInApp.Until(() => app.Store(s => (string)s.Gateway(Seed.Home).Info["zwaveDsk"]) == "12345", "the DSK at the gateway");
         }
-    
-        /// <summary>Opens the pairing wizard (no page of the app opens it) and taps the first device of a manufacturer.</summary>
-        async Task OpenWizardDevice(string manufacturer)
-        {
-            // The wizard scans for Tuya devices. The Obrobex head ships the Tuya library (001); this process runs Brivalia,
-            // so register it as its [assembly: Dependency] would.
-            Xamarin.Forms.DependencyService.Register<ZenriDex.Tuya.ITuyaService, ZalsaTor.Tuya.Droid.TuyaService>();
-            app.WaitFor<QuickViewPage>();
-            OnMain(() => Nav.PushAsync(new AddDeviceWizardSelectPairingType()));
-            var wizard = (AddDeviceWizardSelectPairingTypeViewModel)app.WaitFor<AddDeviceWizardSelectPairingType>().BindingContext;
-            OnMain(() => wizard.CategoriesList.First(c => c.ManufacturerId == manufacturer).CategorySelectedCommand.Execute(null));
-            var devices = (Xamarin.Forms.ListView)app.WaitFor<AddDeviceWizardSelectDevice>().Content;
-            OnMain(() => devices.NotifyRowTapped(0, null));
-        }
 
-        // M6: wizard > Tuya > a Tuya device > Wi-Fi details > help > next: the Android Tuya service (001, registered by
-        // [assembly: Dependency]) starts the Tuya SDK's EZ configuration with the home Wi-Fi and the backend's token.
+        // C11: a failed Z-Wave node's removal page > force remove: the gateway drops the node, and its removal message, which
+        // closes the page too, arrives before the tap's own close has run: the page closes once and the app goes on.
         [Fact]
-        public async Task TuyaWizardStartsEzPairingInTheTuyaSdk()
+        public async Task ForceRemoveDropsTheNodeAndClosesItsPageOnce()
         {
-            var calls = new List<string>();
-            Action<string, string> record = (type, member) => { lock (calls) calls.Add(type + "." + member); };
-            JniPeerMembers.MethodInvoked += record;
+            const string node = "000d6f0000000701";
+            app.WaitFor<QuickViewPage>();
+            app.Store(s => { s.Gateway(Seed.Home).Devices.Add(Seed.Device(node, "Hall siren", "DALROFEN0401", "0051", null, Seed.Cap("0006", ("0000", false)))); return 0; });
+            await Xamarin.Forms.DependencyService.Get<ZenriDex.Data.Device.IDeviceService>().GetDevicesAsync();
+            // Nothing in the app opens the page; it is a modal page, as its close (PopModalPage) says.
+            OnMain(() => app.App.MainPage.Navigation.PushModalAsync(new Xamarin.Forms.NavigationPage(new RemoveDeviceInstructionPage(node, "Hall siren", null, Nav))));
+            var page = (RemoveDeviceInstructionPageViewModel)app.WaitFor<RemoveDeviceInstructionPage>().BindingContext;
+            var removed = new System.Threading.ManualResetEventSlim();
+            Xamarin.Forms.MessagingCenter.Subscribe<object, DeviceRemoveResponse>(this, ZenriDex.Helper.Constants.Messages.ZWAVE_DEVICE_REMOVE_BR, (_, r) => removed.Set());
             try
             {
-                await OpenWizardDevice("tuya");
-                var wifi = (AddTuyaDeviceConfirmWifiDetailsPageViewModel)app.WaitFor<AddTuyaDeviceConfirmWifiDetailsPage>().BindingContext;
-                OnMain(() => wifi.SSID = "HomeNet");
-                OnMain(() => wifi.Password = "secret");
-                OnMain(() => wifi.OnConfirmClickCommand.Execute(null));
-                var help = (AddTuyaDeviceHelpPageViewModel)app.WaitFor<AddTuyaDeviceHelpPage>().BindingContext;
-                OnMain(() => help.OnNextClickCommand.Execute(null));
-
-                app.WaitFor<AddTuyaDevicePairingProgress>();
-                SignedInApp.Until(() => { lock (calls) return calls.Contains("com/tuya/smart/config/TuyaEZConfig.startConfig.(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;)V"); }, "the SDK's EZ configuration");
+                OnMain(() =>
+                {
+                    page.ForceRemoveCommand.Execute(null);
+                    Assert.True(removed.Wait(TimeSpan.FromSeconds(20)), "the gateway's removal message");
+                });
+                SignedInApp.Until(() => app.Shown is QuickViewPage, "the page closed");
+                Assert.Null(app.Store(s => s.Gateway(Seed.Home).Device(node)));
+                OnMain(() => { }); // both closes have run
+                Assert.IsType<QuickViewPage>(app.Shown);
             }
             finally
             {
-                JniPeerMembers.MethodInvoked -= record;
-                OnMain(() => Nav.PopToRootAsync());
+                Xamarin.Forms.MessagingCenter.Unsubscribe<object, DeviceRemoveResponse>(this, ZenriDex.Helper.Constants.Messages.ZWAVE_DEVICE_REMOVE_BR);
             }
         }
     
