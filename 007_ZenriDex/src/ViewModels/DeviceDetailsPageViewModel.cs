@@ -25,6 +25,10 @@ using ZenriDex.Views.UserControls.ClusterSupport.DevicesControl;
 using ZenriDex.Views.UserControls.ClusterSupport.DoorLockControl;
 using ZenriDex.Views.UserControls.ClusterSupport.GroupsControl;
 using ZenriDex.Views.UserControls.ClusterSupport.HumidityControl;
+using ZenriDex.Views.UserControls.ClusterSupport.IRControl;
+using ZenriDex.Views.UserControls.ClusterSupport.IRControlACControl;
+using ZenriDex.Views.UserControls.ClusterSupport.IRControlFanControl;
+using ZenriDex.Views.UserControls.ClusterSupport.IRControlTVControl;
 using ZenriDex.Views.UserControls.ClusterSupport.LuminanceControl;
 using ZenriDex.Views.UserControls.ClusterSupport.MaintenanceModeControl;
 using ZenriDex.Views.UserControls.ClusterSupport.NavigationControl;
@@ -38,6 +42,7 @@ using ZenriDex.Views.UserControls.ClusterSupport.ThermostatSchedulerControl;
 using ZenriDex.Views.UserControls.ClusterSupport.TimerControl;
 using ZenriDex.Views.UserControls.ClusterSupport.TuyaPetWaterControl;
 using ZenriDex.Views.UserControls.ClusterSupport.TuyaRobotVaccumControl;
+using ZenriDex.Views.UserControls.ClusterSupport.TuyaSmartDoorLockControl;
 using ZenriDex.Views.UserControls.ClusterSupport.WarningDeviceControl;
 
 namespace ZenriDex.ViewModels
@@ -137,6 +142,10 @@ namespace ZenriDex.ViewModels
                         case ClusterIds.Doorlock:
                             views.Add(new DoorLockControl(ep, incap, this));
                             break;
+                        case "0102": // window covering (roller shutter)
+                            views.Add(new Views.UserControls.ClusterSupport.RollerShutterControl.RollerShutterControl(
+                                new Views.UserControls.ClusterSupport.RollerShutterControl.RollerShutterControlModel(deviceService, deviceId, device.gatewayId, clusterId, ep, incap)));
+                            break;
                         case ClusterIds.IASWD:
                             views.Add(new WarningDeviceControl(ep, incap, this));
                             break;
@@ -183,8 +192,23 @@ namespace ZenriDex.ViewModels
                         case "FF97": // Tuya robot vacuum
                             views.Add(new TuyaRobotVaccumControl(new TuyaRobotVaccumControlModel(deviceService, deviceId, device.gatewayId, ep, incap)));
                             break;
+                        case "FF9B": // Tuya smart lock
+                            views.Add(new TuyaSmartDoorLockControl(new TuyaSmartDoorLockControlModel(deviceService, deviceId, device.gatewayId, ep, incap)));
+                            break;
                         case "FFAD":
                             views.Add(new GeoFenceControl(new GeoFenceControlModel(deviceId, device.gatewayId, ep, clusterId, incap)));
+                            break;
+                        case "F200": // IR hub: its remotes
+                            views.Add(new IRControl(new IRControlModel(deviceId, device.gatewayId, ep, clusterId, incap)));
+                            break;
+                        case "F201": // IR remotes: TV, air conditioner, fan
+                            views.Add(new IRControlTVControl(new IRControlTVControlModel(deviceId, device.gatewayId, ep, incap)));
+                            break;
+                        case "F204":
+                            views.Add(new IRControlACControl(new IRControlACControlModel(deviceId, device.gatewayId, ep, incap)));
+                            break;
+                        case "F205":
+                            views.Add(new IRControlFanControl(new IRControlFanControlModel(deviceId, device.gatewayId, ep, incap)));
                             break;
                         case ClusterIds.Groups:
                             if (!isGroup)

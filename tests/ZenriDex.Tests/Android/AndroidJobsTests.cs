@@ -1,7 +1,8 @@
 // The Android-only jobs of the Brivalia head, each started from its entry class on the Android stand-in
-// against the running signed-in app: the home-screen widget (Q1, Q2), the splash hand-off (R1), an
-// invitation link (R2), the geofence foreground service (R3) and local notifications (R4).
+// against the running signed-in app: the home-screen widget (Q1, Q2), the splash hand-off (R1) and pushes it hands on
+// from the background (P3, K6), an invitation link (R2), the geofence foreground service (R3) and local notifications (R4).
 using System.Linq;
+using System.Reflection;
 using System.Text.Json.Nodes;
 using Android.Appwidget;
 using Android.Content;
@@ -10,9 +11,12 @@ using Brivalia.Droid.Widget;
 using Plugin.Geofence;
 using Xamarin.Forms;
 using Xunit;
+using static ZenriDex.Tests.App.SignedInApp;
 using ZenriDex.Controls.GatewayInvitationControl;
 using ZenriDex.Data.Gateway;
 using ZenriDex.Tests.App;
+using ZenriDex.ViewModels;
+using ZenriDex.Views;
 using AndroidApp = Android.App.Application;
 using Notification = Android.App.Notification;
 using NotificationManager = Android.App.NotificationManager;
@@ -42,7 +46,7 @@ namespace ZenriDex.Tests.Android
             app.Store(s => s.Gateway(Seed.Home).Info["mode"] = "away");
             try
             {
-                new AppWidget().OnReceive(Context, new Intent("update"));
+                OnMain(() => new AppWidget().OnReceive(Context, new Intent("update")));
                 var widgets = AppWidgetManager.GetInstance(Context).Views;
                 SignedInApp.Until(() => widgets[typeof(AppWidget).FullName] is var views
                     && views.Visibilities.TryGetValue(Brivalia.Droid.Resource.Id.widget_smartmodes, out var modes) && modes == ViewStates.Visible
@@ -55,13 +59,33 @@ namespace ZenriDex.Tests.Android
             }
         }
 
+        // Q1: with the home's gateway not ready, the widget's update shows the app's "gateway unreachable" text.
+        [Fact]
+        public void WidgetUpdateShowsAnUnreachableHome()
+        {
+            app.Store(s => s.Gateway(Seed.Home).Info["status"] = "offline");
+            try
+            {
+                OnMain(() => new AppWidget().OnReceive(Context, new Intent("update")));
+                var widgets = AppWidgetManager.GetInstance(Context).Views;
+                SignedInApp.Until(() => widgets[typeof(AppWidget).FullName] is var views
+                    && views.Texts.TryGetValue(Brivalia.Droid.Resource.Id.widget_message, out var message) && message == "Gateway unreachable"
+                    && views.Visibilities.TryGetValue(Brivalia.Droid.Resource.Id.widget_smartmodes, out var modes) && modes == ViewStates.Gone,
+                    "the widget's unreachable message");
+            }
+            finally
+            {
+                app.Store(s => s.Gateway(Seed.Home).Info["status"] = "ready");
+            }
+        }
+
         // Q2: the widget's mode buttons set the home's mode.
         [Fact]
         public void WidgetModeButtonsSetTheHomeMode()
         {
-            new AppWidget().OnReceive(Context, new Intent("night"));
+            OnMain(() => new AppWidget().OnReceive(Context, new Intent("night")));
             SignedInApp.Until(() => HomeMode == "night", "mode night");
-            new AppWidget().OnReceive(Context, new Intent("home"));
+            OnMain(() => new AppWidget().OnReceive(Context, new Intent("home")));
             SignedInApp.Until(() => HomeMode == "home", "mode home");
         }
 
@@ -78,6 +102,59 @@ namespace ZenriDex.Tests.Android
             Assert.Equal(Seed.Home, ZenriDex.App.GatewayIdFromNotification);
             ZenriDex.App.OpenedFromNotification = false;
             ZenriDex.App.DeepLinkURL = ZenriDex.App.GatewayIdFromNotification = ZenriDex.App.DeviceIdFromNotification = null;
+        }
+
+        // A push tapped while the app is in the background: the launcher (splash) hands it to the main activity, which comes
+        // back to the front.
+        void TapPushInTheBackground(params (string key, string value)[] data)
+        {
+            var activity = Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity;
+            OnMain(() => activity.GetType().GetMethod("OnPause", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(activity, null));
+            SignedInApp.Until(() => !ZenriDex.App.WebsocketManager.IsRunning, "the app's connection closed");
+            var intent = Context.PackageManager.GetLaunchIntentForPackage(Context.PackageName);
+            foreach (var (key, value) in data)
+                intent.PutExtra(key, value);
+            Context.StartActivity(intent);
+            SignedInApp.Until(() => ZenriDex.App.WebsocketManager.IsRunning, "the app connected again");
+        }
+
+        // K6: a tapped "what's new" push opens what's new when the app comes back to the front.
+        [Fact]
+        public void WhatsNewPushOpensWhatsNew()
+        {
+            TapPushInTheBackground(("type", "whats_new"));
+            var whatsNew = (WhatsNewPageViewModel)app.WaitFor<WhatsNewPage>().BindingContext;
+            OnMain(() => whatsNew.CloseCommand.Execute(null));
+            app.WaitFor<QuickViewPage>();
+        }
+
+        // P3: an alert push opens the alert; the next push, of a device in the other home, switches to that home and opens
+        // the device, not the alert again.
+        [Fact]
+        public void DevicePushOfTheOtherHomeSwitchesHomeAndOpensTheDevice()
+        {
+            var alert = app.Store(s => s.AddDoc(s.Gateway(Seed.Home), new JsonObject
+            {
+                ["tags"] = new JsonArray("alert"), ["deviceId"] = "000d6f0000000005", ["deviceName"] = "Smart plug", ["endpoint"] = "01", ["cluster_id"] = "0006",
+                ["defaultText"] = "Plug overload", ["alertMsg"] = "Plug overload", ["retired"] = false, ["sourceReports"] = new JsonArray()
+            }));
+            var state = app.App.State;
+            try
+            {
+                TapPushInTheBackground(("gId", Seed.Home), ("aId", Ctx.Str(alert["id"])));
+                app.WaitFor<AlertDetailsPage>();
+                OnMain(() => ((LandingPage)app.App.MainPage).Detail.Navigation.PopToRootAsync());
+
+                TapPushInTheBackground(("gId", Seed.Holiday), ("deviceId", "000d6f0000000101"), ("endpointId", "01"));
+                var device = (DeviceDetailsPageViewModel)app.WaitFor<DeviceDetailsPage>().BindingContext;
+                Assert.Equal("Kitchen light", device.DeviceName);
+                Assert.Equal(Seed.Holiday, state.CurrentGatewayId);
+            }
+            finally
+            {
+                app.Home();
+                DependencyService.Get<IGatewayService>().SelectGatewayAsync(Seed.Home).Wait();
+            }
         }
 
         // R2: an invitation link opens the invitation popup; accepting it joins the home and switches to it.
@@ -98,11 +175,11 @@ namespace ZenriDex.Tests.Android
             Context.StartActivity(Context.PackageManager.GetLaunchIntentForPackage(Context.PackageName).SetAction(Intent.ActionView).SetData(global::Android.Net.Uri.Parse(link)));
             var invitation = app.WaitFor<GatewayInvitationControl>().ViewModel;
             SignedInApp.Until(() => invitation.IsNextVisible && !invitation.IsBusy && invitation.IsDismissVisible, "the invitation checked");
-            invitation.GoNextCommand.Execute(null);
+            OnMain(() => invitation.GoNextCommand.Execute(null));
             SignedInApp.Until(() => state.CurrentGatewayId == id && !invitation.IsBusy, "the invited home selected");
             Assert.Equal("user", app.Store(s => s.Gateways[id].Members["demo"]));
 
-            invitation.DismissCommand.Execute(null);
+            OnMain(() => invitation.DismissCommand.Execute(null));
             var service = DependencyService.Get<IGatewayService>();
             service.SelectGatewayAsync(Seed.Home, true).Wait();
             app.Store(s => s.Gateways.Remove(id));
@@ -114,9 +191,9 @@ namespace ZenriDex.Tests.Android
         [Fact]
         public void GeofenceServiceShowsItsNotificationWhileRunning()
         {
-            MessagingCenter.Send<object, bool>(this, "StopService", false);
+            OnMain(() => MessagingCenter.Send<object, bool>(this, "StopService", false));
             SignedInApp.Until(() => Shown("Brivalia") != null, "the geofence service's notification");
-            MessagingCenter.Send<object, bool>(this, "StopService", true);
+            OnMain(() => MessagingCenter.Send<object, bool>(this, "StopService", true));
             SignedInApp.Until(() => Shown("Brivalia") == null, "the notification gone");
         }
 
@@ -124,7 +201,7 @@ namespace ZenriDex.Tests.Android
         [Fact]
         public void AlarmBroadcastShowsANotification()
         {
-            new AlarmHandler().OnReceive(Context, new Intent().PutExtra("title", "Window open").PutExtra("message", "The kitchen window is open"));
+            OnMain(() => new AlarmHandler().OnReceive(Context, new Intent().PutExtra("title", "Window open").PutExtra("message", "The kitchen window is open")));
             Assert.Equal("The kitchen window is open", Shown("Window open")?.Extras.GetString("android.text"));
         }
     }
