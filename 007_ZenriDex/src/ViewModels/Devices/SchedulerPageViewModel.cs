@@ -6,17 +6,19 @@ using System.Windows.Input;
 using ZenriDex.Data.Rules;
 using ZenriDex.Helper;
 using ZenriDex.Models.Responses;
+using ZenriDex.Views.Devices;
 using ZenriDex.Views.Devices.Tuya;
 using Xamarin.Forms;
 
 namespace ZenriDex.ViewModels.Devices
 {
     // The schedules of one device endpoint, with an "add schedule" row last. Switches enable or
-    // disable a schedule, the context action deletes it; the pet feeder (cluster FF96) opens its
-    // scheduler details page.
+    // disable a schedule, the context action deletes it; a row opens the scheduler details page of
+    // the cluster: on/off, thermostat, lawn mower or pet feeder (FF96).
     public class SchedulerPageViewModel : ViewModelBase
     {
         private const string PetFeederClusterId = "FF96";
+        private const string LawnMowerClusterId = "FF82"; // the lawn mower's cluster (its graph is the "dt_lawn_mower" screen)
         private readonly string deviceId;
         private readonly string clusterId;
         private readonly string endpoint;
@@ -43,8 +45,23 @@ namespace ZenriDex.ViewModels.Devices
             get => null;
             set
             {
-                if (value != null && clusterId == PetFeederClusterId)
-                    navigation.PushAsync(new TuyaPetFeederSchedulerDetailsPage(value.Id, deviceId, clusterId, endpoint));
+                if (value == null)
+                    return;
+                switch (clusterId)
+                {
+                    case PetFeederClusterId:
+                        navigation.PushAsync(new TuyaPetFeederSchedulerDetailsPage(value.Id, deviceId, clusterId, endpoint));
+                        break;
+                    case ClusterIds.OnOff:
+                        navigation.PushAsync(new OnOffSchedulerDetailsPage(value.Id, deviceId, clusterId, endpoint));
+                        break;
+                    case ClusterIds.Z_Wave_Thermostat:
+                        navigation.PushAsync(new ThermostatSchedulerDetailsPage(value.Id, deviceId, clusterId, endpoint));
+                        break;
+                    case LawnMowerClusterId:
+                        navigation.PushAsync(new LawnMowerSchedulerDetailsPage(value.Id, deviceId, clusterId, endpoint));
+                        break;
+                }
             }
         }
 

@@ -105,6 +105,10 @@ namespace ZenriDex.ViewModels.Rule
                     PopulateViewWithSchedule();
                 }
             }
+            if (schedule == null)
+            {
+                PreselectSmartMode();
+            }
             SetDefaultText();
         }
 
@@ -118,6 +122,10 @@ namespace ZenriDex.ViewModels.Rule
             {
                 ResetView();
                 PopulateViewWithSchedule();
+            }
+            else
+            {
+                PreselectSmartMode();
             }
             SetDefaultText();
         }
@@ -555,10 +563,7 @@ namespace ZenriDex.ViewModels.Rule
                                 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
                         }
 
-                        Device.BeginInvokeOnMainThread(async () =>
-                        {
-                            await navigation.PopAsync();
-                        });
+                        ClosePage();
                     }
                     catch (Exception ex)
                     {
@@ -576,6 +581,22 @@ namespace ZenriDex.ViewModels.Rule
                 logger.Error(@"Exception Rule edit: " + exc.Message, LogsToWrite.ViewmodeLogs, nameof(OnSaveScheduleClicked));
                 HideIndicator();
             }
+        }
+
+        /// <summary>
+        /// Back to the schedule list; a page built without its navigation (the device schedulers') goes back on the one shown.
+        /// </summary>
+        private void ClosePage()
+        {
+            if (navigation == null)
+            {
+                Helper.Helper.PopCurrentPage();
+                return;
+            }
+            Device.BeginInvokeOnMainThread(async () =>
+            {
+                await navigation.PopAsync();
+            });
         }
 
         private void OnDurationButtonClicked(object obj)
@@ -614,10 +635,7 @@ namespace ZenriDex.ViewModels.Rule
                             2, Helper.Helper.GetLocalizedString("toast_button_ok"));
                     }
 
-                    Device.BeginInvokeOnMainThread(async () =>
-                    {
-                        await navigation.PopAsync();
-                    });
+                    ClosePage();
                 }
                 catch (Exception ex)
                 {
