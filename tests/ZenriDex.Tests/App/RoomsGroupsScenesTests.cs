@@ -120,6 +120,44 @@ namespace ZenriDex.Tests.App
             Assert.Equal(last.Id, State.RoomsOrder.Last());
         }
 
+        // D4: the living room's "move to another room" page moves the ceiling light into the bedroom (picked on the room
+        // picker), and the bedroom's device editor takes it out of the room (confirmed); it goes back at the end.
+        [Fact]
+        public async Task MoveDevicesBetweenRoomsStoresThem()
+        {
+            string Room() => app.Store(s => (string)s.Gateway(Seed.Home).Device(Light)["endpoints"][0]["room_id"]);
+            try
+            {
+                OnMain(() => Nav.PushAsync(new MoveDeviceToAnotherRoomPage("r1")));
+                var move = app.WaitFor<MoveDeviceToAnotherRoomPage>().ViewModel;
+                OnMain(() => move.SelectedDeviceCommand.Execute(move.Devices.Single(d => d.deviceId == Light)));
+                OnMain(() => move.SelectRoomCommand.Execute(null));
+                var select = app.WaitFor<SelectRoomPage>().ViewModel;
+                Until(() => select.RoomsList.Any(r => r.Id == "r2"), "the rooms to pick from");
+                OnMain(() => select.SelectRoomCommand.Execute(select.RoomsList.Single(r => r.Id == "r2")));
+                OnMain(() => select.SaveCommand.Execute(null));
+                app.WaitFor<MoveDeviceToAnotherRoomPage>();
+                Until(() => move.SaveEnabled, "the move enabled");
+                OnMain(() => move.MoveCommand.Execute(null));
+                Until(() => Room() == "r2", "the light in the bedroom");
+                Until(() => Devices.GetDevice(Light).endpoints[0].room_id == "r2", "the app showing the light in the bedroom");
+
+                OnMain(() => Nav.PushAsync(new ReorderDevicesInRoomPage("r2", "Bedroom")));
+                var edit = app.WaitFor<ReorderDevicesInRoomPage>().ViewModel;
+                Until(() => edit.ListOfDevicesInRoom?.Any(d => d.Id == Light) == true, "the light in the bedroom's devices");
+                OnMain(() => edit.RemoveDeviceFromRoomCommand.Execute(edit.ListOfDevicesInRoom.Single(d => d.Id == Light)));
+                Until(() => Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Count > 0, "the confirmation");
+                var confirm = (ZenriDex.Controls.UserDialogsControl.UserDialogsControlViewModel)Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Last().BindingContext;
+                OnMain(() => confirm.OKCommand.Execute(null));
+                Until(() => Room() == null, "the light out of the bedroom");
+                Until(() => edit.ListOfDevicesInRoom.All(d => d.Id != Light), "the light gone from the bedroom's devices");
+            }
+            finally
+            {
+                await Rooms.AddNewDevicesInRoomAsync("r1", new System.Collections.Generic.List<ZenriDex.Models.RoomsDevices> { new ZenriDex.Models.RoomsDevices { DeviceId = Light, EndpointId = "01" } });
+            }
+        }
+
         // D5: removing a room in the room editor (confirmed) deletes it in the home and drops it from the room list.
         [Fact]
         public async Task RemoveRoomDeletesIt()
@@ -183,7 +221,7 @@ namespace ZenriDex.Tests.App
             }
         }
 
-        const string PlugOn = @"{""action"":""sendActionCmd"",""deviceId"":""000d6f0000000005"",""gatewayId"":""aa:bb:cc:00:00:01"",""clusterId"":""0006"",""endpoint"":""01"",""cmdId"":""01""}";
+        const string PlugOn = @"{""advancedParamCategory"":""device"",""advancedParamId"":""switch_on"",""paramId"":""on"",""action"":""sendActionCmd"",""deviceId"":""000d6f0000000005"",""clusterId"":""0006"",""endpoint"":""01"",""cmdId"":""01""}";
         const string ModeHome = @"{""advancedParamCategory"":""gateway"",""advancedParamId"":""set_mode"",""paramId"":""mode"",""action"":""gatewayAction"",""module"":""gateway"",""function"":""setMode"",""params"":[{""mode"":""home""}],""value"":""home""}";
 
         // A scene of the test's own in the home (dropped at the end), and the scenes tab's load of the scenes.
@@ -209,23 +247,67 @@ namespace ZenriDex.Tests.App
             return (ScenesWizardPageViewModel)app.WaitFor<ScenesWizardPage>().BindingContext;
         }
 
-        // F1: a scene's duplicate action opens a copy in the wizard; saving it creates the copy with the same action.
+        // Dismisses the what-next sheet shown after a new scene is saved (the new scene's wizard closes).
+        void DismissWhatNext()
+        {
+            Until(() => Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Count > 0, "the what-next sheet");
+            var sheet = (ZenriDex.Controls.BottomSheetControl.BottomSheetControlViewModel)Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Last().BindingContext;
+            OnMain(() => sheet.CancelCommand.Execute(null));
+        }
+
+        // F1: the scenes tab's add: a new scene "Movie time" with the gateway's mode command (night, picked on its value) is saved.
+        [Fact]
+        public void NewSceneWithAModeActionIsSaved()
+        {
+            try
+            {
+                OnMain(() => Nav.PushAsync(new ScenesWizardPage()));
+                var wizard = (ScenesWizardPageViewModel)app.WaitFor<ScenesWizardPage>().BindingContext;
+                OnMain(() => wizard.AddActionItemCommand.Execute(wizard.AdvancedRuleUIModel.ActionsCollection.Last()));
+                var categories = (ZenriDex.ViewModels.Rule.AdvancedRuleCategoryPageViewModel)app.WaitFor<ZenriDex.Views.Rule.AdvancedRuleCategoryPage>().BindingContext;
+                OnMain(() => categories.SelectedCategoryCommand.Execute(categories.Categories.Single(c => c.Id == "gateway")));
+                var items = (ZenriDex.ViewModels.Rule.AdvancedRuleSubCategoryPageViewModel)app.WaitFor<ZenriDex.Views.Rule.AdvancedRuleSubCategoryPage>().BindingContext;
+                Until(() => items.SubCategoryCollection?.Any(x => (x.Tag as ZenriDex.Models.Responses.GAdvancedRuleItem)?.id == "set_mode") == true, "the mode command offered");
+                OnMain(() => items.SelectedSubCategoryCommand.Execute(items.SubCategoryCollection.Single(x => (x.Tag as ZenriDex.Models.Responses.GAdvancedRuleItem)?.id == "set_mode")));
+                var values = (ZenriDex.ViewModels.Rule.AdvancedRuleValuePickersPageViewModel)app.WaitFor<ZenriDex.Views.Rule.AdvancedRuleValuePickersPage>().BindingContext;
+                Xamarin.Forms.Platform.Android.PopupAnswers.Queue.Enqueue(ZenriDex.Helper.Helper.GetCurrentMode("night"));
+                var span = values.DisplayText.Spans.Single(x => (x.BindingContext as ZenriDex.Models.Responses.Param)?.id == "mode");
+                OnMain(() => span.GestureRecognizers.OfType<TapGestureRecognizer>().Single().Command.Execute(null));
+                Until(() => values.IsSaveEnabled, "the mode picked");
+                OnMain(() => values.SaveCheckOrActionCommand.Execute(null));
+                app.WaitFor<ScenesWizardPage>();
+                OnMain(() =>
+                {
+                    wizard.AdvancedRuleUIModel.RuleName = "Movie time";
+                    wizard.SaveScenesCommand.Execute(null);
+                });
+                Until(() => app.Store(s => s.Gateway(Seed.Home).Scenes.Any(x => (string)x["name"] == "Movie time"
+                    && (string)x["actions"][0]["advancedParamId"] == "set_mode" && (string)x["actions"][0]["params"][0]["mode"] == "night")), "the scene in the home");
+                DismissWhatNext();
+            }
+            finally { app.Store(s => s.Gateway(Seed.Home).Scenes.RemoveAll(x => (string)x["name"] == "Movie time")); }
+        }
+
+        // F1: the home's own scene ("Good night", as the stand-in holds it) duplicated from its wizard: saving the copy creates
+        // "Copy of Good night" with the same actions.
         [Fact]
         public async Task DuplicateSceneSavesACopy()
         {
-            var id = await NewSceneAsync("Scene F1", ModeHome);
-            var scene = await OpenSceneAsync(id);
+            await DependencyService.Get<ZenriDex.Data.Rules.IRuleService>().GetScenesReadOnly();
+            var scene = await OpenSceneAsync("scene1");
             OnMain(() => scene.DuplicateCommand.Execute(null));
             Until(() => app.Shown is ScenesWizardPage copy && copy.BindingContext != scene, "the copy in the wizard");
             var copy = (ScenesWizardPageViewModel)app.Shown.BindingContext;
-            OnMain(() => copy.SaveScenesCommand.Execute(null));
-            Until(() => app.Store(s => s.Gateway(Seed.Home).Scenes.Any(x => ((string)x["name"]).EndsWith(" Scene F1") && (string)x["id"] != id
-                && (string)x["actions"][0]["advancedParamId"] == "set_mode" && (string)x["actions"][0]["params"][0]["mode"] == "home")), "the copy in the home");
-            Until(() => Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Count > 0, "the what-next sheet");
-            var sheet = (ZenriDex.Controls.BottomSheetControl.BottomSheetControlViewModel)Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Last().BindingContext;
-            OnMain(() => sheet.CancelCommand.Execute(null)); // dismissed: the wizard of the copy closes
-            Until(() => Nav.NavigationStack.Count == 2 && app.Shown.BindingContext == scene, "the copy's wizard closed");
-            DropScenes("Scene F1");
+            try
+            {
+                OnMain(() => copy.SaveScenesCommand.Execute(null));
+                Until(() => app.Store(s => s.Gateway(Seed.Home).Scenes.Any(x => (string)x["name"] == "Copy of Good night")), "the copy in the home");
+                Assert.Equal(new[] { "switch_off/000d6f0000000001", "switch_off/000d6f0000000005", "set_mode/night" }, app.Store(s => s.Gateway(Seed.Home).Scenes
+                    .Single(x => (string)x["name"] == "Copy of Good night")["actions"].AsArray().Select(a => $"{a["advancedParamId"]}/{a["deviceId"] ?? a["params"][0]["mode"]}").ToArray()));
+                DismissWhatNext();
+                Until(() => Nav.NavigationStack.Count == 2 && app.Shown.BindingContext == scene, "the copy's wizard closed");
+            }
+            finally { app.Store(s => s.Gateway(Seed.Home).Scenes.RemoveAll(x => (string)x["name"] == "Copy of Good night")); }
         }
 
         // F2: the wizard's run button runs the saved scene: the plug goes on (and is switched off again).

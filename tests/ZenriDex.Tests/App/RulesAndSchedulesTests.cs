@@ -118,21 +118,32 @@ namespace ZenriDex.Tests.App
             });
         }
 
-        // G1: the rules tab lists the home's rules and its switch disables one in the backend.
+        // G1: the rules tab lists the home's rules and its switch disables one in the backend; the tab reloads on the backend's
+        // report of the change, and only then (its own load announces no change, so it does not reload itself over and over).
         [Fact]
         public void RulesTabListsRulesAndItsSwitchDisablesOne()
         {
             OwnRule("g1", true);
+            var changes = 0;
+            var listener = new object();
+            OnMain(() => Xamarin.Forms.MessagingCenter.Subscribe<object, ZenriDex.Models.Responses.GetRulesResponse>(listener, ZenriDex.Helper.Constants.Messages.RULES_CHANGED, (s, r) => System.Threading.Interlocked.Increment(ref changes)));
             try
             {
                 OnRulesTab((page, model) =>
                 {
                     SignedInApp.Until(() => model.RulesPageFilterList.OfType<RuleModel>().Any(r => r.id == "g1" && r.enabled), "rule g1 listed");
-                    OnMain(() => model.ToggleRule(model.RulesPageFilterList.OfType<RuleModel>().Single(r => r.id == "g1"), false));
+                    var shown = model.RulesPageFilterList;
+                    OnMain(() => model.ToggleRule(shown.OfType<RuleModel>().Single(r => r.id == "g1"), false));
                     SignedInApp.Until(() => app.Store(s => (bool)Rule(s, "g1")["enabled"]) == false, "rule g1 disabled in the backend");
+                    SignedInApp.Until(() => model.RulesPageFilterList != shown && model.RulesPageFilterList.OfType<RuleModel>().Any(r => r.id == "g1" && !r.enabled), "the tab reloaded");
                 });
+                Assert.InRange(changes, 1, 2); // the switch's save reported back (and at most one earlier report)
             }
-            finally { Drop("g1"); }
+            finally
+            {
+                OnMain(() => Xamarin.Forms.MessagingCenter.Unsubscribe<object, ZenriDex.Models.Responses.GetRulesResponse>(listener, ZenriDex.Helper.Constants.Messages.RULES_CHANGED));
+                Drop("g1");
+            }
         }
 
         // G1 from a device: the motion sensor's page > rules lists the rules that use it.
@@ -230,6 +241,63 @@ namespace ZenriDex.Tests.App
             finally { Drop("g3"); }
         }
 
+        // A wizard's "add check"/"add action" entry > category > item: the value pickers page of the new check or action.
+        AdvancedRuleValuePickersPageViewModel AddItem(System.Action tapAdd, string category, string item)
+        {
+            OnMain(tapAdd);
+            var categories = (AdvancedRuleCategoryPageViewModel)app.WaitFor<AdvancedRuleCategoryPage>().BindingContext;
+            OnMain(() => categories.SelectedCategoryCommand.Execute(categories.Categories.Single(c => c.Id == category)));
+            var items = (AdvancedRuleSubCategoryPageViewModel)app.WaitFor<AdvancedRuleSubCategoryPage>().BindingContext;
+            SubCategoryUI row = null;
+            SignedInApp.Until(() => (row = items.SubCategoryCollection?.FirstOrDefault(x => (x.Tag as ZenriDex.Models.Responses.GAdvancedRuleItem)?.id == item)) != null, item + " offered");
+            OnMain(() => items.SelectedSubCategoryCommand.Execute(row));
+            return (AdvancedRuleValuePickersPageViewModel)app.WaitFor<AdvancedRuleValuePickersPage>().BindingContext;
+        }
+
+        // A tap on the value of the item's parameter in its text.
+        static void TapValue(AdvancedRuleValuePickersPageViewModel values, string paramId)
+        {
+            var span = values.DisplayText.Spans.Single(x => (x.BindingContext as ZenriDex.Models.Responses.Param)?.id == paramId);
+            OnMain(() => span.GestureRecognizers.OfType<Xamarin.Forms.TapGestureRecognizer>().Single().Command.Execute(null));
+        }
+
+        // G3: a new advanced rule (as the scene sheet's "create rule" opens it): a time check (21:15, picked on its time) and the
+        // gateway's mode command (away, picked on its value); saved, the backend has both, tied to their building blocks.
+        [Fact]
+        public void AdvancedRuleCreatedInTheWizardIsSaved()
+        {
+            try
+            {
+                var home = app.WaitFor<QuickViewPage>();
+                OnMain(() => home.Navigation.PushAsync(new AdvanceRuleWizardPage()));
+                var wizard = (AdvanceRuleWizardPageViewModel)app.WaitFor<AdvanceRuleWizardPage>().BindingContext;
+                var time = AddItem(() => wizard.AddCheckItemCommand.Execute(wizard.AdvancedRuleUIModel.ChecksCollection.Last()), "time", "time_is");
+                TapValue(time, "hour");
+                SignedInApp.Until(() => time.IsTimePickerVisible, "the time picker");
+                OnMain(() => time.Time = new System.TimeSpan(21, 15, 0));
+                OnMain(() => time.SaveCheckOrActionCommand.Execute(null));
+                app.WaitFor<AdvanceRuleWizardPage>();
+                var mode = AddItem(() => wizard.AddActionItemCommand.Execute(wizard.AdvancedRuleUIModel.ActionsCollection.Last()), "gateway", "set_mode");
+                Xamarin.Forms.Platform.Android.PopupAnswers.Queue.Enqueue(ZenriDex.Helper.Helper.GetCurrentMode("away"));
+                TapValue(mode, "mode");
+                SignedInApp.Until(() => mode.IsSaveEnabled, "the mode picked");
+                OnMain(() => mode.SaveCheckOrActionCommand.Execute(null));
+                app.WaitFor<AdvanceRuleWizardPage>();
+                OnMain(() =>
+                {
+                    wizard.AdvancedRuleUIModel.RuleName = "Evening away";
+                    wizard.SaveAdvancedRuleCommand.Execute(null);
+                });
+                SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Rules.Any(r => (string)r["name"] == "Evening away")), "the rule in the backend");
+                var saved = app.Store(s => s.Gateway(Seed.Home).Rules.Single(r => (string)r["name"] == "Evening away").DeepClone());
+                Assert.Equal("advanced", (string)saved["type"]);
+                Assert.Equal(new[] { "time_is/hour/21", "time_is/minute/15" },
+                    saved["checks"].AsArray().Select(c => $"{c["advancedParamId"]}/{c["paramId"]}/{c["paramValue"].ToJsonString()}").OrderBy(x => x));
+                Assert.Equal("set_mode/away", $"{saved["actions"][0]["advancedParamId"]}/{saved["actions"][0]["params"][0]["mode"]}");
+            }
+            finally { app.Store(s => s.Gateway(Seed.Home).Rules.Where(r => (string)r["name"] == "Evening away").Select(r => (string)r["id"]).ToList()).ForEach(Drop); }
+        }
+
         // G4: the rules tab's swipe "delete", confirmed, deletes the rule in the backend and drops its row.
         [Fact]
         public void RulesTabDeleteRemovesTheRule()
@@ -300,6 +368,41 @@ namespace ZenriDex.Tests.App
                 app.Store(s => s.Gateway(Seed.Home).Rules.Where(r => (string)r["name"] == "Breakfast").Select(r => (string)r["id"]).ToList()).ForEach(Drop);
                 PushDevice(feeder, false);
             }
+        }
+
+        // H2 on/off: the smart plug's page > scheduler > "add": a schedule (19:45 on Tuesdays and Thursdays, switch on) saved;
+        // the backend has it and the plug's schedule list shows it.
+        [Fact]
+        public void OnOffScheduleIsSaved()
+        {
+            try
+            {
+                OnTab<DevicesPage, DevicesPageViewModel>((page, model) =>
+                {
+                    var schedules = OpenPlugSchedules(model);
+                    SignedInApp.Until(() => schedules.SchedulesList?.Count > 0, "the schedule list");
+                    OnMain(() => schedules.SelectedItem = schedules.SchedulesList.Last()); // the "add" row
+                    var plan = (ZenriDex.ViewModels.Scheduler.OnOffSchedulerDetailsPageViewModel)app.WaitFor<OnOffSchedulerDetailsPage>().BindingContext;
+                    OnMain(() =>
+                    {
+                        plan.ScheduleName = "Evening plug";
+                        plan.Time = new System.TimeSpan(19, 45, 0);
+                        plan.TuesdayChecked = true;
+                        plan.ThursdayChecked = true;
+                        plan.IsSwitchToggled = true;
+                        plan.OnSaveSchduleCommand.Execute(null);
+                    });
+                    SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Rules.Any(r => (string)r["name"] == "Evening plug")), "the schedule in the backend");
+                    app.WaitFor<ScheduleListPage>();
+                    SignedInApp.Until(() => schedules.SchedulesList.Any(x => x.Name == "Evening plug"), "the schedule listed");
+                });
+                var saved = app.Store(s => s.Gateway(Seed.Home).Rules.Single(r => (string)r["name"] == "Evening plug").DeepClone());
+                Assert.Equal("scheduler", (string)saved["type"]);
+                Assert.Equal("sendActionCmd/000d6f0000000005/0006/01", $"{saved["actions"][0]["action"]}/{saved["actions"][0]["deviceId"]}/{saved["actions"][0]["clusterId"]}/{saved["actions"][0]["cmdId"]}");
+                Assert.Equal(new[] { "0004/19", "0005/45", "0007/[2,4]" },
+                    saved["checks"].AsArray().Where(c => (string)c["deviceId"] == "TIME").Select(c => $"{c["attributeId"]}/{c["paramValue"].ToJsonString()}").OrderBy(x => x));
+            }
+            finally { app.Store(s => s.Gateway(Seed.Home).Rules.Where(r => (string)r["name"] == "Evening plug").Select(r => (string)r["id"]).ToList()).ForEach(Drop); }
         }
 
         // H3: the schedule list's "delete", confirmed, deletes the schedule in the backend and drops its row.
