@@ -40,9 +40,10 @@ namespace ZenriDex.Tests.App
             return app.WaitFor<T>();
         }
 
-        T Push<T>(T page) where T : Page
+        /// <summary>Builds the page on the main thread, pushes it and waits for it.</summary>
+        T Push<T>(System.Func<T> page) where T : Page
         {
-            OnMain(() => Nav.PushAsync(page));
+            OnMain(() => Nav.PushAsync(page()));
             return app.WaitFor<T>();
         }
 
@@ -168,7 +169,7 @@ namespace ZenriDex.Tests.App
         [Fact]
         public async Task HubLocationPageSavesAndRemovesTheLocation()
         {
-            Helper.Helper.LaunchModalPage(new EditHubLocationPage(true));
+            OnMain(() => Helper.Helper.LaunchModalPage(new EditHubLocationPage(true)));
             var model = (EditHubLocationPageViewModel)app.WaitFor<EditHubLocationPage>().BindingContext;
             try
             {
@@ -192,7 +193,7 @@ namespace ZenriDex.Tests.App
         public async Task TimeOffsetPageSavesTheSunOffsets()
         {
             app.Store(s => { s.Gateway(Seed.Home).Info["sun_rise_offset"] = 10; s.Gateway(Seed.Home).Info["sun_set_offset"] = -10; return 0; });
-            var page = Push(new EditTimeOffset(Nav));
+            var page = Push(() => new EditTimeOffset(Nav));
             var sliders = Descendants(page).OfType<CustomSlider>().ToList();
             try
             {
@@ -214,7 +215,7 @@ namespace ZenriDex.Tests.App
         [Fact]
         public async Task AdvancedSettingsSetOtaAndChannels()
         {
-            var model = (AdvancedSettingsViewModel)Push(new AdvancedSettingsPage()).BindingContext;
+            var model = (AdvancedSettingsViewModel)Push(() => new AdvancedSettingsPage()).BindingContext;
             try
             {
                 SignedInApp.Until(() => model.AdvancedOTAUpdatesVisible && model.AdvancedOTAUpdatesToggled, "OTA on");
@@ -266,7 +267,7 @@ namespace ZenriDex.Tests.App
         {
             try
             {
-                var create = (CreateHomesViewModel)Push(new CreateHomesPage()).BindingContext;
+                var create = (CreateHomesViewModel)Push(() => new CreateHomesPage()).BindingContext;
                 OnMain(() => create.HomeName = "Cabin");
                 OnMain(() => create.SaveCommand.Execute(null));
                 app.WaitFor<HomeSetupFlowPage>();
@@ -275,7 +276,7 @@ namespace ZenriDex.Tests.App
                 await Home();
 
                 OnMain(() => DependencyServiceGateway().SelectGatewayAsync(id, true));
-                var hub = (RemoveHomeViewModel)Push(new RemoveHomePage()).BindingContext;
+                var hub = (RemoveHomeViewModel)Push(() => new RemoveHomePage()).BindingContext;
                 OnMain(() => hub.RemoveHomeCommand.Execute(null));
                 SignedInApp.Until(() => app.Store(s => s.Gateway(id)) == null && DependencyServiceGateway().GetGateways().All(g => g.gatewayId != id), "the home removed");
             }
@@ -294,7 +295,7 @@ namespace ZenriDex.Tests.App
             string Migrated(Store s) => s.Gateways.Keys.SingleOrDefault(k => k != Seed.Home && k != Seed.Holiday && k != Seed.Spare);
             try
             {
-                var hub = (PhysicalToVirtualGatewayConfirmViewModel)Push(new PhysicalToVirtualGatewayConfirmPage()).BindingContext;
+                var hub = (PhysicalToVirtualGatewayConfirmViewModel)Push(() => new PhysicalToVirtualGatewayConfirmPage()).BindingContext;
                 OnMain(() => hub.RemovePhysicalGatewayCommand.Execute(null));
                 SignedInApp.Until(() => app.Store(s => Migrated(s) != null && s.Gateway(Migrated(s)).Devices.Count == s.Gateway(Seed.Home).Devices.Count)
                     && DependencyServiceGateway().GetGateways().Any(g => g.gatewayId == app.Store(Migrated)) && app.Shown is QuickViewPage, "the new home with the devices");
@@ -341,7 +342,7 @@ namespace ZenriDex.Tests.App
         [Fact]
         public async Task AddNewUserInvitesByEmail()
         {
-            var model = (ZenriDex.ViewModels.User.AddNewUserViewModel)Push(new ZenriDex.Views.User.AddNewUser()).BindingContext;
+            var model = (ZenriDex.ViewModels.User.AddNewUserViewModel)Push(() => new ZenriDex.Views.User.AddNewUser()).BindingContext;
             try
             {
                 OnMain(() => model.Username = "friend@example.com");

@@ -198,13 +198,13 @@ namespace ZenriDex.Tests.App
         [Fact]
         public void FavouriteDeviceIsKeptForTheHome()
         {
-            var devices = (FavoriteDevicesViewModel)OpenFavourites(new FavoriteDevices()).BindingContext;
+            var devices = (FavoriteDevicesViewModel)OpenFavourites(() => new FavoriteDevices()).BindingContext;
             SignedInApp.Until(() => devices.ListOfOtherDevices.Any(d => d.Id == "000d6f0000000005"), "the home's devices");
             OnMain(() => devices.AddFavouriteDevice.Execute(devices.ListOfOtherDevices.First(d => d.Id == "000d6f0000000005")));
             SignedInApp.Until(() => DependencyService.Get<IConfigurationService>().GetFavouriteDevices(Seed.Home, null)?.Any(f => f.DeviceID == "000d6f0000000005") == true, "the favourite saved");
             OnMain(() => Detail.PopToRootAsync());
 
-            devices = (FavoriteDevicesViewModel)OpenFavourites(new FavoriteDevices()).BindingContext;
+            devices = (FavoriteDevicesViewModel)OpenFavourites(() => new FavoriteDevices()).BindingContext;
             SignedInApp.Until(() => devices.ListOfFavouriteDevices.Any(d => d.Id == "000d6f0000000005"), "the favourite shown");
             OnMain(() => devices.RemoveFavouriteDevice.Execute(devices.ListOfFavouriteDevices.First(d => d.Id == "000d6f0000000005")));
             SignedInApp.Until(() => devices.ListOfOtherDevices.Any(d => d.Id == "000d6f0000000005")
@@ -218,22 +218,23 @@ namespace ZenriDex.Tests.App
         public void FavouriteSceneIsKeptForTheHome()
         {
             DependencyService.Get<IConfigurationService>().SaveFavouriteScenes(new List<FavoriteScene>(), Seed.Home); // none chosen yet
-            var scenes = (FavoriteScenesViewModel)OpenFavourites(new FavoriteScenes()).BindingContext;
+            var scenes = (FavoriteScenesViewModel)OpenFavourites(() => new FavoriteScenes()).BindingContext;
             SignedInApp.Until(() => scenes.ListOfOtherScenes.Any(s => s.Id == "scene1"), "the home's scenes");
             OnMain(() => scenes.AddFavouriteScene.Execute(scenes.ListOfOtherScenes.First(s => s.Id == "scene1")));
             SignedInApp.Until(() => DependencyService.Get<IConfigurationService>().GetFavouriteScenes(Seed.Home, null)?.Any(f => f.Id == "scene1") == true, "the favourite saved");
             OnMain(() => Detail.PopToRootAsync());
 
-            scenes = (FavoriteScenesViewModel)OpenFavourites(new FavoriteScenes()).BindingContext;
+            scenes = (FavoriteScenesViewModel)OpenFavourites(() => new FavoriteScenes()).BindingContext;
             SignedInApp.Until(() => scenes.ListOfFavouriteScenes.Any(s => s.Id == "scene1") && !scenes.NoFavouriteScenes, "the favourite shown");
             DependencyService.Get<IConfigurationService>().SaveFavouriteScenes(new List<FavoriteScene>(), Seed.Home);
             OnMain(() => Detail.PopToRootAsync());
         }
 
-        T OpenFavourites<T>(T page) where T : Page
+        /// <summary>Builds the page on the main thread, pushes it and waits for it.</summary>
+        T OpenFavourites<T>(System.Func<T> page) where T : Page
         {
             app.WaitFor<QuickViewPage>();
-            OnMain(() => Detail.PushAsync(page));
+            OnMain(() => Detail.PushAsync(page()));
             return app.WaitFor<T>();
         }
 

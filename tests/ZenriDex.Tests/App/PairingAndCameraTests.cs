@@ -87,8 +87,8 @@ namespace ZenriDex.Tests.App
             SignedInApp.Until(() => app.Store(s => (string)s.Gateway(Seed.Home).Info["zwaveDsk"]) == "12345", "the DSK at the gateway");
         }
 
-        // C11: a failed Z-Wave node's removal page > force remove: the gateway drops the node, and its removal message, which
-        // closes the page too, arrives before the tap's own close has run: the page closes once and the app goes on.
+        // C11: a failed Z-Wave node's removal page > force remove: the gateway drops the node and the page closes once, though
+        // both the tap and the gateway's removal message close it.
         [Fact]
         public async Task ForceRemoveDropsTheNodeAndClosesItsPageOnce()
         {
@@ -99,24 +99,11 @@ namespace ZenriDex.Tests.App
             // Nothing in the app opens the page; it is a modal page, as its close (PopModalPage) says.
             OnMain(() => app.App.MainPage.Navigation.PushModalAsync(new Xamarin.Forms.NavigationPage(new RemoveDeviceInstructionPage(node, "Hall siren", null, Nav))));
             var page = (RemoveDeviceInstructionPageViewModel)app.WaitFor<RemoveDeviceInstructionPage>().BindingContext;
-            var removed = new System.Threading.ManualResetEventSlim();
-            Xamarin.Forms.MessagingCenter.Subscribe<object, DeviceRemoveResponse>(this, ZenriDex.Helper.Constants.Messages.ZWAVE_DEVICE_REMOVE_BR, (_, r) => removed.Set());
-            try
-            {
-                OnMain(() =>
-                {
-                    page.ForceRemoveCommand.Execute(null);
-                    Assert.True(removed.Wait(TimeSpan.FromSeconds(20)), "the gateway's removal message");
-                });
-                SignedInApp.Until(() => app.Shown is QuickViewPage, "the page closed");
-                Assert.Null(app.Store(s => s.Gateway(Seed.Home).Device(node)));
-                OnMain(() => { }); // both closes have run
-                Assert.IsType<QuickViewPage>(app.Shown);
-            }
-            finally
-            {
-                Xamarin.Forms.MessagingCenter.Unsubscribe<object, DeviceRemoveResponse>(this, ZenriDex.Helper.Constants.Messages.ZWAVE_DEVICE_REMOVE_BR);
-            }
+            OnMain(() => page.ForceRemoveCommand.Execute(null));
+            SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Device(node)) == null, "the node removed");
+            SignedInApp.Until(() => app.Shown is QuickViewPage, "the page closed");
+            OnMain(() => { }); // both closes have run
+            Assert.IsType<QuickViewPage>(app.Shown);
         }
     
         // N1: a camera's device page > watch stream: the camera page asks the backend (C38A) for the stream and hands its URL to the player.

@@ -38,10 +38,11 @@ namespace ZenriDex.Tests.App
 
         INavigation Nav => ((LandingPage)app.App.MainPage).Detail.Navigation;
 
-        T Open<T>(T page) where T : Page
+        /// <summary>Builds the page on the main thread, pushes it and waits for it.</summary>
+        T Open<T>(System.Func<T> page) where T : Page
         {
             app.WaitFor<QuickViewPage>();
-            OnMain(() => Nav.PushAsync(page));
+            OnMain(() => Nav.PushAsync(page()));
             return app.WaitFor<T>();
         }
 
@@ -202,7 +203,7 @@ namespace ZenriDex.Tests.App
         [Fact]
         public async Task GatewayIsBackedUpAndRestored()
         {
-            var choice = (SelectGatewayBackupViewModel)Open(new SelectGatewayBackupPage()).BindingContext;
+            var choice = (SelectGatewayBackupViewModel)Open(() => new SelectGatewayBackupPage()).BindingContext;
             OnMain(() => choice.OpenBackupCommand.Execute(null));
             var backup = (GatewayBackupViewModel)app.WaitFor<GatewayBackupPage>().BindingContext;
             var count = app.Store(s => s.Gateway(Seed.Home).Backups.Count);
@@ -269,7 +270,7 @@ namespace ZenriDex.Tests.App
         [Fact]
         public void LinkedPartnerIsFoundAmongActiveIntegrations()
         {
-            var step = Open(new AddDeviceWizardCloudDevice(new AddDeviceWizardCloudDeviceViewModel("Voice assistant", null,
+            var step = Open(() => new AddDeviceWizardCloudDevice(new AddDeviceWizardCloudDeviceViewModel("Voice assistant", null,
                 app.Server.Url + "/oauth/partner/voice-assistant", new Dictionary<string, string>(), "voice-assistant")));
             OnMain(() => ((AddDeviceWizardCloudDeviceViewModel)step.BindingContext).AuthorizeAccountCommand.Execute(null));
             var linking = (CloudDevicePairingPageViewModel)app.WaitFor<CloudDevicePairingPage>().BindingContext;
