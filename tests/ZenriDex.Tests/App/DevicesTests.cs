@@ -161,7 +161,7 @@ namespace ZenriDex.Tests.App
             var shutter = Control<RollerShutterControlModel>(OpenDevice("dc_shade", Shutter));
             Assert.True(shutter.ShowDirectionControl);
             SignedInApp.OnMain(() => shutter.StartCommand.Execute(null));
-            SignedInApp.Until(() => app.Store(s => Attr(s, Shutter, "0102", "0011")) == "1", "the auto configuration running");
+            SignedInApp.Until(() => app.Store(s => Attr(s, Shutter, "0102", "0011")) == "1" && !shutter.ShouldSendRequest, "the auto configuration running, as the card shows");
             SignedInApp.OnMain(() => shutter.IsSwitchEnabled = true);
             SignedInApp.Until(() => app.Store(s => Attr(s, Shutter, "0102", "FF00")) == "true", "the direction reversed");
             OnMain(() => Nav.PopToRootAsync());
