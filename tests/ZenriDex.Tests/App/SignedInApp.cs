@@ -80,13 +80,21 @@ namespace ZenriDex.Tests.App
         /// <summary>Runs a on the app's main thread, as a user's tap runs there.</summary>
         public static void OnMain(Action a) => Device.InvokeOnMainThreadAsync(a).GetAwaiter().GetResult();
 
-        /// <summary>Waits up to 20 s for the condition, checked on the main thread, else fails with what was awaited.</summary>
+        /// <summary>
+        /// Waits up to 20 s for the condition, checked on the main thread, else fails with what was awaited. A list the app
+        /// changes on another thread while the condition reads it is read again at the next check.
+        /// </summary>
         public static void Until(Func<bool> condition, string what)
         {
             if (!Device.IsInvokeRequired)
                 throw new InvalidOperationException("Waiting for " + what + " on the main thread would block it");
             var end = DateTime.UtcNow.AddSeconds(20);
-            while (!OnMain(condition))
+            bool Check()
+            {
+                try { return condition(); }
+                catch (InvalidOperationException) { return false; }
+            }
+            while (!OnMain(Check))
             {
                 if (DateTime.UtcNow > end)
                     throw new Xunit.Sdk.XunitException("Timed out waiting for " + what);
@@ -97,7 +105,8 @@ namespace ZenriDex.Tests.App
         /// <summary>Waits for a page of type T to be on screen and returns it.</summary>
         public T WaitFor<T>() where T : Page
         {
-            Until(() => Shown is T, typeof(T).Name + " (shown: " + Shown?.GetType().Name + ")");
+            try { Until(() => Shown is T, typeof(T).Name); }
+            catch (Xunit.Sdk.XunitException e) { throw new Xunit.Sdk.XunitException(e.Message + " (shown: " + OnMain(() => Shown)?.GetType().Name + ")"); }
             return (T)Shown;
         }
 

@@ -68,7 +68,14 @@ namespace ZenriDex.ViewModels.Devices
         public override async void OnViewModelActiveAsync(Page sender, EventArgs eventArgs)
         {
             base.OnViewModelActiveAsync(sender, eventArgs);
+            MessagingCenter.Subscribe<object, GetRulesResponse>(this, Constants.Messages.RULES_CHANGED, async (s, r) => await LoadSchedulesAsync());
             await LoadSchedulesAsync();
+        }
+
+        public override void OnViewModelInactiveAsync(Page sender, EventArgs eventArgs)
+        {
+            base.OnViewModelInactiveAsync(sender, eventArgs);
+            MessagingCenter.Unsubscribe<object, GetRulesResponse>(this, Constants.Messages.RULES_CHANGED);
         }
 
         private async Task LoadSchedulesAsync()

@@ -21,11 +21,13 @@ namespace ZenriDex.Data.Filters.Impl
         {
             switch (broadcast)
             {
+                // The rules change on the main thread, where a page's fetch of them lands too, so a broadcast is
+                // applied after a list answered before it.
                 case GetRulesResponse rules:
-                    ruleService.UpdateRules(rules);
+                    Xamarin.Forms.Device.BeginInvokeOnMainThread(() => ruleService.UpdateRules(rules));
                     return Task.FromResult(true);
                 case RuleDeletedBroadcast deleted:
-                    ruleService.DeleteRuleBroadCast(deleted);
+                    Xamarin.Forms.Device.BeginInvokeOnMainThread(() => ruleService.DeleteRuleBroadCast(deleted));
                     return Task.FromResult(true);
                 default:
                     return Task.FromResult(false);
