@@ -95,16 +95,7 @@ namespace ZenriDex.Tests.App
             SignedInApp.Until(() => app.App.State.SelectedGateway.geofence_status == true, "geofencing on in the app");
             var manage = RegisterThisPhone("Presence phone");
             OnMain(() => manage.MyPhoneSelectedCommand.Execute(manage.MyPhone));
-            var page = app.WaitFor<DeviceDetailsPage>();
-            GeoFenceControlModel card = null;
-            SignedInApp.Until(() => (card = Find<GeoFenceControl>(page)?.BindingContext as GeoFenceControlModel) != null, "the phone's geofence card");
-            OnMain(() => card.TappedCommand.Execute(null));
-            var sheet = (LocationSettingsPresenterViewModel)app.WaitFor<BottomSheetControl>().BindingContext;
-            OnMain(() =>
-            {
-                sheet.IsTrackLocationOn = true;
-                sheet.DoneCommand.Execute(null);
-            });
+            SetTracking(true);
             SignedInApp.Until(() => CrossGeofence.Current.Regions.ContainsKey(Seed.Home), "the home's region watched");
 
             int Presence() => app.Store(s => (int)Store.Incap(s.Gateway(Seed.Home).Device(id), "01", "FFAD")["0002"]);
@@ -164,6 +155,21 @@ namespace ZenriDex.Tests.App
         static T Find<T>(Element element) where T : Element => element as T
             ?? ((IElementController)element).LogicalChildren.Select(Find<T>).FirstOrDefault(found => found != null);
 
+        // The phone's device page > its geofence card > the location settings sheet: tracking on or off, done.
+        void SetTracking(bool on)
+        {
+            var page = app.WaitFor<DeviceDetailsPage>();
+            GeoFenceControlModel card = null;
+            SignedInApp.Until(() => (card = Find<GeoFenceControl>(page)?.BindingContext as GeoFenceControlModel) != null, "the phone's geofence card");
+            OnMain(() => card.TappedCommand.Execute(null));
+            var sheet = (LocationSettingsPresenterViewModel)app.WaitFor<BottomSheetControl>().BindingContext;
+            OnMain(() =>
+            {
+                sheet.IsTrackLocationOn = on;
+                sheet.DoneCommand.Execute(null);
+            });
+        }
+
         void SetGeofencing(bool on) => app.Store(s =>
         {
             s.Gateway(Seed.Home).Info["geofence_status"] = on;
@@ -182,16 +188,7 @@ namespace ZenriDex.Tests.App
             var manage = OpenManageLocation();
             SignedInApp.Until(() => manage.OtherPhones?.Any(p => p.Id == "TRACKPHONE1") == true, "the phone listed");
             OnMain(() => manage.OtherPhoneSelectedCommand.Execute(manage.OtherPhones.First(p => p.Id == "TRACKPHONE1")));
-            var page = app.WaitFor<DeviceDetailsPage>();
-            GeoFenceControlModel card = null;
-            SignedInApp.Until(() => (card = Find<GeoFenceControl>(page)?.BindingContext as GeoFenceControlModel) != null, "the phone's geofence card");
-            OnMain(() => card.TappedCommand.Execute(null));
-            var sheet = (LocationSettingsPresenterViewModel)app.WaitFor<BottomSheetControl>().BindingContext;
-            OnMain(() =>
-            {
-                sheet.IsTrackLocationOn = false;
-                sheet.DoneCommand.Execute(null);
-            });
+            SetTracking(false);
             SignedInApp.Until(() => app.Store(s => (bool)Store.Incap(s.Gateway(Seed.Home).Device("TRACKPHONE1"), "01", "FFAD")["0000"]) == false, "tracking off");
             await DependencyService.Get<IPhoneService>().DeletePhone("TRACKPHONE1");
             SetGeofencing(false);

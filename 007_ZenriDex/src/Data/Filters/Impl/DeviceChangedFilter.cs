@@ -25,26 +25,24 @@ namespace ZenriDex.Data.Filters.Impl
         {
             switch (broadcast)
             {
+                // The device list changes on the main thread, where the pages read it and where a device list fetched
+                // by a page lands, so a broadcast is applied after a list answered before it.
                 case AttributeBroadCast report when gatewayService.IsGatewayInCurrentUIContext(report.gatewayId) && !(report.cluster_id == "0000" && report.endpoint == "00"):
-                    OnMainThread(() =>
+                    Xamarin.Forms.Device.BeginInvokeOnMainThread(() =>
                     {
                         deviceService.UpdateDevice(report);
                         deviceService.UpdateDeviceProperty(report);
                     });
                     return Task.FromResult(true);
                 case AddDeviceBroadcast added when gatewayService.IsGatewayInCurrentUIContext(added.gatewayId):
-                    OnMainThread(() => deviceService.AddDevice(added));
+                    Xamarin.Forms.Device.BeginInvokeOnMainThread(() => deviceService.AddDevice(added));
                     return Task.FromResult(true);
                 case DeviceRemoveResponse removed when gatewayService.IsGatewayInCurrentUIContext(removed.gatewayId):
-                    OnMainThread(() => deviceService.RemoveDevice(removed));
+                    Xamarin.Forms.Device.BeginInvokeOnMainThread(() => deviceService.RemoveDevice(removed));
                     return Task.FromResult(true);
                 default:
                     return Task.FromResult(false);
             }
         }
-
-        // The device list is the pages' list: it changes on the main thread, where the pages read it and where a
-        // device list fetched from a page lands, so a broadcast is applied after a list answered before it.
-        static void OnMainThread(System.Action change) => Xamarin.Forms.Device.BeginInvokeOnMainThread(change);
     }
 }
