@@ -175,7 +175,15 @@ namespace ZenriDex.Data
 
         public WebSocketStates WebSocketState => IsRunning ? WebSocketStates.Active : WebSocketStates.Closed;
 
-        public void Open(string url, List<KeyValuePair<string, string>> headers, Cookie cookie) => Task.Run(() => StartAsync()).GetAwaiter().GetResult();
+        // The cookie sign-in's token cookie is stored as the token the connection sends, as the web sign-in stores it.
+        public void Open(string url, List<KeyValuePair<string, string>> headers, Cookie cookie) => Task.Run(async () =>
+        {
+            if (cookie != null)
+            {
+                await ((ITokenStore)this.TokenProvider).SetTokenAsync(cookie.Value);
+            }
+            await StartAsync();
+        }).GetAwaiter().GetResult();
 
         public Task<T> SendLoginMessageAsync<T>(WebSocketOperation webSocketOperation) where T : WebSocketResponse => SendMessageAsync<T>(webSocketOperation);
 

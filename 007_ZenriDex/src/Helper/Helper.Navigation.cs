@@ -128,6 +128,17 @@ namespace ZenriDex.Helper
         }
 
         /// <summary>
+        /// As LaunchPage, for a caller on a background task: the page is built on the main thread too.
+        /// </summary>
+        public static void LaunchPage(Func<Page> page)
+        {
+            Device.BeginInvokeOnMainThread(() =>
+            {
+                Application.Current.MainPage = page();
+            });
+        }
+
+        /// <summary>
         /// Opens the page modally; withNavigationBar wraps it in a NavigationPage so it can push
         /// further pages of its own.
         /// </summary>

@@ -62,6 +62,26 @@ namespace ZenriDex.Tests.App
             Assert.Equal("u-demo", (string)app.Server.Tokens.Read(SecureStorage.GetAsync("accessToken").Result, "access")["sub"]);
         }
 
+        // A1: with no token stored, the start screen signs in with the token cookie the web sign-in left in the web view.
+        [Fact]
+        public void StoredCookieSignsInFromTheStartScreen()
+        {
+            app.WaitFor<QuickViewPage>();
+            app.App.BackendHandlerRunner.StopAsync().Wait();
+            SecureStorage.Remove("accessToken");
+            SignInAtTheWebForm("demo", "demo");
+            try
+            {
+                OnMain(() => app.App.MainPage = new ZenriDex.Views.Launch.AppInitScreen());
+                app.WaitFor<QuickViewPage>();
+                Assert.Equal("u-demo", (string)app.Server.Tokens.Read(SecureStorage.GetAsync("accessToken").Result, "access")["sub"]);
+            }
+            finally
+            {
+                global::Android.Webkit.CookieManager.Instance.RemoveAllCookie();
+            }
+        }
+
         // A3: back from the background with its access token expired, the app gets new tokens with its refresh
         // token (which the backend then retires) and connects again, still on the dashboard.
         [Fact]
@@ -267,14 +287,19 @@ namespace ZenriDex.Tests.App
         // The user sends the form; the web view keeps the cookies it gets and reports the page loaded.
         void SubmitLoginForm(OAuthPageWebViewControl web, string user, string password)
         {
+            SignInAtTheWebForm(user, password);
+            var url = app.Server.Url + "/oauth/login";
+            OnMain(() => ((IWebViewController)web).SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = url }, url, WebNavigationResult.Success)));
+        }
+
+        void SignInAtTheWebForm(string user, string password)
+        {
             var reply = browser.PostAsync(app.Server.Url + "/oauth/login", new FormUrlEncodedContent(new Dictionary<string, string>
             {
                 ["username"] = user, ["password"] = password
             })).Result;
             foreach (var cookie in reply.Headers.TryGetValues("Set-Cookie", out var cookies) ? cookies : new string[0])
                 global::Android.Webkit.CookieManager.Instance.SetCookie(app.Server.Url, cookie);
-            var url = app.Server.Url + "/oauth/login";
-            OnMain(() => ((IWebViewController)web).SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = url }, url, WebNavigationResult.Success)));
         }
 
         // The web view's renderer: it attaches the view's effects.

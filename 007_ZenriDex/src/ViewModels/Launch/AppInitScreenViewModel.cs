@@ -2,7 +2,7 @@
  * Picks the first screen from the stored sign-in cookies once the start page becomes active. A
  * stored OAuth cookie is checked with the server: a match opens the main page, a rejection returns
  * to web sign-in, and any other error opens the login form. A refresh cookie alone opens web
- * sign-in, and no cookie opens the login form. The check runs on a background task so the start
+ * sign-in; with no cookie the stored tokens' connection picks the page. The check runs on a background task so the start
  * screen stays responsive while the server answers.
  */
 using ZenriDex.Helper;
@@ -93,7 +93,7 @@ namespace ZenriDex.ViewModels.Launch
 
               if (authResponse !=null &&  authResponse.Result.status == "ok")
               { //User Account Found
-                Helper.Helper.LaunchPage(new LandingPage());
+                Helper.Helper.LaunchPage(() => new LandingPage());
              }
    }
    catch (UnauthorizedException) {
@@ -101,7 +101,7 @@ namespace ZenriDex.ViewModels.Launch
        // The rejected cookie is cleared before web sign-in opens, so the next read of the OAuth
        // cookie finds none.
        DependencyService.Get<ICookieManager>().ClearCookie();
-      Helper.Helper.LaunchPage(new OAuthPage());
+      Helper.Helper.LaunchPage(() => new OAuthPage());
     }
    catch (AggregateException ae)
    {
@@ -114,18 +114,18 @@ namespace ZenriDex.ViewModels.Launch
           {
              flag = true;
             DependencyService.Get<ICookieManager>().ClearCookie();
-             Helper.Helper.LaunchPage(new OAuthPage());
+             Helper.Helper.LaunchPage(() => new OAuthPage());
            break;
          }
          }
      if (!flag)
          {
-        Helper.Helper.LaunchPage(new LoginPage(new LoginPageViewModel()));
+        Helper.Helper.LaunchPage(() => new LoginPage(new LoginPageViewModel()));
          }
 
      }
   catch (Exception e) {
-                  Helper.Helper.LaunchPage(new LoginPage(new LoginPageViewModel()));
+                  Helper.Helper.LaunchPage(() => new LoginPage(new LoginPageViewModel()));
             } 
                      
             }
@@ -133,13 +133,11 @@ namespace ZenriDex.ViewModels.Launch
             {
                 // Without an OAuth cookie, a refresh cookie still leads to web sign-in instead of
                 // the login form.
-                Helper.Helper.LaunchPage(new OAuthPage());
+                Helper.Helper.LaunchPage(() => new OAuthPage());
                 return;
             }
-            else
-            { // Show Login Page
-                Helper.Helper.LaunchPage(new NavigationPage(new LoginPage(new LoginPageViewModel())));
-            }
+            // With no cookie the stored tokens decide: the backend runner leaves this screen for the
+            // landing page once it connects, or for the login page when there are none.
         }
 
         #endregion

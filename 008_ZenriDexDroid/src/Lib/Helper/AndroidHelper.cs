@@ -38,6 +38,7 @@ namespace ZenriDex.Droid.Lib.Helper
             DependencyService.Register<IPlatformInfo, PlatformInfo>();
             DependencyService.Register<IEncryptionManager, EncryptionManager>();
             DependencyService.Register<IFileSystemManager, FileSystemManager>();
+            DependencyService.Register<ICookieManager, CookieManager>();
             Registrar.Registered.Register(typeof(AsciiKeyboardEntry), typeof(AsciiKeyboardEntryRenderer));
             Registrar.Registered.Register(typeof(NumericKeyboardEntry), typeof(NumericKeyboardEntryRenderer));
             Registrar.Registered.Register(typeof(Editor), typeof(CustomEditorRenderer));
