@@ -137,9 +137,9 @@ namespace ZenriDex.ViewModels.Settings
         /// <param name="obj"></param>
         private async void RemoveFavouriteDeviceFromList(object obj)
         {
-            // The move between lists runs on a thread-pool task, and the save runs only after that
-            // task completes, so the saved list no longer contains the removed item.
-            await Task.Run(() =>
+            // The move between lists runs on the main thread, where the lists are shown, and the save
+            // runs only after it completes, so the saved list no longer contains the removed item.
+            await Xamarin.Forms.Device.InvokeOnMainThreadAsync(() =>
             {
                 DeviceListItem deviceToRemove = obj as DeviceListItem;
                 deviceToRemove.IsFavourite = false;
@@ -195,7 +195,7 @@ namespace ZenriDex.ViewModels.Settings
         /// </summary>
         async void AddFavouriteDeviceToList(object obj)
         {
-            await Task.Run(() =>
+            await Xamarin.Forms.Device.InvokeOnMainThreadAsync(() =>
             {
                 DeviceListItem deviceToAdd = obj as DeviceListItem;
                 // Get the FavouriteDevice
