@@ -161,7 +161,10 @@ namespace ZenriDex.Tests.App
             var shutter = Control<RollerShutterControlModel>(OpenDevice("dc_shade", Shutter));
             Assert.True(shutter.ShowDirectionControl);
             SignedInApp.OnMain(() => shutter.StartCommand.Execute(null));
-            SignedInApp.Until(() => app.Store(s => Attr(s, Shutter, "0102", "0011")) == "1" && !shutter.ShouldSendRequest, "the auto configuration running, as the card shows");
+            // The report of the running configuration refreshes the card (from the device list, where the direction is still
+            // the old one) on the main thread after the list took it: the direction is switched after that.
+            var devices = DependencyService.Get<ZenriDex.Data.Device.IDeviceService>();
+            SignedInApp.Until(() => ZenriDex.Helper.Helper.TryGetIncap(devices.GetDevice(Shutter), Shutter, "01", "0102")?["0011"]?.ToString() == "1" && !shutter.ShouldSendRequest, "the auto configuration running, as the card shows");
             SignedInApp.OnMain(() => shutter.IsSwitchEnabled = true);
             SignedInApp.Until(() => app.Store(s => Attr(s, Shutter, "0102", "FF00")) == "true", "the direction reversed");
             OnMain(() => Nav.PopToRootAsync());
