@@ -16,7 +16,8 @@ namespace ZenriDex.Data.Filters.Impl
 
         public override async Task<bool> HandleBroadcastAsync(GatewayBroadcast broadcast)
         {
-            await this.gatewayService.AddGatewayActivated(new ActivatedGatewayBroadcast { data = broadcast.data, gatewayId = broadcast.gatewayId, status = broadcast.status });
+            // The gateway lists change on the main thread, where the pages read them and where an activation's answer adds to them.
+            await Xamarin.Forms.Device.InvokeOnMainThreadAsync(() => this.gatewayService.AddGatewayActivated(new ActivatedGatewayBroadcast { data = broadcast.data, gatewayId = broadcast.gatewayId, status = broadcast.status }));
             return true;
         }
     }

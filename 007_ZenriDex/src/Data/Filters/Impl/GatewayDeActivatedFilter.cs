@@ -16,7 +16,8 @@ namespace ZenriDex.Data.Filters.Impl
 
         public override Task<bool> HandleBroadcastAsync(GatewayBroadcast broadcast)
         {
-            this.gatewayService.GatewayDeActivated(broadcast);
+            // The gateway lists change on the main thread, where the pages read them.
+            Xamarin.Forms.Device.BeginInvokeOnMainThread(() => this.gatewayService.GatewayDeActivated(broadcast));
             return Task.FromResult(true);
         }
     }
