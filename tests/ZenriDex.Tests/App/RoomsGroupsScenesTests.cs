@@ -284,6 +284,7 @@ namespace ZenriDex.Tests.App
                 Until(() => app.Store(s => s.Gateway(Seed.Home).Scenes.Any(x => (string)x["name"] == "Movie time"
                     && (string)x["actions"][0]["advancedParamId"] == "set_mode" && (string)x["actions"][0]["params"][0]["mode"] == "night")), "the scene in the home");
                 DismissWhatNext();
+                Until(() => !(app.Shown is ScenesWizardPage), "the wizard closed");
             }
             finally { app.Store(s => s.Gateway(Seed.Home).Scenes.RemoveAll(x => (string)x["name"] == "Movie time")); }
         }

@@ -124,6 +124,8 @@ namespace ZenriDex.Tests.App
         public void RulesTabListsRulesAndItsSwitchDisablesOne()
         {
             OwnRule("g1", true);
+            // Reports of rule changes earlier tests made land before the answer to a request sent now, so they are not counted.
+            OnMain(() => Xamarin.Forms.DependencyService.Get<ZenriDex.Data.Rules.IRuleService>().GetRulesAsync());
             var changes = 0;
             var listener = new object();
             OnMain(() => Xamarin.Forms.MessagingCenter.Subscribe<object, ZenriDex.Models.Responses.GetRulesResponse>(listener, ZenriDex.Helper.Constants.Messages.RULES_CHANGED, (s, r) => System.Threading.Interlocked.Increment(ref changes)));
@@ -232,6 +234,7 @@ namespace ZenriDex.Tests.App
                         wizard.SaveAdvancedRuleCommand.Execute(null);
                     });
                     SignedInApp.Until(() => app.Store(s => (string)Rule(s, "g3")["name"]) == "Weekday wake-up", "rule g3 renamed in the backend");
+                    SignedInApp.Until(() => !(app.Shown is AdvanceRuleWizardPage), "the wizard closed");
                 });
                 var saved = app.Store(s => Rule(s, "g3").DeepClone());
                 Assert.Equal(new[] { "time_is/hour/7", "time_is/minute/30", "weekdays/dow/[1,2]" },
@@ -289,6 +292,7 @@ namespace ZenriDex.Tests.App
                     wizard.SaveAdvancedRuleCommand.Execute(null);
                 });
                 SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Rules.Any(r => (string)r["name"] == "Evening away")), "the rule in the backend");
+                SignedInApp.Until(() => !(app.Shown is AdvanceRuleWizardPage), "the wizard closed");
                 var saved = app.Store(s => s.Gateway(Seed.Home).Rules.Single(r => (string)r["name"] == "Evening away").DeepClone());
                 Assert.Equal("advanced", (string)saved["type"]);
                 Assert.Equal(new[] { "time_is/hour/21", "time_is/minute/15" },
@@ -357,6 +361,7 @@ namespace ZenriDex.Tests.App
                         plan.OnSaveScheduleCommand.Execute(null);
                     });
                     SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Rules.Any(r => (string)r["name"] == "Breakfast")), "the feeding plan in the backend");
+                    app.WaitFor<ScheduleListPage>();
                 });
                 var saved = app.Store(s => s.Gateway(Seed.Home).Rules.Single(r => (string)r["name"] == "Breakfast").DeepClone());
                 Assert.Equal("scheduler/Europe/Berlin", $"{saved["type"]}/{saved["timezone"]}"); // the home's time zone
