@@ -1,7 +1,7 @@
 /*
  * Gateway event broadcast as one flat class. It holds device fields such as deviceId, deviceName,
- * endpoint and cluster_id, rule fields ruleName and ruleId, an alertMsg, a tags list and nested
- * _childDocuments_.
+ * endpoint and cluster_id, rule fields ruleName and ruleId, an alertMsg with its sourceReports, a tags
+ * list and nested _childDocuments_.
  */
 using System.Collections.Generic;
 using ZenriDex.Data;
@@ -32,6 +32,7 @@ namespace ZenriDex.Models.Responses
             public string ruleName { get; set; }
             public string ruleId { get; set; }
             public string alertMsg { get; set; }
+            public List<string> sourceReports { get; set; }
 
         
     }
