@@ -125,7 +125,7 @@ namespace ZenriDex.Tests.App
         {
             OwnRule("g1", true);
             // Reports of rule changes earlier tests made land before the answer to a request sent now, so they are not counted.
-            OnMain(() => Xamarin.Forms.DependencyService.Get<ZenriDex.Data.Rules.IRuleService>().GetRulesAsync());
+            OnMain(async () => { await Xamarin.Forms.DependencyService.Get<ZenriDex.Data.Rules.IRuleService>().GetRulesAsync(); });
             var changes = 0;
             var listener = new object();
             OnMain(() => Xamarin.Forms.MessagingCenter.Subscribe<object, ZenriDex.Models.Responses.GetRulesResponse>(listener, ZenriDex.Helper.Constants.Messages.RULES_CHANGED, (s, r) => System.Threading.Interlocked.Increment(ref changes)));
