@@ -74,7 +74,7 @@ namespace ZenriDex.Tests.App
             finally
             {
                 await Home();
-                if (Selected != Seed.Home) await DependencyServiceGateway().SelectGatewayAsync(Seed.Home, true);
+                if (Selected != Seed.Home) OnMain(() => DependencyServiceGateway().SelectGatewayAsync(Seed.Home, true));
             }
         }
 
@@ -283,7 +283,7 @@ namespace ZenriDex.Tests.App
             finally
             {
                 await Home();
-                if (Selected != Seed.Home) await DependencyServiceGateway().SelectGatewayAsync(Seed.Home, true);
+                if (Selected != Seed.Home) OnMain(() => DependencyServiceGateway().SelectGatewayAsync(Seed.Home, true));
             }
         }
 

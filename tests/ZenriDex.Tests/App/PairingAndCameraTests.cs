@@ -95,7 +95,7 @@ namespace ZenriDex.Tests.App
             const string node = "000d6f0000000701";
             app.WaitFor<QuickViewPage>();
             app.Store(s => { s.Gateway(Seed.Home).Devices.Add(Seed.Device(node, "Hall siren", "DALROFEN0401", "0051", null, Seed.Cap("0006", ("0000", false)))); return 0; });
-            await Xamarin.Forms.DependencyService.Get<ZenriDex.Data.Device.IDeviceService>().GetDevicesAsync();
+            OnMain(async () => { await Xamarin.Forms.DependencyService.Get<ZenriDex.Data.Device.IDeviceService>().GetDevicesAsync(); }); // the app's lists change on the main thread
             // Nothing in the app opens the page; it is a modal page, as its close (PopModalPage) says.
             OnMain(() => app.App.MainPage.Navigation.PushModalAsync(new Xamarin.Forms.NavigationPage(new RemoveDeviceInstructionPage(node, "Hall siren", null, Nav))));
             var page = (RemoveDeviceInstructionPageViewModel)app.WaitFor<RemoveDeviceInstructionPage>().BindingContext;
@@ -135,7 +135,7 @@ namespace ZenriDex.Tests.App
             device["endpoints"][0]["outcaps"] = new JsonArray(Seed.Cap("C38A", ("0003", false)));
             var devices = Xamarin.Forms.DependencyService.Get<ZenriDex.Data.Device.IDeviceService>();
             app.Store(s => { s.Gateway(Seed.Home).Devices.Add(device); return 0; });
-            await devices.GetDevicesAsync();
+            OnMain(async () => { await devices.GetDevicesAsync(); });
             try
             {
                 OnMain(() => Nav.PushAsync(new DeviceDetailsPage(Camera))); // as a device row's watch-stream button does
@@ -145,7 +145,7 @@ namespace ZenriDex.Tests.App
             {
                 OnMain(() => Nav.PopToRootAsync());
                 app.Store(s => s.Gateway(Seed.Home).Devices.RemoveAll(d => (string)d["id"] == Camera));
-                await devices.GetDevicesAsync();
+                OnMain(async () => { await devices.GetDevicesAsync(); });
             }
         }
 

@@ -283,14 +283,14 @@ namespace ZenriDex.Tests.App
             app.WaitFor<QuickViewPage>();
             app.Store(s => { s.Integrations.Add(new JsonObject { ["id"] = "car-1", ["partnerId"] = "obrobex_car", ["username"] = "demo", ["valid"] = true }); return 0; });
             var gateways = DependencyService.Get<IGatewayService>();
-            await gateways.SelectGatewayAsync(Seed.Home); // the car integration is looked up when the home is selected
+            OnMain(() => gateways.SelectGatewayAsync(Seed.Home)); // the car integration is looked up when the home is selected
             Assert.True(gateways.IsObrobexCarGateway(Seed.Home));
             OpenPushFromBackground(Seed.Home, "car-alert-1");
             var car = (ObrobexCarPageViewModel)app.WaitFor<OzomeCarPage>().BindingContext;
             Assert.EndsWith($"?gatewayId={Seed.Home}&alertId=car-alert-1", car.ObrobexCarPageWebRequest.url);
             app.Store(s => s.Integrations.RemoveAll(i => Ctx.Str(i["id"]) == "car-1"));
             OnMain(() => Nav.PopToRootAsync());
-            await gateways.SelectGatewayAsync(Seed.Home);
+            OnMain(() => gateways.SelectGatewayAsync(Seed.Home));
         }
 
         // P3: a tapped alert push (gateway and alert id) opens the alert's details when the app comes back to the front.

@@ -235,7 +235,7 @@ namespace ZenriDex.Tests.App
                 gw.Scenes.Add(scene);
                 return (string)scene["id"];
             });
-            await DependencyService.Get<ZenriDex.Data.Rules.IRuleService>().GetScenesReadOnly();
+            OnMain(async () => { await DependencyService.Get<ZenriDex.Data.Rules.IRuleService>().GetScenesReadOnly(); });
             return id;
         }
 
@@ -294,7 +294,7 @@ namespace ZenriDex.Tests.App
         [Fact]
         public async Task DuplicateSceneSavesACopy()
         {
-            await DependencyService.Get<ZenriDex.Data.Rules.IRuleService>().GetScenesReadOnly();
+            OnMain(async () => { await DependencyService.Get<ZenriDex.Data.Rules.IRuleService>().GetScenesReadOnly(); });
             var scene = await OpenSceneAsync("scene1");
             OnMain(() => scene.DuplicateCommand.Execute(null));
             Until(() => app.Shown is ScenesWizardPage copy && copy.BindingContext != scene, "the copy in the wizard");
