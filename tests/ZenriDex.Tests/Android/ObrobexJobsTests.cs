@@ -41,6 +41,11 @@ namespace ZenriDex.Tests.Android
         [Fact]
         public void PushThatStartsTheAppOpensItsDeviceInItsHome() => Run(nameof(PushThatStartsTheAppOpensItsDeviceInItsHome));
 
+        // A2 after the README start: a new user (nothing stored) signs in at the login page's web form and lands on the
+        // dashboard; when the backend is then lost, the app keeps trying with the reconnecting popup up.
+        [Fact]
+        public void NewUserSignedInKeepsReconnectingWhenTheBackendIsLost() => Run(nameof(NewUserSignedInKeepsReconnectingWhenTheBackendIsLost));
+
         static void Run(string job)
         {
             var start = new ProcessStartInfo("dotnet", $"\"{typeof(ObrobexJobsTests).Assembly.Location}\" {job}")
@@ -64,10 +69,12 @@ namespace ZenriDex.Tests.Android
             {
                 [nameof(TuyaWizardStartsEzPairingInTheTuyaSdk)] = TuyaWizard,
                 [nameof(PushThatStartsTheAppOpensItsDeviceInItsHome)] = PushStart,
+                [nameof(NewUserSignedInKeepsReconnectingWhenTheBackendIsLost)] = NewUserReconnects,
             };
             try
             {
                 using var server = BackendServer.StartAsync("http://127.0.0.1:0").GetAwaiter().GetResult();
+                backend = server;
                 // The shipped settings, with the stand-in's address where they name 127.0.0.1:5080.
                 ConfigurationManager.Initialise(typeof(ZenriDex.App).Assembly.GetManifestResourceStream("ZenriDex.App.config"));
                 var address = new Uri(server.Url).Authority;
@@ -85,6 +92,8 @@ namespace ZenriDex.Tests.Android
                 return 1;
             }
         }
+
+        static BackendServer backend;
 
         static T Shown<T>() where T : Page
         {
@@ -140,6 +149,39 @@ namespace ZenriDex.Tests.Android
             var device = (DeviceDetailsPageViewModel)Shown<DeviceDetailsPage>().BindingContext;
             Assert.Equal("Kitchen light", device.DeviceName);
             Assert.Equal(Seed.Holiday, ((ZenriDex.App)Application.Current).State.CurrentGatewayId);
+        }
+
+        static void NewUserReconnects()
+        {
+            // A new user: no tokens stored.
+            Xamarin.Essentials.SecureStorage.Remove("accessToken");
+            Xamarin.Essentials.SecureStorage.Remove("refreshToken");
+            Launcher.Start("Obrobex", Console.WriteLine, TimeSpan.FromSeconds(60));
+            var login = (LoginPageV2ViewModel)Shown<LoginPageV2>().BindingContext;
+            SignedInApp.OnMain(() => login.LoginButtonClickCommand.Execute(null));
+            var page = Shown<OAuthPage2>();
+            var web = page.FindByName<ZenriDex.Controls.OAuthPageWebViewControl>("webView");
+            SignedInApp.OnMain(() => ((IElementController)web).EffectControlProvider = new WebViewHost());
+            SignedInApp.Until(() => ((OAuthPage2ViewModel)page.BindingContext).WebViewRequestData != null, "the sign-in address");
+            // The user sends the form; the web view keeps the cookies it gets and reports the page loaded.
+            using var browser = new System.Net.Http.HttpClient(new System.Net.Http.HttpClientHandler { UseCookies = false });
+            var reply = browser.PostAsync(backend.Url + "/oauth/login", new System.Net.Http.FormUrlEncodedContent(new Dictionary<string, string>
+            {
+                ["username"] = "demo", ["password"] = "demo"
+            })).Result;
+            foreach (var cookie in reply.Headers.GetValues("Set-Cookie"))
+                global::Android.Webkit.CookieManager.Instance.SetCookie(backend.Url, cookie);
+            var url = backend.Url + "/oauth/login";
+            SignedInApp.OnMain(() => ((IWebViewController)web).SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = url }, url, WebNavigationResult.Success)));
+            Shown<QuickViewPage>();
+            backend.Dispose();
+            Shown<ZenriDex.Views.Popups.ReconnectingPopupPage>();
+        }
+
+        // The web view's renderer: it attaches the view's effects.
+        sealed class WebViewHost : IEffectControlProvider
+        {
+            public void RegisterEffect(Effect effect) { }
         }
     }
 }
