@@ -17,7 +17,9 @@ namespace ZenriDex.Tests.Widget
             AccessToken = access, AccessTokenCookieName = BackendServer.AccessCookie, AccessTokenCookiePath = server.Url + "/",
             RefreshToken = refresh, RefreshTokenCookieName = BackendServer.RefreshCookie, RefreshTokenCookiePath = server.Url + "/",
             Channel = "brivalia", Referrer = server.Url + "/", RefreshTokenUrl = server.Url + "/oauth/authorize?state=native&channel=brivalia",
-            WebSocketUrl = server.Url.Replace("http://", "ws://") + "/glient?channel=brivalia"
+            // By name: WebSocket4Net's SuperSocket.ClientEngine 0.9.0 drops a connect to an IP address that completes at once
+            // (a loopback connect may), and the widget hears nothing for its 15 s; by name a lookup comes first.
+            WebSocketUrl = "ws://localhost:" + new Uri(server.Url).Port + "/glient?channel=brivalia"
         };
 
         static Configuration Config(BackendServer server, TimeSpan? accessLifetime = null)
