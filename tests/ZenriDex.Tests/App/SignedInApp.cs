@@ -34,9 +34,10 @@ namespace ZenriDex.Tests.App
             var address = new Uri(Server.Url).Authority;
             foreach (var setting in ConfigurationManager.AppSettings.Where(s => s.Value.Contains("127.0.0.1:5080")))
                 setting.Value = setting.Value.Replace("127.0.0.1:5080", address);
-            // The brand's App.config asset (which the widget reads beside them) too.
+            // The brand's App.config asset (which the widget reads beside them) too, by host name: the widget's
+            // WebSocket library loses a connect to an IP address that completes at once (see WidgetJobsTests).
             var asset = Path.Combine(AppContext.BaseDirectory, "Assets", "App.config");
-            File.WriteAllText(asset, Regex.Replace(File.ReadAllText(asset), @"127\.0\.0\.1:\d+", address));
+            File.WriteAllText(asset, Regex.Replace(File.ReadAllText(asset), @"(127\.0\.0\.1|localhost):\d+", "localhost:" + new Uri(Server.Url).Port));
 
             var demo = Server.Store.UserByName("demo");
             Xamarin.Essentials.SecureStorage.SetAsync("accessToken", Server.Tokens.Issue(demo, "access")).Wait();
