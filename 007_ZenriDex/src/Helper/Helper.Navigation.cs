@@ -119,13 +119,7 @@ namespace ZenriDex.Helper
         /// <summary>
         /// Replaces the whole main page, e.g. with the login or landing page.
         /// </summary>
-        public static void LaunchPage(Page page)
-        {
-            Device.BeginInvokeOnMainThread(() =>
-            {
-                Application.Current.MainPage = page;
-            });
-        }
+        public static void LaunchPage(Page page) => LaunchPage(() => page);
 
         /// <summary>
         /// As LaunchPage, for a caller on a background task: the page is built on the main thread too.
