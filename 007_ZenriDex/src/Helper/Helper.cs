@@ -330,9 +330,9 @@ namespace ZenriDex.Helper
             if (childDocument.val_float != null) return Convert.ToString(childDocument.val_float, CultureInfo.InvariantCulture);
             if (childDocument.val_json != null) return childDocument.val_json.ToString();
             if (childDocument.val_array != null) return string.Join(",", childDocument.val_array);
-            if (childDocument.val_int != 0) return childDocument.val_int.ToString(CultureInfo.InvariantCulture);
-            if (childDocument.val_uint != 0) return childDocument.val_uint.ToString(CultureInfo.InvariantCulture);
-            if (childDocument.val_sint != 0) return childDocument.val_sint.ToString(CultureInfo.InvariantCulture);
+            if (childDocument.val_int != null) return childDocument.val_int.Value.ToString(CultureInfo.InvariantCulture);
+            if (childDocument.val_uint != null) return childDocument.val_uint.Value.ToString(CultureInfo.InvariantCulture);
+            if (childDocument.val_sint != null) return childDocument.val_sint.Value.ToString(CultureInfo.InvariantCulture);
             return childDocument.val_bool.ToString();
         }
 

@@ -170,6 +170,18 @@ namespace ZenriDex.Tests.App
             OnMain(() => Nav.PopToRootAsync());
         }
 
+        // C6: the shutter's report that its configuration is done (0011 = 0) offers Start again on its card.
+        [Fact]
+        public void RollerShutterOffersStartAgainWhenItsConfigurationIsDone()
+        {
+            app.Store(s => { var gw = s.Gateway(Seed.Home); s.SetAttribute(gw, gw.Device(Shutter), "01", "0102", "0011", 1); s.Flush(); return 0; });
+            var shutter = Control<RollerShutterControlModel>(OpenDevice("dc_shade", Shutter));
+            SignedInApp.Until(() => !shutter.ShouldSendRequest, "the configuration running");
+            app.Store(s => { var gw = s.Gateway(Seed.Home); s.SetAttribute(gw, gw.Device(Shutter), "01", "0102", "0011", 0); s.Flush(); return 0; });
+            SignedInApp.Until(() => shutter.ShouldSendRequest, "Start offered again");
+            OnMain(() => Nav.PopToRootAsync());
+        }
+
         // C6: the door lock's switch unlocks and locks the door.
         [Fact]
         public void DoorLockSwitchUnlocksAndLocks()

@@ -153,11 +153,11 @@ namespace ZenriDex.Data.Device
             object text = child.val_string ?? child.val_enum ?? child.val_bitmap ?? child.val_bm ?? child.val_byte ?? child.val_json ?? child.val_float ?? child.val;
             if (text != null)
                 return text;
-            if (child.val_int != 0)
+            if (child.val_int != null)
                 return child.val_int;
-            if (child.val_uint != 0)
+            if (child.val_uint != null)
                 return child.val_uint;
-            if (child.val_sint != 0)
+            if (child.val_sint != null)
                 return child.val_sint;
             return child.val_bool;
         }

@@ -16,7 +16,7 @@ namespace ZenriDex.Models.Responses
 		public string id { get; set; }
 		public string val { get; set; }
 
-		public int val_sint { get; set; }
+		public int? val_sint { get; set; }
 		public bool val_bool { get; set; }
 		public string val_bitmap { get; set; }
 		public string val_string { get; set; }
@@ -24,8 +24,8 @@ namespace ZenriDex.Models.Responses
 		/// val_int and val_uint are float, so integers above 16777216 lose precision: 16777217 is
 		/// stored as 16777216.
 		/// </summary>
-		public float val_int { get; set; }
-		public float val_uint { get; set; }
+		public float? val_int { get; set; }
+		public float? val_uint { get; set; }
 		public string val_bm { get; set; }
 		public string val_enum { get; set; }
 		public string val_byte { get; set; }
