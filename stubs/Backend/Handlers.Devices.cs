@@ -11,7 +11,7 @@ namespace Backend
     {
         static void RegisterDevices(Dictionary<string, Action<Ctx>> t)
         {
-            t["getDeviceReports"] = c => c.Data = Clone(c.Gw.Devices);
+            t["getDeviceReports"] = c => c.Data = new JsonArray(c.Gw.Devices.Select(d => Reported(c.Gw, d)).ToArray());
             t["sendActionCmd"] = t["sendGeneralCmd"] = c =>
             {
                 c.Data = Command(c.Store, c.Gw, c.Req, 0);
@@ -266,7 +266,15 @@ namespace Backend
 
         /// <summary>The device's report of its whole state (a device's own report, e.g. its firmware, too).</summary>
         public static void DeviceReport(Store s, Gw gw, JsonObject device) =>
-            s.Broadcast(gw.Id, "deviceReport", new JsonObject { ["gatewayId"] = gw.Id, ["data"] = device.DeepClone(), ["status"] = "ok" });
+            s.Broadcast(gw.Id, "deviceReport", new JsonObject { ["gatewayId"] = gw.Id, ["data"] = Reported(gw, device), ["status"] = "ok" });
+
+        /// <summary>A device as its gateway reports it: with the gateway's id.</summary>
+        static JsonNode Reported(Gw gw, JsonObject device)
+        {
+            var d = (JsonObject)device.DeepClone();
+            d["gatewayId"] = gw.Id;
+            return d;
+        }
 
         static void RemoveDevice(Store s, Gw gw, string id)
         {

@@ -90,7 +90,8 @@ namespace Backend
             t["ota/check_device_firmware"] = c =>
             {
                 var device = c.Gw.Device(c.S("id")) ?? throw new BackendError("unknown_device");
-                c.Data = new JsonObject { ["deviceId"] = Ctx.Str(device["id"]), ["status"] = 0 };
+                // The device's firmware status as its OTA cluster (0019, FF00) reports it; 0 (unknown) without one.
+                c.Data = new JsonObject { ["deviceId"] = Ctx.Str(device["id"]), ["status"] = Outcap(device, null, "0019")?["FF00"]?.DeepClone() ?? 0 };
             };
 
             t["gateway_backup/export_cloud"] = c =>

@@ -288,13 +288,17 @@ namespace ZenriDex.Tests.App
             Assert.Equal(ZenriDex.Helper.Helper.GetLocalizedString("device_info_firmware_schedule_firmware_update"), update.UpdateButtonText);
             SignedInApp.OnMain(() => update.UpdateFirmwareCommand.Execute(null));
             SignedInApp.Until(() => app.Store(s => Ctx.Str(Ota(s.Gateway(Seed.Home).Device(Lock))["FF00"])) == "5", "the upgrade scheduled");
-            SignedInApp.Until(() => update.UpdateButtonEnabled, "the button back");
+            var cancel = ZenriDex.Helper.Helper.GetLocalizedString("device_info_firmware_cancel_schedule_update");
+            SignedInApp.Until(() => update.UpdateButtonEnabled && update.UpdateButtonText == cancel, "the upgrade shown scheduled");
 
             Report(Lock, d => { Ota(d)["FF00"] = 4; Ota(d)["FF01"] = 37; });
             var progress = ZenriDex.Helper.Helper.GetLocalizedString("device_info_firmware_updating") + "(37%)";
             SignedInApp.Until(() => update.UpdateInProgress && update.FirmwareStatus == progress, "37 %");
             Report(Lock, d => { d["attributes"]["0006"] = "3.5.0"; Ota(d)["FF00"] = 1; Ota(d).Remove("FF01"); });
             SignedInApp.Until(() => update.FirmwareVersion == "3.5.0" && update.UpdateSuccessVisible && !update.UpdateInProgress, "the new version");
+            // Check update: the gateway's answer (the latest firmware) is shown and the button comes back.
+            SignedInApp.OnMain(() => update.UpdateFirmwareCommand.Execute(null));
+            SignedInApp.Until(() => update.UpdateButtonEnabled && !update.UpdateInProgress && update.UpdateSuccessVisible, "the check answered");
             OnMain(() => Nav.PopToRootAsync());
         }
     }

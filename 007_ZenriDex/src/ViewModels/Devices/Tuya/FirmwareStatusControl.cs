@@ -10,9 +10,9 @@ namespace ZenriDex.ViewModels.Devices.Tuya
             Unknown,
             LatestFirmwareAvailable,
             UpgradeAvailable,
-            UpgradeScheduled,
+            UpgradeFailed,
             Upgrading,
-            UpgradeFailed
+            UpgradeScheduled
         }
     }
 }
