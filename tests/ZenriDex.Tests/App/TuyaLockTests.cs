@@ -74,11 +74,13 @@ namespace ZenriDex.Tests.App
             return create;
         }
 
-        // CT1: the lock asks for a remote unlock; its page opens the popup, the unlock reaches the lock and the page follows its report.
+        // CT1: the lock asks for a remote unlock (after the app reloaded its devices); its page opens the popup, which counts
+        // down the request's time left, the unlock reaches the lock and the page follows its report.
         [Fact]
         public void RemoteUnlockOpensTheLock()
         {
             var control = OpenLock();
+            SignedInApp.OnMain(async () => { await DependencyService.Get<ZenriDex.Data.Device.IDeviceService>().GetDevicesAsync(); });
             app.Store(s =>
             {
                 var gw = s.Gateway(Seed.Home);
@@ -90,6 +92,7 @@ namespace ZenriDex.Tests.App
             SignedInApp.Until(() => control.HasRemoteUnlockRequested, "the unlock request on the lock's page");
             SignedInApp.OnMain(() => control.RemoteUnlockCommand.Execute(null));
             var popup = Popup<RemoteUnlockPopupPageViewModel>("the remote unlock popup");
+            Assert.StartsWith("01:", popup.RemainingTime);
             SignedInApp.OnMain(() => popup.UnlockCommand.Execute(null));
             SignedInApp.Until(() => app.Store(s => Attr(s, "FF9B", "0000")) == "02", "the lock unlocked");
             SignedInApp.Until(() => !control.HasRemoteUnlockRequested && PopupNavigation.Instance.PopupStack.Count == 0, "the request gone from the page");

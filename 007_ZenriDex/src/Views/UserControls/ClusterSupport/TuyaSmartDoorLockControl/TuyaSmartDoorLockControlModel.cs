@@ -116,6 +116,7 @@ namespace ZenriDex.Views.UserControls.ClusterSupport.TuyaSmartDoorLockControl
         public override void UpdateControl(Incap incap)
         {
             base.UpdateControl(incap);
+            this.incap = incap;
 
             // Re-applies attributes on every update, so the visibility flags and the countdown
             // follow the latest device state.
