@@ -15,7 +15,7 @@ namespace ZenriDex.Tests.App
     [Collection("App settings")]
     public class IRRemoteTests
     {
-        const string Hub = "000d6f0000000301";
+        const string Hub = "000d6f0000000301", Ac = "000d6f0000000302";
         readonly SignedInApp app;
 
         public IRRemoteTests(SignedInApp app) { this.app = app.Home(); }
@@ -83,6 +83,24 @@ namespace ZenriDex.Tests.App
             SignedInApp.OnMain(() => tile.OnIRTappedCommand.Execute(null));
             var list = app.WaitFor<RemoteChildrenPage>().FindByName<ListView>("listView");
             SignedInApp.Until(() => list.ItemsSource.Cast<RemoteChildViewModel>().Any(r => r.Id == id && r.Name == "Breezer 311"), "the new remote listed");
+            SignedInApp.OnMain(() => Nav.PopToRootAsync());
+        }
+
+        // Hub > its remotes > the AC's remote: the page shows the AC's reported temperature, mode and fan; + sends one degree above.
+        [Fact]
+        public void AcRemoteShowsTheAcsStateAndRaisesItsTemperature()
+        {
+            app.Store(s => { var gw = s.Gateway(Seed.Home); s.SetAttribute(gw, gw.Device(Ac), "01", "F204", "00A0", 1); s.SetAttribute(gw, gw.Device(Ac), "01", "F204", "00F0", 2); s.Flush(); return 0; });
+            var tile = HubTile();
+            SignedInApp.OnMain(() => tile.OnIRTappedCommand.Execute(null));
+            var list = app.WaitFor<RemoteChildrenPage>().FindByName<ListView>("listView");
+            RemoteChildViewModel remote = null;
+            SignedInApp.Until(() => (remote = list.ItemsSource.Cast<RemoteChildViewModel>().FirstOrDefault(r => r.Id == Ac)) != null, "the AC's remote listed");
+            SignedInApp.OnMain(() => remote.OpenRemoteControlCommand.Execute(null));
+            var ac = (ACRemoteControlViewModel)app.WaitFor<IRRemoteControlBasePage>().FindByName<ContentView>("remoteView").Content.BindingContext;
+            SignedInApp.Until(() => ac.SetTemperature == 23 && ac.ACHeatIsActive && ac.FanMediumIsActive, "23 °C, heating, medium fan");
+            SignedInApp.OnMain(() => ac.SendDelayedTemperatureCommand.Execute("04"));
+            SignedInApp.Until(() => app.Store(s => Ctx.Str(Store.Incap(s.Gateway(Seed.Home).Device(Ac), "01", "F204")["01"])) == "18", "24 °C (18 hex) sent");
             SignedInApp.OnMain(() => Nav.PopToRootAsync());
         }
 

@@ -415,8 +415,8 @@ namespace ZenriDex.ViewModels.Devices.Tuya.IR
         {
             for (int i = 0; i < deviceReportDatum.endpoints.Count; i++)
             {
-                string endpointName = deviceReportDatum.endpoints[i].endpointName;
-                var incap = Helper.Helper.TryGetIncap(deviceReportDatum, Convert.ToString(DeviceId), endpointName, ClusterId);
+                string endpoint = deviceReportDatum.endpoints[i].endpoint;
+                var incap = Helper.Helper.TryGetIncap(deviceReportDatum, Convert.ToString(DeviceId), endpoint, ClusterId);
                 if (incap != null)
                 {
                     var att = Helper.Helper.TryGetAttribute<string>(incap, attName);
