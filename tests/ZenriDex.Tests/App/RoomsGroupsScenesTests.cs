@@ -289,6 +289,45 @@ namespace ZenriDex.Tests.App
             finally { app.Store(s => s.Gateway(Seed.Home).Scenes.RemoveAll(x => (string)x["name"] == "Movie time")); }
         }
 
+        // F1: the scenes tab's add: "Party lights" with a device command (Ceiling light > switch on, offered among the light's
+        // commands) is saved; run from its wizard, it switches the light on (and the light is switched off again).
+        [Fact]
+        public async Task NewSceneWithADeviceCommandRunsIt()
+        {
+            try
+            {
+                OnMain(() => Nav.PushAsync(new ScenesWizardPage()));
+                var wizard = (ScenesWizardPageViewModel)app.WaitFor<ScenesWizardPage>().BindingContext;
+                OnMain(() => wizard.AddActionItemCommand.Execute(wizard.AdvancedRuleUIModel.ActionsCollection.Last()));
+                var categories = (ZenriDex.ViewModels.Rule.AdvancedRuleCategoryPageViewModel)app.WaitFor<ZenriDex.Views.Rule.AdvancedRuleCategoryPage>().BindingContext;
+                OnMain(() => categories.SelectedCategoryCommand.Execute(categories.Categories.Single(c => c.Id == "device")));
+                var devices = (ZenriDex.ViewModels.Rule.ChooseDevicePageViewModel)app.WaitFor<ZenriDex.Views.Rule.ChooseDevicePage>().BindingContext;
+                Until(() => devices.ListOfDevice?.SelectMany(g => g).Any(d => d.deviceId == Light) == true, "the ceiling light offered");
+                OnMain(() => devices.SelectedDeviceCommand.Execute(devices.ListOfDevice.SelectMany(g => g).First(d => d.deviceId == Light)));
+                var items = (ZenriDex.ViewModels.Rule.AdvancedRuleSubCategoryPageViewModel)app.WaitFor<ZenriDex.Views.Rule.AdvancedRuleSubCategoryPage>().BindingContext;
+                Until(() => items.SubCategoryCollection?.Any(x => (x.Tag as ZenriDex.Models.Responses.GAdvancedRuleItem)?.id == "switch_on") == true, "the light's commands offered");
+                OnMain(() => items.SelectedSubCategoryCommand.Execute(items.SubCategoryCollection.Single(x => (x.Tag as ZenriDex.Models.Responses.GAdvancedRuleItem)?.id == "switch_on")));
+                app.WaitFor<ScenesWizardPage>();
+                OnMain(() =>
+                {
+                    wizard.AdvancedRuleUIModel.RuleName = "Party lights";
+                    wizard.SaveScenesCommand.Execute(null);
+                });
+                Until(() => app.Store(s => s.Gateway(Seed.Home).Scenes.Any(x => (string)x["name"] == "Party lights")), "the scene in the home");
+                DismissWhatNext();
+                Until(() => !(app.Shown is ScenesWizardPage), "the wizard closed");
+                OnMain(async () => { await DependencyService.Get<ZenriDex.Data.Rules.IRuleService>().GetScenesReadOnly(); }); // the scenes tab's load
+                var scene = await OpenSceneAsync(app.Store(s => (string)s.Gateway(Seed.Home).Scenes.Single(x => (string)x["name"] == "Party lights")["id"]));
+                OnMain(() => scene.RunSceneCommand.Execute(null));
+                Until(() => app.Store(s => (bool)Store.Incap(s.Gateway(Seed.Home).Device(Light), "01", "0006")["0000"]), "the ceiling light on");
+            }
+            finally
+            {
+                app.Store(s => { s.SetAttribute(s.Gateway(Seed.Home), s.Gateway(Seed.Home).Device(Light), "01", "0006", "0000", false); s.Flush(); return 0; });
+                DropScenes("Party lights");
+            }
+        }
+
         // F1: the home's own scene ("Good night", as the stand-in holds it) duplicated from its wizard: saving the copy creates
         // "Copy of Good night" with the same actions.
         [Fact]

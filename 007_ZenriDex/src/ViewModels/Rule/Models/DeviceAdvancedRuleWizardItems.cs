@@ -118,7 +118,7 @@ namespace ZenriDex.ViewModels.Rule.Models
         private bool isColorTemperature;
 
         public DeviceAdvancedRuleWizardActionUIModel(GroupedVariablesRuleWizard groupedVariables)
-            : base(groupedVariables.Actions, AdvancedRuleCategory.device)
+            : base(groupedVariables.Actions, AdvancedRuleCategory.device_action)
         {
             Caption = Helper.Helper.GetLocalizedString("advance_rule_device");
             SubCaption = Helper.Helper.GetLocalizedString("advance_rule_command");
