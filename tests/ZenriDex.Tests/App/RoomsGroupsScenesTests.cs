@@ -316,7 +316,6 @@ namespace ZenriDex.Tests.App
                 Until(() => app.Store(s => s.Gateway(Seed.Home).Scenes.Any(x => (string)x["name"] == "Party lights")), "the scene in the home");
                 DismissWhatNext();
                 Until(() => !(app.Shown is ScenesWizardPage), "the wizard closed");
-                OnMain(async () => { await DependencyService.Get<ZenriDex.Data.Rules.IRuleService>().GetScenesReadOnly(); }); // the scenes tab's load
                 var scene = await OpenSceneAsync(app.Store(s => (string)s.Gateway(Seed.Home).Scenes.Single(x => (string)x["name"] == "Party lights")["id"]));
                 OnMain(() => scene.RunSceneCommand.Execute(null));
                 Until(() => app.Store(s => (bool)Store.Incap(s.Gateway(Seed.Home).Device(Light), "01", "0006")["0000"]), "the ceiling light on");
@@ -326,6 +325,36 @@ namespace ZenriDex.Tests.App
                 app.Store(s => { s.SetAttribute(s.Gateway(Seed.Home), s.Gateway(Seed.Home).Device(Light), "01", "0006", "0000", false); s.Flush(); return 0; });
                 DropScenes("Party lights");
             }
+        }
+
+        // F1: a new scene (a copy of "Good night") saved, "create rule" picked on the sheet that follows and the rule wizard left:
+        // back on the scene wizard, renamed and saved again, the scene it created is updated (no second scene).
+        [Fact]
+        public async Task NewSceneSavedAgainUpdatesIt()
+        {
+            OnMain(async () => { await DependencyService.Get<ZenriDex.Data.Rules.IRuleService>().GetScenesReadOnly(); });
+            var scene = await OpenSceneAsync("scene1");
+            OnMain(() => scene.DuplicateCommand.Execute(null));
+            Until(() => app.Shown is ScenesWizardPage copy && copy.BindingContext != scene, "the copy in the wizard");
+            var copy = (ScenesWizardPageViewModel)app.Shown.BindingContext;
+            try
+            {
+                OnMain(() => copy.SaveScenesCommand.Execute(null));
+                Until(() => Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Count > 0, "the what-next sheet");
+                var sheet = (ZenriDex.Controls.BottomSheetControl.BottomSheetContentPresenter.ViewModels.ScenePostCreatePickerViewModel)Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Last().BindingContext;
+                OnMain(() => sheet.CreateRuleCommand.Execute(null));
+                app.WaitFor<ZenriDex.Views.Rule.AdvanceRuleWizardPage>();
+                OnMain(() => Nav.PopAsync());
+                Until(() => app.Shown.BindingContext == copy, "back on the copy's wizard");
+                OnMain(() =>
+                {
+                    copy.AdvancedRuleUIModel.RuleName = "Party copy";
+                    copy.SaveScenesCommand.Execute(null);
+                });
+                Until(() => app.Store(s => s.Gateway(Seed.Home).Scenes.Any(x => (string)x["name"] == "Party copy")), "the copy renamed");
+                Assert.Equal(0, app.Store(s => s.Gateway(Seed.Home).Scenes.Count(x => (string)x["name"] == "Copy of Good night")));
+            }
+            finally { DropScenes("Copy of Good night"); DropScenes("Party copy"); }
         }
 
         // F1: the home's own scene ("Good night", as the stand-in holds it) duplicated from its wizard: saving the copy creates

@@ -386,6 +386,9 @@ namespace ZenriDex.ViewModels.Scenes
                         Helper.Helper.ShowToast(Helper.Helper.GetLocalizedString("edit_scene_page_save_scene"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
                         if (isNewRule)
                         {
+                            // A later Save (back from the rule the sheet offers) updates the scene just created.
+                            sceneId = AdvancedRuleUIModel.Id = response.data.id;
+                            await ruleService.GetScenesReadOnly();
                             var contentOption = await BottomSheetControl.DisplayBottomSheet(new ScenePostCreatePicker(Helper.Helper.GetLocalizedString("add_screen_scene"), response.data.id, 0, Helper.Helper.GetLocalizedString("done")));
                             if (contentOption == null && Helper.Helper.GetCurrentActivePage() is ScenesWizardPage)
                             {
