@@ -109,6 +109,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => reorder.ItemDragged.Execute(last));
             OnMain(() => reorder.ItemDropped.Execute(reorder.RoomsList.First()));
             Assert.Equal(last.Id, State.RoomsOrder.First());
+            Assert.Equal(State.RoomsOrder, reorder.RoomsList.Select(r => r.Id)); // the editor shows the order it stored
             OnMain(() => Nav.PopAsync());
             Until(() => rooms.RoomsList.First().Id == last.Id, "the room list in the new order");
 

@@ -105,10 +105,10 @@ namespace ZenriDex.ViewModels.Rooms
             var list = RoomsList.ToList();
             list.Remove(dragged);
             list.Insert(RoomsList.IndexOf(item), dragged);
-            var newList = new AsyncSortedObservableCollection<RoomsDraggableModel>();
+            _roomsService.SaveRoomsOrder(list);
+            var newList = new AsyncSortedObservableCollection<RoomsDraggableModel>(new RoomsOrderComparer());
             newList.AddRange(list);
             RoomsList = newList;
-            _roomsService.SaveRoomsOrder(list);
             ResetSeparators();
         }
 
