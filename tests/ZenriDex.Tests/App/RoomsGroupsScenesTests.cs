@@ -109,6 +109,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => reorder.ItemDragged.Execute(last));
             OnMain(() => reorder.ItemDropped.Execute(reorder.RoomsList.First()));
             Assert.Equal(last.Id, State.RoomsOrder.First());
+            Assert.Equal(State.RoomsOrder, reorder.RoomsList.Select(r => r.Id)); // the editor shows the order it stored
             OnMain(() => Nav.PopAsync());
             Until(() => rooms.RoomsList.First().Id == last.Id, "the room list in the new order");
 
@@ -287,6 +288,74 @@ namespace ZenriDex.Tests.App
                 Until(() => !(app.Shown is ScenesWizardPage), "the wizard closed");
             }
             finally { app.Store(s => s.Gateway(Seed.Home).Scenes.RemoveAll(x => (string)x["name"] == "Movie time")); }
+        }
+
+        // F1: the scenes tab's add: "Party lights" with a device command (Ceiling light > switch on, offered among the light's
+        // commands) is saved; run from its wizard, it switches the light on (and the light is switched off again).
+        [Fact]
+        public async Task NewSceneWithADeviceCommandRunsIt()
+        {
+            try
+            {
+                OnMain(() => Nav.PushAsync(new ScenesWizardPage()));
+                var wizard = (ScenesWizardPageViewModel)app.WaitFor<ScenesWizardPage>().BindingContext;
+                OnMain(() => wizard.AddActionItemCommand.Execute(wizard.AdvancedRuleUIModel.ActionsCollection.Last()));
+                var categories = (ZenriDex.ViewModels.Rule.AdvancedRuleCategoryPageViewModel)app.WaitFor<ZenriDex.Views.Rule.AdvancedRuleCategoryPage>().BindingContext;
+                OnMain(() => categories.SelectedCategoryCommand.Execute(categories.Categories.Single(c => c.Id == "device")));
+                var devices = (ZenriDex.ViewModels.Rule.ChooseDevicePageViewModel)app.WaitFor<ZenriDex.Views.Rule.ChooseDevicePage>().BindingContext;
+                Until(() => devices.ListOfDevice?.SelectMany(g => g).Any(d => d.deviceId == Light) == true, "the ceiling light offered");
+                OnMain(() => devices.SelectedDeviceCommand.Execute(devices.ListOfDevice.SelectMany(g => g).First(d => d.deviceId == Light)));
+                var items = (ZenriDex.ViewModels.Rule.AdvancedRuleSubCategoryPageViewModel)app.WaitFor<ZenriDex.Views.Rule.AdvancedRuleSubCategoryPage>().BindingContext;
+                Until(() => items.SubCategoryCollection?.Any(x => (x.Tag as ZenriDex.Models.Responses.GAdvancedRuleItem)?.id == "switch_on") == true, "the light's commands offered");
+                OnMain(() => items.SelectedSubCategoryCommand.Execute(items.SubCategoryCollection.Single(x => (x.Tag as ZenriDex.Models.Responses.GAdvancedRuleItem)?.id == "switch_on")));
+                app.WaitFor<ScenesWizardPage>();
+                OnMain(() =>
+                {
+                    wizard.AdvancedRuleUIModel.RuleName = "Party lights";
+                    wizard.SaveScenesCommand.Execute(null);
+                });
+                Until(() => app.Store(s => s.Gateway(Seed.Home).Scenes.Any(x => (string)x["name"] == "Party lights")), "the scene in the home");
+                DismissWhatNext();
+                Until(() => !(app.Shown is ScenesWizardPage), "the wizard closed");
+                var scene = await OpenSceneAsync(app.Store(s => (string)s.Gateway(Seed.Home).Scenes.Single(x => (string)x["name"] == "Party lights")["id"]));
+                OnMain(() => scene.RunSceneCommand.Execute(null));
+                Until(() => app.Store(s => (bool)Store.Incap(s.Gateway(Seed.Home).Device(Light), "01", "0006")["0000"]), "the ceiling light on");
+            }
+            finally
+            {
+                app.Store(s => { s.SetAttribute(s.Gateway(Seed.Home), s.Gateway(Seed.Home).Device(Light), "01", "0006", "0000", false); s.Flush(); return 0; });
+                DropScenes("Party lights");
+            }
+        }
+
+        // F1: a new scene (a copy of "Good night") saved, "create rule" picked on the sheet that follows and the rule wizard left:
+        // back on the scene wizard, renamed and saved again, the scene it created is updated (no second scene).
+        [Fact]
+        public async Task NewSceneSavedAgainUpdatesIt()
+        {
+            OnMain(async () => { await DependencyService.Get<ZenriDex.Data.Rules.IRuleService>().GetScenesReadOnly(); });
+            var scene = await OpenSceneAsync("scene1");
+            OnMain(() => scene.DuplicateCommand.Execute(null));
+            Until(() => app.Shown is ScenesWizardPage copy && copy.BindingContext != scene, "the copy in the wizard");
+            var copy = (ScenesWizardPageViewModel)app.Shown.BindingContext;
+            try
+            {
+                OnMain(() => copy.SaveScenesCommand.Execute(null));
+                Until(() => Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Count > 0, "the what-next sheet");
+                var sheet = (ZenriDex.Controls.BottomSheetControl.BottomSheetContentPresenter.ViewModels.ScenePostCreatePickerViewModel)Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Last().BindingContext;
+                OnMain(() => sheet.CreateRuleCommand.Execute(null));
+                app.WaitFor<ZenriDex.Views.Rule.AdvanceRuleWizardPage>();
+                OnMain(() => Nav.PopAsync());
+                Until(() => app.Shown.BindingContext == copy, "back on the copy's wizard");
+                OnMain(() =>
+                {
+                    copy.AdvancedRuleUIModel.RuleName = "Party copy";
+                    copy.SaveScenesCommand.Execute(null);
+                });
+                Until(() => app.Store(s => s.Gateway(Seed.Home).Scenes.Any(x => (string)x["name"] == "Party copy")), "the copy renamed");
+                Assert.Equal(0, app.Store(s => s.Gateway(Seed.Home).Scenes.Count(x => (string)x["name"] == "Copy of Good night")));
+            }
+            finally { DropScenes("Copy of Good night"); DropScenes("Party copy"); }
         }
 
         // F1: the home's own scene ("Good night", as the stand-in holds it) duplicated from its wizard: saving the copy creates
