@@ -1,5 +1,5 @@
 /*
- * One history list row: a device text and a gagent_ts value kept as a string.
+ * One history list row: a device text and a gagent_ts value kept as a string, shown as the row's Text and Time.
  */
 using Xamarin.Forms;
 using Newtonsoft.Json;
@@ -12,6 +12,8 @@ namespace ZenriDex.Models
 
         public string deviceText { get; set; }
         public string gagent_ts { get; set; }
+        public string Text => deviceText;
+        public string Time => gagent_ts;
     }
 
 }

@@ -2,7 +2,7 @@
  * View model of the history tab. The segmented control picks the filter (all, event, rule, alert,
  * report); the list is the gateway's attribute reports of that filter, read through
  * IHistoryService and turned into rows by IMetaTablesService.SetHistoryList, and scrolling to the
- * end loads the next page.
+ * end loads the next page. While the tab is shown, each new history document broadcast reloads the list.
  */
 using System;
 using System.Collections.ObjectModel;
@@ -72,12 +72,14 @@ namespace ZenriDex.ViewModels
         {
             base.OnViewModelActiveAsync(sender, eventArgs);
             MessagingCenter.Subscribe<object, GatewayModel>(this, Constants.Messages.CURRENT_GATEWAY_CHANGED, async (s, gateway) => await LoadAsync());
+            MessagingCenter.Subscribe<object, Doc>(this, Constants.Messages.HISTORY_ATTRIBUTE_BROADCAST, (s, doc) => Device.BeginInvokeOnMainThread(async () => await LoadAsync()));
             await LoadAsync();
         }
 
         public override void OnViewModelInactiveAsync(Page sender, EventArgs eventArgs)
         {
             MessagingCenter.Unsubscribe<object, GatewayModel>(this, Constants.Messages.CURRENT_GATEWAY_CHANGED);
+            MessagingCenter.Unsubscribe<object, Doc>(this, Constants.Messages.HISTORY_ATTRIBUTE_BROADCAST);
             base.OnViewModelInactiveAsync(sender, eventArgs);
         }
 

@@ -249,6 +249,26 @@ namespace ZenriDex.Tests.App
             });
         }
 
+        // P1/P2: while the history tab is shown, a new event of the home comes as a row showing its text and its time.
+        [Fact]
+        public void HistoryTabShowsANewEventWithItsTextAndTime()
+        {
+            app.WaitFor<QuickViewPage>();
+            var details = (DetailsPage)((NavigationPage)((LandingPage)app.App.MainPage).Detail).RootPage;
+            var history = details.Children.OfType<HistoryPage>().Single();
+            OnMain(() => details.CurrentPage = history);
+            SignedInApp.Until(() => !((HistoryPageViewModel)history.BindingContext).IsActivityIndicatorRunning, "the tab loaded");
+            var doc = AddDoc("event", "P2 event");
+            app.Store(s => { s.Flush(); return doc; }); // the stand-in pushes it
+            IEnumerable<Label> Labels(Element e) => ((IElementController)e).LogicalChildren.SelectMany(Labels).Prepend(e as Label).OfType<Label>();
+            Label[] row = null;
+            SignedInApp.Until(() => (row = ((ITemplatedItemsView<Cell>)history.FindByName<ListView>("listView")).TemplatedItems
+                .OfType<ViewCell>().Select(c => Labels(c.View).ToArray()).FirstOrDefault(l => l[0].Text == "P2 event")) != null, "the event's row");
+            var time = System.DateTime.Parse(Ctx.Str(doc["_gagent_ts"]), System.Globalization.CultureInfo.InvariantCulture);
+            Assert.EndsWith(time.ToString(", hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture), row.Last().Text);
+            OnMain(() => details.CurrentPage = details.Children[0]);
+        }
+
         // A push tapped while the app is in the background: it comes back to the front after the push is handed over.
         void OpenPushFromBackground(string gatewayId, string alertId)
         {
