@@ -3,6 +3,8 @@ using System.Collections.ObjectModel;
 using ZenriDex.Models.Responses;
 using ZenriDex.ViewModels.Popups;
 using ZenriDex.Views;
+using ZenriDex.Views.GatewayBackup;
+using ZenriDex.Views.Geofencing;
 using ZenriDex.Views.Rooms;
 using ZenriDex.Views.Settings;
 using Xamarin.Forms;
@@ -30,6 +32,10 @@ namespace ZenriDex.ViewModels
                     CreateItem("select_hub_page_title", "settings_select_hub.svg", () => new SelectHubPage(navigation)),
                     CreateItem("rooms", "room_main.svg", () => new ManageRoomsPage()),
                     CreateItem("manage_users", "remove_user.svg", () => new ManageUsersPage()),
+                    CreateItem("manage_location_page_title", "homeicon.svg", () => new ManageLocationPage()),
+                    CreateItem("gateway_backup", "cloud_backup.svg", () => new SelectGatewayBackupPage()),
+                    CreateItem("device_favorites", "star.svg", () => new FavoriteDevices()),
+                    CreateItem("scene_favorites", "scene_sun.svg", () => new FavoriteScenes()),
                     CreateItem("settings_application", "settings.svg", () => new ApplicationSettingsPage(navigation)),
                     CreateItem("settings_support", "contact_support.svg", () => new SupportPage()),
                     CreateItem("settings_about", "info.svg", () => new AboutPage(navigation)),

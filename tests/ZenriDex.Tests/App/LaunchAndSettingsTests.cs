@@ -213,18 +213,18 @@ namespace ZenriDex.Tests.App
             OnMain(() => Detail.PopToRootAsync());
         }
 
-        // K7: the favourite devices page (its own entry: no page of the app opens it) keeps a device added to the home's
+        // K7: the favourite devices page (its menu row) keeps a device added to the home's
         // favourites, shown among them when the page is opened again; removed, it is among the others again.
         [Fact]
         public void FavouriteDeviceIsKeptForTheHome()
         {
-            var devices = (FavoriteDevicesViewModel)OpenFavourites(() => new FavoriteDevices()).BindingContext;
+            var devices = (FavoriteDevicesViewModel)OpenFavourites<FavoriteDevices>("device_favorites").BindingContext;
             SignedInApp.Until(() => devices.ListOfOtherDevices.Any(d => d.Id == "000d6f0000000005"), "the home's devices");
             OnMain(() => devices.AddFavouriteDevice.Execute(devices.ListOfOtherDevices.First(d => d.Id == "000d6f0000000005")));
             SignedInApp.Until(() => DependencyService.Get<IConfigurationService>().GetFavouriteDevices(Seed.Home, null)?.Any(f => f.DeviceID == "000d6f0000000005") == true, "the favourite saved");
             OnMain(() => Detail.PopToRootAsync());
 
-            devices = (FavoriteDevicesViewModel)OpenFavourites(() => new FavoriteDevices()).BindingContext;
+            devices = (FavoriteDevicesViewModel)OpenFavourites<FavoriteDevices>("device_favorites").BindingContext;
             SignedInApp.Until(() => devices.ListOfFavouriteDevices.Any(d => d.Id == "000d6f0000000005"), "the favourite shown");
             OnMain(() => devices.RemoveFavouriteDevice.Execute(devices.ListOfFavouriteDevices.First(d => d.Id == "000d6f0000000005")));
             SignedInApp.Until(() => devices.ListOfOtherDevices.Any(d => d.Id == "000d6f0000000005")
@@ -232,29 +232,29 @@ namespace ZenriDex.Tests.App
             OnMain(() => Detail.PopToRootAsync());
         }
 
-        // K7: the favourite scenes page (its own entry) keeps the home's scene chosen as favourite, shown among them when
+        // K7: the favourite scenes page (its menu row) keeps the home's scene chosen as favourite, shown among them when
         // the page is opened again.
         [Fact]
         public void FavouriteSceneIsKeptForTheHome()
         {
             DependencyService.Get<IConfigurationService>().SaveFavouriteScenes(new List<FavoriteScene>(), Seed.Home); // none chosen yet
-            var scenes = (FavoriteScenesViewModel)OpenFavourites(() => new FavoriteScenes()).BindingContext;
+            var scenes = (FavoriteScenesViewModel)OpenFavourites<FavoriteScenes>("scene_favorites").BindingContext;
             SignedInApp.Until(() => scenes.ListOfOtherScenes.Any(s => s.Id == "scene1"), "the home's scenes");
             OnMain(() => scenes.AddFavouriteScene.Execute(scenes.ListOfOtherScenes.First(s => s.Id == "scene1")));
             SignedInApp.Until(() => DependencyService.Get<IConfigurationService>().GetFavouriteScenes(Seed.Home, null)?.Any(f => f.Id == "scene1") == true, "the favourite saved");
             OnMain(() => Detail.PopToRootAsync());
 
-            scenes = (FavoriteScenesViewModel)OpenFavourites(() => new FavoriteScenes()).BindingContext;
+            scenes = (FavoriteScenesViewModel)OpenFavourites<FavoriteScenes>("scene_favorites").BindingContext;
             SignedInApp.Until(() => scenes.ListOfFavouriteScenes.Any(s => s.Id == "scene1") && !scenes.NoFavouriteScenes, "the favourite shown");
             DependencyService.Get<IConfigurationService>().SaveFavouriteScenes(new List<FavoriteScene>(), Seed.Home);
             OnMain(() => Detail.PopToRootAsync());
         }
 
-        /// <summary>Builds the page on the main thread, pushes it and waits for it.</summary>
-        T OpenFavourites<T>(System.Func<T> page) where T : Page
+        /// <summary>Runs the page's side menu row and waits for the page.</summary>
+        T OpenFavourites<T>(string key) where T : Page
         {
             app.WaitFor<QuickViewPage>();
-            OnMain(() => Detail.PushAsync(page()));
+            OnMain(() => MenuItem(key).ActionCommand.Execute(null));
             return app.WaitFor<T>();
         }
 

@@ -28,7 +28,7 @@ using ZenriDex.Controls.BottomSheetControl.BottomSheetContentPresenter.ViewModel
 namespace ZenriDex.Tests.App
 {
     // Smartphones and geofencing (J), gateway backup (L), cloud integrations (O), history and alerts (P).
-    // Nothing in the app opens ManageLocationPage or SelectGatewayBackupPage, so those jobs start at the page.
+    // ManageLocationPage and SelectGatewayBackupPage are opened from their side menu rows.
     [Collection("App settings")]
     public class PhonesBackupHistoryTests
     {
@@ -46,15 +46,19 @@ namespace ZenriDex.Tests.App
             return app.WaitFor<T>();
         }
 
-        string PhoneInStore(string id) => app.Store(s => s.Gateway(Seed.Home).Device(id) is { } d ? Ctx.Str(d["name"]) : null);
-
-        // The location page opened as a modal (its close button shows only then).
-        ManageLocationViewModel OpenManageLocation()
+        /// <summary>Runs the side menu's row with that title and waits for its page.</summary>
+        T Menu<T>(string titleKey) where T : Page
         {
             app.WaitFor<QuickViewPage>();
-            OnMain(() => Nav.PushModalAsync(new NavigationPage(new ManageLocationPage(true))));
-            return (ManageLocationViewModel)app.WaitFor<ManageLocationPage>().BindingContext;
+            var menu = (LandingPageViewModel)((LandingPage)app.App.MainPage).BindingContext;
+            OnMain(() => menu.SettingsGroup.SelectMany(g => g).Single(i => i.Title == Helper.Helper.GetLocalizedString(titleKey)).ActionCommand.Execute(null));
+            return app.WaitFor<T>();
         }
+
+        string PhoneInStore(string id) => app.Store(s => s.Gateway(Seed.Home).Device(id) is { } d ? Ctx.Str(d["name"]) : null);
+
+        // The location page, opened from its menu row.
+        ManageLocationViewModel OpenManageLocation() => (ManageLocationViewModel)Menu<ManageLocationPage>("manage_location_page_title").BindingContext;
 
         // J1: "this phone" on the location page opens the smartphone wizard, which registers the phone on the home;
         // back on the location page, it is shown as this phone.
@@ -65,7 +69,7 @@ namespace ZenriDex.Tests.App
             var manage = RegisterThisPhone("Test phone");
             Assert.Equal(id, manage.MyPhone.Id);
             await DependencyService.Get<IPhoneService>().DeletePhone(id);
-            OnMain(() => manage.ClosePopupCommand.Execute(null));
+            OnMain(() => Nav.PopToRootAsync());
         }
 
         /// <summary>Location page > this phone > the wizard saves the phone (tracking off) and goes back, which lists it.</summary>
@@ -107,7 +111,7 @@ namespace ZenriDex.Tests.App
             await DependencyService.Get<IPhoneService>().DeletePhone(id);
             OnMain(() => ((PhoneService)DependencyService.Get<IPhoneService>()).StopGeofenceMonitoring(Seed.Home));
             SetGeofencing(false);
-            OnMain(() => manage.ClosePopupCommand.Execute(null));
+            OnMain(() => Nav.PopToRootAsync());
         }
 
         // J4: another paired phone is listed on the location page and deleted there.
@@ -121,7 +125,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => manage.DeletePhone.Execute(manage.OtherPhones.First(p => p.Id == "OTHERPHONE1")));
             SignedInApp.Until(() => PhoneInStore("OTHERPHONE1") == null, "the phone deleted");
             SignedInApp.Until(() => manage.IsOtherPhonesNotAdded, "the list emptied");
-            OnMain(() => manage.ClosePopupCommand.Execute(null));
+            OnMain(() => Nav.PopToRootAsync());
         }
 
         // J2: the location page's home location entry saves a tapped position with geofencing on and its radius.
@@ -149,7 +153,7 @@ namespace ZenriDex.Tests.App
             });
             SignedInApp.Until(() => Saved() == "52.52 13.4 false 300", "the seeded location back");
             app.Store(s => s.Gateway(Seed.Home).Info["geofence_radius"] = 200);
-            OnMain(() => manage.ClosePopupCommand.Execute(null));
+            OnMain(() => Nav.PopToRootAsync());
         }
 
         static T Find<T>(Element element) where T : Element => element as T
@@ -192,7 +196,7 @@ namespace ZenriDex.Tests.App
             SignedInApp.Until(() => app.Store(s => (bool)Store.Incap(s.Gateway(Seed.Home).Device("TRACKPHONE1"), "01", "FFAD")["0000"]) == false, "tracking off");
             await DependencyService.Get<IPhoneService>().DeletePhone("TRACKPHONE1");
             SetGeofencing(false);
-            OnMain(() => manage.ClosePopupCommand.Execute(null));
+            OnMain(() => Nav.PopToRootAsync());
         }
 
         // L1-L3: the backup choice opens the backup page, which backs the home up with a passphrase;
@@ -200,7 +204,7 @@ namespace ZenriDex.Tests.App
         [Fact]
         public async Task GatewayIsBackedUpAndRestored()
         {
-            var choice = (SelectGatewayBackupViewModel)Open(() => new SelectGatewayBackupPage()).BindingContext;
+            var choice = (SelectGatewayBackupViewModel)Menu<SelectGatewayBackupPage>("gateway_backup").BindingContext;
             OnMain(() => choice.OpenBackupCommand.Execute(null));
             var backup = (GatewayBackupViewModel)app.WaitFor<GatewayBackupPage>().BindingContext;
             var count = app.Store(s => s.Gateway(Seed.Home).Backups.Count);
