@@ -175,14 +175,22 @@ namespace ZenriDex.Data
 
         public WebSocketStates WebSocketState => IsRunning ? WebSocketStates.Active : WebSocketStates.Closed;
 
-        // The cookie sign-in's token cookie is stored as the token the connection sends, as the web sign-in stores it.
+        // The cookie sign-in's token cookie is stored as the token the connection sends, as the web sign-in stores it;
+        // an upgrade the backend answers 401 (a rejected token) is an UnauthorizedException, as the login service expects.
         public void Open(string url, List<KeyValuePair<string, string>> headers, Cookie cookie) => Task.Run(async () =>
         {
             if (cookie != null)
             {
                 await ((ITokenStore)this.TokenProvider).SetTokenAsync(cookie.Value);
             }
-            await StartAsync();
+            try
+            {
+                await StartAsync();
+            }
+            catch (System.Net.WebSockets.WebSocketException ex) when (ex.Message.Contains("'401'"))
+            {
+                throw new Exceptions.UnauthorizedException(ex.Message, ex);
+            }
         }).GetAwaiter().GetResult();
 
         public Task<T> SendLoginMessageAsync<T>(WebSocketOperation webSocketOperation) where T : WebSocketResponse => SendMessageAsync<T>(webSocketOperation);

@@ -82,6 +82,28 @@ namespace ZenriDex.Tests.App
             }
         }
 
+        // A1: a token cookie the backend has revoked (its refresh cookie too) is rejected at the connection's upgrade: the
+        // start screen clears the cookies and opens the web sign-in, whose new cookie then signs in.
+        [Fact]
+        public void RevokedCookieFromTheStartScreenOpensTheWebSignIn()
+        {
+            app.WaitFor<QuickViewPage>();
+            app.App.BackendHandlerRunner.StopAsync().Wait();
+            SecureStorage.Remove("accessToken");
+            SignInAtTheWebForm("demo", "demo");
+            var config = DependencyService.Get<IConfigurationService>();
+            var cookies = DependencyService.Get<ICookieManager>();
+            app.Server.Tokens.Revoke(cookies.GetCookie(config.GetOAuthCookiePath(), config.GetOAuthCookieName()).Value, "access");
+            app.Server.Tokens.Revoke(cookies.GetCookie(config.GetRefreshCookiePath(), config.GetRefreshCookieName()).Value, "refresh");
+            OnMain(() => app.App.MainPage = new ZenriDex.Views.Launch.AppInitScreen());
+            SignedInApp.Until(() => app.App.MainPage is ZenriDex.Views.OAuth.OAuthPage, "the web sign-in");
+            Assert.Null(cookies.GetCookie(config.GetOAuthCookiePath(), config.GetOAuthCookieName()));
+            SignInAtTheWebForm("demo", "demo");
+            OnMain(() => ((ZenriDex.ViewModels.OAuth.OAuthPageViewModel)app.App.MainPage.BindingContext).Cookie = cookies.GetCookie(config.GetOAuthCookiePath(), config.GetOAuthCookieName()));
+            app.WaitFor<QuickViewPage>();
+            global::Android.Webkit.CookieManager.Instance.RemoveAllCookie();
+        }
+
         // A3: back from the background with its access token expired, the app gets new tokens with its refresh
         // token (which the backend then retires) and connects again, still on the dashboard.
         [Fact]
