@@ -348,7 +348,7 @@ namespace ZenriDex.Data
                     this.Logger.LogWarning($"{{{Names.Message.Type}}} {{{Names.Message.Method}}} {{{Names.Message.Identifier}}} ({{{Names.Message.Size}:F1}} kb) timed out", Constants.Message.Request, request.action, request.requestId, data.SizeInKb());
                     throw new RequestTimeoutApiException("Request timed out", oce);
                 }
-                catch (Exception ex)
+                catch (Exception ex) when (!(ex is OperationFailedApiException))
                 {
                     this.RequestsMapping.Remove(request.requestId);
                     this.Logger.LogWarning($"{{{Names.Message.Type}}} {{{Names.Message.Method}}} {{{Names.Message.Identifier}}} ({{{Names.Message.Size}:F1}} kb) failed", Constants.Message.Request, request.action, request.requestId, data.SizeInKb());

@@ -109,6 +109,30 @@ namespace ZenriDex.Tests.App
             }
         }
 
+        // B2: a code the backend doesn't know shows the check's own error, and no gateway is claimed.
+        [Fact]
+        public async Task AddHubWithAWrongCodeShowsTheChecksError()
+        {
+            var alerts = new List<string>();
+            var listener = new object();
+            OnMain(() => MessagingCenter.Subscribe<Page, Xamarin.Forms.Internals.AlertArguments>(listener, Page.AlertSignalName, (p, a) => alerts.Add(a.Message)));
+            try
+            {
+                var model = (AddHubActivateViewModel)Push(() => new AddHubActivatePage(null)).BindingContext;
+                OnMain(() => model.EntryOneText = "ZZZ");
+                OnMain(() => model.EntryTwoText = "999");
+                OnMain(() => model.OnActivateClickCommand.Execute(null));
+                SignedInApp.Until(() => alerts.Contains(Helper.Helper.GetLocalizedString("add_hub_check_gateway_error")), "the check's error");
+                Assert.DoesNotContain(Helper.Helper.GetLocalizedString("add_hub_activate_gateway_error"), OnMain(() => alerts.ToArray()));
+                Assert.Empty(app.Store(s => s.Gateway(Seed.Spare).Members));
+            }
+            finally
+            {
+                OnMain(() => MessagingCenter.Unsubscribe<Page, Xamarin.Forms.Internals.AlertArguments>(listener, Page.AlertSignalName));
+                await Home();
+            }
+        }
+
         // B3: the edit-hub page's name prompt renames the home in the backend and on the page.
         [Fact]
         public async Task EditHubRenamesTheHome()
