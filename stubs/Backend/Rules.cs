@@ -79,13 +79,38 @@ namespace Backend
             if (deviceId == "TIME")
             {
                 var local = Local(gw, s.Now());
-                current = attr == "0004" ? local.Hour : attr == "0005" ? local.Minute : attr == "0007" ? (local.DayOfWeek == DayOfWeek.Sunday ? 7 : (int)local.DayOfWeek) : (JsonNode)null; // weekdays 1 (Monday) to 7
+                current = attr == "0004" ? local.Hour : attr == "0005" ? local.Minute : attr == "0007" ? (local.DayOfWeek == DayOfWeek.Sunday ? 7 : (int)local.DayOfWeek) // weekdays 1 (Monday) to 7
+                    : attr == "0008" ? Sun(gw, s.Now()) : (JsonNode)null;
             }
             else if (deviceId == gw.DocId)
                 current = attr == "FFF1" ? gw.Info["mode"] : attr == "FFF2" ? gw.Info["timezone"] : attr == "FFF3" ? gw.Info["tempUnit"] : null;
             else
                 current = Store.Incap(gw.Device(deviceId) ?? new JsonObject(), Ctx.Str(check["endpoint"]) ?? "01", Ctx.Str(check["clusterId"]))?[attr];
             return Match(current, check["value"]);
+        }
+
+        /// <summary>
+        /// TIME 0008: "sunrise" or "sunset" in the minute the sun rises or sets at the home's latitude and longitude, moved by its
+        /// sun_rise_offset or sun_set_offset (minutes); null in any other minute, with no location, or where the sun doesn't set.
+        /// The sunrise equation, for the solar day whose noon is nearest.
+        /// </summary>
+        static JsonNode Sun(Gw gw, DateTime utc)
+        {
+            if (!double.TryParse(Ctx.Str(gw.Info["latitude"]), NumberStyles.Float, CultureInfo.InvariantCulture, out var lat) ||
+                !double.TryParse(Ctx.Str(gw.Info["longitude"]), NumberStyles.Float, CultureInfo.InvariantCulture, out var lon)) return null;
+            double Sin(double degrees) => Math.Sin(degrees * Math.PI / 180);
+            var j2000 = new DateTime(2000, 1, 1, 12, 0, 0, DateTimeKind.Utc);
+            var day = Math.Round((utc - j2000).TotalDays - 0.0009 + lon / 360) + 0.0009 - lon / 360; // mean solar noon
+            var anomaly = (357.5291 + 0.98560028 * day) % 360;
+            var ecliptic = (anomaly + 1.9148 * Sin(anomaly) + 0.02 * Sin(2 * anomaly) + 0.0003 * Sin(3 * anomaly) + 180 + 102.9372) % 360;
+            var noon = day + 0.0053 * Sin(anomaly) - 0.0069 * Sin(2 * ecliptic);
+            var declination = Math.Asin(Sin(ecliptic) * Sin(23.4397));
+            var cosHour = (Sin(-0.833) - Sin(lat) * Math.Sin(declination)) / (Math.Cos(lat * Math.PI / 180) * Math.Cos(declination));
+            if (Math.Abs(cosHour) > 1) return null;
+            var hour = Math.Acos(cosHour) / (2 * Math.PI);
+            string Minute(DateTime t) => t.ToString("yyyyMMddHHmm");
+            DateTime At(double days, string offset) => j2000.AddDays(days).AddMinutes(int.TryParse(Ctx.Str(gw.Info[offset]), out var o) ? o : 0);
+            return Minute(utc) == Minute(At(noon - hour, "sun_rise_offset")) ? "sunrise" : Minute(utc) == Minute(At(noon + hour, "sun_set_offset")) ? "sunset" : null;
         }
 
         static DateTime Local(Gw gw, DateTime utc)

@@ -97,7 +97,8 @@ namespace Backend
                 ""category"":""comfort"",""categoryIcon"":""comfort"",""params"":[
                 {""id"":""sensor"",""category"":""device"",""type"":""check"",""config"":""DALROFEN0301"",""ruleJson"":{""templateParamId"":""sensor"",""clusterId"":""0406"",""attributeId"":""0000"",""value"":[""is"",true]}},
                 {""id"":""light"",""category"":""device"",""type"":""action"",""config"":""DALROFEN0101;DALROFEN0102;DALROFEN0401"",""ruleJson"":{""templateParamId"":""light"",""action"":""sendActionCmd"",""clusterId"":""0006"",""cmdId"":""01""}}]}}"));
-            // Building blocks of advanced rules and scenes: time checks (the hour and minute, the weekdays), the gateway's mode command
+            // Building blocks of advanced rules and scenes: time checks (the hour and minute, the weekdays, sunrise and sunset: the
+            // TIME attribute 0008 names the sun's event of the minute at the home's location), the gateway's mode command
             // and the on/off commands of a device with the on/off cluster. Each body names its parameters as {placeholder;param id};
             // each parameter's ruleJson is the check or action it makes, tagged with its item (advancedParamCategory/advancedParamId);
             // "{VALUE}" takes the value the user picks, "{MAC}" and "{EP}" the device and endpoint.
@@ -106,7 +107,11 @@ namespace Backend
                  {""id"":""hour"",""category"":""time"",""ruleJson"":{""advancedParamCategory"":""time"",""advancedParamId"":""time_is"",""deviceId"":""TIME"",""clusterId"":""0000"",""endpoint"":""00"",""attributeId"":""0004"",""value"":[""is"",""{VALUE}""],""paramValue"":""{VALUE}""}},
                  {""id"":""minute"",""category"":""predefined"",""ruleJson"":{""advancedParamCategory"":""time"",""advancedParamId"":""time_is"",""deviceId"":""TIME"",""clusterId"":""0000"",""endpoint"":""00"",""attributeId"":""0005"",""value"":[""is"",""{VALUE}""],""paramValue"":""{VALUE}""}}]},
                 {""id"":""weekdays"",""body"":""advanced_rule_weekdays"",""defaultBody"":""the day is {a weekday;dow}"",""params"":[
-                 {""id"":""dow"",""category"":""dow"",""ruleJson"":{""advancedParamCategory"":""time"",""advancedParamId"":""weekdays"",""deviceId"":""TIME"",""clusterId"":""0000"",""endpoint"":""00"",""attributeId"":""0007""}}]}]}}"),
+                 {""id"":""dow"",""category"":""dow"",""ruleJson"":{""advancedParamCategory"":""time"",""advancedParamId"":""weekdays"",""deviceId"":""TIME"",""clusterId"":""0000"",""endpoint"":""00"",""attributeId"":""0007""}}]},
+                {""id"":""sunrise"",""body"":""sunrise_sunset_offset_sunrise"",""defaultBody"":""at sunrise"",""params"":[
+                 {""id"":""sunrise"",""category"":""predefined"",""ruleJson"":{""advancedParamCategory"":""time"",""advancedParamId"":""sunrise"",""deviceId"":""TIME"",""clusterId"":""0000"",""endpoint"":""00"",""attributeId"":""0008"",""value"":[""is"",""sunrise""]}}]},
+                {""id"":""sunset"",""body"":""sunrise_sunset_offset_sunset"",""defaultBody"":""at sunset"",""params"":[
+                 {""id"":""sunset"",""category"":""predefined"",""ruleJson"":{""advancedParamCategory"":""time"",""advancedParamId"":""sunset"",""deviceId"":""TIME"",""clusterId"":""0000"",""endpoint"":""00"",""attributeId"":""0008"",""value"":[""is"",""sunset""]}}]}]}}"),
                 JsonNode.Parse(@"{""id"":{},""data"":{""actions"":[
                 {""id"":""set_mode"",""body"":""advanced_rule_set_mode"",""defaultBody"":""set the mode to {a mode;mode}"",""params"":[
                  {""id"":""mode"",""category"":""mode"",""ruleJson"":{""advancedParamCategory"":""gateway"",""advancedParamId"":""set_mode"",""action"":""gatewayAction"",""module"":""gateway"",""function"":""setMode"",""params"":[{""mode"":""{VALUE}""}],""value"":""{VALUE}""}}]}]}}"),

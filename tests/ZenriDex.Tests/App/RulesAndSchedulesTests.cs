@@ -302,6 +302,51 @@ namespace ZenriDex.Tests.App
             finally { app.Store(s => s.Gateway(Seed.Home).Rules.Where(r => (string)r["name"] == "Evening away").Select(r => (string)r["id"]).ToList()).ForEach(Drop); }
         }
 
+        // G3: with the home's location not set, a rule checking "at sunset" shows the hint to set it, which opens the location page;
+        // saved, the backend has the sunset check.
+        [Fact]
+        public void AdvancedRuleAtSunsetHintsAtTheHomesLocation()
+        {
+            var location = app.Store(s => s.Gateway(Seed.Home).Info["latitude"].DeepClone());
+            app.Store(s => s.Gateway(Seed.Home).Info["latitude"] = null);
+            try
+            {
+                var home = app.WaitFor<QuickViewPage>();
+                OnMain(() => home.Navigation.PushAsync(new AdvanceRuleWizardPage()));
+                var wizard = (AdvanceRuleWizardPageViewModel)app.WaitFor<AdvanceRuleWizardPage>().BindingContext;
+                OnMain(() => wizard.AddCheckItemCommand.Execute(wizard.AdvancedRuleUIModel.ChecksCollection.Last()));
+                var categories = (AdvancedRuleCategoryPageViewModel)app.WaitFor<AdvancedRuleCategoryPage>().BindingContext;
+                OnMain(() => categories.SelectedCategoryCommand.Execute(categories.Categories.Single(c => c.Id == "time")));
+                var items = (AdvancedRuleSubCategoryPageViewModel)app.WaitFor<AdvancedRuleSubCategoryPage>().BindingContext;
+                SubCategoryUI sunset = null;
+                SignedInApp.Until(() => (sunset = items.SubCategoryCollection?.FirstOrDefault(x => (x.Tag as ZenriDex.Models.Responses.GAdvancedRuleItem)?.id == "sunset")) != null, "sunset offered");
+                OnMain(() => items.SelectedSubCategoryCommand.Execute(sunset));
+                app.WaitFor<AdvanceRuleWizardPage>();
+                SignedInApp.Until(() => wizard.ShowSunriseSunsetHint, "the location hint");
+                OnMain(() => wizard.EditHubLocationCommand.Execute(null));
+                app.WaitFor<ZenriDex.Views.EditHubLocationPage>();
+                OnMain(() => Xamarin.Forms.Application.Current.MainPage.Navigation.PopModalAsync());
+                var mode = AddItem(() => wizard.AddActionItemCommand.Execute(wizard.AdvancedRuleUIModel.ActionsCollection.Last()), "gateway", "set_mode");
+                Xamarin.Forms.Platform.Android.PopupAnswers.Queue.Enqueue(ZenriDex.Helper.Helper.GetCurrentMode("away"));
+                TapValue(mode, "mode");
+                SignedInApp.Until(() => mode.IsSaveEnabled, "the mode picked");
+                OnMain(() => mode.SaveCheckOrActionCommand.Execute(null));
+                app.WaitFor<AdvanceRuleWizardPage>();
+                OnMain(() =>
+                {
+                    wizard.AdvancedRuleUIModel.RuleName = "Away at sunset";
+                    wizard.SaveAdvancedRuleCommand.Execute(null);
+                });
+                SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Rules.Any(r => (string)r["name"] == "Away at sunset")), "the rule in the backend");
+                Assert.Equal("sunset", app.Store(s => (string)s.Gateway(Seed.Home).Rules.Single(r => (string)r["name"] == "Away at sunset")["checks"][0]["advancedParamId"]));
+            }
+            finally
+            {
+                app.Store(s => s.Gateway(Seed.Home).Info["latitude"] = location);
+                app.Store(s => s.Gateway(Seed.Home).Rules.Where(r => (string)r["name"] == "Away at sunset").Select(r => (string)r["id"]).ToList()).ForEach(Drop);
+            }
+        }
+
         // G4: the rules tab's swipe "delete", confirmed, deletes the rule in the backend and drops its row.
         [Fact]
         public void RulesTabDeleteRemovesTheRule()
