@@ -108,9 +108,9 @@ namespace Backend
                  {""id"":""minute"",""category"":""predefined"",""ruleJson"":{""advancedParamCategory"":""time"",""advancedParamId"":""time_is"",""deviceId"":""TIME"",""clusterId"":""0000"",""endpoint"":""00"",""attributeId"":""0005"",""value"":[""is"",""{VALUE}""],""paramValue"":""{VALUE}""}}]},
                 {""id"":""weekdays"",""body"":""advanced_rule_weekdays"",""defaultBody"":""the day is {a weekday;dow}"",""params"":[
                  {""id"":""dow"",""category"":""dow"",""ruleJson"":{""advancedParamCategory"":""time"",""advancedParamId"":""weekdays"",""deviceId"":""TIME"",""clusterId"":""0000"",""endpoint"":""00"",""attributeId"":""0007""}}]},
-                {""id"":""sunrise"",""body"":""sunrise_sunset_offset_sunrise"",""defaultBody"":""at sunrise"",""params"":[
+                {""id"":""sunrise"",""body"":""advanced_rule_sunrise"",""defaultBody"":""at sunrise"",""params"":[
                  {""id"":""sunrise"",""category"":""predefined"",""ruleJson"":{""advancedParamCategory"":""time"",""advancedParamId"":""sunrise"",""deviceId"":""TIME"",""clusterId"":""0000"",""endpoint"":""00"",""attributeId"":""0008"",""value"":[""is"",""sunrise""]}}]},
-                {""id"":""sunset"",""body"":""sunrise_sunset_offset_sunset"",""defaultBody"":""at sunset"",""params"":[
+                {""id"":""sunset"",""body"":""advanced_rule_sunset"",""defaultBody"":""at sunset"",""params"":[
                  {""id"":""sunset"",""category"":""predefined"",""ruleJson"":{""advancedParamCategory"":""time"",""advancedParamId"":""sunset"",""deviceId"":""TIME"",""clusterId"":""0000"",""endpoint"":""00"",""attributeId"":""0008"",""value"":[""is"",""sunset""]}}]}]}}"),
                 JsonNode.Parse(@"{""id"":{},""data"":{""actions"":[
                 {""id"":""set_mode"",""body"":""advanced_rule_set_mode"",""defaultBody"":""set the mode to {a mode;mode}"",""params"":[
