@@ -1,7 +1,8 @@
 // Stands in for Android.App of Mono.Android (can't be had here): activities, services, the
 // application object and the notification/alarm managers as the code uses them. Without a device,
 // the framework's part is done in-process: starting an activity or service creates it and runs its
-// lifecycle callbacks on the main looper's thread; notifications are kept as posted, alarms are not set.
+// lifecycle callbacks on the main looper's thread, the activities in one back stack, the one in front
+// resumed and the ones it covers paused and stopped; notifications are kept as posted, alarms are not set.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -28,13 +29,18 @@ namespace Android.App
 		protected virtual void OnStart () => Application.Current?.Dispatch (c => c.OnActivityStarted (this));
 		protected virtual void OnResume () => Application.Current?.Dispatch (c => c.OnActivityResumed (this));
 		protected virtual void OnPause () => Application.Current?.Dispatch (c => c.OnActivityPaused (this));
+		protected virtual void OnStop () => Application.Current?.Dispatch (c => c.OnActivityStopped (this));
+		protected virtual void OnRestart () { }
+		protected virtual void OnDestroy () => Application.Current?.Dispatch (c => c.OnActivityDestroyed (this));
 		protected virtual void OnNewIntent (Intent intent) { }
 		protected virtual void OnActivityResult (int requestCode, [GeneratedEnum] Result resultCode, Intent data) { }
 		public virtual void OnConfigurationChanged (Android.Content.Res.Configuration newConfig) { }
 		public virtual void OnRequestPermissionsResult (int requestCode, string [] permissions, [GeneratedEnum] Permission [] grantResults) { }
 		public virtual void OnBackPressed () => Finish ();
 		public virtual void SetContentView (int layoutResID) { }
-		public virtual void Finish () => OnPause ();
+		// As the framework does, afterwards on the main thread: a finished activity in front is paused, the one below
+		// comes back (restarted, started, resumed), and the finished one is stopped and destroyed.
+		public virtual void Finish () => new Handler (Looper.MainLooper).Post (Close);
 		public virtual void FinishAndRemoveTask () => Finish ();
 		public void RequestPermissions (string [] permissions, int requestCode)
 		{
@@ -44,31 +50,93 @@ namespace Android.App
 			OnRequestPermissionsResult (requestCode, permissions, granted);
 		}
 
-		static readonly Dictionary<Type, Activity> singleInstances = new Dictionary<Type, Activity> ();
+		// The task's back stack, the activity in front last. Only the main thread works on it.
+		static readonly List<Activity> stack = new List<Activity> ();
+		bool resumed, stopped;
 
-		// What the framework does for Context.StartActivity: create, then create/start/resume. An activity
-		// of launch mode SingleInstance that already runs gets the intent through OnNewIntent instead, and
-		// is resumed again.
+		void Pause ()
+		{
+			if (resumed) {
+				resumed = false;
+				OnPause ();
+			}
+		}
+
+		void Stop ()
+		{
+			if (!stopped) {
+				stopped = true;
+				OnStop ();
+			}
+		}
+
+		void Close ()
+		{
+			if (!stack.Remove (this))
+				return;
+			var inFront = resumed;
+			Pause ();
+			if (inFront && stack.Count > 0)
+				stack [stack.Count - 1].Resume ();
+			Stop ();
+			OnDestroy ();
+		}
+
+		void Resume ()
+		{
+			if (stopped) {
+				stopped = false;
+				OnRestart ();
+				OnStart ();
+			}
+			resumed = true;
+			OnResume ();
+		}
+
+		// What the framework does for Context.StartActivity. The activity in front is paused; an activity of launch mode
+		// SingleInstance that runs, or one of launch mode SingleTop (or started with the SingleTop flag) that is in front,
+		// comes to the front and gets the intent through OnNewIntent; else a new one is created and started on top. The
+		// new front is resumed, and the one it covers stopped (and destroyed when it keeps no history). The home screen
+		// (another app's activity, not run here) covers the activity in front: it is paused and stopped.
 		internal static void Launch (Intent intent)
 		{
-			var singleInstance = System.Reflection.CustomAttributeExtensions.GetCustomAttribute<ActivityAttribute> (intent.Component)?.LaunchMode == LaunchMode.SingleInstance;
-			Activity running = null;
-			lock (singleInstances)
-				if (singleInstance)
-					singleInstances.TryGetValue (intent.Component, out running);
-			if (running != null) {
-				running.OnNewIntent (intent);
-				running.OnResume ();
+			var top = stack.Count > 0 ? stack [stack.Count - 1] : null;
+			if (intent.Component == null) {
+				if (intent.Categories?.Contains (Intent.CategoryHome) == true && top != null) {
+					top.Pause ();
+					top.Stop ();
+				}
 				return;
 			}
-			var activity = (Activity) Activator.CreateInstance (intent.Component);
-			if (singleInstance)
-				lock (singleInstances)
-					singleInstances [intent.Component] = activity;
-			activity.Intent = intent;
-			activity.OnCreate (null);
-			activity.OnStart ();
+			var launchMode = System.Reflection.CustomAttributeExtensions.GetCustomAttribute<ActivityAttribute> (intent.Component)?.LaunchMode;
+			var activity = launchMode == LaunchMode.SingleInstance ? stack.Find (a => a.GetType () == intent.Component)
+				: (launchMode == LaunchMode.SingleTop || intent.Flags.HasFlag (ActivityFlags.SingleTop)) && top?.GetType () == intent.Component ? top : null;
+			top?.Pause ();
+			if (activity != null) {
+				stack.Remove (activity);
+				stack.Add (activity);
+				if (activity.stopped) {
+					activity.stopped = false;
+					activity.OnRestart ();
+					activity.OnStart ();
+				}
+				activity.OnNewIntent (intent);
+			} else {
+				activity = (Activity) Activator.CreateInstance (intent.Component);
+				activity.Intent = intent;
+				stack.Add (activity);
+				activity.OnCreate (null);
+				activity.OnStart ();
+			}
+			activity.resumed = true;
 			activity.OnResume ();
+			if (top == null || top == activity)
+				return;
+			top.Stop ();
+			if (System.Reflection.CustomAttributeExtensions.GetCustomAttribute<ActivityAttribute> (top.GetType ())?.NoHistory == true) {
+				stack.Remove (top);
+				top.OnDestroy ();
+			}
 		}
 	}
 

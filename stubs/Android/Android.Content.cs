@@ -63,11 +63,7 @@ namespace Android.Content
 		}
 
 		// As the framework does, the activity or service is started afterwards on the main thread.
-		public virtual void StartActivity (Intent intent)
-		{
-			if (intent.Component != null)
-				new Handler (Looper.MainLooper).Post (() => Activity.Launch (intent));
-		}
+		public virtual void StartActivity (Intent intent) => new Handler (Looper.MainLooper).Post (() => Activity.Launch (intent));
 
 		public virtual ComponentName StartService (Intent service)
 		{
@@ -93,6 +89,7 @@ namespace Android.Content
 	{
 		public const string ActionMain = "android.intent.action.MAIN";
 		public const string ActionView = "android.intent.action.VIEW";
+		public const string CategoryHome = "android.intent.category.HOME";
 
 		public Intent () { }
 		public Intent (string action) { Action = action; }
@@ -103,6 +100,7 @@ namespace Android.Content
 		public Android.Net.Uri Data { get; set; }
 		public ActivityFlags Flags { get; set; }
 		public Bundle Extras { get; private set; }
+		public ICollection<string> Categories { get; private set; }
 
 		public string GetStringExtra (string name) => Extras?.GetString (name);
 		public Intent PutExtra (string name, string value) => Put (name, value);
@@ -111,6 +109,11 @@ namespace Android.Content
 		{
 			if (extras != null)
 				(Extras ?? (Extras = new Bundle ())).PutAll (extras);
+			return this;
+		}
+		public Intent AddCategory (string category)
+		{
+			(Categories ?? (Categories = new List<string> ())).Add (category);
 			return this;
 		}
 		public Intent SetAction (string action) { Action = action; return this; }

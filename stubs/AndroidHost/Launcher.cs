@@ -93,6 +93,10 @@ namespace AndroidHost
             return true;
         }
 
+        /// <summary>The user presses Home: the home screen comes to the front, over the app's activity.</summary>
+        public static void PressHome() =>
+            Application.Context.StartActivity(new Intent(Intent.ActionMain).AddCategory(Intent.CategoryHome).SetFlags(ActivityFlags.NewTask));
+
         // The page on screen: the top modal page, else the main page, followed into navigation, flyout and tab pages.
         public static Xamarin.Forms.Page ShownPage()
         {
@@ -175,9 +179,9 @@ namespace AndroidHost
             public void OnActivityStarted(Activity activity) => log($"[Activity] {activity.GetType().Name} started");
             public void OnActivityResumed(Activity activity) => log($"[Activity] {activity.GetType().Name} resumed");
             public void OnActivityPaused(Activity activity) => log($"[Activity] {activity.GetType().Name} paused");
-            public void OnActivityStopped(Activity activity) { }
+            public void OnActivityStopped(Activity activity) => log($"[Activity] {activity.GetType().Name} stopped");
             public void OnActivitySaveInstanceState(Activity activity, Bundle outState) { }
-            public void OnActivityDestroyed(Activity activity) { }
+            public void OnActivityDestroyed(Activity activity) => log($"[Activity] {activity.GetType().Name} destroyed");
         }
     }
 }

@@ -2,7 +2,6 @@
 // against the running signed-in app: the home-screen widget (Q1, Q2), the splash hand-off (R1) and pushes it hands on
 // from the background (P3, K6), an invitation link (R2), the geofence foreground service (R3) and local notifications (R4).
 using System.Linq;
-using System.Reflection;
 using System.Text.Json.Nodes;
 using Android.Appwidget;
 using Android.Content;
@@ -89,7 +88,8 @@ namespace ZenriDex.Tests.Android
             SignedInApp.Until(() => HomeMode == "home", "mode home");
         }
 
-        // R1: a tapped push opens the launcher (splash), which hands the push's data and its link on to the running main activity.
+        // R1: a tapped push opens the launcher (splash), which hands the push's data and its link on to the running main
+        // activity; back in front, the app opens the push's device.
         [Fact]
         public void SplashHandsPushDataAndLinkToTheApp()
         {
@@ -98,34 +98,40 @@ namespace ZenriDex.Tests.Android
                 .PutExtra("gId", Seed.Home).PutExtra("deviceId", "000d6f0000000001")
                 .SetAction(Intent.ActionView).SetData(global::Android.Net.Uri.Parse(link));
             Context.StartActivity(intent);
-            SignedInApp.Until(() => ZenriDex.App.DeepLinkURL == link && ZenriDex.App.DeviceIdFromNotification == "000d6f0000000001", "the link and the push in the app");
-            Assert.Equal(Seed.Home, ZenriDex.App.GatewayIdFromNotification);
-            ZenriDex.App.OpenedFromNotification = false;
-            ZenriDex.App.DeepLinkURL = ZenriDex.App.GatewayIdFromNotification = ZenriDex.App.DeviceIdFromNotification = null;
+            var device = (DeviceDetailsPageViewModel)app.WaitFor<DeviceDetailsPage>().BindingContext;
+            Assert.Equal("Ceiling light", device.DeviceName);
+            Assert.Equal(link, ZenriDex.App.DeepLinkURL);
+            ZenriDex.App.DeepLinkURL = null;
         }
 
-        // A push tapped while the app is in the background: the launcher (splash) hands it to the main activity, which comes
-        // back to the front.
+        // A push tapped while the app is in the background (Home pressed): the launcher (splash) hands it to the main
+        // activity, which comes back to the front.
         void TapPushInTheBackground(params (string key, string value)[] data)
         {
-            var activity = Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity;
-            OnMain(() => activity.GetType().GetMethod("OnPause", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(activity, null));
+            AndroidHost.Launcher.PressHome();
             SignedInApp.Until(() => !ZenriDex.App.WebsocketManager.IsRunning, "the app's connection closed");
+            TapPush(data);
+            SignedInApp.Until(() => ZenriDex.App.WebsocketManager.IsRunning, "the app connected again");
+        }
+
+        // A tapped push: the launcher (splash) hands it to the main activity, which comes (back) to the front.
+        static void TapPush(params (string key, string value)[] data)
+        {
             var intent = Context.PackageManager.GetLaunchIntentForPackage(Context.PackageName);
             foreach (var (key, value) in data)
                 intent.PutExtra(key, value);
             Context.StartActivity(intent);
-            SignedInApp.Until(() => ZenriDex.App.WebsocketManager.IsRunning, "the app connected again");
         }
 
-        // K6: a tapped "what's new" push opens what's new when the app comes back to the front.
+        // K6: a "what's new" push tapped while the app is shown opens what's new once the app is back in front.
         [Fact]
         public void WhatsNewPushOpensWhatsNew()
         {
-            TapPushInTheBackground(("type", "whats_new"));
+            TapPush(("type", "whats_new"));
             var whatsNew = (WhatsNewPageViewModel)app.WaitFor<WhatsNewPage>().BindingContext;
             OnMain(() => whatsNew.CloseCommand.Execute(null));
             app.WaitFor<QuickViewPage>();
+            SignedInApp.Until(() => ZenriDex.App.WebsocketManager.IsRunning, "the app connected again");
         }
 
         // P3: an alert push opens the alert; the next push, of a device in the other home, switches to that home and opens
