@@ -110,7 +110,9 @@ namespace ZenriDex.Droid.Lib
             Xamarin.Essentials.Platform.Init(this, savedInstanceState);
             Xamarin.FormsMaps.Init(this, savedInstanceState);
             // LoadApplication follows all library set-up so that App and its pages find those
-            // libraries initialised.
+            // libraries initialised. The activity comes up in front, also when an earlier one of this process went to
+            // the background, so the app's start connects.
+            ZenriDex.App.IsBackground = false;
             LoadApplication(new App());
             // Handles a push notification that launched the activity; later ones arrive through
             // OnNewIntent.

@@ -41,6 +41,11 @@ namespace ZenriDex.Tests.Android
         [Fact]
         public void PushThatStartsTheAppOpensItsDeviceInItsHome() => Run(nameof(PushThatStartsTheAppOpensItsDeviceInItsHome));
 
+        // P3 in the background: Home is pressed and a device push tapped; the splash's hand-off creates a second main
+        // activity (SingleTop, the splash on top), whose app comes up signed in and opens the push's device.
+        [Fact]
+        public void DevicePushTappedInTheBackgroundOpensItsDevice() => Run(nameof(DevicePushTappedInTheBackgroundOpensItsDevice));
+
         // A2 after the README start: a new user (nothing stored) signs in at the login page's web form and lands on the
         // dashboard; when the backend is then lost, the app keeps trying with the reconnecting popup up.
         [Fact]
@@ -69,6 +74,7 @@ namespace ZenriDex.Tests.Android
             {
                 [nameof(TuyaWizardStartsEzPairingInTheTuyaSdk)] = TuyaWizard,
                 [nameof(PushThatStartsTheAppOpensItsDeviceInItsHome)] = PushStart,
+                [nameof(DevicePushTappedInTheBackgroundOpensItsDevice)] = PushInTheBackground,
                 [nameof(NewUserSignedInKeepsReconnectingWhenTheBackendIsLost)] = NewUserReconnects,
             };
             try
@@ -149,6 +155,19 @@ namespace ZenriDex.Tests.Android
             var device = (DeviceDetailsPageViewModel)Shown<DeviceDetailsPage>().BindingContext;
             Assert.Equal("Kitchen light", device.DeviceName);
             Assert.Equal(Seed.Holiday, ((ZenriDex.App)Application.Current).State.CurrentGatewayId);
+        }
+
+        static void PushInTheBackground()
+        {
+            Launcher.Start("Obrobex", Console.WriteLine, TimeSpan.FromSeconds(60));
+            Shown<QuickViewPage>();
+            Launcher.PressHome();
+            SignedInApp.Until(() => !ZenriDex.App.WebsocketManager.IsRunning, "the app's connection closed");
+            var context = global::Android.App.Application.Context;
+            context.StartActivity(context.PackageManager.GetLaunchIntentForPackage(context.PackageName).SetFlags(ActivityFlags.NewTask)
+                .PutExtra("gId", Seed.Holiday).PutExtra("deviceId", "000d6f0000000101").PutExtra("endpointId", "01"));
+            var device = (DeviceDetailsPageViewModel)Shown<DeviceDetailsPage>().BindingContext;
+            Assert.Equal("Kitchen light", device.DeviceName);
         }
 
         static void NewUserReconnects()
