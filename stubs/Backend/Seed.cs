@@ -115,6 +115,10 @@ namespace Backend
                  {""id"":""on"",""category"":""predefined"",""ruleJson"":{""advancedParamCategory"":""device"",""advancedParamId"":""switch_on"",""action"":""sendActionCmd"",""deviceId"":""{MAC}"",""endpoint"":""{EP}"",""clusterId"":""0006"",""cmdId"":""01""}}]},
                 {""id"":""switch_off"",""body"":""advanced_rule_switch_off"",""defaultBody"":""switch off"",""params"":[
                  {""id"":""off"",""category"":""predefined"",""ruleJson"":{""advancedParamCategory"":""device"",""advancedParamId"":""switch_off"",""action"":""sendActionCmd"",""deviceId"":""{MAC}"",""endpoint"":""{EP}"",""clusterId"":""0006"",""cmdId"":""00""}}]}]}}"));
+            // The level command of a device with the level control cluster: move to level with on/off, the level (0..255) in hex.
+            s.Tables["gadvancedrules"].Add(JsonNode.Parse(@"{""id"":{""clusterId"":""0008""},""data"":{""actions"":[
+                {""id"":""set_level"",""body"":""advanced_rule_set_level"",""defaultBody"":""set the level to {a level;level}"",""params"":[
+                 {""id"":""level"",""category"":""dim_level"",""ruleJson"":{""advancedParamCategory"":""device"",""advancedParamId"":""set_level"",""action"":""sendActionCmd"",""deviceId"":""{MAC}"",""endpoint"":""{EP}"",""clusterId"":""0008"",""cmdId"":""04"",""value"":""{VALUE}""}}]}]}}"));
             s.Integrations.Add(new JsonObject { ["id"] = "int-1", ["partnerId"] = "voice-assistant", ["username"] = "demo", ["email"] = "demo@example.com", ["valid"] = true, ["type"] = "oauth2" });
             s.OAuthIntegrations.Add(new JsonObject { ["id"] = "voice-assistant", ["type"] = "oauth2", ["url"] = "/oauth/partner/voice-assistant" });
             s.OAuthIntegrations.Add(new JsonObject { ["id"] = "weather", ["type"] = "oauth2", ["url"] = "/oauth/partner/weather" });

@@ -328,6 +328,56 @@ namespace ZenriDex.Tests.App
             }
         }
 
+        // F1: a new scene "Dim lights" with the Dimmer's level command, its level (20 %) picked on its value with the dim-level
+        // slider, is saved; run from its wizard, it sets the dimmer's level (51 of 255) in the home.
+        [Fact]
+        public async Task NewSceneWithADimLevelRunsIt()
+        {
+            try
+            {
+                OnMain(() => Nav.PushAsync(new ScenesWizardPage()));
+                var wizard = (ScenesWizardPageViewModel)app.WaitFor<ScenesWizardPage>().BindingContext;
+                OnMain(() => wizard.AddActionItemCommand.Execute(wizard.AdvancedRuleUIModel.ActionsCollection.Last()));
+                var categories = (ZenriDex.ViewModels.Rule.AdvancedRuleCategoryPageViewModel)app.WaitFor<ZenriDex.Views.Rule.AdvancedRuleCategoryPage>().BindingContext;
+                OnMain(() => categories.SelectedCategoryCommand.Execute(categories.Categories.Single(c => c.Id == "device")));
+                var devices = (ZenriDex.ViewModels.Rule.ChooseDevicePageViewModel)app.WaitFor<ZenriDex.Views.Rule.ChooseDevicePage>().BindingContext;
+                Until(() => devices.ListOfDevice?.SelectMany(g => g).Any(d => d.deviceId == Dimmer) == true, "the dimmer offered");
+                OnMain(() => devices.SelectedDeviceCommand.Execute(devices.ListOfDevice.SelectMany(g => g).First(d => d.deviceId == Dimmer)));
+                var items = (ZenriDex.ViewModels.Rule.AdvancedRuleSubCategoryPageViewModel)app.WaitFor<ZenriDex.Views.Rule.AdvancedRuleSubCategoryPage>().BindingContext;
+                Until(() => items.SubCategoryCollection?.Any(x => (x.Tag as ZenriDex.Models.Responses.GAdvancedRuleItem)?.id == "set_level") == true, "the dimmer's level command offered");
+                OnMain(() => items.SelectedSubCategoryCommand.Execute(items.SubCategoryCollection.Single(x => (x.Tag as ZenriDex.Models.Responses.GAdvancedRuleItem)?.id == "set_level")));
+                var values = (ZenriDex.ViewModels.Rule.AdvancedRuleValuePickersPageViewModel)app.WaitFor<ZenriDex.Views.Rule.AdvancedRuleValuePickersPage>().BindingContext;
+                var span = values.DisplayText.Spans.Single(x => (x.BindingContext as ZenriDex.Models.Responses.Param)?.id == "level");
+                OnMain(() => span.GestureRecognizers.OfType<TapGestureRecognizer>().Single().Command.Execute(null));
+                Until(() => Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.LastOrDefault() is ZenriDex.Views.Rule.SelectDimLevelPopupPage, "the dim-level popup");
+                var popup = Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Last();
+                OnMain(() =>
+                {
+                    ((Slider)popup.FindByName("slider")).Value = 51;
+                    ((ZenriDex.ViewModels.Rule.SelectDimLevelPopupPageViewModel)popup.BindingContext).OKCommand.Execute(null);
+                });
+                Until(() => span.Text == "20%", "the level picked");
+                OnMain(() => values.SaveCheckOrActionCommand.Execute(null));
+                app.WaitFor<ScenesWizardPage>();
+                OnMain(() =>
+                {
+                    wizard.AdvancedRuleUIModel.RuleName = "Dim lights";
+                    wizard.SaveScenesCommand.Execute(null);
+                });
+                Until(() => app.Store(s => s.Gateway(Seed.Home).Scenes.Any(x => (string)x["name"] == "Dim lights")), "the scene in the home");
+                DismissWhatNext();
+                Until(() => !(app.Shown is ScenesWizardPage), "the wizard closed");
+                var scene = await OpenSceneAsync(app.Store(s => (string)s.Gateway(Seed.Home).Scenes.Single(x => (string)x["name"] == "Dim lights")["id"]));
+                OnMain(() => scene.RunSceneCommand.Execute(null));
+                Until(() => app.Store(s => (int)Store.Incap(s.Gateway(Seed.Home).Device(Dimmer), "01", "0008")["0000"]) == 51, "the dimmer at 20 %");
+            }
+            finally
+            {
+                app.Store(s => { s.SetAttribute(s.Gateway(Seed.Home), s.Gateway(Seed.Home).Device(Dimmer), "01", "0008", "0000", 128); s.Flush(); return 0; });
+                DropScenes("Dim lights");
+            }
+        }
+
         // F1: a new scene (a copy of "Good night") saved, "create rule" picked on the sheet that follows and the rule wizard left:
         // back on the scene wizard, renamed and saved again, the scene it created is updated (no second scene).
         [Fact]

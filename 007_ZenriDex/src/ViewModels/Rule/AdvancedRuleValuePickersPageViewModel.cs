@@ -14,7 +14,7 @@ namespace ZenriDex.ViewModels.Rule
 {
     // Last step of adding a check or an action in the rule and scene wizards: shows the chosen item
     // (with its colour, or its notification text); a tap on a value of its text picks that value (a
-    // mode, the weekdays, a time), and saving hands it to the wizard under the modal.
+    // mode, the weekdays, a time, a dim level), and saving hands it to the wizard under the modal.
     public class AdvancedRuleValuePickersPageViewModel : ViewModelBase
     {
         private static readonly string[] Modes = { "home", "night", "away", "off" };
@@ -134,6 +134,11 @@ namespace ZenriDex.ViewModels.Rule
                         OnPropertyChanged(nameof(IsSaveEnabled));
                     };
                     await PopupNavigation.Instance.PushAsync(new ChooseWeekDaysPopupPage { BindingContext = weekdays });
+                    break;
+                case "dim_level" when item is DeviceAdvancedRuleWizardActionUIModel deviceAction:
+                    var dimLevel = new SelectDimLevelPopupPageViewModel(deviceAction.Device?.dalrofenId, deviceAction.ParamValues.ContainsKey(param.id) ? span.Text : null);
+                    dimLevel.EventDimLevelSelected += percent => deviceAction.SetParamValue(param, Helper.Helper.GetHexFromInt((int)Math.Round(Convert.ToDouble(percent.Split('%')[0]) * 2.55), 2));
+                    await PopupNavigation.Instance.PushAsync(new SelectDimLevelPopupPage { BindingContext = dimLevel });
                     break;
                 case "time" when item is TimeAdvancedRuleWizardCheckUIModel:
                     Time = Time; // the time the picker shows counts from the first tap

@@ -134,6 +134,10 @@ namespace ZenriDex.ViewModels.Rule.Models
             if (AdvancedRuleItem != null)
             {
                 SubTitle = Helper.Helper.ConvertToSpansModel(Helper.Helper.GetLocalizedString(AdvancedRuleItem.body, AdvancedRuleItem.defaultBody), this, AdvancedRuleItem);
+                foreach (var param in AdvancedRuleItem.@params.Where(p => ParamValues.ContainsKey(p.id)).ToList())
+                {
+                    SetParamValue(param, ParamValues[param.id]);
+                }
             }
         }
 
@@ -178,6 +182,15 @@ namespace ZenriDex.ViewModels.Rule.Models
         /// The values given to the item's params, by param id.
         /// </summary>
         public IDictionary<string, object> ParamValues { get; } = new Dictionary<string, object>();
+
+        /// <summary>
+        /// Keeps the value given to a param and shows it in the subtitle (a dim level, kept in hex, in percent).
+        /// </summary>
+        public void SetParamValue(Param param, object value)
+        {
+            ParamValues[param.id] = value;
+            UpdateParamValue(param.category, string.Equals(param.category, "dim_level") ? $"{Helper.Helper.GetIntFromHex(value?.ToString()) / 2.55:0}" + Helper.Helper.GetLocalizedString("percent") : value?.ToString());
+        }
 
         public override bool IsActionValid()
         {
