@@ -35,6 +35,7 @@ namespace Xamarin.Forms.Platform.Android
 			MessagingCenter.Subscribe<Page, PromptArguments> (this, Page.PromptSignalName, (sender, args) => PopupAnswers.Prompt (args));
 			application.PropertyChanged += OnApplicationPropertyChanged;
 			application.DescendantAdded += (sender, e) => EnablePlatform (e.Element);
+			application.DescendantRemoved += (sender, e) => (e.Element is VisualElement visual ? Platform.GetRenderer (visual) : null)?.Dispose ();
 			application.NavigationProxy.Inner = modalNavigation = new ModalNavigation (application);
 			ShowMainPage ();
 			SendAppLink (Intent);
@@ -113,11 +114,15 @@ namespace Xamarin.Forms.Platform.Android
 		static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Page, Page> containers = new System.Runtime.CompilerServices.ConditionalWeakTable<Page, Page> ();
 
 		// What a renderer does for its element: a page and everything on it is on the platform, so a
-		// page's alerts and prompts go out at once.
+		// page's alerts and prompts go out at once. An element with a renderer of the app's (exported or
+		// registered) gets one, which is disposed when the element leaves the application.
 		internal static void EnablePlatform (Element element)
 		{
-			if (element is VisualElement visual)
+			if (element is VisualElement visual) {
 				visual.IsPlatformEnabled = true;
+				if (Platform.GetRenderer (visual) == null && Registrar.Registered.GetHandlerTypeForObject (visual) is Type type && typeof (IVisualElementRenderer).IsAssignableFrom (type))
+					((IVisualElementRenderer) Activator.CreateInstance (type, Forms.Context)).SetElement (visual);
+			}
 			if ((element is TabbedPage || element is NavigationPage) && !containers.TryGetValue ((Page) element, out _)) {
 				// As the tab and navigation fragments do: the page a switch, push or pop hides disappears and the one it shows appears.
 				var container = (Page) element;

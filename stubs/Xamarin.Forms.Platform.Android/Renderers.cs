@@ -10,9 +10,10 @@ using AView = Android.Views.View;
 
 namespace Xamarin.Forms.Platform.Android
 {
-	public interface IVisualElementRenderer
+	public interface IVisualElementRenderer : IDisposable
 	{
 		VisualElement Element { get; }
+		void SetElement (VisualElement element);
 	}
 
 	public class ElementChangedEventArgs<TElement> : EventArgs where TElement : Element
@@ -62,6 +63,7 @@ namespace Xamarin.Forms.Platform.Android
 		public TView Element { get; private set; }
 		public TNativeView Control { get; private set; }
 		VisualElement IVisualElementRenderer.Element => Element;
+		void IVisualElementRenderer.SetElement (VisualElement element) => SetElement ((TView) element);
 
 		public void SetElement (TView element)
 		{

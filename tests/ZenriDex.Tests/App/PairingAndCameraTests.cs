@@ -115,6 +115,38 @@ namespace ZenriDex.Tests.App
             SignedInApp.Until(() => stream.StreamUrl == "rtsp://127.0.0.1:8554/" + Camera, "the stream URL");
         });
 
+        // N2: dashboard > Cameras > Front door camera > watch: the player plays the stream and the countdown runs from 60; at the
+        // minute's end the player stops and the continue button shows, and continue plays the stream again.
+        [Fact]
+        public void WatchedCameraCountsDownAndContinuePlaysAgain()
+        {
+            var dashboard = app.Home().WaitFor<QuickViewPage>();
+            var name = ZenriDex.Helper.Helper.GetLocalizedString("dc_cameras_text", "dc_cameras");
+            Xamarin.Forms.View tile = null;
+            SignedInApp.Until(() => (tile = Views(dashboard).OfType<Xamarin.Forms.View>().FirstOrDefault(v => (v.BindingContext as ZenriDex.Views.UserControls.QuickViewGridControlModel)?.QuickViewLabelText == name
+                && v.GestureRecognizers.Count > 0)) != null, "the cameras tile");
+            OnMain(() => ((Xamarin.Forms.TapGestureRecognizer)tile.GestureRecognizers[0]).Command.Execute(null));
+            var list = (DevicesPageViewModel)app.WaitFor<DevicesPage>().BindingContext;
+            SignedInApp.Until(() => list.ListOfDevice?.SelectMany(g => g).Any(r => r.Name == "Front door camera") == true, "the front door camera");
+            OnMain(() => list.ItemTappedCommand.Execute(list.ListOfDevice.SelectMany(g => g).First(r => r.Name == "Front door camera")));
+            var device = app.WaitFor<DeviceDetailsPage>();
+            OnMain(() => Views(device).OfType<CameraControl>().Select(c => (CameraControlModel)c.BindingContext).First().WatchStreamCommand.Execute(null));
+            var camera = (CameraPageViewModel)app.WaitFor<CameraPage>().BindingContext;
+            string Left(int seconds) => string.Format(ZenriDex.Helper.Helper.GetLocalizedString("player_timer_left"), seconds);
+
+            SignedInApp.Until(() => camera.CountdownLabelVisible, "the countdown");
+            Assert.Contains(camera.CameraPlaybackTimeLeft, new[] { Left(60), Left(59) });
+            SignedInApp.Until(() => camera.CameraPlaybackTimeLeft == Left(58), "the countdown running");
+            // The minute's end without waiting for it: the view model's seconds left.
+            OnMain(() => typeof(CameraPageViewModel).GetField("playingTimeRemaining", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(camera, 1));
+            SignedInApp.Until(() => camera.ContinueStreamButtonVisible && !camera.PlayerVisible && !camera.CountdownLabelVisible, "the continue button");
+
+            OnMain(() => camera.ContinueStreamButtonClickCommand.Execute(null));
+            SignedInApp.Until(() => camera.CountdownLabelVisible && camera.PlayerVisible && !camera.ContinueStreamButtonVisible, "the stream playing again");
+            Assert.Contains(camera.CameraPlaybackTimeLeft, new[] { Left(60), Left(59) });
+            OnMain(() => Nav.PopToRootAsync());
+        }
+
         // N3: a camera's device page > advanced settings > mirror switch: the camera's mirror attribute is written.
         [Fact]
         public Task CameraSettingsMirrorIsWrittenToTheCamera() => OnCameraPage(page =>
