@@ -35,7 +35,7 @@ namespace Xamarin.Forms.Platform.Android
 			MessagingCenter.Subscribe<Page, PromptArguments> (this, Page.PromptSignalName, (sender, args) => PopupAnswers.Prompt (args));
 			application.PropertyChanged += OnApplicationPropertyChanged;
 			application.DescendantAdded += (sender, e) => EnablePlatform (e.Element);
-			application.DescendantRemoved += (sender, e) => (e.Element is VisualElement visual ? Platform.GetRenderer (visual) : null)?.Dispose ();
+			application.DescendantRemoved += (sender, e) => DisablePlatform (e.Element);
 			application.NavigationProxy.Inner = modalNavigation = new ModalNavigation (application);
 			ShowMainPage ();
 			SendAppLink (Intent);
@@ -149,6 +149,15 @@ namespace Xamarin.Forms.Platform.Android
 				EnablePlatform (child);
 		}
 
+		// What the platform does for an element it no longer shows: its renderer and those of the elements on it are disposed.
+		internal static void DisablePlatform (Element element)
+		{
+			if (element is VisualElement visual)
+				Platform.GetRenderer (visual)?.Dispose ();
+			foreach (var child in element.LogicalChildren)
+				DisablePlatform (child);
+		}
+
 		// The modal stack above the application's main page; page-to-page navigation needs a NavigationPage, as on Android.
 		sealed class ModalNavigation : INavigation
 		{
@@ -182,6 +191,7 @@ namespace Xamarin.Forms.Platform.Android
 				modals.RemoveAt (modals.Count - 1);
 				modal.SendDisappearing ();
 				modal.Parent = null;
+				DisablePlatform (modal);
 				Top?.SendAppearing ();
 				return Task.FromResult (modal);
 			}
@@ -193,6 +203,7 @@ namespace Xamarin.Forms.Platform.Android
 					modals.Remove (modal);
 					modal.SendDisappearing ();
 					modal.Parent = null;
+					DisablePlatform (modal);
 				}
 			}
 
