@@ -151,6 +151,7 @@ namespace ZenriDex.ViewModels
         {
             MessagingCenter.Unsubscribe<Object>(this, "Playing");
             MessagingCenter.Unsubscribe<Object>(this, "Stopped");
+            deviceTimer.Stop();
             base.OnViewModelInactiveAsync(sender, eventArgs);
         }
 
