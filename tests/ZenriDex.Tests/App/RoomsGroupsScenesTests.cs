@@ -290,6 +290,39 @@ namespace ZenriDex.Tests.App
             finally { app.Store(s => s.Gateway(Seed.Home).Scenes.RemoveAll(x => (string)x["name"] == "Movie time")); }
         }
 
+        // The scenes tab's add, an action of the device's, its command picked among the device's commands: returns the wizard.
+        ScenesWizardPageViewModel NewSceneWithDeviceCommand(string deviceId, string command)
+        {
+            OnMain(() => Nav.PushAsync(new ScenesWizardPage()));
+            var wizard = (ScenesWizardPageViewModel)app.WaitFor<ScenesWizardPage>().BindingContext;
+            OnMain(() => wizard.AddActionItemCommand.Execute(wizard.AdvancedRuleUIModel.ActionsCollection.Last()));
+            var categories = (ZenriDex.ViewModels.Rule.AdvancedRuleCategoryPageViewModel)app.WaitFor<ZenriDex.Views.Rule.AdvancedRuleCategoryPage>().BindingContext;
+            OnMain(() => categories.SelectedCategoryCommand.Execute(categories.Categories.Single(c => c.Id == "device")));
+            var devices = (ZenriDex.ViewModels.Rule.ChooseDevicePageViewModel)app.WaitFor<ZenriDex.Views.Rule.ChooseDevicePage>().BindingContext;
+            Until(() => devices.ListOfDevice?.SelectMany(g => g).Any(d => d.deviceId == deviceId) == true, "the device offered");
+            OnMain(() => devices.SelectedDeviceCommand.Execute(devices.ListOfDevice.SelectMany(g => g).First(d => d.deviceId == deviceId)));
+            var items = (ZenriDex.ViewModels.Rule.AdvancedRuleSubCategoryPageViewModel)app.WaitFor<ZenriDex.Views.Rule.AdvancedRuleSubCategoryPage>().BindingContext;
+            Until(() => items.SubCategoryCollection?.Any(x => (x.Tag as ZenriDex.Models.Responses.GAdvancedRuleItem)?.id == command) == true, "the device's commands offered");
+            OnMain(() => items.SelectedSubCategoryCommand.Execute(items.SubCategoryCollection.Single(x => (x.Tag as ZenriDex.Models.Responses.GAdvancedRuleItem)?.id == command)));
+            return wizard;
+        }
+
+        // Saves the wizard's new scene under the name, closes the what-next sheet and runs the scene from its wizard.
+        async Task SaveAndRunSceneAsync(ScenesWizardPageViewModel wizard, string name)
+        {
+            app.WaitFor<ScenesWizardPage>();
+            OnMain(() =>
+            {
+                wizard.AdvancedRuleUIModel.RuleName = name;
+                wizard.SaveScenesCommand.Execute(null);
+            });
+            Until(() => app.Store(s => s.Gateway(Seed.Home).Scenes.Any(x => (string)x["name"] == name)), "the scene in the home");
+            DismissWhatNext();
+            Until(() => !(app.Shown is ScenesWizardPage), "the wizard closed");
+            var scene = await OpenSceneAsync(app.Store(s => (string)s.Gateway(Seed.Home).Scenes.Single(x => (string)x["name"] == name)["id"]));
+            OnMain(() => scene.RunSceneCommand.Execute(null));
+        }
+
         // F1: the scenes tab's add: "Party lights" with a device command (Ceiling light > switch on, offered among the light's
         // commands) is saved; run from its wizard, it switches the light on (and the light is switched off again).
         [Fact]
@@ -297,28 +330,7 @@ namespace ZenriDex.Tests.App
         {
             try
             {
-                OnMain(() => Nav.PushAsync(new ScenesWizardPage()));
-                var wizard = (ScenesWizardPageViewModel)app.WaitFor<ScenesWizardPage>().BindingContext;
-                OnMain(() => wizard.AddActionItemCommand.Execute(wizard.AdvancedRuleUIModel.ActionsCollection.Last()));
-                var categories = (ZenriDex.ViewModels.Rule.AdvancedRuleCategoryPageViewModel)app.WaitFor<ZenriDex.Views.Rule.AdvancedRuleCategoryPage>().BindingContext;
-                OnMain(() => categories.SelectedCategoryCommand.Execute(categories.Categories.Single(c => c.Id == "device")));
-                var devices = (ZenriDex.ViewModels.Rule.ChooseDevicePageViewModel)app.WaitFor<ZenriDex.Views.Rule.ChooseDevicePage>().BindingContext;
-                Until(() => devices.ListOfDevice?.SelectMany(g => g).Any(d => d.deviceId == Light) == true, "the ceiling light offered");
-                OnMain(() => devices.SelectedDeviceCommand.Execute(devices.ListOfDevice.SelectMany(g => g).First(d => d.deviceId == Light)));
-                var items = (ZenriDex.ViewModels.Rule.AdvancedRuleSubCategoryPageViewModel)app.WaitFor<ZenriDex.Views.Rule.AdvancedRuleSubCategoryPage>().BindingContext;
-                Until(() => items.SubCategoryCollection?.Any(x => (x.Tag as ZenriDex.Models.Responses.GAdvancedRuleItem)?.id == "switch_on") == true, "the light's commands offered");
-                OnMain(() => items.SelectedSubCategoryCommand.Execute(items.SubCategoryCollection.Single(x => (x.Tag as ZenriDex.Models.Responses.GAdvancedRuleItem)?.id == "switch_on")));
-                app.WaitFor<ScenesWizardPage>();
-                OnMain(() =>
-                {
-                    wizard.AdvancedRuleUIModel.RuleName = "Party lights";
-                    wizard.SaveScenesCommand.Execute(null);
-                });
-                Until(() => app.Store(s => s.Gateway(Seed.Home).Scenes.Any(x => (string)x["name"] == "Party lights")), "the scene in the home");
-                DismissWhatNext();
-                Until(() => !(app.Shown is ScenesWizardPage), "the wizard closed");
-                var scene = await OpenSceneAsync(app.Store(s => (string)s.Gateway(Seed.Home).Scenes.Single(x => (string)x["name"] == "Party lights")["id"]));
-                OnMain(() => scene.RunSceneCommand.Execute(null));
+                await SaveAndRunSceneAsync(NewSceneWithDeviceCommand(Light, "switch_on"), "Party lights");
                 Until(() => app.Store(s => (bool)Store.Incap(s.Gateway(Seed.Home).Device(Light), "01", "0006")["0000"]), "the ceiling light on");
             }
             finally
@@ -335,17 +347,7 @@ namespace ZenriDex.Tests.App
         {
             try
             {
-                OnMain(() => Nav.PushAsync(new ScenesWizardPage()));
-                var wizard = (ScenesWizardPageViewModel)app.WaitFor<ScenesWizardPage>().BindingContext;
-                OnMain(() => wizard.AddActionItemCommand.Execute(wizard.AdvancedRuleUIModel.ActionsCollection.Last()));
-                var categories = (ZenriDex.ViewModels.Rule.AdvancedRuleCategoryPageViewModel)app.WaitFor<ZenriDex.Views.Rule.AdvancedRuleCategoryPage>().BindingContext;
-                OnMain(() => categories.SelectedCategoryCommand.Execute(categories.Categories.Single(c => c.Id == "device")));
-                var devices = (ZenriDex.ViewModels.Rule.ChooseDevicePageViewModel)app.WaitFor<ZenriDex.Views.Rule.ChooseDevicePage>().BindingContext;
-                Until(() => devices.ListOfDevice?.SelectMany(g => g).Any(d => d.deviceId == Dimmer) == true, "the dimmer offered");
-                OnMain(() => devices.SelectedDeviceCommand.Execute(devices.ListOfDevice.SelectMany(g => g).First(d => d.deviceId == Dimmer)));
-                var items = (ZenriDex.ViewModels.Rule.AdvancedRuleSubCategoryPageViewModel)app.WaitFor<ZenriDex.Views.Rule.AdvancedRuleSubCategoryPage>().BindingContext;
-                Until(() => items.SubCategoryCollection?.Any(x => (x.Tag as ZenriDex.Models.Responses.GAdvancedRuleItem)?.id == "set_level") == true, "the dimmer's level command offered");
-                OnMain(() => items.SelectedSubCategoryCommand.Execute(items.SubCategoryCollection.Single(x => (x.Tag as ZenriDex.Models.Responses.GAdvancedRuleItem)?.id == "set_level")));
+                var wizard = NewSceneWithDeviceCommand(Dimmer, "set_level");
                 var values = (ZenriDex.ViewModels.Rule.AdvancedRuleValuePickersPageViewModel)app.WaitFor<ZenriDex.Views.Rule.AdvancedRuleValuePickersPage>().BindingContext;
                 var span = values.DisplayText.Spans.Single(x => (x.BindingContext as ZenriDex.Models.Responses.Param)?.id == "level");
                 OnMain(() => span.GestureRecognizers.OfType<TapGestureRecognizer>().Single().Command.Execute(null));
@@ -358,17 +360,7 @@ namespace ZenriDex.Tests.App
                 });
                 Until(() => span.Text == "20%", "the level picked");
                 OnMain(() => values.SaveCheckOrActionCommand.Execute(null));
-                app.WaitFor<ScenesWizardPage>();
-                OnMain(() =>
-                {
-                    wizard.AdvancedRuleUIModel.RuleName = "Dim lights";
-                    wizard.SaveScenesCommand.Execute(null);
-                });
-                Until(() => app.Store(s => s.Gateway(Seed.Home).Scenes.Any(x => (string)x["name"] == "Dim lights")), "the scene in the home");
-                DismissWhatNext();
-                Until(() => !(app.Shown is ScenesWizardPage), "the wizard closed");
-                var scene = await OpenSceneAsync(app.Store(s => (string)s.Gateway(Seed.Home).Scenes.Single(x => (string)x["name"] == "Dim lights")["id"]));
-                OnMain(() => scene.RunSceneCommand.Execute(null));
+                await SaveAndRunSceneAsync(wizard, "Dim lights");
                 Until(() => app.Store(s => (int)Store.Incap(s.Gateway(Seed.Home).Device(Dimmer), "01", "0008")["0000"]) == 51, "the dimmer at 20 %");
             }
             finally

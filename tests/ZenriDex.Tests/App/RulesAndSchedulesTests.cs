@@ -264,6 +264,23 @@ namespace ZenriDex.Tests.App
             OnMain(() => span.GestureRecognizers.OfType<Xamarin.Forms.TapGestureRecognizer>().Single().Command.Execute(null));
         }
 
+        // "then" the gateway's mode command (away, picked on its value); the rule, saved under the name, is in the backend.
+        void SaveWithAwayMode(AdvanceRuleWizardPageViewModel wizard, string name)
+        {
+            var mode = AddItem(() => wizard.AddActionItemCommand.Execute(wizard.AdvancedRuleUIModel.ActionsCollection.Last()), "gateway", "set_mode");
+            Xamarin.Forms.Platform.Android.PopupAnswers.Queue.Enqueue(ZenriDex.Helper.Helper.GetCurrentMode("away"));
+            TapValue(mode, "mode");
+            SignedInApp.Until(() => mode.IsSaveEnabled, "the mode picked");
+            OnMain(() => mode.SaveCheckOrActionCommand.Execute(null));
+            app.WaitFor<AdvanceRuleWizardPage>();
+            OnMain(() =>
+            {
+                wizard.AdvancedRuleUIModel.RuleName = name;
+                wizard.SaveAdvancedRuleCommand.Execute(null);
+            });
+            SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Rules.Any(r => (string)r["name"] == name)), "the rule in the backend");
+        }
+
         // G3: a new advanced rule (as the scene sheet's "create rule" opens it): a time check (21:15, picked on its time) and the
         // gateway's mode command (away, picked on its value); saved, the backend has both, tied to their building blocks.
         [Fact]
@@ -280,18 +297,7 @@ namespace ZenriDex.Tests.App
                 OnMain(() => time.Time = new System.TimeSpan(21, 15, 0));
                 OnMain(() => time.SaveCheckOrActionCommand.Execute(null));
                 app.WaitFor<AdvanceRuleWizardPage>();
-                var mode = AddItem(() => wizard.AddActionItemCommand.Execute(wizard.AdvancedRuleUIModel.ActionsCollection.Last()), "gateway", "set_mode");
-                Xamarin.Forms.Platform.Android.PopupAnswers.Queue.Enqueue(ZenriDex.Helper.Helper.GetCurrentMode("away"));
-                TapValue(mode, "mode");
-                SignedInApp.Until(() => mode.IsSaveEnabled, "the mode picked");
-                OnMain(() => mode.SaveCheckOrActionCommand.Execute(null));
-                app.WaitFor<AdvanceRuleWizardPage>();
-                OnMain(() =>
-                {
-                    wizard.AdvancedRuleUIModel.RuleName = "Evening away";
-                    wizard.SaveAdvancedRuleCommand.Execute(null);
-                });
-                SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Rules.Any(r => (string)r["name"] == "Evening away")), "the rule in the backend");
+                SaveWithAwayMode(wizard, "Evening away");
                 SignedInApp.Until(() => !(app.Shown is AdvanceRuleWizardPage), "the wizard closed");
                 var saved = app.Store(s => s.Gateway(Seed.Home).Rules.Single(r => (string)r["name"] == "Evening away").DeepClone());
                 Assert.Equal("advanced", (string)saved["type"]);
@@ -326,18 +332,7 @@ namespace ZenriDex.Tests.App
                 OnMain(() => wizard.EditHubLocationCommand.Execute(null));
                 app.WaitFor<ZenriDex.Views.EditHubLocationPage>();
                 OnMain(() => Xamarin.Forms.Application.Current.MainPage.Navigation.PopModalAsync());
-                var mode = AddItem(() => wizard.AddActionItemCommand.Execute(wizard.AdvancedRuleUIModel.ActionsCollection.Last()), "gateway", "set_mode");
-                Xamarin.Forms.Platform.Android.PopupAnswers.Queue.Enqueue(ZenriDex.Helper.Helper.GetCurrentMode("away"));
-                TapValue(mode, "mode");
-                SignedInApp.Until(() => mode.IsSaveEnabled, "the mode picked");
-                OnMain(() => mode.SaveCheckOrActionCommand.Execute(null));
-                app.WaitFor<AdvanceRuleWizardPage>();
-                OnMain(() =>
-                {
-                    wizard.AdvancedRuleUIModel.RuleName = "Away at sunset";
-                    wizard.SaveAdvancedRuleCommand.Execute(null);
-                });
-                SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Rules.Any(r => (string)r["name"] == "Away at sunset")), "the rule in the backend");
+                SaveWithAwayMode(wizard, "Away at sunset");
                 Assert.Equal("sunset", app.Store(s => (string)s.Gateway(Seed.Home).Rules.Single(r => (string)r["name"] == "Away at sunset")["checks"][0]["advancedParamId"]));
             }
             finally
