@@ -290,6 +290,10 @@ namespace ZenriDex.Tests.App
             finally { app.Store(s => s.Gateway(Seed.Home).Scenes.RemoveAll(x => (string)x["name"] == "Movie time")); }
         }
 
+        // Puts a device's state back as the seed has it (its cluster's attribute 0000), reported to the app.
+        void PutBack(string device, string cluster, System.Text.Json.Nodes.JsonNode value) =>
+            app.Store(s => { s.SetAttribute(s.Gateway(Seed.Home), s.Gateway(Seed.Home).Device(device), "01", cluster, "0000", value); s.Flush(); return 0; });
+
         // The scenes tab's add, an action of the device's, its command picked among the device's commands: returns the wizard.
         ScenesWizardPageViewModel NewSceneWithDeviceCommand(string deviceId, string command)
         {
@@ -335,7 +339,7 @@ namespace ZenriDex.Tests.App
             }
             finally
             {
-                app.Store(s => { s.SetAttribute(s.Gateway(Seed.Home), s.Gateway(Seed.Home).Device(Light), "01", "0006", "0000", false); s.Flush(); return 0; });
+                PutBack(Light, "0006", false);
                 DropScenes("Party lights");
             }
         }
@@ -365,7 +369,7 @@ namespace ZenriDex.Tests.App
             }
             finally
             {
-                app.Store(s => { s.SetAttribute(s.Gateway(Seed.Home), s.Gateway(Seed.Home).Device(Dimmer), "01", "0008", "0000", 128); s.Flush(); return 0; });
+                PutBack(Dimmer, "0008", 128);
                 DropScenes("Dim lights");
             }
         }
@@ -434,7 +438,7 @@ namespace ZenriDex.Tests.App
             }
             finally
             {
-                app.Store(s => { s.SetAttribute(s.Gateway(Seed.Home), s.Gateway(Seed.Home).Device(Plug), "01", "0006", "0000", false); s.Flush(); return 0; });
+                PutBack(Plug, "0006", false);
                 DropScenes("Scene F2");
             }
         }
