@@ -62,14 +62,20 @@ namespace ZenriDex.Tests.App
             Assert.Equal("u-demo", (string)app.Server.Tokens.Read(SecureStorage.GetAsync("accessToken").Result, "access")["sub"]);
         }
 
-        // A1: with no token stored, the start screen signs in with the token cookie the web sign-in left in the web view.
-        [Fact]
-        public void StoredCookieSignsInFromTheStartScreen()
+        // The connection stopped and no access token stored: the demo user's token cookie, left by the web sign-in, is all there is.
+        void CookieFromTheWebSignInAlone()
         {
             app.WaitFor<QuickViewPage>();
             app.App.BackendHandlerRunner.StopAsync().Wait();
             SecureStorage.Remove("accessToken");
             SignInAtTheWebForm("demo", "demo");
+        }
+
+        // A1: with no token stored, the start screen signs in with the token cookie the web sign-in left in the web view.
+        [Fact]
+        public void StoredCookieSignsInFromTheStartScreen()
+        {
+            CookieFromTheWebSignInAlone();
             try
             {
                 OnMain(() => app.App.MainPage = new ZenriDex.Views.Launch.AppInitScreen());
@@ -87,10 +93,7 @@ namespace ZenriDex.Tests.App
         [Fact]
         public void RevokedCookieFromTheStartScreenOpensTheWebSignIn()
         {
-            app.WaitFor<QuickViewPage>();
-            app.App.BackendHandlerRunner.StopAsync().Wait();
-            SecureStorage.Remove("accessToken");
-            SignInAtTheWebForm("demo", "demo");
+            CookieFromTheWebSignInAlone();
             var config = DependencyService.Get<IConfigurationService>();
             var cookies = DependencyService.Get<ICookieManager>();
             app.Server.Tokens.Revoke(cookies.GetCookie(config.GetOAuthCookiePath(), config.GetOAuthCookieName()).Value, "access");
