@@ -249,7 +249,20 @@ namespace Android.Widget
 		public SeekBar (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
 		protected SeekBar (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-		public virtual void SetOnSeekBarChangeListener (IOnSeekBarChangeListener l) { }
+		IOnSeekBarChangeListener listener;
+
+		public virtual void SetOnSeekBarChangeListener (IOnSeekBarChangeListener l) => listener = l;
+
+		// A finger puts the thumb down, drags it to progress and lifts it: the listener hears each step, as Android tells it.
+		public void Drag (int progress)
+		{
+			listener?.OnStartTrackingTouch (this);
+			int old = Progress;
+			Progress = progress;
+			if (Progress != old)
+				listener?.OnProgressChanged (this, Progress, true);
+			listener?.OnStopTrackingTouch (this);
+		}
 
 		[Register ("android/widget/SeekBar$OnSeekBarChangeListener", "", "Android.Widget.SeekBar/IOnSeekBarChangeListenerInvoker")]
 		public interface IOnSeekBarChangeListener : IJavaObject, IJavaPeerable

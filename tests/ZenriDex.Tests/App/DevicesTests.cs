@@ -4,6 +4,7 @@ using System.Text.Json.Nodes;
 using Backend;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
+using ZenriDex.Controls;
 using Xunit;
 using static ZenriDex.Tests.App.SignedInApp;
 using ZenriDex.ViewModels;
@@ -35,7 +36,7 @@ namespace ZenriDex.Tests.App
     {
         const string Dimmer = "000d6f0000000002", Thermostat = "000d6f0000000003", Motion = "000d6f0000000004", Plug = "000d6f0000000005",
             Lock = "000d6f0000000007", Detector = "000d6f0000000008", Feeder = "000d6f0000000009", Vacuum = "000d6f000000000a",
-            Shutter = "000d6f0000000401";
+            Shutter = "000d6f0000000401", ColorLight = "000d6f0000000402";
         readonly SignedInApp app;
 
         public DevicesTests(SignedInApp app) { this.app = app.Home(); }
@@ -67,6 +68,10 @@ namespace ZenriDex.Tests.App
             OnMain(() => list.ItemTappedCommand.Execute(list.ListOfDevice.SelectMany(g => g).First(r => r.Id == id)));
             return app.WaitFor<DeviceDetailsPage>();
         }
+
+        /// <summary>A finger drags the element's seek bar to progress and lets go.</summary>
+        static void Drag<T>(T element, int progress) where T : View =>
+            OnMain(() => ((ViewRenderer<T, global::Android.Widget.SeekBar>)Platform.GetRenderer(element)).Control.Drag(progress));
 
         static T Control<T>(DeviceDetailsPage page) =>
             page.FindByName<StackLayout>("controlsLayout").Children.Select(c => c.BindingContext).OfType<T>().First();
@@ -135,10 +140,21 @@ namespace ZenriDex.Tests.App
         public void DimmerPageSliderSetsTheLevel()
         {
             var page = OpenDevice("dc_lights", Dimmer);
-            var slider = Control<DimSliderControlModel>(page);
-            OnMain(() => slider.SliderValue = 51);
-            OnMain(() => slider.SliderReleased());
-            SignedInApp.Until(() => app.Store(s => Attr(s, Dimmer, "0008", "0000")) == "51", "level 51");
+            Drag(Views(page).OfType<GestureSlider>().First(), 400);
+            SignedInApp.Until(() => app.Store(s => Attr(s, Dimmer, "0008", "0000")) == "102", "level 102 (40 %)");
+            Assert.Equal("40%", Control<DimSliderControlModel>(page).SliderValueInPercent);
+            OnMain(() => Nav.PopToRootAsync());
+        }
+
+        // C4: the colour light's white slider sends its colour temperature, its colour slider its colour.
+        [Fact]
+        public void ColorLightSlidersSendTemperatureAndColor()
+        {
+            var page = OpenDevice("dc_lights", ColorLight);
+            Drag(Views(page).OfType<GestureSlider>().First(), 500);
+            SignedInApp.Until(() => app.Store(s => Attr(s, ColorLight, "0300", "0007")) == "326", "326 mireds (half way from 153 to 500)");
+            Drag(Views(page).OfType<ColorSliderView>().First(), 240);
+            SignedInApp.Until(() => app.Store(s => Attr(s, ColorLight, "0300", "0003") + "," + Attr(s, ColorLight, "0300", "0004")) == "8880,2613", "blue (x 0.1355, y 0.0399)");
             OnMain(() => Nav.PopToRootAsync());
         }
 
