@@ -210,6 +210,44 @@ namespace Android.Text
 		TextVariationUri = 16, TextVariationEmailAddress = 32, TextVariationShortMessage = 64, TextVariationVisiblePassword = 144,
 		NumberFlagSigned = 4096, NumberFlagDecimal = 8192, TextFlagNoSuggestions = 524288
 	}
+
+	public enum SpanTypes { ExclusiveExclusive = 33 }
+
+	// Text with the spans set on its ranges.
+	[Register ("android/text/SpannableString", DoNotGenerateAcw = true)]
+	public class SpannableString : Java.Lang.Object, Java.Lang.ICharSequence
+	{
+		readonly string text;
+		readonly List<(Java.Lang.Object what, int start, int end)> spans = new List<(Java.Lang.Object, int, int)> ();
+
+		public SpannableString (string source) { text = source; }
+		public void SetSpan (Java.Lang.Object what, int start, int end, [GeneratedEnum] SpanTypes flags) => spans.Add ((what, start, end));
+		public override string ToString () => text;
+		internal T SpanAt<T> (int offset) where T : Java.Lang.Object => spans.FindLast (s => s.what is T && s.start <= offset && offset < s.end).what as T;
+	}
+
+}
+
+namespace Android.Text.Style
+{
+	[Register ("android/text/style/ClickableSpan", DoNotGenerateAcw = true)]
+	public abstract class ClickableSpan : Java.Lang.Object
+	{
+		public abstract void OnClick (Android.Views.View widget);
+	}
+}
+
+namespace Android.Text.Method
+{
+	[Register ("android/text/method/MovementMethod", "", "Android.Text.Method.IMovementMethodInvoker")]
+	public interface IMovementMethod : IJavaObject, Java.Interop.IJavaPeerable { }
+
+	// Makes a text view hand a tap to the ClickableSpan under the finger (TextView.TapAt).
+	[Register ("android/text/method/LinkMovementMethod", DoNotGenerateAcw = true)]
+	public class LinkMovementMethod : Java.Lang.Object, IMovementMethod
+	{
+		public static IMovementMethod Instance { get; } = new LinkMovementMethod ();
+	}
 }
 
 namespace Android.Text.Format

@@ -179,11 +179,28 @@ namespace Android.Widget
 	{
 		public TextView (Context context) : base (context) { }
 		protected TextView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		Java.Lang.ICharSequence textFormatted;
 		public string Text { get; set; }
+		public Java.Lang.ICharSequence TextFormatted {
+			get => textFormatted;
+			set {
+				textFormatted = value;
+				Text = value?.ToString ();
+			}
+		}
+		public Android.Text.Method.IMovementMethod MovementMethod { get; set; }
 		public ColorStateList TextColors { get; private set; }
 		public virtual InputTypes InputType { get; set; }
 		public void SetTextColor (ColorStateList colors) => TextColors = colors;
 		public void SetRawInputType ([GeneratedEnum] InputTypes type) => InputType = type;
+
+		// A finger taps the character at offset: as on Android, only a LinkMovementMethod hands the tap
+		// to the ClickableSpan there.
+		public void TapAt (int offset)
+		{
+			if (MovementMethod is Android.Text.Method.LinkMovementMethod && TextFormatted is SpannableString spans)
+				spans.SpanAt<Android.Text.Style.ClickableSpan> (offset)?.OnClick (this);
+		}
 	}
 
 	[Register ("android/widget/EditText", DoNotGenerateAcw = true)]
@@ -320,5 +337,45 @@ namespace Android.Widget
 		public void SetOnClickPendingIntent (int viewId, Android.App.PendingIntent pendingIntent) => ClickIntents [viewId] = pendingIntent;
 		public void SetTextViewCompoundDrawables (int viewId, int left, int top, int right, int bottom) => CompoundDrawables [viewId] = new [] { left, top, right, bottom };
 		public void SetTextColor (int viewId, Color color) => TextColors [viewId] = color;
+	}
+
+	// A month calendar between MinDate and MaxDate (Android's own limits, 1900 to 2100, until they are
+	// set); dates are milliseconds since 1970 UTC, days are the local time zone's.
+	[Register ("android/widget/CalendarView", DoNotGenerateAcw = true)]
+	public class CalendarView : FrameLayout
+	{
+		public CalendarView (Context context) : base (context) { }
+
+		public long MinDate { get; set; } = Millis (new DateTime (1900, 1, 1));
+		public long MaxDate { get; set; } = Millis (new DateTime (2100, 1, 1));
+		public long Date { get; set; } = Millis (DateTime.Now);
+		public event EventHandler<DateChangeEventArgs> DateChange;
+
+		static long Millis (DateTime date) => new DateTimeOffset (date).ToUnixTimeMilliseconds ();
+		static DateTime Day (long millis) => DateTimeOffset.FromUnixTimeMilliseconds (millis).LocalDateTime.Date;
+
+		// A finger taps a day: a day outside MinDate..MaxDate isn't shown, so nothing is picked.
+		public void TapDay (DateTime day)
+		{
+			if (day.Date < Day (MinDate) || day.Date > Day (MaxDate))
+				return;
+			Date = Millis (day.Date);
+			DateChange?.Invoke (this, new DateChangeEventArgs (this, day.Year, day.Month - 1, day.Day));
+		}
+
+		public class DateChangeEventArgs : EventArgs
+		{
+			public DateChangeEventArgs (CalendarView view, int year, int month, int dayOfMonth)
+			{
+				View = view;
+				Year = year;
+				Month = month;
+				DayOfMonth = dayOfMonth;
+			}
+			public CalendarView View { get; }
+			public int Year { get; }
+			public int Month { get; }
+			public int DayOfMonth { get; }
+		}
 	}
 }

@@ -1,8 +1,10 @@
 using System.Linq;
 using System.Text.Json.Nodes;
 using Backend;
+using Xamarin.Forms.Platform.Android;
 using Xunit;
 using static ZenriDex.Tests.App.SignedInApp;
+using ZenriDex.Controls;
 using ZenriDex.Models.Device;
 using ZenriDex.ViewModels;
 using ZenriDex.ViewModels.Devices;
@@ -181,16 +183,18 @@ namespace ZenriDex.Tests.App
                     var editPage = app.WaitFor<EditRulePage>();
                     var edit = (EditRuleViewModel)editPage.BindingContext;
                     var picker = (Xamarin.Forms.Picker)editPage.FindByName("DevicePicker");
+                    var sentence = ((ViewRenderer<ClickableLabel, global::Android.Widget.TextView>)Platform.GetRenderer((ClickableLabel)editPage.FindByName("clickableLabel"))).Control;
+                    Assert.Equal("When a motion sensor sees motion, turn on a light", OnMain(() => sentence.Text));
                     OnMain(() =>
                     {
-                        foreach (var (param, device) in new[] { ("sensor", "Hall motion detector"), ("light", "Dimmer") })
+                        foreach (var (part, device) in new[] { ("a motion sensor", "Hall motion detector"), ("a light", "Dimmer") })
                         {
-                            var span = edit.ClickableSpans.Single(x => (x.Tag as ZenriDex.Models.Responses.Param)?.id == param);
-                            span.OnSpanClick(span, new ZenriDex.Controls.Models.SpanClickEventArgs(span));
+                            sentence.TapAt(sentence.Text.IndexOf(part));
                             picker.SelectedIndex = picker.ItemsSource.Cast<DevicesWithMulEp>().ToList().FindIndex(d => d.deviceName == device);
                         }
-                        edit.OnEditRule.Execute(null);
                     });
+                    Assert.Equal("When Hall motion detector sees motion, turn on Dimmer", OnMain(() => sentence.Text));
+                    OnMain(() => edit.OnEditRule.Execute(null));
                     SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Rules.Any(r => !before.Contains((string)r["id"]))), "the new rule in the backend");
                     var id = app.Store(s => (string)s.Gateway(Seed.Home).Rules.Single(r => !before.Contains((string)r["id"]))["id"]);
                     SignedInApp.Until(() => !(app.Shown is EditRulePage), "the editor closed");

@@ -7,7 +7,9 @@ using System.Windows.Input;
 using Backend;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
 using Xunit;
+using ZenriDex.Controls.BottomSheetControl.BottomSheetContentPresenter.ViewModels;
 using ZenriDex.ViewModels;
 using ZenriDex.ViewModels.Devices.Tuya;
 using ZenriDex.Views;
@@ -74,6 +76,31 @@ namespace ZenriDex.Tests.App
             return create;
         }
 
+        /// <summary>Opens the lock's guest passwords and the page of a new one.</summary>
+        (GuestsPasswordListPageViewModel, CreateGuestPasswordPageViewModel) OpenNewGuestPassword(TuyaSmartDoorLockControlModel control)
+        {
+            SignedInApp.OnMain(() => control.GuestsPasswordCommand.Execute(null));
+            var guests = (GuestsPasswordListPageViewModel)app.WaitFor<GuestsPasswordListPage>().BindingContext;
+            SignedInApp.Until(() => guests.GuestsPasswordList.OfType<AddNewGuestsPasswordPageModel>().Any(), "the guest password list");
+            SignedInApp.OnMain(() => guests.OnItemSelectedCommand.Execute(guests.GuestsPasswordList.OfType<AddNewGuestsPasswordPageModel>().Single()));
+            return (guests, (CreateGuestPasswordPageViewModel)app.WaitFor<CreateGuestPasswordPage>().BindingContext);
+        }
+
+        /// <summary>Taps a date of the page, then a day in the calendar it opens, then Done.</summary>
+        void PickDay(ICommand dateCommand, DateTime day)
+        {
+            SignedInApp.OnMain(() => dateCommand.Execute(null));
+            var sheet = Popup<CalendarPresenterViewModel>("the calendar");
+            var calendar = Views(PopupNavigation.Instance.PopupStack.Last()).OfType<ZenriDex.Controls.CalendarView>().Single();
+            var native = ((ViewRenderer<ZenriDex.Controls.CalendarView, global::Android.Widget.CalendarView>)Platform.GetRenderer(calendar)).Control;
+            SignedInApp.OnMain(() =>
+            {
+                native.TapDay(day);
+                sheet.DoneCommand.Execute(null);
+            });
+            SignedInApp.Until(() => PopupNavigation.Instance.PopupStack.Count == 0, "the calendar closed");
+        }
+
         // CT1: the lock asks for a remote unlock (after the app reloaded its devices); its page opens the popup, which counts
         // down the request's time left, the unlock reaches the lock and the page follows its report.
         [Fact]
@@ -127,11 +154,7 @@ namespace ZenriDex.Tests.App
             app.WaitFor<OfflinePasswordsPage>();
             SignedInApp.OnMain(() => Nav.PopAsync());
             app.WaitFor<DeviceDetailsPage>();
-            SignedInApp.OnMain(() => control.GuestsPasswordCommand.Execute(null));
-            var guests = (GuestsPasswordListPageViewModel)app.WaitFor<GuestsPasswordListPage>().BindingContext;
-            SignedInApp.Until(() => guests.GuestsPasswordList.OfType<AddNewGuestsPasswordPageModel>().Any(), "the guest password list");
-            SignedInApp.OnMain(() => guests.OnItemSelectedCommand.Execute(guests.GuestsPasswordList.OfType<AddNewGuestsPasswordPageModel>().Single()));
-            var guest = (CreateGuestPasswordPageViewModel)app.WaitFor<CreateGuestPasswordPage>().BindingContext;
+            var (guests, guest) = OpenNewGuestPassword(control);
             SignedInApp.OnMain(() =>
             {
                 guest.GuestName = "Nanny";
@@ -157,6 +180,20 @@ namespace ZenriDex.Tests.App
             Assert.Equal("4213542", Ctx.Str(saved["password"]));
             Assert.Equal(day.AddHours(8.5).ToUniversalTime(), Utc(saved["effective_time"]));
             Assert.Equal(day.AddDays(3).AddHours(18).ToUniversalTime(), Utc(saved["invalid_time"]));
+            SignedInApp.OnMain(() => Nav.PopToRootAsync());
+        }
+
+        // CT2: a guest password's start and end days are picked in the calendar; a day past the calendar's end can't be picked.
+        [Fact]
+        public void GuestPasswordDaysArePickedInTheCalendar()
+        {
+            var (_, guest) = OpenNewGuestPassword(OpenLock());
+            var day = DateTime.Today.AddDays(5);
+            PickDay(guest.ValidFromDateCommand, day);
+            PickDay(guest.ValidToDateCommand, day.AddDays(2));
+            PickDay(guest.ValidToDateCommand, new DateTime(2100, 1, 2));
+            Assert.Equal(day, guest.ValidFrom);
+            Assert.Equal(day.AddDays(2), guest.ValidTo);
             SignedInApp.OnMain(() => Nav.PopToRootAsync());
         }
 
