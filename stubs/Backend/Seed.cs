@@ -91,12 +91,16 @@ namespace Backend
             home.Devices.Add(Device("000d6f0000000401", "Roller shutter", "DALROFEN0901", "0202", "r2", Cap("0102", ("0011", 0), ("0017", 0), ("FF00", false))));
             s.Tables["rocid_dict"].Add(Rocid("DALROFEN0901", "dc_shade", "roller_shutter", "shutter"));
             // A template: its body names each parameter as {id;placeholder}; a device parameter lists the device types it takes (config)
-            // and the check or action it makes (ruleJson, tagged with the parameter's id).
+            // and the check or action it makes (ruleJson, tagged with the parameter's id). The duration's config names the device
+            // parameter whose device its action (the delayed off) takes; the mode's action sets the gateway's mode.
             s.Tables["grules"] = new JsonArray(JsonNode.Parse(@"{""id"":""motion_light"",""data"":{""id"":""motion_light"",""title"":""Light on motion"",
-                ""body"":""When {sensor;a motion sensor} sees motion, turn on {light;a light}"",""defaultTitle"":""Light on motion"",""defaultBody"":""When {sensor;a motion sensor} sees motion, turn on {light;a light}"",
+                ""body"":""When {sensor;a motion sensor} sees motion, turn on {light;a light}, off after {off;a time} and switch to {mode;a mode}"",""defaultTitle"":""Light on motion"",
+                ""defaultBody"":""When {sensor;a motion sensor} sees motion, turn on {light;a light}, off after {off;a time} and switch to {mode;a mode}"",
                 ""category"":""comfort"",""categoryIcon"":""comfort"",""params"":[
                 {""id"":""sensor"",""category"":""device"",""type"":""check"",""config"":""DALROFEN0301"",""ruleJson"":{""templateParamId"":""sensor"",""clusterId"":""0406"",""attributeId"":""0000"",""value"":[""is"",true]}},
-                {""id"":""light"",""category"":""device"",""type"":""action"",""config"":""DALROFEN0101;DALROFEN0102;DALROFEN0401"",""ruleJson"":{""templateParamId"":""light"",""action"":""sendActionCmd"",""clusterId"":""0006"",""cmdId"":""01""}}]}}"));
+                {""id"":""light"",""category"":""device"",""type"":""action"",""config"":""DALROFEN0101;DALROFEN0102;DALROFEN0401"",""ruleJson"":{""templateParamId"":""light"",""action"":""sendActionCmd"",""deviceId"":""{MAC}"",""endpoint"":""{EP}"",""clusterId"":""0006"",""cmdId"":""01""}},
+                {""id"":""off"",""category"":""duration"",""type"":""action"",""config"":""light"",""ruleJson"":{""templateParamId"":""off"",""action"":""extendDelayedAction"",""clusterId"":""0006"",""cmdId"":""00""}},
+                {""id"":""mode"",""category"":""mode"",""type"":""action"",""ruleJson"":{""templateParamId"":""mode"",""action"":""gatewayAction"",""module"":""gateway"",""function"":""setMode"",""params"":[{""mode"":null}]}}]}}"));
             // Building blocks of advanced rules and scenes: time checks (the hour and minute, the weekdays, sunrise and sunset: the
             // TIME attribute 0008 names the sun's event of the minute at the home's location), the gateway's mode command
             // and the on/off commands of a device with the on/off cluster. Each body names its parameters as {placeholder;param id};

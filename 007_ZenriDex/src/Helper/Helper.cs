@@ -578,10 +578,10 @@ namespace ZenriDex.Helper
 
         public static string FormatTime(string value)
         {
-            // Times travel as minutes since midnight.
-            if (int.TryParse(value, out var minutes))
+            // A rule's duration travels in milliseconds; it shows as the hours and minutes picked.
+            if (long.TryParse(value, out var milliseconds))
             {
-                return DateTime.Today.AddMinutes(minutes).ToString(ToShortTimeFormat());
+                return TimeSpan.FromMilliseconds(milliseconds).ToString(@"hh\:mm");
             }
             return value;
         }

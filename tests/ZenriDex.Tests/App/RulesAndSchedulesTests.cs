@@ -163,8 +163,9 @@ namespace ZenriDex.Tests.App
             });
         }
 
-        // G2: add screen > rule > category > template, pick the template's devices (the hall motion detector, the dimmer), save:
-        // the backend has the new rule checking the picked sensor, and back on the rules tab it is listed.
+        // G2: add screen > rule > category > template: the editor shows the template's sentence; tapping its parts picks the devices
+        // (the hall motion detector, the dimmer), the time and the mode, and the sentence shows them; save: the backend has the new
+        // rule checking the picked sensor, its actions on the picked light and mode, and back on the rules tab it is listed.
         [Fact]
         public void RuleFromTemplateIsSavedWithThePickedDevices()
         {
@@ -183,8 +184,9 @@ namespace ZenriDex.Tests.App
                     var editPage = app.WaitFor<EditRulePage>();
                     var edit = (EditRuleViewModel)editPage.BindingContext;
                     var picker = (Xamarin.Forms.Picker)editPage.FindByName("DevicePicker");
+                    var modePicker = (Xamarin.Forms.Picker)editPage.FindByName("ModePicker");
                     var sentence = ((ViewRenderer<ClickableLabel, global::Android.Widget.TextView>)Platform.GetRenderer((ClickableLabel)editPage.FindByName("clickableLabel"))).Control;
-                    Assert.Equal("When a motion sensor sees motion, turn on a light", OnMain(() => sentence.Text));
+                    Assert.Equal("When a motion sensor sees motion, turn on a light, off after a time and switch to a mode", OnMain(() => sentence.Text));
                     OnMain(() =>
                     {
                         foreach (var (part, device) in new[] { ("a motion sensor", "Hall motion detector"), ("a light", "Dimmer") })
@@ -192,8 +194,13 @@ namespace ZenriDex.Tests.App
                             sentence.TapAt(sentence.Text.IndexOf(part));
                             picker.SelectedIndex = picker.ItemsSource.Cast<DevicesWithMulEp>().ToList().FindIndex(d => d.deviceName == device);
                         }
+                        sentence.TapAt(sentence.Text.IndexOf("a time"));
+                        ((Xamarin.Forms.TimePicker)editPage.FindByName("timePicker")).Time = System.TimeSpan.FromMinutes(5);
+                        sentence.TapAt(sentence.Text.IndexOf("a mode"));
+                        modePicker.SelectedIndex = modePicker.ItemsSource.Cast<ModeList>().ToList().FindIndex(m => m.modeValue == "night");
                     });
-                    Assert.Equal("When Hall motion detector sees motion, turn on Dimmer", OnMain(() => sentence.Text));
+                    Assert.Equal("When Hall motion detector sees motion, turn on Dimmer, off after 00:05 and switch to " + ZenriDex.Helper.Helper.GetLocalizedString("mode_night"),
+                        OnMain(() => sentence.Text));
                     OnMain(() => edit.OnEditRule.Execute(null));
                     SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Rules.Any(r => !before.Contains((string)r["id"]))), "the new rule in the backend");
                     var id = app.Store(s => (string)s.Gateway(Seed.Home).Rules.Single(r => !before.Contains((string)r["id"]))["id"]);
@@ -204,7 +211,10 @@ namespace ZenriDex.Tests.App
                 var rule = app.Store(s => s.Gateway(Seed.Home).Rules.Single(r => !before.Contains((string)r["id"])).DeepClone());
                 Assert.Equal("motion_light", (string)rule["templateId"]);
                 Assert.Equal("000d6f0000000008", (string)rule["checks"].AsArray().Single(c => (string)c["templateParamId"] == "sensor")["deviceId"]);
-                Assert.Equal("000d6f0000000002", (string)rule["actions"][0]["deviceId"]);
+                var actions = rule["actions"].AsArray().ToDictionary(a => (string)a["templateParamId"]);
+                Assert.Equal("000d6f0000000002", (string)actions["light"]["deviceId"]);
+                Assert.Equal("000d6f0000000002/300000", $"{actions["off"]["deviceId"]}/{actions["off"]["delayed"]}");
+                Assert.Equal("night", (string)actions["mode"]["params"][0]["mode"]);
             }
             finally { app.Store(s => s.Gateway(Seed.Home).Rules.Select(r => (string)r["id"]).Except(before).ToList()).ForEach(Drop); }
         }

@@ -1,6 +1,6 @@
 /*
- * Renders a ClickableLabel as a TextView showing the text of its spans one after another (a space between
- * two that have none at their join). A span with a click handler is a ClickableSpan on its part of the text,
+ * Renders a ClickableLabel as a TextView showing the text of its spans one after another (a space before a
+ * span starting with a letter or digit where the text so far ends in none). A span with a click handler is a ClickableSpan on its part of the text,
  * which a tap reaches through LinkMovementMethod and which calls the span's OnSpanClick. A new Spans list is
  * shown in place of the old one.
  */
@@ -57,7 +57,7 @@ namespace ZenriDex.Droid.Lib.CustomRenderers
             var starts = new int[spans.Count];
             for (int i = 0; i < spans.Count; i++)
             {
-                if (text.Length > 0 && spans[i].Text.Length > 0 && !char.IsWhiteSpace(text[text.Length - 1]) && !char.IsWhiteSpace(spans[i].Text[0]))
+                if (text.Length > 0 && spans[i].Text.Length > 0 && !char.IsWhiteSpace(text[text.Length - 1]) && char.IsLetterOrDigit(spans[i].Text[0]))
                 {
                     text.Append(' ');
                 }
