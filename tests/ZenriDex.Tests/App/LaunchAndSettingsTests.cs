@@ -8,6 +8,7 @@ using static ZenriDex.Tests.App.SignedInApp;
 using ZenriDex.Controls;
 using ZenriDex.Data.Configuration;
 using ZenriDex.Manager.Theme.Models;
+using ZenriDex.Models.Device;
 using ZenriDex.Models.Scenes;
 using ZenriDex.PlatformInterfaces;
 using ZenriDex.ThemeResources;
@@ -238,34 +239,63 @@ namespace ZenriDex.Tests.App
             OnMain(() => Detail.PopToRootAsync());
         }
 
-        // K7: the favourite devices page (its menu row) keeps a device added to the home's
-        // favourites, shown among them when the page is opened again; removed, it is among the others again.
+        // K7: the favourite devices page (its menu row) keeps a device added to the home's favourites (its row's add
+        // icon), shown among them when the page is opened again; removed (its row's remove icon), it is among the others again.
         [Fact]
         public void FavouriteDeviceIsKeptForTheHome()
         {
-            var devices = (FavoriteDevicesViewModel)OpenFavourites<FavoriteDevices>("device_favorites").BindingContext;
+            var page = OpenFavourites<FavoriteDevices>("device_favorites");
+            var devices = (FavoriteDevicesViewModel)page.BindingContext;
             SignedInApp.Until(() => devices.ListOfOtherDevices.Any(d => d.Id == "000d6f0000000005"), "the home's devices");
-            OnMain(() => devices.AddFavouriteDevice.Execute(devices.ListOfOtherDevices.First(d => d.Id == "000d6f0000000005")));
+            TapIcon(page, "otherdevicesColletionView", devices.ListOfOtherDevices.First(d => d.Id == "000d6f0000000005"));
             SignedInApp.Until(() => DependencyService.Get<IConfigurationService>().GetFavouriteDevices(Seed.Home, null)?.Any(f => f.DeviceID == "000d6f0000000005") == true, "the favourite saved");
             OnMain(() => Detail.PopToRootAsync());
 
-            devices = (FavoriteDevicesViewModel)OpenFavourites<FavoriteDevices>("device_favorites").BindingContext;
+            page = OpenFavourites<FavoriteDevices>("device_favorites");
+            devices = (FavoriteDevicesViewModel)page.BindingContext;
             SignedInApp.Until(() => devices.ListOfFavouriteDevices.Any(d => d.Id == "000d6f0000000005"), "the favourite shown");
-            OnMain(() => devices.RemoveFavouriteDevice.Execute(devices.ListOfFavouriteDevices.First(d => d.Id == "000d6f0000000005")));
+            TapIcon(page, "FavoritedevicesCollectionView", devices.ListOfFavouriteDevices.First(d => d.Id == "000d6f0000000005"));
             SignedInApp.Until(() => devices.ListOfOtherDevices.Any(d => d.Id == "000d6f0000000005")
                 && DependencyService.Get<IConfigurationService>().GetFavouriteDevices(Seed.Home, null).Count == 0, "the favourite removed");
             OnMain(() => Detail.PopToRootAsync());
         }
 
-        // K7: the favourite scenes page (its menu row) keeps the home's scene chosen as favourite, shown among them when
-        // the page is opened again.
+        // K7: on the favourite devices page, a favourite's row dragged onto the row above it goes before it, and the home
+        // keeps that order.
+        [Fact]
+        public void FavouriteDeviceDraggedUpKeepsItsPlace()
+        {
+            var config = DependencyService.Get<IConfigurationService>();
+            config.SaveFavouriteDevices(new List<FavouriteDevice> { new FavouriteDevice { DeviceID = "000d6f0000000001" }, new FavouriteDevice { DeviceID = "000d6f0000000005" } }, Seed.Home);
+            var page = OpenFavourites<FavoriteDevices>("device_favorites");
+            var devices = (FavoriteDevicesViewModel)page.BindingContext;
+            SignedInApp.Until(() => devices.ListOfFavouriteDevices.Count == 2, "the two favourites");
+            var (light, plug) = OnMain(() => (devices.ListOfFavouriteDevices[0], devices.ListOfFavouriteDevices[1]));
+            var drag = OnMain(() => RowGestures(page, "FavoritedevicesCollectionView", plug).OfType<DragGestureRecognizer>().Single());
+            var drop = OnMain(() => RowGestures(page, "FavoritedevicesCollectionView", light).OfType<DropGestureRecognizer>().Single());
+            OnMain(() =>
+            {
+                drag.DragStartingCommand.Execute(drag.DragStartingCommandParameter);
+                drop.DragOverCommand.Execute(drop.DragOverCommandParameter);
+                drop.DropCommand.Execute(drop.DropCommandParameter);
+                drag.DropCompletedCommand.Execute(drag.DropCompletedCommandParameter);
+            });
+            SignedInApp.Until(() => config.GetFavouriteDevices(Seed.Home, null).Select(f => f.DeviceID).SequenceEqual(new[] { plug.Id, light.Id }), "the new order saved");
+            Assert.Equal(new object[] { plug, light }, OnMain(() => ((StackLayout)page.FindByName("FavoritedevicesCollectionView")).Children.Select(r => r.BindingContext).ToArray()));
+            config.SaveFavouriteDevices(new List<FavouriteDevice>(), Seed.Home);
+            OnMain(() => Detail.PopToRootAsync());
+        }
+
+        // K7: the favourite scenes page (its menu row) keeps the home's scene chosen as favourite (its row's add icon),
+        // shown among them when the page is opened again.
         [Fact]
         public void FavouriteSceneIsKeptForTheHome()
         {
             DependencyService.Get<IConfigurationService>().SaveFavouriteScenes(new List<FavoriteScene>(), Seed.Home); // none chosen yet
-            var scenes = (FavoriteScenesViewModel)OpenFavourites<FavoriteScenes>("scene_favorites").BindingContext;
+            var page = OpenFavourites<FavoriteScenes>("scene_favorites");
+            var scenes = (FavoriteScenesViewModel)page.BindingContext;
             SignedInApp.Until(() => scenes.ListOfOtherScenes.Any(s => s.Id == "scene1"), "the home's scenes");
-            OnMain(() => scenes.AddFavouriteScene.Execute(scenes.ListOfOtherScenes.First(s => s.Id == "scene1")));
+            TapIcon(page, "otherScenesColletionView", scenes.ListOfOtherScenes.First(s => s.Id == "scene1"));
             SignedInApp.Until(() => DependencyService.Get<IConfigurationService>().GetFavouriteScenes(Seed.Home, null)?.Any(f => f.Id == "scene1") == true, "the favourite saved");
             OnMain(() => Detail.PopToRootAsync());
 
@@ -282,6 +312,19 @@ namespace ZenriDex.Tests.App
             OnMain(() => MenuItem(key).ActionCommand.Execute(null));
             return app.WaitFor<T>();
         }
+
+        /// <summary>The gesture recognizers of the row that shows the item in the page's named list (the row's and its views').</summary>
+        static IEnumerable<IGestureRecognizer> RowGestures(Page page, string list, object item) =>
+            Tree(((StackLayout)page.FindByName(list)).Children.Single(row => row.BindingContext == item)).OfType<View>().SelectMany(v => v.GestureRecognizers);
+
+        static IEnumerable<Element> Tree(Element e) => new[] { e }.Concat(((IElementController)e).LogicalChildren.SelectMany(Tree));
+
+        /// <summary>Taps the icon of the item's row in the page's named list: its tap gesture's command runs with its parameter.</summary>
+        static void TapIcon(Page page, string list, object item) => OnMain(() =>
+        {
+            var tap = RowGestures(page, list, item).OfType<TapGestureRecognizer>().Single();
+            tap.Command.Execute(tap.CommandParameter);
+        });
 
         NavigationPage Detail => (NavigationPage)((LandingPage)app.App.MainPage).Detail;
 

@@ -246,9 +246,9 @@ namespace ZenriDex.Views.Settings
                 };
             }
 
-            private static Binding CollectionViewBinding(string path)
+            private Binding CollectionViewBinding(string path)
             {
-                return new Binding(path, source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestor, typeof(CollectionView)));
+                return new Binding(path, source: root.FavoritedevicesCollectionView);
             }
 
             private static ImageSource ResolveImage(string source)

@@ -22,6 +22,7 @@ namespace ZenriDex.Views.Settings
         {
             InitializeComponent();
             BindableLayout.SetItemTemplate(FavoritescenesCollectionView, CreateFavoriteSceneTemplate());
+            BindableLayout.SetItemTemplate(otherScenesColletionView, CreateOtherSceneTemplate());
             BindingContext = new FavoriteScenesViewModel();
         }
 
@@ -317,6 +318,58 @@ namespace ZenriDex.Views.Settings
                 mainGrid.Children.Add(draggedOverIndicator);
 
                 baseView.Children.Add(mainGrid);
+                return baseView;
+            });
+        }
+
+        /// <summary>The row of a scene that isn't a favourite: its add icon makes it one.</summary>
+        private DataTemplate CreateOtherSceneTemplate()
+        {
+            return new DataTemplate(() =>
+            {
+                TintedImage addImage = new TintedImage()
+                {
+                    Source = new ImageResolverExtension { Source = "add_favourite.svg" }.ProvideValue(null) as ImageSource,
+                    Style = FindResource("ListItemArrowImageStyle") as Style,
+                };
+                TapGestureRecognizer addTap = new TapGestureRecognizer();
+                addTap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("BindingContext.AddFavouriteScene", source: otherScenesColletionView));
+                addTap.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
+                addImage.GestureRecognizers.Add(addTap);
+
+                TintedImage sceneIcon = new TintedImage()
+                {
+                    Margin = new Thickness(5, 0, 5, 0),
+                };
+                Grid.SetColumn(sceneIcon, 1);
+                sceneIcon.SetBinding(CachedImage.SourceProperty, new Binding("SceneIcon"));
+                sceneIcon.Style = FindResource("PrimaryColorListItemLegendImageStyle") as Style;
+
+                Label nameLabel = new Label();
+                Grid.SetColumn(nameLabel, 2);
+                nameLabel.SetBinding(Label.TextProperty, new Binding("Name"));
+                nameLabel.Style = FindResource("ListeItemHeaderLabelStyle") as Style;
+
+                Grid itemGrid = new Grid()
+                {
+                    Margin = new Thickness(0),
+                    ColumnDefinitions = (ColumnDefinitionCollection)new ColumnDefinitionCollectionTypeConverter().ConvertFromInvariantString("Auto,Auto,*"),
+                    ColumnSpacing = 12,
+                    Padding = new Thickness(0, 6),
+                    Children = { addImage, sceneIcon, nameLabel },
+                };
+
+                StackLayout baseView = new StackLayout()
+                {
+                    Spacing = 0,
+                    Padding = 0,
+                };
+                baseView.Children.Add(new BoxView()
+                {
+                    Style = FindResource("CardViewSeparatorStyle") as Style,
+                    Margin = new Thickness(0, -1, 0, 0)
+                });
+                baseView.Children.Add(new Frame() { Style = FindResource("NonDraggableFrameDtyle") as Style, Content = itemGrid });
                 return baseView;
             });
         }
