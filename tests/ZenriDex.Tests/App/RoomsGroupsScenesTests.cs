@@ -374,6 +374,15 @@ namespace ZenriDex.Tests.App
             }
         }
 
+        // F1: a new scene's level command (the Dimmer's) with no level picked can't be saved: its Save stays off.
+        [Fact]
+        public void NewSceneWithALevelCommandNeedsItsLevel()
+        {
+            NewSceneWithDeviceCommand(Dimmer, "set_level");
+            var values = (ZenriDex.ViewModels.Rule.AdvancedRuleValuePickersPageViewModel)app.WaitFor<ZenriDex.Views.Rule.AdvancedRuleValuePickersPage>().BindingContext;
+            Assert.False(OnMain(() => values.IsSaveEnabled));
+        }
+
         // F1: a new scene (a copy of "Good night") saved, "create rule" picked on the sheet that follows and the rule wizard left:
         // back on the scene wizard, renamed and saved again, the scene it created is updated (no second scene).
         [Fact]

@@ -137,7 +137,11 @@ namespace ZenriDex.ViewModels.Rule
                     break;
                 case "dim_level" when item is DeviceAdvancedRuleWizardActionUIModel deviceAction:
                     var dimLevel = new SelectDimLevelPopupPageViewModel(deviceAction.Device?.dalrofenId, deviceAction.ParamValues.ContainsKey(param.id) ? span.Text : null);
-                    dimLevel.EventDimLevelSelected += percent => deviceAction.SetParamValue(param, Helper.Helper.GetHexFromInt((int)Math.Round(Convert.ToDouble(percent.Split('%')[0]) * 2.55), 2));
+                    dimLevel.EventDimLevelSelected += percent =>
+                    {
+                        deviceAction.SetParamValue(param, Helper.Helper.GetHexFromInt((int)Math.Round(Convert.ToDouble(percent.Split('%')[0]) * 2.55), 2));
+                        OnPropertyChanged(nameof(IsSaveEnabled));
+                    };
                     await PopupNavigation.Instance.PushAsync(new SelectDimLevelPopupPage { BindingContext = dimLevel });
                     break;
                 case "time" when item is TimeAdvancedRuleWizardCheckUIModel:

@@ -194,7 +194,8 @@ namespace ZenriDex.ViewModels.Rule.Models
 
         public override bool IsActionValid()
         {
-            return AdvancedRuleItem?.@params?.Count > 0 && Device != null;
+            return AdvancedRuleItem?.@params?.Count > 0 && Device != null
+                && !ToAction().Any(json => json.Descendants().OfType<JValue>().Any(token => Equals(token.Value, EditRulePageConst.VALUE)));
         }
 
         public override IList<JObject> ToAction()
