@@ -90,8 +90,11 @@ namespace Backend
             t["ota/check_device_firmware"] = c =>
             {
                 var device = c.Gw.Device(c.S("id")) ?? throw new BackendError("unknown_device");
-                // The device's firmware status as its OTA cluster (0019, FF00) reports it; 0 (unknown) without one.
-                c.Data = new JsonObject { ["deviceId"] = Ctx.Str(device["id"]), ["status"] = Outcap(device, null, "0019")?["FF00"]?.DeepClone() ?? 0 };
+                // The check finds a newer firmware for a device with an OTA cluster (0019): its status (FF00) becomes 2 (upgrade
+                // available) and the device reports itself anew, as after a scheduled update; 0 (unknown) without one.
+                var ota = Outcap(device, null, "0019");
+                if (ota != null) { ota["FF00"] = 2; DeviceReport(c.Store, c.Gw, device); }
+                c.Data = new JsonObject { ["deviceId"] = Ctx.Str(device["id"]), ["status"] = ota == null ? 0 : 2 };
             };
 
             t["gateway_backup/export_cloud"] = c =>

@@ -296,9 +296,10 @@ namespace ZenriDex.Tests.App
             SignedInApp.Until(() => update.UpdateInProgress && update.FirmwareStatus == progress, "37 %");
             Report(Lock, d => { d["attributes"]["0006"] = "3.5.0"; Ota(d)["FF00"] = 1; Ota(d).Remove("FF01"); });
             SignedInApp.Until(() => update.FirmwareVersion == "3.5.0" && update.UpdateSuccessVisible && !update.UpdateInProgress, "the new version");
-            // Check update: the gateway's answer (the latest firmware) is shown and the button comes back.
+            // Check update: the gateway finds a newer firmware, which the page offers to schedule.
             SignedInApp.OnMain(() => update.UpdateFirmwareCommand.Execute(null));
-            SignedInApp.Until(() => update.UpdateButtonEnabled && !update.UpdateInProgress && update.UpdateSuccessVisible, "the check answered");
+            var schedule = ZenriDex.Helper.Helper.GetLocalizedString("device_info_firmware_schedule_firmware_update");
+            SignedInApp.Until(() => update.UpdateButtonEnabled && update.UpdateAvailableVisible && update.UpdateButtonText == schedule, "the upgrade available");
             OnMain(() => Nav.PopToRootAsync());
         }
     }
