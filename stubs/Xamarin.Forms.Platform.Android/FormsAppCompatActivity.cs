@@ -35,7 +35,8 @@ namespace Xamarin.Forms.Platform.Android
 			MessagingCenter.Subscribe<Page, PromptArguments> (this, Page.PromptSignalName, (sender, args) => PopupAnswers.Prompt (args));
 			application.PropertyChanged += OnApplicationPropertyChanged;
 			application.DescendantAdded += (sender, e) => EnablePlatform (e.Element);
-			application.DescendantRemoved += (sender, e) => DisablePlatform (e.Element);
+			// A page leaving the application disappears before its renderers go, as a fragment's page does.
+			application.DescendantRemoved += (sender, e) => { (e.Element as Page)?.SendDisappearing (); DisablePlatform (e.Element); };
 			application.NavigationProxy.Inner = modalNavigation = new ModalNavigation (application);
 			ShowMainPage ();
 			SendAppLink (Intent);
@@ -106,8 +107,6 @@ namespace Xamarin.Forms.Platform.Android
 			if (page != null) {
 				EnablePlatform (page);
 				page.SendAppearing ();
-				// The flyout renderer shows the detail page beside the flyout: it appears too.
-				(page as FlyoutPage)?.Detail?.SendAppearing ();
 			}
 		}
 
@@ -145,6 +144,12 @@ namespace Xamarin.Forms.Platform.Android
 					navigation.PoppedToRoot += Show;
 				}
 			}
+			if (element is FlyoutPage flyout && !containers.TryGetValue (flyout, out _)) {
+				// As the flyout renderer does: the detail page beside the flyout appears and disappears with it (under a modal page too).
+				containers.Add (flyout, flyout);
+				flyout.Appearing += (sender, e) => flyout.Detail?.SendAppearing ();
+				flyout.Disappearing += (sender, e) => flyout.Detail?.SendDisappearing ();
+			}
 			foreach (var child in element.LogicalChildren)
 				EnablePlatform (child);
 		}
@@ -174,7 +179,8 @@ namespace Xamarin.Forms.Platform.Android
 			public Task PushModalAsync (Page modal) => PushModalAsync (modal, true);
 			public Task PushModalAsync (Page modal, bool animated)
 			{
-				Top?.SendDisappearing ();
+				if (!IsPopup (modal.GetType ()))
+					Top?.SendDisappearing ();
 				modal.Parent = application;
 				modals.Add (modal);
 				EnablePlatform (modal);
@@ -192,7 +198,9 @@ namespace Xamarin.Forms.Platform.Android
 				modal.SendDisappearing ();
 				modal.Parent = null;
 				DisablePlatform (modal);
-				Top?.SendAppearing ();
+				// The page shown again appears; a popup's layer hid nothing.
+				if (!IsPopup (modal.GetType ()))
+					Top?.SendAppearing ();
 				return Task.FromResult (modal);
 			}
 

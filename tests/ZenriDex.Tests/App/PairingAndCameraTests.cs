@@ -116,7 +116,7 @@ namespace ZenriDex.Tests.App
         });
 
         // N2: dashboard > Cameras > Front door camera > watch: the player plays the stream and the countdown runs from 60; at the
-        // minute's end the player stops and the continue button shows, and continue plays the stream again.
+        // minute's end the player stops and the continue button shows, and continue plays the stream again; back stops the player.
         [Fact]
         public void WatchedCameraCountsDownAndContinuePlaysAgain()
         {
@@ -144,6 +144,12 @@ namespace ZenriDex.Tests.App
             OnMain(() => camera.ContinueStreamButtonClickCommand.Execute(null));
             SignedInApp.Until(() => camera.CountdownLabelVisible && camera.PlayerVisible && !camera.ContinueStreamButtonVisible, "the stream playing again");
             Assert.Contains(camera.CameraPlaybackTimeLeft, new[] { Left(60), Left(59) });
+            // Back: the camera page's "Stop" reaches the player before the page goes.
+            var stopped = false;
+            Xamarin.Forms.MessagingCenter.Subscribe<object>(this, "Stopped", _ => stopped = true);
+            OnMain(() => Nav.PopAsync());
+            SignedInApp.Until(() => stopped, "the player stopped");
+            Xamarin.Forms.MessagingCenter.Unsubscribe<object>(this, "Stopped");
             OnMain(() => Nav.PopToRootAsync());
         }
 

@@ -309,7 +309,7 @@ namespace ZenriDex.Tests.App
         }
 
         // G3: with the home's location not set, a rule checking "at sunset" shows the hint to set it, which opens the location page;
-        // saved, the backend has the sunset check.
+        // the location saved there, back on the rule the hint is gone; saved, the backend has the sunset check.
         [Fact]
         public void AdvancedRuleAtSunsetHintsAtTheHomesLocation()
         {
@@ -330,8 +330,13 @@ namespace ZenriDex.Tests.App
                 app.WaitFor<AdvanceRuleWizardPage>();
                 SignedInApp.Until(() => wizard.ShowSunriseSunsetHint, "the location hint");
                 OnMain(() => wizard.EditHubLocationCommand.Execute(null));
-                app.WaitFor<ZenriDex.Views.EditHubLocationPage>();
-                OnMain(() => Xamarin.Forms.Application.Current.MainPage.Navigation.PopModalAsync());
+                var page = app.WaitFor<ZenriDex.Views.EditHubLocationPage>();
+                var place = (EditHubLocationPageViewModel)page.BindingContext;
+                OnMain(() => ((Xamarin.Forms.Maps.Map)page.FindByName("map")).SendMapClicked(new Xamarin.Forms.Maps.Position(52.52, 13.40)));
+                OnMain(() => place.SaveLocationCommand.Execute(null));
+                SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Info["latitude"] != null), "the location saved");
+                OnMain(() => place.ClosePopupCommand.Execute(null));
+                SignedInApp.Until(() => !wizard.ShowSunriseSunsetHint, "the hint gone");
                 SaveWithAwayMode(wizard, "Away at sunset");
                 Assert.Equal("sunset", app.Store(s => (string)s.Gateway(Seed.Home).Rules.Single(r => (string)r["name"] == "Away at sunset")["checks"][0]["advancedParamId"]));
             }
