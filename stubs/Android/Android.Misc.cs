@@ -1,5 +1,5 @@
 // Stands in for the smaller namespaces of Mono.Android (can't be had here) - Appwidget, Bluetooth,
-// Locations, Media, Net, Net.Wifi, Provider, Text, Util, Webkit and the Android resource ids - as the
+// Locations, Media, Net, Net.Wifi, Provider, Text, Util, Webkit's cookie store and the Android resource ids - as the
 // code uses them. Nothing reaches a device: there is no radio, no GPS and no Wi-Fi to join.
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
 // Stands in for Xamarin.Forms.Platform.Android (can't be had here): the renderer base classes and
-// helpers the app's renderers build on. A renderer given an element makes its native control and
-// forwards the element's property changes; nothing is laid out or drawn without a display.
+// helpers the app's renderers build on. A renderer given an element makes its native control, attaches
+// the element's effects and forwards its property changes; nothing is laid out or drawn without a display.
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -55,7 +55,7 @@ namespace Xamarin.Forms.Platform.Android
 	{
 	}
 
-	public abstract class ViewRenderer<TView, TNativeView> : global::Android.Widget.FrameLayout, IVisualElementRenderer
+	public abstract class ViewRenderer<TView, TNativeView> : global::Android.Widget.FrameLayout, IVisualElementRenderer, IEffectControlProvider
 		where TView : View where TNativeView : AView
 	{
 		protected ViewRenderer (Context context) : base (context) { }
@@ -78,7 +78,13 @@ namespace Xamarin.Forms.Platform.Android
 				element.PropertyChanged += OnElementPropertyChanged;
 			}
 			OnElementChanged (new ElementChangedEventArgs<TView> (old, element));
+			if (element != null)
+				((IElementController) element).EffectControlProvider = this;
 		}
+
+		// The element attaches its effects; their Container and Control setters are internal to Xamarin.Forms,
+		// out of a stand-in's reach, so they stay unset (the app's effects use neither).
+		void IEffectControlProvider.RegisterEffect (Effect effect) { }
 
 		protected virtual TNativeView CreateNativeControl () => default;
 
@@ -96,6 +102,7 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			if (disposing && Element != null) {
 				Element.PropertyChanged -= OnElementPropertyChanged;
+				((IElementController) Element).EffectControlProvider = null;
 				Platform.SetRenderer (Element, null);
 			}
 			base.Dispose (disposing);

@@ -12,11 +12,33 @@ namespace ZenriDex.Controls
         }
 
 
+        private IWebViewRenderer renderer;
+
+        /// <summary>
+        /// The platform's web view, set by its renderer: it opens the request given before or after.
+        /// </summary>
+        public IWebViewRenderer Renderer
+        {
+            get => renderer;
+            set
+            {
+                renderer = value;
+                OpenWebRequest();
+            }
+        }
+
         public OAuthPageWebViewControl()
         {
         }
         public static readonly BindableProperty WebRequestProperty =
-            BindableProperty.Create("WebRequest", typeof(ProgressWebViewRequest), typeof(OAuthPageWebViewControl), null, BindingMode.OneWay);
+            BindableProperty.Create("WebRequest", typeof(ProgressWebViewRequest), typeof(OAuthPageWebViewControl), null, BindingMode.OneWay,
+                propertyChanged: (bindable, oldValue, newValue) => ((OAuthPageWebViewControl)bindable).OpenWebRequest());
+
+        private void OpenWebRequest()
+        {
+            if (Renderer != null && WebRequest != null)
+                Renderer.OpenWebPage(WebRequest.url, WebRequest.headers);
+        }
 
 
     }

@@ -178,29 +178,13 @@ namespace ZenriDex.Tests.Android
             Launcher.Start("Obrobex", Console.WriteLine, TimeSpan.FromSeconds(60));
             var login = (LoginPageV2ViewModel)Shown<LoginPageV2>().BindingContext;
             SignedInApp.OnMain(() => login.LoginButtonClickCommand.Execute(null));
-            var page = Shown<OAuthPage2>();
-            var web = page.FindByName<ZenriDex.Controls.OAuthPageWebViewControl>("webView");
-            SignedInApp.OnMain(() => ((IElementController)web).EffectControlProvider = new WebViewHost());
-            SignedInApp.Until(() => ((OAuthPage2ViewModel)page.BindingContext).WebViewRequestData != null, "the sign-in address");
-            // The user sends the form; the web view keeps the cookies it gets and reports the page loaded.
-            using var browser = new System.Net.Http.HttpClient(new System.Net.Http.HttpClientHandler { UseCookies = false });
-            var reply = browser.PostAsync(backend.Url + "/oauth/login", new System.Net.Http.FormUrlEncodedContent(new Dictionary<string, string>
-            {
-                ["username"] = "demo", ["password"] = "demo"
-            })).Result;
-            foreach (var cookie in reply.Headers.GetValues("Set-Cookie"))
-                global::Android.Webkit.CookieManager.Instance.SetCookie(backend.Url, cookie);
-            var url = backend.Url + "/oauth/login";
-            SignedInApp.OnMain(() => ((IWebViewController)web).SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = url }, url, WebNavigationResult.Success)));
+            var element = Shown<OAuthPage2>().FindByName<ZenriDex.Controls.OAuthPageWebViewControl>("webView");
+            var web = LaunchAndSettingsTests.WebViewOf(element);
+            SignedInApp.Until(() => element.IsVisible && web.Html.Contains("name=\"password\""), "the sign-in form");
+            LaunchAndSettingsTests.SubmitLoginForm(web, "demo", "demo");
             Shown<QuickViewPage>();
             backend.Dispose();
             Shown<ZenriDex.Views.Popups.ReconnectingPopupPage>();
-        }
-
-        // The web view's renderer: it attaches the view's effects.
-        sealed class WebViewHost : IEffectControlProvider
-        {
-            public void RegisterEffect(Effect effect) { }
         }
     }
 }

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
 using System.Net.Http;
+using System.Text.RegularExpressions;
 using Backend;
 using Xamarin.Forms;
 using Xunit;
@@ -55,7 +57,7 @@ namespace ZenriDex.Tests.App
             var web = OpenLoginForm();
             var model = (OAuthPage2ViewModel)app.Shown.BindingContext;
             SubmitLoginForm(web, "demo", "wrong");
-            SignedInApp.Until(() => !model.IsActivityIndicatorRunning, "the form shown again");
+            SignedInApp.Until(() => web.Html.Contains("Wrong username or password.") && !model.IsActivityIndicatorRunning, "the form shown again");
             Assert.Null(SecureStorage.GetAsync("accessToken").Result);
             SubmitLoginForm(web, "demo", "demo");
             app.WaitFor<QuickViewPage>();
@@ -101,10 +103,42 @@ namespace ZenriDex.Tests.App
             OnMain(() => app.App.MainPage = new ZenriDex.Views.Launch.AppInitScreen());
             SignedInApp.Until(() => app.App.MainPage is ZenriDex.Views.OAuth.OAuthPage, "the web sign-in");
             Assert.Null(cookies.GetCookie(config.GetOAuthCookiePath(), config.GetOAuthCookieName()));
-            SignInAtTheWebForm("demo", "demo");
-            OnMain(() => ((ZenriDex.ViewModels.OAuth.OAuthPageViewModel)app.App.MainPage.BindingContext).Cookie = cookies.GetCookie(config.GetOAuthCookiePath(), config.GetOAuthCookieName()));
+            var element = app.App.MainPage.FindByName<OAuthWebView>("oAuthWebView");
+            var web = WebViewOf(element);
+            SignedInApp.Until(() => element.IsVisible && web.Html.Contains("name=\"password\""), "the web sign-in's form");
+            SubmitLoginForm(web, "demo", "demo");
             app.WaitFor<QuickViewPage>();
             global::Android.Webkit.CookieManager.Instance.RemoveAllCookie();
+        }
+
+        // A1: a web sign-in whose page fails to load (its host unreachable) opens the login form with the connection error.
+        [Fact]
+        public void WebSignInThatFailsToLoadOpensTheLoginFormWithTheConnectionError()
+        {
+            app.WaitFor<QuickViewPage>();
+            app.App.BackendHandlerRunner.StopAsync().Wait();
+            var source = PCLAppConfig.ConfigurationManager.AppSettings.First(s => s.Key == "local_oauth_source_url");
+            var address = source.Value;
+            var unreachable = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            unreachable.Start();
+            source.Value = "http://127.0.0.1:" + ((System.Net.IPEndPoint)unreachable.LocalEndpoint).Port + "/oauth/authorize";
+            unreachable.Stop();
+            var alerts = new List<string>();
+            MessagingCenter.Subscribe<Page, Xamarin.Forms.Internals.AlertArguments>(this, Page.AlertSignalName, (page, alert) => alerts.Add(alert.Message));
+            try
+            {
+                OnMain(() => app.App.MainPage = new ZenriDex.Views.OAuth.OAuthPage());
+                SignedInApp.Until(() => app.App.MainPage is LoginPage && alerts.Contains(Helper.Helper.GetLocalizedString("connection_error")),
+                    "the login form with the connection error");
+            }
+            finally
+            {
+                MessagingCenter.Unsubscribe<Page, Xamarin.Forms.Internals.AlertArguments>(this, Page.AlertSignalName);
+                source.Value = address;
+                // Back as the app starts: its start screen, left for the dashboard once the connection is up.
+                OnMain(() => app.App.MainPage = new ZenriDex.Views.Launch.AppInitScreen());
+                app.App.BackendHandlerRunner.StartAsync().Wait();
+            }
         }
 
         // A3: back from the background with its access token expired, the app gets new tokens with its refresh
@@ -295,27 +329,34 @@ namespace ZenriDex.Tests.App
         MasterPageItem MenuItem(string key) => ((LandingPageViewModel)app.App.MainPage.BindingContext).SettingsGroup
             .SelectMany(g => g).First(i => i.Title == Helper.Helper.GetLocalizedString(key));
 
-        // The login page's button opens the web sign-in; its web view (attached as its renderer would) shows the form.
-        OAuthPageWebViewControl OpenLoginForm()
+        // The login page's button opens the web sign-in; its web view shows the form once the page's spinner is off.
+        global::Android.Webkit.WebView OpenLoginForm()
         {
             var login = (LoginPageV2ViewModel)app.WaitFor<LoginPageV2>().BindingContext;
             OnMain(() => login.LoginButtonClickCommand.Execute(null));
-            var page = app.WaitFor<OAuthPage2>();
-            var web = page.FindByName<OAuthPageWebViewControl>("webView");
-            OnMain(() => ((IElementController)web).EffectControlProvider = new WebViewHost());
-            var model = (OAuthPage2ViewModel)page.BindingContext;
-            SignedInApp.Until(() => model.WebViewRequestData != null, "the sign-in address");
-            Assert.Contains("name=\"password\"", browser.GetStringAsync(model.WebViewRequestData.url).Result);
+            var element = app.WaitFor<OAuthPage2>().FindByName<OAuthPageWebViewControl>("webView");
+            var web = WebViewOf(element);
+            SignedInApp.Until(() => element.IsVisible && web.Html.Contains("name=\"password\""), "the sign-in form");
             return web;
         }
 
-        // The user sends the form; the web view keeps the cookies it gets and reports the page loaded.
-        void SubmitLoginForm(OAuthPageWebViewControl web, string user, string password)
+        /// <summary>The native web view of the element's renderer.</summary>
+        internal static global::Android.Webkit.WebView WebViewOf<T>(T element) where T : WebView =>
+            OnMain(() => ((Xamarin.Forms.Platform.Android.ViewRenderer<T, global::Android.Webkit.WebView>)Xamarin.Forms.Platform.Android.Platform.GetRenderer(element)).Control);
+
+        /// <summary>
+        /// The user fills the web view's form in and sends it, as the browser does: its fields (the hidden ones as the
+        /// page has them), url-encoded, posted to its action.
+        /// </summary>
+        internal static void SubmitLoginForm(global::Android.Webkit.WebView web, string user, string password) => OnMain(() =>
         {
-            SignInAtTheWebForm(user, password);
-            var url = app.Server.Url + "/oauth/login";
-            OnMain(() => ((IWebViewController)web).SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = url }, url, WebNavigationResult.Success)));
-        }
+            var fields = Regex.Matches(web.Html, "<input[^>]* name=\"(\\w+)\"(?:[^>]* value=\"([^\"]*)\")?").Cast<Match>()
+                .ToDictionary(m => m.Groups[1].Value, m => WebUtility.HtmlDecode(m.Groups[2].Value));
+            fields["username"] = user;
+            fields["password"] = password;
+            var action = new System.Uri(new System.Uri(web.Url), Regex.Match(web.Html, "<form[^>]* action=\"([^\"]*)\"").Groups[1].Value);
+            web.PostUrl(action.ToString(), new FormUrlEncodedContent(fields).ReadAsByteArrayAsync().Result);
+        });
 
         void SignInAtTheWebForm(string user, string password)
         {
@@ -325,12 +366,6 @@ namespace ZenriDex.Tests.App
             })).Result;
             foreach (var cookie in reply.Headers.TryGetValues("Set-Cookie", out var cookies) ? cookies : new string[0])
                 global::Android.Webkit.CookieManager.Instance.SetCookie(app.Server.Url, cookie);
-        }
-
-        // The web view's renderer: it attaches the view's effects.
-        sealed class WebViewHost : IEffectControlProvider
-        {
-            public void RegisterEffect(Effect effect) { }
         }
     }
 }
