@@ -71,6 +71,7 @@ namespace Backend
                 try { await session.RunAsync(); } finally { Sessions.TryRemove(session.Id, out _); }
             });
             web.MapGet("/oauth/authorize", Authorize);
+            web.MapGet("/account", Authorize); // the account page: its sign-in first (the web view signs in anew), as the web sign-in
             web.MapPost("/oauth/login", Login);
             web.MapGet("/oauth/logout", Logout);
             web.MapPost("/phone/status", (Func<HttpContext, Task<IResult>>)PhoneStatus);
