@@ -269,20 +269,8 @@ namespace ZenriDex.Views.Settings
                 removeImage.GestureRecognizers.Add(removeTap);
                 itemGrid.Children.Add(removeImage);
 
-                TintedImage sceneIcon = new TintedImage()
-                {
-                    Margin = new Thickness(5, 0, 5, 0),
-                };
-                Grid.SetColumn(sceneIcon, 1);
-                sceneIcon.SetBinding(CachedImage.SourceProperty, new Binding("SceneIcon"));
-                sceneIcon.Style = FindResource("PrimaryColorListItemLegendImageStyle") as Style;
-                itemGrid.Children.Add(sceneIcon);
-
-                Label nameLabel = new Label();
-                Grid.SetColumn(nameLabel, 2);
-                nameLabel.SetBinding(Label.TextProperty, new Binding("Name"));
-                nameLabel.Style = FindResource("ListeItemHeaderLabelStyle") as Style;
-                itemGrid.Children.Add(nameLabel);
+                foreach (View cell in SceneIconAndName())
+                    itemGrid.Children.Add(cell);
 
                 TintedImage dragImage = new TintedImage()
                 {
@@ -322,6 +310,24 @@ namespace ZenriDex.Views.Settings
             });
         }
 
+        /// <summary>A scene row's icon (column 1) and name (column 2), in both lists.</summary>
+        private View[] SceneIconAndName()
+        {
+            TintedImage sceneIcon = new TintedImage()
+            {
+                Margin = new Thickness(5, 0, 5, 0),
+            };
+            Grid.SetColumn(sceneIcon, 1);
+            sceneIcon.SetBinding(CachedImage.SourceProperty, new Binding("SceneIcon"));
+            sceneIcon.Style = FindResource("PrimaryColorListItemLegendImageStyle") as Style;
+
+            Label nameLabel = new Label();
+            Grid.SetColumn(nameLabel, 2);
+            nameLabel.SetBinding(Label.TextProperty, new Binding("Name"));
+            nameLabel.Style = FindResource("ListeItemHeaderLabelStyle") as Style;
+            return new View[] { sceneIcon, nameLabel };
+        }
+
         /// <summary>The row of a scene that isn't a favourite: its add icon makes it one.</summary>
         private DataTemplate CreateOtherSceneTemplate()
         {
@@ -337,27 +343,16 @@ namespace ZenriDex.Views.Settings
                 addTap.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
                 addImage.GestureRecognizers.Add(addTap);
 
-                TintedImage sceneIcon = new TintedImage()
-                {
-                    Margin = new Thickness(5, 0, 5, 0),
-                };
-                Grid.SetColumn(sceneIcon, 1);
-                sceneIcon.SetBinding(CachedImage.SourceProperty, new Binding("SceneIcon"));
-                sceneIcon.Style = FindResource("PrimaryColorListItemLegendImageStyle") as Style;
-
-                Label nameLabel = new Label();
-                Grid.SetColumn(nameLabel, 2);
-                nameLabel.SetBinding(Label.TextProperty, new Binding("Name"));
-                nameLabel.Style = FindResource("ListeItemHeaderLabelStyle") as Style;
-
                 Grid itemGrid = new Grid()
                 {
                     Margin = new Thickness(0),
                     ColumnDefinitions = (ColumnDefinitionCollection)new ColumnDefinitionCollectionTypeConverter().ConvertFromInvariantString("Auto,Auto,*"),
                     ColumnSpacing = 12,
                     Padding = new Thickness(0, 6),
-                    Children = { addImage, sceneIcon, nameLabel },
+                    Children = { addImage },
                 };
+                foreach (View cell in SceneIconAndName())
+                    itemGrid.Children.Add(cell);
 
                 StackLayout baseView = new StackLayout()
                 {
