@@ -106,9 +106,9 @@ namespace Backend
                 {""id"":""mode"",""category"":""mode"",""type"":""action"",""ruleJson"":{""templateParamId"":""mode"",""action"":""gatewayAction"",""module"":""gateway"",""function"":""setMode"",""params"":[{""mode"":null}]}}]}}"));
             // Building blocks of advanced rules and scenes: time checks (the hour and minute, the weekdays, sunrise and sunset: the
             // TIME attribute 0008 names the sun's event of the minute at the home's location), the gateway's mode command
-            // and the on/off commands of a device with the on/off cluster. Each body names its parameters as {placeholder;param id};
-            // each parameter's ruleJson is the check or action it makes, tagged with its item (advancedParamCategory/advancedParamId);
-            // "{VALUE}" takes the value the user picks, "{MAC}" and "{EP}" the device and endpoint.
+            // and the on/off commands and checks (switched on, switched off) of a device with the on/off cluster. Each body names its
+            // parameters as {placeholder;param id}; each parameter's ruleJson is the check or action it makes, tagged with its item
+            // (advancedParamCategory/advancedParamId); "{VALUE}" takes the value the user picks, "{MAC}" and "{EP}" the device and endpoint.
             s.Tables["gadvancedrules"] = new JsonArray(JsonNode.Parse(@"{""id"":{},""data"":{""checks"":[
                 {""id"":""time_is"",""body"":""advanced_rule_time_is"",""defaultBody"":""the time is {a time;hour}"",""params"":[
                  {""id"":""hour"",""category"":""time"",""ruleJson"":{""advancedParamCategory"":""time"",""advancedParamId"":""time_is"",""deviceId"":""TIME"",""clusterId"":""0000"",""endpoint"":""00"",""attributeId"":""0004"",""value"":[""is"",""{VALUE}""],""paramValue"":""{VALUE}""}},
@@ -126,11 +126,19 @@ namespace Backend
                 {""id"":""switch_on"",""body"":""advanced_rule_switch_on"",""defaultBody"":""switch on"",""params"":[
                  {""id"":""on"",""category"":""predefined"",""ruleJson"":{""advancedParamCategory"":""device"",""advancedParamId"":""switch_on"",""action"":""sendActionCmd"",""deviceId"":""{MAC}"",""endpoint"":""{EP}"",""clusterId"":""0006"",""cmdId"":""01""}}]},
                 {""id"":""switch_off"",""body"":""advanced_rule_switch_off"",""defaultBody"":""switch off"",""params"":[
-                 {""id"":""off"",""category"":""predefined"",""ruleJson"":{""advancedParamCategory"":""device"",""advancedParamId"":""switch_off"",""action"":""sendActionCmd"",""deviceId"":""{MAC}"",""endpoint"":""{EP}"",""clusterId"":""0006"",""cmdId"":""00""}}]}]}}"));
+                 {""id"":""off"",""category"":""predefined"",""ruleJson"":{""advancedParamCategory"":""device"",""advancedParamId"":""switch_off"",""action"":""sendActionCmd"",""deviceId"":""{MAC}"",""endpoint"":""{EP}"",""clusterId"":""0006"",""cmdId"":""00""}}]}],""checks"":[
+                {""id"":""is_switched_on"",""body"":""advanced_rule_is_switched_on"",""defaultBody"":""is switched on"",""params"":[
+                 {""id"":""on"",""category"":""predefined"",""ruleJson"":{""advancedParamCategory"":""device"",""advancedParamId"":""is_switched_on"",""deviceId"":""{MAC}"",""endpoint"":""{EP}"",""clusterId"":""0006"",""attributeId"":""0000"",""value"":[""is"",true]}}]},
+                {""id"":""is_switched_off"",""body"":""advanced_rule_is_switched_off"",""defaultBody"":""is switched off"",""params"":[
+                 {""id"":""off"",""category"":""predefined"",""ruleJson"":{""advancedParamCategory"":""device"",""advancedParamId"":""is_switched_off"",""deviceId"":""{MAC}"",""endpoint"":""{EP}"",""clusterId"":""0006"",""attributeId"":""0000"",""value"":[""is"",false]}}]}]}}"));
             // The level command of a device with the level control cluster: move to level with on/off, the level (0..255) in hex.
             s.Tables["gadvancedrules"].Add(JsonNode.Parse(@"{""id"":{""clusterId"":""0008""},""data"":{""actions"":[
                 {""id"":""set_level"",""body"":""advanced_rule_set_level"",""defaultBody"":""set the level to {a level;level}"",""params"":[
                  {""id"":""level"",""category"":""dim_level"",""ruleJson"":{""advancedParamCategory"":""device"",""advancedParamId"":""set_level"",""action"":""sendActionCmd"",""deviceId"":""{MAC}"",""endpoint"":""{EP}"",""clusterId"":""0008"",""cmdId"":""04"",""value"":""{VALUE}""}}]}]}}"));
+            // The motion check of a device with the occupancy sensing cluster (0406 0000: occupied).
+            s.Tables["gadvancedrules"].Add(JsonNode.Parse(@"{""id"":{""clusterId"":""0406""},""data"":{""checks"":[
+                {""id"":""sees_motion"",""body"":""advanced_rule_sees_motion"",""defaultBody"":""sees motion"",""params"":[
+                 {""id"":""motion"",""category"":""predefined"",""ruleJson"":{""advancedParamCategory"":""device"",""advancedParamId"":""sees_motion"",""deviceId"":""{MAC}"",""endpoint"":""{EP}"",""clusterId"":""0406"",""attributeId"":""0000"",""value"":[""is"",true]}}]}]}}"));
             s.Integrations.Add(new JsonObject { ["id"] = "int-1", ["partnerId"] = "voice-assistant", ["username"] = "demo", ["email"] = "demo@example.com", ["valid"] = true, ["type"] = "oauth2" });
             s.OAuthIntegrations.Add(new JsonObject { ["id"] = "voice-assistant", ["type"] = "oauth2", ["url"] = "/oauth/partner/voice-assistant" });
             s.OAuthIntegrations.Add(new JsonObject { ["id"] = "weather", ["type"] = "oauth2", ["url"] = "/oauth/partner/weather" });

@@ -278,11 +278,11 @@ namespace ZenriDex.Tests.App
             OnMain(() => span.GestureRecognizers.OfType<Xamarin.Forms.TapGestureRecognizer>().Single().Command.Execute(null));
         }
 
-        // "then" the gateway's mode command (away, picked on its value); the rule, saved under the name, is in the backend.
-        void SaveWithAwayMode(AdvanceRuleWizardPageViewModel wizard, string name)
+        // "then" the gateway's mode command (away or the mode given, picked on its value); the rule, saved under the name, is in the backend.
+        void SaveWithAwayMode(AdvanceRuleWizardPageViewModel wizard, string name, string smartMode = "away")
         {
             var mode = AddItem(() => wizard.AddActionItemCommand.Execute(wizard.AdvancedRuleUIModel.ActionsCollection.Last()), "gateway", "set_mode");
-            Xamarin.Forms.Platform.Android.PopupAnswers.Queue.Enqueue(ZenriDex.Helper.Helper.GetCurrentMode("away"));
+            Xamarin.Forms.Platform.Android.PopupAnswers.Queue.Enqueue(ZenriDex.Helper.Helper.GetCurrentMode(smartMode));
             TapValue(mode, "mode");
             SignedInApp.Until(() => mode.IsSaveEnabled, "the mode picked");
             OnMain(() => mode.SaveCheckOrActionCommand.Execute(null));
@@ -487,6 +487,44 @@ namespace ZenriDex.Tests.App
                 });
             }
             finally { Drop("h3"); }
+        }
+
+        // G3 with a device check: rules tab > new advanced rule > add check > device > Smart plug > "Is switched on", then the mode
+        // night; saved, the backend has the plug's check, and the rule opened again from the tab shows it.
+        [Fact]
+        public void AdvancedRuleWithADeviceCheckIsSavedAndShownAgain()
+        {
+            try
+            {
+                OnRulesTab((page, model) =>
+                {
+                    OnMain(() => page.Navigation.PushAsync(new AdvanceRuleWizardPage()));
+                    var wizard = (AdvanceRuleWizardPageViewModel)app.WaitFor<AdvanceRuleWizardPage>().BindingContext;
+                    OnMain(() => wizard.AddCheckItemCommand.Execute(wizard.AdvancedRuleUIModel.ChecksCollection.Last()));
+                    var categories = (AdvancedRuleCategoryPageViewModel)app.WaitFor<AdvancedRuleCategoryPage>().BindingContext;
+                    OnMain(() => categories.SelectedCategoryCommand.Execute(categories.Categories.Single(c => c.Id == "device")));
+                    var devices = (ChooseDevicePageViewModel)app.WaitFor<ChooseDevicePage>().BindingContext;
+                    DevicesWithMulEp plug = null;
+                    SignedInApp.Until(() => (plug = devices.ListOfDevice?.SelectMany(g => g).FirstOrDefault(d => d.deviceName == "Smart plug")) != null, "the smart plug listed");
+                    OnMain(() => devices.SelectedDeviceCommand.Execute(plug));
+                    var items = (AdvancedRuleSubCategoryPageViewModel)app.WaitFor<AdvancedRuleSubCategoryPage>().BindingContext;
+                    SubCategoryUI on = null;
+                    SignedInApp.Until(() => (on = items.SubCategoryCollection?.FirstOrDefault(x => x.Text == "Is switched on")) != null, "is switched on offered");
+                    OnMain(() => items.SelectedSubCategoryCommand.Execute(on));
+                    app.WaitFor<AdvanceRuleWizardPage>();
+                    SaveWithAwayMode(wizard, "Plug night", "night");
+                    var id = app.Store(s => (string)s.Gateway(Seed.Home).Rules.Single(r => (string)r["name"] == "Plug night")["id"]);
+                    SignedInApp.Until(() => !(app.Shown is AdvanceRuleWizardPage) && model.RulesPageFilterList.OfType<RuleModel>().Any(r => r.id == id), "the rule listed");
+                    OnMain(() => model.SelectItemCommand.Execute(model.RulesPageFilterList.OfType<RuleModel>().Single(r => r.id == id)));
+                    var opened = (AdvanceRuleWizardPageViewModel)app.WaitFor<AdvanceRuleWizardPage>().BindingContext;
+                    var check = opened.AdvancedRuleUIModel.ChecksCollection.OfType<ZenriDex.ViewModels.Rule.Models.DeviceAdvancedRuleWizardCheckUIModel>().Single();
+                    Assert.Equal("Smart plug: Is switched on", OnMain(() => check.Title + ": " + string.Concat(check.SubTitle.Spans.Select(x => x.Text))));
+                });
+                var saved = app.Store(s => s.Gateway(Seed.Home).Rules.Single(r => (string)r["name"] == "Plug night")["checks"].AsArray().Single().DeepClone());
+                Assert.Equal(@"is_switched_on/000d6f0000000005/01/0006/0000/[""is"",true]",
+                    $"{saved["advancedParamId"]}/{saved["deviceId"]}/{saved["endpoint"]}/{saved["clusterId"]}/{saved["attributeId"]}/{saved["value"].ToJsonString()}");
+            }
+            finally { app.Store(s => s.Gateway(Seed.Home).Rules.Where(r => (string)r["name"] == "Plug night").Select(r => (string)r["id"]).ToList()).ForEach(Drop); }
         }
     }
 }
