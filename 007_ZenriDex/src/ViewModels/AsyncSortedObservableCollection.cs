@@ -1,8 +1,11 @@
 /*
- * An observable collection kept in sorted order. Items are compared with the comparer given to
- * the constructor, or else with their own IComparable implementation; items that are neither keep
- * the order they were added in. Between BeginUpdate and EndUpdate the batch methods change the
- * list without raising change events, and EndUpdate then raises one reset.
+ * An observable collection that can be kept in sorted order. The batch methods (InsertBatch,
+ * AddRange) and Sort compare items with the comparer given to the constructor or to Sort, or else
+ * with their own IComparable implementation; items that are neither keep the order they were added
+ * in. Add and Insert place an item by that comparer only when one was given, and otherwise at the
+ * index their caller gives, so a list filled in its caller's order keeps it. Between BeginUpdate
+ * and EndUpdate the batch methods change the list without raising change events, and EndUpdate
+ * then raises one reset.
  */
 using System;
 using System.Collections.Generic;
@@ -86,7 +89,7 @@ namespace ZenriDex.ViewModels
 
         protected override void InsertItem(int index, T item)
         {
-            base.InsertItem(IsSortable ? FindIndex(item) : index, item);
+            base.InsertItem(comparer != null ? FindIndex(item) : index, item);
         }
 
         protected override void OnCollectionChanged(NotifyCollectionChangedEventArgs e)

@@ -294,19 +294,24 @@ namespace ZenriDex.Tests.App
             OnMain(() => Detail.PopToRootAsync());
         }
 
-        // K7: on the favourite devices page, a favourite's row dragged onto the row above it goes before it, and the home
-        // keeps that order.
+        // K7: on the favourite devices page, favourites added (their rows' add icon) come last, a favourite's row dragged onto
+        // the row above it goes before it, and the page opened again from the menu shows that order.
         [Fact]
         public void FavouriteDeviceDraggedUpKeepsItsPlace()
         {
+            const string plug = "000d6f0000000005", doorLock = "000d6f0000000007", light = "000d6f0000000001";
             var config = DependencyService.Get<IConfigurationService>();
-            config.SaveFavouriteDevices(new List<FavouriteDevice> { new FavouriteDevice { DeviceID = "000d6f0000000001" }, new FavouriteDevice { DeviceID = "000d6f0000000005" } }, Seed.Home);
+            config.SaveFavouriteDevices(new List<FavouriteDevice>(), Seed.Home);
             var page = OpenFavourites<FavoriteDevices>("device_favorites");
             var devices = (FavoriteDevicesViewModel)page.BindingContext;
-            SignedInApp.Until(() => devices.ListOfFavouriteDevices.Count == 2, "the two favourites");
-            var (light, plug) = OnMain(() => (devices.ListOfFavouriteDevices[0], devices.ListOfFavouriteDevices[1]));
-            var drag = OnMain(() => RowGestures(page, "FavoritedevicesCollectionView", plug).OfType<DragGestureRecognizer>().Single());
-            var drop = OnMain(() => RowGestures(page, "FavoritedevicesCollectionView", light).OfType<DropGestureRecognizer>().Single());
+            string[] Shown() => OnMain(() => ((StackLayout)page.FindByName("FavoritedevicesCollectionView")).Children.Select(r => ((DeviceListItem)r.BindingContext).Id).ToArray());
+            SignedInApp.Until(() => devices.ListOfOtherDevices.Any(d => d.Id == light), "the home's devices");
+            foreach (var id in new[] { plug, doorLock, light })
+                TapIcon(page, "otherdevicesColletionView", devices.ListOfOtherDevices.First(d => d.Id == id));
+            SignedInApp.Until(() => devices.ListOfFavouriteDevices.Count == 3, "the three favourites");
+            Assert.Equal(new[] { plug, doorLock, light }, Shown());
+            var drag = OnMain(() => RowGestures(page, "FavoritedevicesCollectionView", devices.ListOfFavouriteDevices[2]).OfType<DragGestureRecognizer>().Single());
+            var drop = OnMain(() => RowGestures(page, "FavoritedevicesCollectionView", devices.ListOfFavouriteDevices[1]).OfType<DropGestureRecognizer>().Single());
             OnMain(() =>
             {
                 drag.DragStartingCommand.Execute(drag.DragStartingCommandParameter);
@@ -314,8 +319,13 @@ namespace ZenriDex.Tests.App
                 drop.DropCommand.Execute(drop.DropCommandParameter);
                 drag.DropCompletedCommand.Execute(drag.DropCompletedCommandParameter);
             });
-            SignedInApp.Until(() => config.GetFavouriteDevices(Seed.Home, null).Select(f => f.DeviceID).SequenceEqual(new[] { plug.Id, light.Id }), "the new order saved");
-            Assert.Equal(new object[] { plug, light }, OnMain(() => ((StackLayout)page.FindByName("FavoritedevicesCollectionView")).Children.Select(r => r.BindingContext).ToArray()));
+            SignedInApp.Until(() => config.GetFavouriteDevices(Seed.Home, null).Select(f => f.DeviceID).SequenceEqual(new[] { plug, light, doorLock }), "the new order saved");
+            OnMain(() => Detail.PopToRootAsync());
+
+            page = OpenFavourites<FavoriteDevices>("device_favorites");
+            devices = (FavoriteDevicesViewModel)page.BindingContext;
+            SignedInApp.Until(() => devices.ListOfFavouriteDevices.Count == 3, "the favourites shown again");
+            Assert.Equal(new[] { plug, light, doorLock }, Shown());
             config.SaveFavouriteDevices(new List<FavouriteDevice>(), Seed.Home);
             OnMain(() => Detail.PopToRootAsync());
         }
