@@ -36,7 +36,7 @@ namespace Backend
                 c.Session.LoggedIn = true;
                 c.Data = new JsonObject
                 {
-                    ["channelInfo"] = ChannelInfo(c.S("channel") ?? "brivalia"),
+                    ["channelInfo"] = ChannelInfo(c.Store, c.S("channel") ?? "brivalia"),
                     ["gateways"] = new JsonArray(c.Store.GatewaysOf(c.User).Select(g => (JsonNode)c.Store.GatewayForUser(g, c.User)).ToArray()),
                     ["tableVersions"] = new JsonObject(c.Store.Tables.Keys.Select(k => KeyValuePair.Create(k, (JsonNode)1))),
                     ["user"] = new JsonObject
@@ -204,7 +204,7 @@ namespace Backend
             ["created"] = 1700000000000, ["country"] = "DE", ["gateways"] = new JsonArray(s.GatewaysOf(u).Select(g => (JsonNode)g.Id).ToArray())
         };
 
-        static JsonObject ChannelInfo(string channel) => new JsonObject
+        static JsonObject ChannelInfo(Store s, string channel) => new JsonObject
         {
             ["channel"] = channel,
             ["hubs"] = new JsonArray(new JsonObject { ["id"] = "hub", ["name"] = "Gateway", ["defaultName"] = "Gateway", ["icon"] = "hub", ["help"] = "" }),
@@ -222,7 +222,8 @@ namespace Backend
                 new JsonObject { ["id"] = "tuya_plug", ["name"] = "Wi-Fi plug", ["category"] = "tuya", ["icon"] = "plug", ["help"] = "pairing/tuya_plug.html", ["model"] = "tuya" }),
             ["features"] = JsonNode.Parse(@"{""homes"":{""enabled"":true},""gateway"":{""ota"":{""enabled"":true},""backup"":{""enabled"":true},""notificationAsMailOption"":{""enabled"":true}},
                 ""advancedRules"":{""enabled"":true},""account"":{""edit"":{""enabled"":true}},""alerts"":{""showUnreadAlerts"":true},""news"":{""enabled"":false},
-                ""migration"":{""migrateHub"":{""enabled"":true}},""inAppReviews"":{""enabled"":false,""inAppReviewFeatures"":[]},""whatsNew"":{""enabled"":false,""versions"":[]}}")
+                ""migration"":{""migrateHub"":{""enabled"":true}},""inAppReviews"":{""enabled"":false,""inAppReviewFeatures"":[]},""whatsNew"":{""enabled"":false,""versions"":[]}}"),
+            ["versioningPolicy"] = new JsonArray(s.VersioningPolicies.Select(p => p.DeepClone()).ToArray())
         };
     }
 }

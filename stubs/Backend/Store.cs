@@ -1,5 +1,5 @@
 // Stands in for the cloud backend (which can't be had here): the in-memory state (users, homes, devices,
-// rooms, rules, scenes, history) and the effects of a change (history doc, broadcast, rules).
+// rooms, rules, scenes, history, versioning policies) and the effects of a change (history doc, broadcast, rules).
 // All access holds lock(Store); broadcasts queue up and go out on Flush().
 using System;
 using System.Collections.Generic;
@@ -35,6 +35,8 @@ namespace Backend
         public readonly Dictionary<string, Gw> Gateways = new Dictionary<string, Gw>();
         public readonly Dictionary<string, JsonArray> Tables = new Dictionary<string, JsonArray>();
         public readonly List<JsonObject> Integrations = new List<JsonObject>(), OAuthIntegrations = new List<JsonObject>(), Feedback = new List<JsonObject>();
+        /// <summary>The versioning policies the login's channel info carries (none by default), in the app's form.</summary>
+        public readonly List<JsonObject> VersioningPolicies = new List<JsonObject>();
         /// <summary>The clock rules see (a test may set it).</summary>
         public Func<DateTime> Now = () => DateTime.UtcNow;
         internal BackendServer Server;

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
+using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
 using Backend;
 using Xamarin.Forms;
@@ -410,5 +411,70 @@ namespace ZenriDex.Tests.App
             foreach (var cookie in reply.Headers.TryGetValues("Set-Cookie", out var cookies) ? cookies : new string[0])
                 global::Android.Webkit.CookieManager.Instance.SetCookie(app.Server.Url, cookie);
         }
+
+        // The backend's Android versioning policy names a newer version than the app's, whose version is at or above the
+        // policy's minimum: signed in, the app offers the update in its optional dialog ("not now" closes it), and its
+        // application settings show the row with the new version and "update now".
+        [Fact]
+        public void NewerVersionIsOfferedAtSignInAndInTheAppSettings()
+        {
+            var dialog = SignInWithAndroidPolicy("0.1", "99.0");
+            var shown = ShownTexts(dialog);
+            Assert.Contains(Helper.Helper.GetLocalizedString("app_update_dialog_update_available_title"), shown);
+            Assert.Contains(Helper.Helper.GetLocalizedString("app_update_dialog_description_mandatory_new_version") + "99.0", shown);
+            Assert.DoesNotContain(Helper.Helper.GetLocalizedString("app_update_dialog_exit"), shown);
+            var notNow = OnMain(() => Tree(dialog).OfType<Button>().Single(b => b.IsVisible && b.Text == Helper.Helper.GetLocalizedString("app_update_dialog_not_now")));
+            OnMain(() => ((IButtonController)notNow).SendClicked());
+            OpenAppSettings();
+            Assert.Contains(Helper.Helper.GetLocalizedString("app_update_dialog_description_mandatory_new_version") + "99.0 • "
+                + Helper.Helper.GetLocalizedString("app_update_dialog_update_now"), ShownTexts(app.Shown));
+            OnMain(() => Detail.PopToRootAsync());
+        }
+
+        // The policy's minimum is above the app's version: signed in, the app shows the mandatory update dialog (update or
+        // exit), which Back does not close.
+        [Fact]
+        public void VersionBelowTheMinimumGetsTheMandatoryUpdateDialog()
+        {
+            var dialog = SignInWithAndroidPolicy("98.0", "99.0");
+            try
+            {
+                var shown = ShownTexts(dialog);
+                Assert.Contains(Helper.Helper.GetLocalizedString("app_update_dialog_not_supported_version_title"), shown);
+                Assert.Contains(Helper.Helper.GetLocalizedString("app_update_dialog_exit"), shown);
+                Assert.DoesNotContain(Helper.Helper.GetLocalizedString("app_update_dialog_not_now"), shown);
+                OnMain(() => Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity.OnBackPressed());
+                Assert.Same(dialog, OnMain(() => app.Shown));
+            }
+            finally
+            {
+                OnMain(() => Rg.Plugins.Popup.Services.PopupNavigation.Instance.RemovePageAsync(dialog)); // no user's way out but Exit
+            }
+        }
+
+        /// <summary>
+        /// Signs in again (the menu's logout, the login form) while the backend holds an Android versioning policy with
+        /// these versions, and returns the update dialog the app shows.
+        /// </summary>
+        ZenriDex.Controls.AppUpdateControl.AppUpdateControl SignInWithAndroidPolicy(string minimum, string current)
+        {
+            var policy = new JsonObject { ["min_application_version"] = minimum, ["current_application_version"] = current,
+                ["condition"] = new JsonObject { ["target_platform"] = "Android" } };
+            app.Store(s => { s.VersioningPolicies.Add(policy); return policy; });
+            try
+            {
+                OnMain(() => MenuItem("logout").ActionCommand.Execute(null));
+                SubmitLoginForm(OpenLoginForm(), "demo", "demo");
+                return app.WaitFor<ZenriDex.Controls.AppUpdateControl.AppUpdateControl>();
+            }
+            finally
+            {
+                app.Store(s => s.VersioningPolicies.Remove(policy));
+            }
+        }
+
+        /// <summary>The texts of the page's visible labels and buttons.</summary>
+        static List<string> ShownTexts(Page page) => OnMain(() => Tree(page).OfType<VisualElement>().Where(v => v.IsVisible)
+            .Select(v => v is Label label ? label.FormattedText?.ToString() ?? label.Text : (v as Button)?.Text).Where(t => t != null).ToList());
     }
 }

@@ -39,9 +39,9 @@ namespace ZenriDex.Controls.AppUpdateControl
 
 		protected override bool OnBackButtonPressed()
 		{
-			// For a mandatory update, the base back-button handling is never reached.
+			// For a mandatory update, Back keeps the dialog open: the user updates or exits.
 			if (!ViewModel.IsOptionalUpdate)
-				return false;
+				return true;
 
 			return base.OnBackButtonPressed();
 		}
