@@ -127,9 +127,8 @@ namespace Xamarin.Forms.Platform.Android
 				var container = (Page) element;
 				containers.Add (container, container);
 				var shown = ((IPageContainer<Page>) container).CurrentPage;
-				void Show (object sender, EventArgs e)
+				void Show (Page current)
 				{
-					var current = ((IPageContainer<Page>) container).CurrentPage;
 					if (current == shown)
 						return;
 					shown?.SendDisappearing ();
@@ -137,11 +136,23 @@ namespace Xamarin.Forms.Platform.Android
 					shown?.SendAppearing ();
 				}
 				if (container is TabbedPage tabs)
-					tabs.CurrentPageChanged += Show;
+					tabs.CurrentPageChanged += (sender, e) => Show (tabs.CurrentPage);
 				if (container is NavigationPage navigation) {
-					navigation.Pushed += Show;
-					navigation.Popped += Show;
-					navigation.PoppedToRoot += Show;
+					// As the navigation renderer: a push or pop commits a fragment transaction, which runs on a later turn of
+					// the main looper; the navigation goes on (a popped page leaves the stack) once it has run.
+					Task<bool> Switch (Page current)
+					{
+						var done = new TaskCompletionSource<bool> ();
+						Device.BeginInvokeOnMainThread (() => {
+							Show (current);
+							done.SetResult (true);
+						});
+						return done.Task;
+					}
+					INavigationPageController controller = navigation;
+					controller.PushRequested += (sender, e) => e.Task = Switch (e.Page);
+					controller.PopRequested += (sender, e) => e.Task = Switch (navigation.Navigation.NavigationStack.TakeWhile (p => p != e.Page).LastOrDefault ());
+					controller.PopToRootRequested += (sender, e) => e.Task = Switch (e.Page);
 				}
 			}
 			if (element is FlyoutPage flyout && !containers.TryGetValue (flyout, out _)) {
@@ -184,8 +195,19 @@ namespace Xamarin.Forms.Platform.Android
 				modal.Parent = application;
 				modals.Add (modal);
 				EnablePlatform (modal);
-				modal.SendAppearing ();
-				return Task.CompletedTask;
+				if (!animated) {
+					modal.SendAppearing ();
+					return Task.CompletedTask;
+				}
+				// As the modal container: an animated page appears once its animation has run, on a later turn of the main
+				// looper, if it is still on the stack with no page above it (a popup hides nothing).
+				var done = new TaskCompletionSource<bool> ();
+				Device.BeginInvokeOnMainThread (() => {
+					if (modals.LastOrDefault (m => m == modal || !IsPopup (m.GetType ())) == modal)
+						modal.SendAppearing ();
+					done.SetResult (true);
+				});
+				return done.Task;
 			}
 
 			public Task<Page> PopModalAsync () => PopModalAsync (true);

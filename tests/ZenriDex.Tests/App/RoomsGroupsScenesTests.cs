@@ -452,15 +452,24 @@ namespace ZenriDex.Tests.App
             }
         }
 
-        // F3: the wizard's remove button (confirmed) deletes the scene.
+        // F3: the editor's delete item asks first: Cancel keeps the scene, confirming deletes it and closes the editor.
         [Fact]
         public async Task RemoveSceneDeletesIt()
         {
             var id = await NewSceneAsync("Scene F3", PlugOn);
-            var scene = await OpenSceneAsync(id);
-            Xamarin.Forms.Platform.Android.PopupAnswers.Queue.Enqueue("true");
-            OnMain(() => scene.RemoveSceneCommand.Execute(null));
-            Until(() => app.Store(s => s.Gateway(Seed.Home).Scenes.All(x => (string)x["id"] != id)), "the scene gone from the home");
+            await OpenSceneAsync(id);
+            var text = ZenriDex.Helper.Helper.GetLocalizedString("delete");
+            ToolbarItem Delete() => app.Shown.ToolbarItems.SingleOrDefault(i => i.Text == text);
+            bool Kept() => app.Store(s => s.Gateway(Seed.Home).Scenes.Any(x => (string)x["id"] == id));
+            Until(() => Delete() != null, "the delete item");
+            var answers = Xamarin.Forms.Platform.Android.PopupAnswers.Queue;
+            answers.Enqueue("cancel");
+            OnMain(() => ((IMenuItemController)Delete()).Activate()); // a finger on the toolbar's item
+            Until(() => answers.IsEmpty, "the question answered");
+            Assert.True(Kept() && OnMain(() => app.Shown is ScenesWizardPage));
+            answers.Enqueue("true");
+            OnMain(() => ((IMenuItemController)Delete()).Activate());
+            Until(() => !Kept(), "the scene gone from the home");
             Until(() => !(app.Shown is ScenesWizardPage), "the wizard closed");
         }
     }
