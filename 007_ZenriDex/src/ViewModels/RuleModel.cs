@@ -28,7 +28,12 @@ namespace ZenriDex.ViewModels
         public string category { get; set; }
         public ImageSource image { get; set; }
         public bool isVisible { get; set; }
-        public bool enabled { get; set; }
+        private bool _enabled;
+        public bool enabled
+        {
+            get => _enabled;
+            set { _enabled = value; PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(enabled))); }
+        }
         public bool isSwitchVisible { get; set; } = true;
         public bool IsEnabled { get; set; } = true;
         public bool IsSwipeViewOpen { get; set; }

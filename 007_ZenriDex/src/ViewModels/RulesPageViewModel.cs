@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
+using ZenriDex.Data;
 using ZenriDex.Data.Rules;
 using ZenriDex.Helper;
 using ZenriDex.Models.Responses;
@@ -134,13 +135,22 @@ namespace ZenriDex.ViewModels
             }
         }
 
-        // Called by the pages' switches; a change that only mirrors the model (binding) sends nothing.
+        // Called by the pages' switches, bound one-way: a flip finds the model still holding the old state and is sent; a change
+        // that only mirrors the model (the list's binding, a failed save's flip-back) sends nothing.
         public async void ToggleRule(RuleModel rule, bool enabled)
         {
             if (rule == null || rule.enabled == enabled)
                 return;
             rule.enabled = enabled;
-            var response = await ruleService.UpdateRuleStatus(rule.id, enabled);
+            SaveRulesResponse response = null;
+            try
+            {
+                response = await ruleService.UpdateRuleStatus(rule.id, enabled);
+            }
+            catch (ApiException)
+            {
+                // the backend's error or no answer: not saved
+            }
             if (!string.Equals(response?.status, "ok"))
             {
                 rule.enabled = !enabled;

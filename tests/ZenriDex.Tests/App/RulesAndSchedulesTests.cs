@@ -137,7 +137,13 @@ namespace ZenriDex.Tests.App
                 {
                     SignedInApp.Until(() => model.RulesPageFilterList.OfType<RuleModel>().Any(r => r.id == "g1" && r.enabled), "rule g1 listed");
                     var shown = model.RulesPageFilterList;
-                    OnMain(() => model.ToggleRule(shown.OfType<RuleModel>().Single(r => r.id == "g1"), false));
+                    // g1's row as the list makes it: showing it sends nothing; a finger's flip (as Android's switch renderer reports it) saves.
+                    var row = OnMain(() => (Xamarin.Forms.ViewCell)((Xamarin.Forms.ListView)page.FindByName("listView")).ItemTemplate.CreateContent());
+                    OnMain(() => row.BindingContext = shown.OfType<RuleModel>().Single(r => r.id == "g1"));
+                    var toggle = ((Xamarin.Forms.StackLayout)row.View).Children.OfType<Xamarin.Forms.Switch>().Single();
+                    OnMain(async () => { await Xamarin.Forms.DependencyService.Get<ZenriDex.Data.Rules.IRuleService>().GetRulesAsync(); });
+                    Assert.True(toggle.IsToggled && changes == 0, "g1's row shows it on and sent nothing");
+                    OnMain(() => ((Xamarin.Forms.IElementController)toggle).SetValueFromRenderer(Xamarin.Forms.Switch.IsToggledProperty, false));
                     SignedInApp.Until(() => app.Store(s => (bool)Rule(s, "g1")["enabled"]) == false, "rule g1 disabled in the backend");
                     SignedInApp.Until(() => model.RulesPageFilterList != shown && model.RulesPageFilterList.OfType<RuleModel>().Any(r => r.id == "g1" && !r.enabled), "the tab reloaded");
                 });
