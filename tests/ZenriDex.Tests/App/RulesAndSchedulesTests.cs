@@ -121,7 +121,7 @@ namespace ZenriDex.Tests.App
         }
 
         // G1: the rules tab lists the home's rules and its switch disables one in the backend; the tab reloads on the backend's
-        // report of the change, and only then (its own load announces no change, so it does not reload itself over and over).
+        // report of the change, and only then (its own load announces no change, so it does not reload itself over and over). A save the backend refuses flips the switch back.
         [Fact]
         public void RulesTabListsRulesAndItsSwitchDisablesOne()
         {
@@ -146,8 +146,12 @@ namespace ZenriDex.Tests.App
                     OnMain(() => ((Xamarin.Forms.IElementController)toggle).SetValueFromRenderer(Xamarin.Forms.Switch.IsToggledProperty, false));
                     SignedInApp.Until(() => app.Store(s => (bool)Rule(s, "g1")["enabled"]) == false, "rule g1 disabled in the backend");
                     SignedInApp.Until(() => model.RulesPageFilterList != shown && model.RulesPageFilterList.OfType<RuleModel>().Any(r => r.id == "g1" && !r.enabled), "the tab reloaded");
+                    Assert.InRange(changes, 1, 2); // the switch's save reported back (and at most one earlier report)
+                    // A save the backend refuses (the rule is gone meanwhile): the switch flips back.
+                    Drop("g1");
+                    OnMain(() => ((Xamarin.Forms.IElementController)toggle).SetValueFromRenderer(Xamarin.Forms.Switch.IsToggledProperty, true));
+                    SignedInApp.Until(() => !toggle.IsToggled, "g1's switch flipped back");
                 });
-                Assert.InRange(changes, 1, 2); // the switch's save reported back (and at most one earlier report)
             }
             finally
             {
