@@ -268,12 +268,18 @@ namespace ZenriDex.Tests.App
             finally { Drop("g3"); }
         }
 
-        // A wizard's "add check"/"add action" entry > category > item: the value pickers page of the new check or action.
-        AdvancedRuleValuePickersPageViewModel AddItem(System.Action tapAdd, string category, string item)
+        // A tap on the wizard's add (check or action), then the category picked.
+        void PickCategory(System.Action tapAdd, string category)
         {
             OnMain(tapAdd);
             var categories = (AdvancedRuleCategoryPageViewModel)app.WaitFor<AdvancedRuleCategoryPage>().BindingContext;
             OnMain(() => categories.SelectedCategoryCommand.Execute(categories.Categories.Single(c => c.Id == category)));
+        }
+
+        // A wizard's "add check"/"add action" entry > category > item: the value pickers page of the new check or action.
+        AdvancedRuleValuePickersPageViewModel AddItem(System.Action tapAdd, string category, string item)
+        {
+            PickCategory(tapAdd, category);
             var items = (AdvancedRuleSubCategoryPageViewModel)app.WaitFor<AdvancedRuleSubCategoryPage>().BindingContext;
             SubCategoryUI row = null;
             SignedInApp.Until(() => (row = items.SubCategoryCollection?.FirstOrDefault(x => (x.Tag as ZenriDex.Models.Responses.GAdvancedRuleItem)?.id == item)) != null, item + " offered");
@@ -344,9 +350,7 @@ namespace ZenriDex.Tests.App
                 var home = app.WaitFor<QuickViewPage>();
                 OnMain(() => home.Navigation.PushAsync(new AdvanceRuleWizardPage()));
                 var wizard = (AdvanceRuleWizardPageViewModel)app.WaitFor<AdvanceRuleWizardPage>().BindingContext;
-                OnMain(() => wizard.AddCheckItemCommand.Execute(wizard.AdvancedRuleUIModel.ChecksCollection.Last()));
-                var categories = (AdvancedRuleCategoryPageViewModel)app.WaitFor<AdvancedRuleCategoryPage>().BindingContext;
-                OnMain(() => categories.SelectedCategoryCommand.Execute(categories.Categories.Single(c => c.Id == "time")));
+                PickCategory(() => wizard.AddCheckItemCommand.Execute(wizard.AdvancedRuleUIModel.ChecksCollection.Last()), "time");
                 var items = (AdvancedRuleSubCategoryPageViewModel)app.WaitFor<AdvancedRuleSubCategoryPage>().BindingContext;
                 SubCategoryUI sunset = null;
                 SignedInApp.Until(() => (sunset = items.SubCategoryCollection?.FirstOrDefault(x => (x.Tag as ZenriDex.Models.Responses.GAdvancedRuleItem)?.id == "sunset")) != null, "sunset offered");
@@ -510,9 +514,7 @@ namespace ZenriDex.Tests.App
                 {
                     OnMain(() => page.Navigation.PushAsync(new AdvanceRuleWizardPage()));
                     var wizard = (AdvanceRuleWizardPageViewModel)app.WaitFor<AdvanceRuleWizardPage>().BindingContext;
-                    OnMain(() => wizard.AddCheckItemCommand.Execute(wizard.AdvancedRuleUIModel.ChecksCollection.Last()));
-                    var categories = (AdvancedRuleCategoryPageViewModel)app.WaitFor<AdvancedRuleCategoryPage>().BindingContext;
-                    OnMain(() => categories.SelectedCategoryCommand.Execute(categories.Categories.Single(c => c.Id == "device")));
+                    PickCategory(() => wizard.AddCheckItemCommand.Execute(wizard.AdvancedRuleUIModel.ChecksCollection.Last()), "device");
                     var devices = (ChooseDevicePageViewModel)app.WaitFor<ChooseDevicePage>().BindingContext;
                     DevicesWithMulEp plug = null;
                     SignedInApp.Until(() => (plug = devices.ListOfDevice?.SelectMany(g => g).FirstOrDefault(d => d.deviceName == "Smart plug")) != null, "the smart plug listed");
