@@ -432,6 +432,7 @@ namespace ZenriDex.Tests.App
             var shown = ShownTexts(dialog);
             Assert.Contains(Helper.Helper.GetLocalizedString("app_update_dialog_update_available_title"), shown);
             Assert.Contains(Helper.Helper.GetLocalizedString("app_update_dialog_description_mandatory_new_version") + "99.0", shown);
+            Assert.Contains(Helper.Helper.GetLocalizedString("app_update_dialog_description_current_version") + Xamarin.Essentials.AppInfo.VersionString, shown);
             Assert.DoesNotContain(Helper.Helper.GetLocalizedString("app_update_dialog_exit"), shown);
             var notNow = OnMain(() => Tree(dialog).OfType<Button>().Single(b => b.IsVisible && b.Text == Helper.Helper.GetLocalizedString("app_update_dialog_not_now")));
             OnMain(() => ((IButtonController)notNow).SendClicked());

@@ -15,7 +15,6 @@ namespace ZenriDex.Controls.AppUpdateControl
         public ICommand ExitAppCommand { get; protected set; }
 
         private readonly string newVersion;
-        private readonly string currentVersion;
 
         FormattedString _updateMessage;
         public FormattedString UpdateMessage
@@ -49,9 +48,7 @@ namespace ZenriDex.Controls.AppUpdateControl
         {
             IsOptionalUpdate = config.IsOptionalUpdate;
             newVersion = config.NewVersion;
-            currentVersion = AppInfo.VersionString;
-            
-            CurrentVersion = currentVersion;
+            CurrentVersion = AppInfo.VersionString;
             Title = IsOptionalUpdate ?
                 Helper.Helper.GetLocalizedString("app_update_dialog_update_available_title") :
                 Helper.Helper.GetLocalizedString("app_update_dialog_not_supported_version_title");
