@@ -298,10 +298,11 @@ namespace ZenriDex.Tests.App
             var deviceInfo = Control<DeviceInfoControlModel>(OpenDevice("dc_access", Lock));
             SignedInApp.OnMain(() => deviceInfo.DeviceInfoTappedCommand.Execute(null));
             var info = (DeviceFirmwarePageViewModel)app.WaitFor<DeviceFirmwarePage>().BindingContext;
-            Assert.Equal("3.4.7", info.FirmwareVersion);
+            SignedInApp.Until(() => info.FirmwareVersion == "3.4.7", "the page showing 3.4.7");
             SignedInApp.OnMain(() => info.FirmwareTappedCommand.Execute(null));
             var update = (DeviceFirmwareUpdatePageViewModel)app.WaitFor<DeviceFirmwareUpdatePage>().BindingContext;
-            Assert.Equal(ZenriDex.Helper.Helper.GetLocalizedString("device_info_firmware_schedule_firmware_update"), update.UpdateButtonText);
+            var schedule = ZenriDex.Helper.Helper.GetLocalizedString("device_info_firmware_schedule_firmware_update");
+            SignedInApp.Until(() => update.UpdateButtonEnabled && update.UpdateButtonText == schedule, "the upgrade offered");
             SignedInApp.OnMain(() => update.UpdateFirmwareCommand.Execute(null));
             SignedInApp.Until(() => app.Store(s => Ctx.Str(Ota(s.Gateway(Seed.Home).Device(Lock))["FF00"])) == "5", "the upgrade scheduled");
             var cancel = ZenriDex.Helper.Helper.GetLocalizedString("device_info_firmware_cancel_schedule_update");
@@ -314,7 +315,6 @@ namespace ZenriDex.Tests.App
             SignedInApp.Until(() => update.FirmwareVersion == "3.5.0" && update.UpdateSuccessVisible && !update.UpdateInProgress, "the new version");
             // Check update: the gateway finds a newer firmware, which the page offers to schedule.
             SignedInApp.OnMain(() => update.UpdateFirmwareCommand.Execute(null));
-            var schedule = ZenriDex.Helper.Helper.GetLocalizedString("device_info_firmware_schedule_firmware_update");
             SignedInApp.Until(() => update.UpdateButtonEnabled && update.UpdateAvailableVisible && update.UpdateButtonText == schedule, "the upgrade available");
             OnMain(() => Nav.PopToRootAsync());
         }
