@@ -86,19 +86,25 @@ namespace ZenriDex.Tests.App
             return (guests, (CreateGuestPasswordPageViewModel)app.WaitFor<CreateGuestPasswordPage>().BindingContext);
         }
 
-        /// <summary>Taps a date of the page, then a day in the calendar it opens, then Done.</summary>
-        void PickDay(ICommand dateCommand, DateTime day)
+        /// <summary>
+        /// Taps the page's date label of that name, then the days in the calendar it opens, then Done, and waits until the
+        /// label shows the day it should (the app takes the calendar's answer a few turns after the sheet closed).
+        /// </summary>
+        void PickDay(string dateLabel, DateTime shown, params DateTime[] days)
         {
-            SignedInApp.OnMain(() => dateCommand.Execute(null));
+            var label = app.WaitFor<CreateGuestPasswordPage>().FindByName<Label>(dateLabel);
+            SignedInApp.OnMain(() => ((TapGestureRecognizer)label.GestureRecognizers[0]).Command.Execute(null));
             var sheet = Popup<CalendarPresenterViewModel>("the calendar");
             var calendar = Views(PopupNavigation.Instance.PopupStack.Last()).OfType<ZenriDex.Controls.CalendarView>().Single();
             var native = ((ViewRenderer<ZenriDex.Controls.CalendarView, global::Android.Widget.CalendarView>)Platform.GetRenderer(calendar)).Control;
             SignedInApp.OnMain(() =>
             {
-                native.TapDay(day);
+                foreach (var day in days)
+                    native.TapDay(day);
                 sheet.DoneCommand.Execute(null);
             });
-            SignedInApp.Until(() => PopupNavigation.Instance.PopupStack.Count == 0, "the calendar closed");
+            SignedInApp.Until(() => PopupNavigation.Instance.PopupStack.Count == 0 && label.Text == shown.ToString("yyyy-MM-dd"),
+                "the calendar closed and " + dateLabel + " showing " + shown.ToString("yyyy-MM-dd"));
         }
 
         // CT1: the lock asks for a remote unlock (after the app reloaded its devices); its page opens the popup, which counts
@@ -189,9 +195,8 @@ namespace ZenriDex.Tests.App
         {
             var (_, guest) = OpenNewGuestPassword(OpenLock());
             var day = DateTime.Today.AddDays(5);
-            PickDay(guest.ValidFromDateCommand, day);
-            PickDay(guest.ValidToDateCommand, day.AddDays(2));
-            PickDay(guest.ValidToDateCommand, new DateTime(2100, 1, 2));
+            PickDay("timerValidFromDateButton", day, day);
+            PickDay("timerValidToDateButton", day.AddDays(2), day.AddDays(2), new DateTime(2100, 1, 2));
             Assert.Equal(day, guest.ValidFrom);
             Assert.Equal(day.AddDays(2), guest.ValidTo);
             SignedInApp.OnMain(() => Nav.PopToRootAsync());
