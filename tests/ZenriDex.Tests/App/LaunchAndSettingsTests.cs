@@ -183,12 +183,13 @@ namespace ZenriDex.Tests.App
             app.WaitFor<QuickViewPage>();
             OnMain(() => MenuItem("settings_about").ActionCommand.Execute(null));
             var about = (AboutPageViewModel)app.WaitFor<AboutPage>().BindingContext;
-            Assert.Contains(DependencyService.Get<IAppVersion>().GetVersion(), about.Version_name);
+            SignedInApp.Until(() => about.Version_name?.Contains(DependencyService.Get<IAppVersion>().GetVersion()) == true, "the app's version shown");
             OnMain(() => about.ImprintCommand.Execute(null));
             Assert.Equal("http://127.0.0.1/imprint", ((DALROFENWebPageViewModel)app.WaitFor<DALROFENWebPage>().BindingContext).WebPageURL);
             OnMain(() => Detail.PopAsync());
             OnMain(() => about.LicenceCommand.Execute(null));
-            Assert.Contains(((LicensePageViewModel)app.WaitFor<LicensesPage>().BindingContext).ListOfLib, l => l.LibNameAndVer.StartsWith("Xamarin.Forms.Core@"));
+            var licences = (LicensePageViewModel)app.WaitFor<LicensesPage>().BindingContext;
+            SignedInApp.Until(() => licences.ListOfLib?.Any(l => l.LibNameAndVer.StartsWith("Xamarin.Forms.Core@")) == true, "the libraries listed");
             OnMain(() => Detail.PopToRootAsync());
         }
 
@@ -231,7 +232,9 @@ namespace ZenriDex.Tests.App
         {
             app.WaitFor<QuickViewPage>();
             OnMain(() => MenuItem("settings_myaccount").ActionCommand.Execute(null));
-            var account = ((MyAccountPageViewModel)app.WaitFor<MyAccountPage>().BindingContext).MyaccountModel;
+            var model = (MyAccountPageViewModel)app.WaitFor<MyAccountPage>().BindingContext;
+            SignedInApp.Until(() => model.MyaccountModel != null, "the account shown");
+            var account = model.MyaccountModel;
             Assert.Equal(("demo@example.com", "Demo User", "Demo", "User"), (account.email, account.name, account.given_name, account.family_name));
             OnMain(() => Detail.PopToRootAsync());
         }
@@ -243,7 +246,7 @@ namespace ZenriDex.Tests.App
             app.WaitFor<QuickViewPage>();
             OnMain(() => MenuItem("settings_support").ActionCommand.Execute(null));
             var support = (SupportPageViewModel)app.WaitFor<SupportPage>().BindingContext;
-            Assert.True(support.IsWhatsNewVisible);
+            SignedInApp.Until(() => support.IsWhatsNewVisible, "the news offered");
             OnMain(() => support.OpenContactPageCommand.Execute(null));
             Assert.Equal("http://127.0.0.1/support", ((DALROFENWebPageViewModel)app.WaitFor<DALROFENWebPage>().BindingContext).WebPageURL);
             OnMain(() => Detail.PopToRootAsync());
@@ -305,12 +308,11 @@ namespace ZenriDex.Tests.App
             config.SaveFavouriteDevices(new List<FavouriteDevice>(), Seed.Home);
             var page = OpenFavourites<FavoriteDevices>("device_favorites");
             var devices = (FavoriteDevicesViewModel)page.BindingContext;
-            string[] Shown() => OnMain(() => ((StackLayout)page.FindByName("FavoritedevicesCollectionView")).Children.Select(r => ((DeviceListItem)r.BindingContext).Id).ToArray());
+            string[] Shown() => ((StackLayout)page.FindByName("FavoritedevicesCollectionView")).Children.Select(r => ((DeviceListItem)r.BindingContext).Id).ToArray();
             SignedInApp.Until(() => devices.ListOfOtherDevices.Any(d => d.Id == light), "the home's devices");
             foreach (var id in new[] { plug, doorLock, light })
                 TapIcon(page, "otherdevicesColletionView", devices.ListOfOtherDevices.First(d => d.Id == id));
-            SignedInApp.Until(() => devices.ListOfFavouriteDevices.Count == 3, "the three favourites");
-            Assert.Equal(new[] { plug, doorLock, light }, Shown());
+            SignedInApp.Until(() => devices.ListOfFavouriteDevices.Count == 3 && Shown().SequenceEqual(new[] { plug, doorLock, light }), "the three favourites shown in the order added");
             var drag = OnMain(() => RowGestures(page, "FavoritedevicesCollectionView", devices.ListOfFavouriteDevices[2]).OfType<DragGestureRecognizer>().Single());
             var drop = OnMain(() => RowGestures(page, "FavoritedevicesCollectionView", devices.ListOfFavouriteDevices[1]).OfType<DropGestureRecognizer>().Single());
             OnMain(() =>
@@ -325,8 +327,7 @@ namespace ZenriDex.Tests.App
 
             page = OpenFavourites<FavoriteDevices>("device_favorites");
             devices = (FavoriteDevicesViewModel)page.BindingContext;
-            SignedInApp.Until(() => devices.ListOfFavouriteDevices.Count == 3, "the favourites shown again");
-            Assert.Equal(new[] { plug, light, doorLock }, Shown());
+            SignedInApp.Until(() => devices.ListOfFavouriteDevices.Count == 3 && Shown().SequenceEqual(new[] { plug, light, doorLock }), "the favourites shown again in the new order");
             config.SaveFavouriteDevices(new List<FavouriteDevice>(), Seed.Home);
             OnMain(() => Detail.PopToRootAsync());
         }

@@ -196,7 +196,7 @@ namespace ZenriDex.Tests.App
                     var picker = (Xamarin.Forms.Picker)editPage.FindByName("DevicePicker");
                     var modePicker = (Xamarin.Forms.Picker)editPage.FindByName("ModePicker");
                     var sentence = ((ViewRenderer<ClickableLabel, global::Android.Widget.TextView>)Platform.GetRenderer((ClickableLabel)editPage.FindByName("clickableLabel"))).Control;
-                    Assert.Equal("When a motion sensor sees motion, turn on a light, off after a time and switch to a mode", OnMain(() => sentence.Text));
+                    SignedInApp.Until(() => sentence.Text == "When a motion sensor sees motion, turn on a light, off after a time and switch to a mode", "the template's sentence");
                     OnMain(() =>
                     {
                         foreach (var (part, device) in new[] { ("a motion sensor", "Hall motion detector"), ("a light", "Dimmer") })
@@ -360,6 +360,7 @@ namespace ZenriDex.Tests.App
                 OnMain(() => wizard.EditHubLocationCommand.Execute(null));
                 var page = app.WaitFor<ZenriDex.Views.EditHubLocationPage>();
                 var place = (EditHubLocationPageViewModel)page.BindingContext;
+                SignedInApp.Until(() => place.IsFinished, "the location page loaded");
                 OnMain(() => ((Xamarin.Forms.Maps.Map)page.FindByName("map")).SendMapClicked(new Xamarin.Forms.Maps.Position(52.52, 13.40)));
                 OnMain(() => place.SaveLocationCommand.Execute(null));
                 SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Info["latitude"] != null), "the location saved");
