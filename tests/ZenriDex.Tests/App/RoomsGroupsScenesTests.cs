@@ -64,7 +64,8 @@ namespace ZenriDex.Tests.App
             var rooms = OpenFromMenu<ManageRoomsPage>("rooms").ViewModel;
             Device.BeginInvokeOnMainThread(() => rooms.AddRoomCommand.Execute(null)); // a tap, on the main loop
             var create = app.WaitFor<CreateRoomPage>().ViewModel;
-            var pick = create.RoomsList.First(r => r.Icon == "room_garage");
+            ZenriDex.Models.Settings.RoomsDraggableModel pick = null;
+            Until(() => (pick = create.RoomsList.FirstOrDefault(r => r.Icon == "room_garage")) != null, "the predefined rooms");
             OnMain(() => create.SelectRoomCommand.Execute(pick));
             OnMain(() => create.SaveCommand.Execute(null));
             app.WaitFor<ManageRoomsPage>();
