@@ -102,6 +102,7 @@ namespace ZenriDex.Tests.Android
             Assert.Equal("Ceiling light", device.DeviceName);
             Assert.Equal(link, ZenriDex.App.DeepLinkURL);
             ZenriDex.App.DeepLinkURL = null;
+            SignedInApp.Until(() => ZenriDex.App.WebsocketManager.IsRunning, "the app connected again");
         }
 
         // A push tapped while the app is in the background (Home pressed): the launcher (splash) hands it to the main
@@ -148,7 +149,8 @@ namespace ZenriDex.Tests.Android
             try
             {
                 TapPushInTheBackground(("gId", Seed.Home), ("aId", Ctx.Str(alert["id"])));
-                app.WaitFor<AlertDetailsPage>();
+                var details = (AlertDetailsViewModel)app.WaitFor<AlertDetailsPage>().BindingContext;
+                SignedInApp.Until(() => details.AlertDetailsPageModelProp?.alertName == "Plug overload", "the alert shown");
                 OnMain(() => ((LandingPage)app.App.MainPage).Detail.Navigation.PopToRootAsync());
 
                 TapPushInTheBackground(("gId", Seed.Holiday), ("deviceId", "000d6f0000000101"), ("endpointId", "01"));
