@@ -284,15 +284,16 @@ namespace ZenriDex.Tests.App
         {
             var page = OpenFavourites<FavoriteDevices>("device_favorites");
             var devices = (FavoriteDevicesViewModel)page.BindingContext;
-            SignedInApp.Until(() => devices.ListOfOtherDevices.Any(d => d.Id == "000d6f0000000005"), "the home's devices");
-            TapIcon(page, "otherdevicesColletionView", devices.ListOfOtherDevices.First(d => d.Id == "000d6f0000000005"));
+            DeviceListItem row = null;
+            SignedInApp.Until(() => (row = devices.ListOfOtherDevices.FirstOrDefault(d => d.Id == "000d6f0000000005")) != null, "the home's devices");
+            TapIcon(page, "otherdevicesColletionView", row);
             SignedInApp.Until(() => DependencyService.Get<IConfigurationService>().GetFavouriteDevices(Seed.Home, null)?.Any(f => f.DeviceID == "000d6f0000000005") == true, "the favourite saved");
             OnMain(() => Detail.PopToRootAsync());
 
             page = OpenFavourites<FavoriteDevices>("device_favorites");
             devices = (FavoriteDevicesViewModel)page.BindingContext;
-            SignedInApp.Until(() => devices.ListOfFavouriteDevices.Any(d => d.Id == "000d6f0000000005"), "the favourite shown");
-            TapIcon(page, "FavoritedevicesCollectionView", devices.ListOfFavouriteDevices.First(d => d.Id == "000d6f0000000005"));
+            SignedInApp.Until(() => (row = devices.ListOfFavouriteDevices.FirstOrDefault(d => d.Id == "000d6f0000000005")) != null, "the favourite shown");
+            TapIcon(page, "FavoritedevicesCollectionView", row);
             SignedInApp.Until(() => devices.ListOfOtherDevices.Any(d => d.Id == "000d6f0000000005")
                 && DependencyService.Get<IConfigurationService>().GetFavouriteDevices(Seed.Home, null).Count == 0, "the favourite removed");
             OnMain(() => Detail.PopToRootAsync());
@@ -309,9 +310,13 @@ namespace ZenriDex.Tests.App
             var page = OpenFavourites<FavoriteDevices>("device_favorites");
             var devices = (FavoriteDevicesViewModel)page.BindingContext;
             string[] Shown() => ((StackLayout)page.FindByName("FavoritedevicesCollectionView")).Children.Select(r => ((DeviceListItem)r.BindingContext).Id).ToArray();
-            SignedInApp.Until(() => devices.ListOfOtherDevices.Any(d => d.Id == light), "the home's devices");
             foreach (var id in new[] { plug, doorLock, light })
-                TapIcon(page, "otherdevicesColletionView", devices.ListOfOtherDevices.First(d => d.Id == id));
+            {
+                DeviceListItem row = null;
+                SignedInApp.Until(() => (row = devices.ListOfOtherDevices.FirstOrDefault(d => d.Id == id)) != null, "the device among the others");
+                TapIcon(page, "otherdevicesColletionView", row);
+                SignedInApp.Until(() => devices.ListOfFavouriteDevices.Any(d => d.Id == id), "the device among the favourites");
+            }
             SignedInApp.Until(() => devices.ListOfFavouriteDevices.Count == 3 && Shown().SequenceEqual(new[] { plug, doorLock, light }), "the three favourites shown in the order added");
             var drag = OnMain(() => RowGestures(page, "FavoritedevicesCollectionView", devices.ListOfFavouriteDevices[2]).OfType<DragGestureRecognizer>().Single());
             var drop = OnMain(() => RowGestures(page, "FavoritedevicesCollectionView", devices.ListOfFavouriteDevices[1]).OfType<DropGestureRecognizer>().Single());
@@ -340,8 +345,9 @@ namespace ZenriDex.Tests.App
             DependencyService.Get<IConfigurationService>().SaveFavouriteScenes(new List<FavoriteScene>(), Seed.Home); // none chosen yet
             var page = OpenFavourites<FavoriteScenes>("scene_favorites");
             var scenes = (FavoriteScenesViewModel)page.BindingContext;
-            SignedInApp.Until(() => scenes.ListOfOtherScenes.Any(s => s.Id == "scene1"), "the home's scenes");
-            TapIcon(page, "otherScenesColletionView", scenes.ListOfOtherScenes.First(s => s.Id == "scene1"));
+            object row = null;
+            SignedInApp.Until(() => (row = scenes.ListOfOtherScenes.FirstOrDefault(s => s.Id == "scene1")) != null, "the home's scenes");
+            TapIcon(page, "otherScenesColletionView", row);
             SignedInApp.Until(() => DependencyService.Get<IConfigurationService>().GetFavouriteScenes(Seed.Home, null)?.Any(f => f.Id == "scene1") == true, "the favourite saved");
             OnMain(() => Detail.PopToRootAsync());
 
