@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
@@ -284,16 +285,13 @@ namespace ZenriDex.Tests.App
         {
             var page = OpenFavourites<FavoriteDevices>("device_favorites");
             var devices = (FavoriteDevicesViewModel)page.BindingContext;
-            DeviceListItem row = null;
-            SignedInApp.Until(() => (row = devices.ListOfOtherDevices.FirstOrDefault(d => d.Id == "000d6f0000000005")) != null, "the home's devices");
-            TapIcon(page, "otherdevicesColletionView", row);
+            TapIcon<DeviceListItem>(page, "otherdevicesColletionView", d => d.Id == "000d6f0000000005", "the home's devices");
             SignedInApp.Until(() => DependencyService.Get<IConfigurationService>().GetFavouriteDevices(Seed.Home, null)?.Any(f => f.DeviceID == "000d6f0000000005") == true, "the favourite saved");
             OnMain(() => Detail.PopToRootAsync());
 
             page = OpenFavourites<FavoriteDevices>("device_favorites");
             devices = (FavoriteDevicesViewModel)page.BindingContext;
-            SignedInApp.Until(() => (row = devices.ListOfFavouriteDevices.FirstOrDefault(d => d.Id == "000d6f0000000005")) != null, "the favourite shown");
-            TapIcon(page, "FavoritedevicesCollectionView", row);
+            TapIcon<DeviceListItem>(page, "FavoritedevicesCollectionView", d => d.Id == "000d6f0000000005", "the favourite shown");
             SignedInApp.Until(() => devices.ListOfOtherDevices.Any(d => d.Id == "000d6f0000000005")
                 && DependencyService.Get<IConfigurationService>().GetFavouriteDevices(Seed.Home, null).Count == 0, "the favourite removed");
             OnMain(() => Detail.PopToRootAsync());
@@ -312,9 +310,7 @@ namespace ZenriDex.Tests.App
             string[] Shown() => ((StackLayout)page.FindByName("FavoritedevicesCollectionView")).Children.Select(r => ((DeviceListItem)r.BindingContext).Id).ToArray();
             foreach (var id in new[] { plug, doorLock, light })
             {
-                DeviceListItem row = null;
-                SignedInApp.Until(() => (row = devices.ListOfOtherDevices.FirstOrDefault(d => d.Id == id)) != null, "the device among the others");
-                TapIcon(page, "otherdevicesColletionView", row);
+                TapIcon<DeviceListItem>(page, "otherdevicesColletionView", d => d.Id == id, "the device among the others");
                 SignedInApp.Until(() => devices.ListOfFavouriteDevices.Any(d => d.Id == id), "the device among the favourites");
             }
             SignedInApp.Until(() => devices.ListOfFavouriteDevices.Count == 3 && Shown().SequenceEqual(new[] { plug, doorLock, light }), "the three favourites shown in the order added");
@@ -345,9 +341,7 @@ namespace ZenriDex.Tests.App
             DependencyService.Get<IConfigurationService>().SaveFavouriteScenes(new List<FavoriteScene>(), Seed.Home); // none chosen yet
             var page = OpenFavourites<FavoriteScenes>("scene_favorites");
             var scenes = (FavoriteScenesViewModel)page.BindingContext;
-            object row = null;
-            SignedInApp.Until(() => (row = scenes.ListOfOtherScenes.FirstOrDefault(s => s.Id == "scene1")) != null, "the home's scenes");
-            TapIcon(page, "otherScenesColletionView", row);
+            TapIcon<ZenriDex.Models.SceneSpecificationModel>(page, "otherScenesColletionView", s => s.Id == "scene1", "the home's scenes");
             SignedInApp.Until(() => DependencyService.Get<IConfigurationService>().GetFavouriteScenes(Seed.Home, null)?.Any(f => f.Id == "scene1") == true, "the favourite saved");
             OnMain(() => Detail.PopToRootAsync());
 
@@ -371,12 +365,20 @@ namespace ZenriDex.Tests.App
 
         static IEnumerable<Element> Tree(Element e) => new[] { e }.Concat(((IElementController)e).LogicalChildren.SelectMany(Tree));
 
-        /// <summary>Taps the icon of the item's row in the page's named list: its tap gesture's command runs with its parameter.</summary>
-        static void TapIcon(Page page, string list, object item) => OnMain(() =>
+        /// <summary>
+        /// Waits for the row of the item that isItem picks in the page's named list, then taps its icon: its tap gesture's
+        /// command runs with its parameter.
+        /// </summary>
+        static void TapIcon<T>(Page page, string list, Func<T, bool> isItem, string what) where T : class
         {
-            var tap = RowGestures(page, list, item).OfType<TapGestureRecognizer>().Single();
-            tap.Command.Execute(tap.CommandParameter);
-        });
+            T item = null;
+            SignedInApp.Until(() => (item = ((StackLayout)page.FindByName(list)).Children.Select(row => row.BindingContext).OfType<T>().FirstOrDefault(isItem)) != null, what);
+            OnMain(() =>
+            {
+                var tap = RowGestures(page, list, item).OfType<TapGestureRecognizer>().Single();
+                tap.Command.Execute(tap.CommandParameter);
+            });
+        }
 
         NavigationPage Detail => (NavigationPage)((LandingPage)app.App.MainPage).Detail;
 
