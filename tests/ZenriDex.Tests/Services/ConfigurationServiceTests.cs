@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using PCLAppConfig;
 using PCLAppConfig.Infrastructure;
 using Xunit;
@@ -29,6 +30,9 @@ namespace ZenriDex.Tests.Services
             Add("dev_oauth_source_url", "http://127.0.0.1:5000/oauth?state={0}&channel={1}");
             Add("oauth_cookie_name", "at_{0}");
             Add("reconnect_retry_delay", "1500");
+            // The app's other settings stay: it keeps running beside these tests and reads them (its pages' colours).
+            foreach (var setting in appSettings.Where(a => settings.All(s => s.Key != a.Key)))
+                settings.Add(setting);
             ConfigurationManager.AppSettings = settings;
         }
 
