@@ -37,12 +37,14 @@ namespace ZenriDex.Tests.Android
         static Notification Shown(string title) => ((NotificationManager)Context.GetSystemService(Context.NotificationService))
             .GetActiveNotifications().Select(n => n.Notification).LastOrDefault(n => n.Extras.GetString("android.title") == title);
 
-        // Q1: the widget's update button fetches the home's state: a cached "unreachable" gives way to the mode buttons, the backend's mode highlighted.
+        // Q1: the widget's update button (on the home screen, the app in the background) fetches the home's state: a cached
+        // "unreachable" gives way to the mode buttons, the backend's mode highlighted.
         [Fact]
         public void WidgetUpdateShowsTheHomesModeFromTheBackend()
         {
             WidgetSettings.Set("selected_gateway_status", "unreachable");
             app.Store(s => s.Gateway(Seed.Home).Info["mode"] = "away");
+            PressHome();
             try
             {
                 OnMain(() => new AppWidget().OnReceive(Context, new Intent("update")));
@@ -55,6 +57,7 @@ namespace ZenriDex.Tests.Android
             finally
             {
                 app.Store(s => s.Gateway(Seed.Home).Info["mode"] = "home");
+                BackToTheApp();
             }
         }
 
@@ -63,6 +66,7 @@ namespace ZenriDex.Tests.Android
         public void WidgetUpdateShowsAnUnreachableHome()
         {
             app.Store(s => s.Gateway(Seed.Home).Info["status"] = "offline");
+            PressHome();
             try
             {
                 OnMain(() => new AppWidget().OnReceive(Context, new Intent("update")));
@@ -75,6 +79,7 @@ namespace ZenriDex.Tests.Android
             finally
             {
                 app.Store(s => s.Gateway(Seed.Home).Info["status"] = "ready");
+                BackToTheApp();
             }
         }
 
@@ -82,10 +87,18 @@ namespace ZenriDex.Tests.Android
         [Fact]
         public void WidgetModeButtonsSetTheHomeMode()
         {
-            OnMain(() => new AppWidget().OnReceive(Context, new Intent("night")));
-            SignedInApp.Until(() => HomeMode == "night", "mode night");
-            OnMain(() => new AppWidget().OnReceive(Context, new Intent("home")));
-            SignedInApp.Until(() => HomeMode == "home", "mode home");
+            PressHome();
+            try
+            {
+                OnMain(() => new AppWidget().OnReceive(Context, new Intent("night")));
+                SignedInApp.Until(() => HomeMode == "night", "mode night");
+                OnMain(() => new AppWidget().OnReceive(Context, new Intent("home")));
+                SignedInApp.Until(() => HomeMode == "home", "mode home");
+            }
+            finally
+            {
+                BackToTheApp();
+            }
         }
 
         // R1: a tapped push opens the launcher (splash), which hands the push's data and its link on to the running main
@@ -109,8 +122,20 @@ namespace ZenriDex.Tests.Android
         // activity, which comes back to the front.
         void TapPushInTheBackground(params (string key, string value)[] data)
         {
+            PressHome();
+            BackToTheApp(data);
+        }
+
+        // Home pressed: the app goes to the background and closes its connection (the widget is tapped there).
+        static void PressHome()
+        {
             AndroidHost.Launcher.PressHome();
             SignedInApp.Until(() => !ZenriDex.App.WebsocketManager.IsRunning, "the app's connection closed");
+        }
+
+        // A tapped push (without data, the app's icon) brings the app back to the front, which connects again.
+        static void BackToTheApp(params (string key, string value)[] data)
+        {
             TapPush(data);
             SignedInApp.Until(() => ZenriDex.App.WebsocketManager.IsRunning, "the app connected again");
         }
