@@ -28,7 +28,8 @@ using ZenriDex.Controls.BottomSheetControl.BottomSheetContentPresenter.ViewModel
 namespace ZenriDex.Tests.App
 {
     // Smartphones and geofencing (J), gateway backup (L), cloud integrations (O), history and alerts (P).
-    // ManageLocationPage and SelectGatewayBackupPage are opened from their side menu rows.
+    // ManageLocationPage and SelectGatewayBackupPage are opened from their side menu rows. The phone service's tasks are
+    // waited for, not awaited: after an await the test would go on on the app's connection thread and hold its replies.
     [Collection("App settings")]
     public class PhonesBackupHistoryTests
     {
@@ -63,12 +64,12 @@ namespace ZenriDex.Tests.App
         // J1: "this phone" on the location page opens the smartphone wizard, which registers the phone on the home;
         // back on the location page, it is shown as this phone.
         [Fact]
-        public async Task ThisPhoneIsRegisteredAsPresenceDevice()
+        public void ThisPhoneIsRegisteredAsPresenceDevice()
         {
             var id = Helper.Helper.GetDeviceIdForPhone();
             var manage = RegisterThisPhone("Test phone");
             Assert.Equal(id, manage.MyPhone.Id);
-            await DependencyService.Get<IPhoneService>().DeletePhone(id);
+            DependencyService.Get<IPhoneService>().DeletePhone(id).Wait();
             OnMain(() => Nav.PopToRootAsync());
         }
 
@@ -92,7 +93,7 @@ namespace ZenriDex.Tests.App
         // R3: this phone registered on the home with its tracking turned on in its location settings (which watches the
         // home's region): entering the region reports the phone at home to the backend, leaving it away.
         [Fact]
-        public async Task EnteringAndLeavingTheHomeReportThePhonesPresence()
+        public void EnteringAndLeavingTheHomeReportThePhonesPresence()
         {
             var id = Helper.Helper.GetDeviceIdForPhone();
             SetGeofencing(true);
@@ -108,7 +109,7 @@ namespace ZenriDex.Tests.App
             CrossGeofence.ReportTransition(Seed.Home, GeofenceTransition.Exited);
             SignedInApp.Until(() => Presence() == 2, "the phone away");
 
-            await DependencyService.Get<IPhoneService>().DeletePhone(id);
+            DependencyService.Get<IPhoneService>().DeletePhone(id).Wait();
             OnMain(() => ((PhoneService)DependencyService.Get<IPhoneService>()).StopGeofenceMonitoring(Seed.Home));
             SetGeofencing(false);
             OnMain(() => Nav.PopToRootAsync());
@@ -116,9 +117,9 @@ namespace ZenriDex.Tests.App
 
         // J4: another paired phone is listed on the location page and deleted there.
         [Fact]
-        public async Task OtherPhoneIsListedAndDeleted()
+        public void OtherPhoneIsListedAndDeleted()
         {
-            await DependencyService.Get<IPhoneService>().CreatePhone("OTHERPHONE1", "Other phone", true, 0);
+            DependencyService.Get<IPhoneService>().CreatePhone("OTHERPHONE1", "Other phone", true, 0).Wait();
             SignedInApp.Until(() => DependencyService.Get<IPhoneService>().GetAllPhones().Any(p => p.Id == "OTHERPHONE1"), "the other phone in the app");
             var manage = OpenManageLocation();
             SignedInApp.Until(() => manage.OtherPhones?.Any(p => p.Id == "OTHERPHONE1") == true, "the other phone listed");
@@ -174,27 +175,33 @@ namespace ZenriDex.Tests.App
             });
         }
 
-        void SetGeofencing(bool on) => app.Store(s =>
+        // The home's geofencing switched on the backend; the home then selected again reads it, so a reload that an earlier
+        // test's resume left under way can't bring the old value back after the broadcast.
+        void SetGeofencing(bool on)
         {
-            s.Gateway(Seed.Home).Info["geofence_status"] = on;
-            s.BroadcastGatewayInfo(s.Gateway(Seed.Home));
-            s.Flush();
-            return on;
-        });
+            app.Store(s =>
+            {
+                s.Gateway(Seed.Home).Info["geofence_status"] = on;
+                s.BroadcastGatewayInfo(s.Gateway(Seed.Home));
+                s.Flush();
+                return on;
+            });
+            OnMain(() => DependencyService.Get<IGatewayService>().SelectGatewayAsync(Seed.Home));
+        }
 
         // J3: a phone opened from the location page turns its presence tracking off in its location settings sheet.
         [Fact]
-        public async Task PhoneTrackingIsTurnedOff()
+        public void PhoneTrackingIsTurnedOff()
         {
             SetGeofencing(true);
             SignedInApp.Until(() => app.App.State.SelectedGateway.geofence_status == true, "geofencing on in the app");
-            await DependencyService.Get<IPhoneService>().CreatePhone("TRACKPHONE1", "Tracked phone", true, 0);
+            DependencyService.Get<IPhoneService>().CreatePhone("TRACKPHONE1", "Tracked phone", true, 0).Wait();
             var manage = OpenManageLocation();
             SignedInApp.Until(() => manage.OtherPhones?.Any(p => p.Id == "TRACKPHONE1") == true, "the phone listed");
             OnMain(() => manage.OtherPhoneSelectedCommand.Execute(manage.OtherPhones.First(p => p.Id == "TRACKPHONE1")));
             SetTracking(false);
             SignedInApp.Until(() => app.Store(s => (bool)Store.Incap(s.Gateway(Seed.Home).Device("TRACKPHONE1"), "01", "FFAD")["0000"]) == false, "tracking off");
-            await DependencyService.Get<IPhoneService>().DeletePhone("TRACKPHONE1");
+            DependencyService.Get<IPhoneService>().DeletePhone("TRACKPHONE1").Wait();
             SetGeofencing(false);
             OnMain(() => Nav.PopToRootAsync());
         }
