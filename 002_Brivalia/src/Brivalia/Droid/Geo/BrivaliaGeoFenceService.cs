@@ -65,6 +65,8 @@ namespace Brivalia.Droid.Geo
                     catch (Exception ex)
                     {
                         Console.WriteLine(ex.Message ?? "");
+                        StopSelfResult(startId);
+                        return StartCommandResult.NotSticky;
                     }
 
                     break;
