@@ -189,6 +189,8 @@ namespace Brivalia.Droid.Widget
                 ShowStatusLabel(widgetView);
             }
 
+            RegisterClicks(context, widgetView);
+            LoadLocalizations(widgetView);
             AppWidgetManager.GetInstance(context).UpdateAppWidget(new ComponentName(context, Java.Lang.Class.FromType(typeof(AppWidget)).Name), widgetView);
         }
 
@@ -357,6 +359,8 @@ namespace Brivalia.Droid.Widget
         {
             var widgetView = new RemoteViews(context.PackageName, Resource.Layout.appwidget);
             SetViewFromCache(widgetView, configuration, cachedGatewayData);
+            RegisterClicks(context, widgetView);
+            LoadLocalizations(widgetView);
             AppWidgetManager.GetInstance(context).UpdateAppWidget(new ComponentName(context, Java.Lang.Class.FromType(typeof(AppWidget)).Name), widgetView);
         }
 
