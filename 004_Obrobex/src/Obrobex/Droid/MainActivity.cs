@@ -39,7 +39,7 @@ namespace Obrobex.Droid
     [IntentFilter(new[] { "android.intent.action.VIEW" }, 
         DataScheme = "https", 
         DataHost = "obrobex.page.link", 
-        DataPathPrefix = "*",
+        DataPathPrefix = "/",
         AutoVerify =true, 
         Categories = new[] { "android.intent.action.VIEW", "android.intent.category.DEFAULT", "android.intent.category.BROWSABLE" })]
     
