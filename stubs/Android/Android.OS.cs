@@ -160,17 +160,23 @@ namespace Android.OS
 
 		public Looper Looper { get; }
 
-		public bool Post (Action action)
-		{
-			Looper.Post (action);
-			return true;
-		}
+		CancellationTokenSource pending = new CancellationTokenSource ();
+
+		public bool Post (Action action) => PostDelayed (action, 0);
 
 		public bool PostDelayed (Action action, long delayMillis)
 		{
-			System.Threading.Tasks.Task.Delay (TimeSpan.FromMilliseconds (delayMillis)).ContinueWith (_ => Looper.Post (action));
+			var token = pending.Token;
+			Action run = () => { if (!token.IsCancellationRequested) action (); };
+			if (delayMillis <= 0)
+				Looper.Post (run);
+			else
+				System.Threading.Tasks.Task.Delay (TimeSpan.FromMilliseconds (delayMillis)).ContinueWith (_ => Looper.Post (run));
 			return true;
 		}
+
+		// Drops the callbacks posted so far that have not run yet (the token is not looked at: all of them).
+		public void RemoveCallbacksAndMessages (Java.Lang.Object token) => Interlocked.Exchange (ref pending, new CancellationTokenSource ()).Cancel ();
 
 		[Register ("android/os/Handler$Callback", "", "Android.OS.Handler/ICallbackInvoker")]
 		public interface ICallback : IJavaObject, IJavaPeerable

@@ -13,11 +13,13 @@ namespace ZenriDex.Droid
     [Activity(Theme = "@style/splashscreen", MainLauncher = true, NoHistory = true, Icon = "@mipmap/ic_launcher")]
     public class SplashScreenActivity : Activity
     {
+        private Handler handler;
+
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
             SetContentView(Resource.Layout.splashscreen);
-            Handler handler = new Handler();
+            handler = new Handler();
 
             Action runnable = () =>
             {
@@ -33,6 +35,13 @@ namespace ZenriDex.Droid
             };
             handler.PostDelayed(runnable, 1000); // wait 1 second
         }
+
+        protected override void OnDestroy()
+        {
+            handler?.RemoveCallbacksAndMessages(null);
+            base.OnDestroy();
+        }
+
         public override void OnConfigurationChanged(Configuration newConfig)
         {
             if (Device.Idiom == TargetIdiom.Phone)

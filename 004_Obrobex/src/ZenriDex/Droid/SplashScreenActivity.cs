@@ -18,13 +18,16 @@ namespace ZenriDex.Droid
         Icon = "@mipmap/ic_launcher")]
     public class SplashScreenActivity : Activity
     {
+        private Handler handler;
+
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
             SetContentView(Resource.Layout.activity_splash_screen);
             // After one second the splash hands off to the main screen; NoHistory drops the splash
             // from the back stack, so Back never returns to it.
-            new Handler().PostDelayed(new Action(() =>
+            handler = new Handler();
+            handler.PostDelayed(new Action(() =>
             {
                 var intent = new Intent(Android.App.Application.Context, typeof(MainActivity));
                 // Extras carry push notification payloads, so they are copied before the hand-off.
@@ -42,6 +45,12 @@ namespace ZenriDex.Droid
                 intent.SetFlags(ActivityFlags.SingleTop);
                 StartActivity(intent);
             }), 1000);
+        }
+
+        protected override void OnDestroy()
+        {
+            handler?.RemoveCallbacksAndMessages(null);
+            base.OnDestroy();
         }
 
         public override void OnConfigurationChanged(Android.Content.Res.Configuration newConfig)
