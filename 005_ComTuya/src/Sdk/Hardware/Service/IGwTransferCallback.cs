@@ -14,7 +14,7 @@ using Java.Interop;
 namespace Com.Tuya.Sdk.Hardware.Service {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.tuya.sdk.hardware.service']/interface[@name='IGwTransferCallback']"
 	[Register ("com/tuya/sdk/hardware/service/IGwTransferCallback", "", "Com.Tuya.Sdk.Hardware.Service.IGwTransferCallbackInvoker")]
-	public interface IGwTransferCallback : IJavaObject, IJavaPeerable {
+	public partial interface IGwTransferCallback : IJavaObject, IJavaPeerable {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.tuya.sdk.hardware.service']/interface[@name='IGwTransferCallback']/method[@name='onGwOnlineChanged' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='boolean']]"
 		[global::Android.Runtime.Register ("onGwOnlineChanged", "(Ljava/lang/String;Z)V", "GetOnGwOnlineChanged_Ljava_lang_String_ZHandler:Com.Tuya.Sdk.Hardware.Service.IGwTransferCallbackInvoker, ZalsaTor.Droid.Tuya")]
