@@ -111,13 +111,16 @@ namespace Com.Tuya.Smart.Config
                 id_startConfig_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "startConfig", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)V");
             IntPtr native_p1 = JNIEnv.NewString (p1);
             IntPtr native_p2 = JNIEnv.NewString (p2);
-            JValue* __args = stackalloc JValue [3];
-            __args [0] = new JValue (p0);
-            __args [1] = new JValue (native_p1);
-            __args [2] = new JValue (native_p2);
-            JNIEnv.CallVoidMethod (Handle, id_startConfig_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_, __args);
-            JNIEnv.DeleteLocalRef (native_p1);
-            JNIEnv.DeleteLocalRef (native_p2);
+            try {
+                JValue* __args = stackalloc JValue [3];
+                __args [0] = new JValue (p0);
+                __args [1] = new JValue (native_p1);
+                __args [2] = new JValue (native_p2);
+                JNIEnv.CallVoidMethod (Handle, id_startConfig_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_, __args);
+            } finally {
+                JNIEnv.DeleteLocalRef (native_p1);
+                JNIEnv.DeleteLocalRef (native_p2);
+            }
         }
 
         static Delegate cb_stopConfig;
