@@ -23,26 +23,30 @@ namespace ZalsaTor.Widget.Backend
 
             try
             {
-                var response = await new FlurlClient()
-                    .Configure(settings => { settings.HttpClientFactory = new NoRedirectHttpClientFactory(); })
-                    .Request(configuration.RefreshTokenUrl)
-                    .AllowAnyHttpStatus()
-                    .WithHeader("Origin", configuration.Referrer)
-                    .WithHeader("Referrer", configuration.Referrer)
-                    .WithCookie(new Cookie
-                    {
-                        Domain = new Uri(configuration.RefreshTokenCookiePath).Host,
-                        Path = new Uri(configuration.RefreshTokenCookiePath).PathAndQuery,
-                        Name = configuration.RefreshTokenCookieName,
-                        Value = configuration.RefreshToken
-                    })
-                    .GetAsync();
+                HttpResponseMessage response;
+                using (var flurlClient = new FlurlClient())
+                {
+                    response = await flurlClient
+                        .Configure(settings => { settings.HttpClientFactory = new NoRedirectHttpClientFactory(); })
+                        .Request(configuration.RefreshTokenUrl)
+                        .AllowAnyHttpStatus()
+                        .WithHeader("Origin", configuration.Referrer)
+                        .WithHeader("Referrer", configuration.Referrer)
+                        .WithCookie(new Cookie
+                        {
+                            Domain = new Uri(configuration.RefreshTokenCookiePath).Host,
+                            Path = new Uri(configuration.RefreshTokenCookiePath).PathAndQuery,
+                            Name = configuration.RefreshTokenCookieName,
+                            Value = configuration.RefreshToken
+                        })
+                        .GetAsync();
+                }
 
                 if (response.StatusCode == HttpStatusCode.OK)
                 {
                     response.Headers.TryGetValues("set-cookie", out var values);
                     var regex = new Regex(" version=1;", RegexOptions.IgnoreCase);
-                    var cookies = SetCookieHeaderValue.ParseList(values.Select(x => regex.Replace(x, string.Empty)).ToList())
+                    var cookies = SetCookieHeaderValue.ParseList((values ?? Enumerable.Empty<string>()).Select(x => regex.Replace(x, string.Empty)).ToList())
                         .ToDictionary(x => x.Name.Value, x => x);
 
                     if (!cookies.ContainsKey(configuration.AccessTokenCookieName) ||
@@ -215,11 +219,14 @@ namespace ZalsaTor.Widget.Backend
                                 webSocket.Open();
                                 Console.WriteLine("Opened");
 
-                                semaphoreSlim.Wait(15000);
+                                var signalled = semaphoreSlim.Wait(15000);
 
                                 webSocket.MessageReceived -= OnReceived;
                                 webSocket.Opened -= OnOpened;
                                 webSocket.Error -= OnError;
+
+                                if (!signalled)
+                                    onError(WidgetStatus.connection_error);
 
                                 webSocket.Close();
                                 Console.WriteLine("After Close");
