@@ -63,12 +63,13 @@ namespace ZenriDex.Authentication
 		        Value = await TokenStore.GetRefreshTokenAsync()
 	        };
 
-	        request
+	        var logout = request
 		        .WithCookie(cookie)
 		        .GetAsync(token);
 	        
 	        // Cookies sometimes have issues on Android and so we clear the tokens explicitly here
 	        TokenStore.ClearTokens();
+	        await logout;
         }
 
         public async Task<bool> IsRefreshTokenValidAsync()
@@ -85,7 +86,8 @@ namespace ZenriDex.Authentication
 
         public async Task<bool> TryRefreshTokensAsync(CancellationToken cancellationToken = default)
         {
-	        var request = new FlurlClient().Configure(settings =>
+	        using var client = new FlurlClient();
+	        var request = client.Configure(settings =>
 				        {
 							settings.HttpClientFactory = new NoRedirectHttpClientFactory();
 				        })
@@ -115,7 +117,7 @@ namespace ZenriDex.Authentication
 		        // Unfortunately, HttpClient doesn't identify a cookie that at the same time has a "set-cookie" and
 		        // "set-cookie2" header. Hence, we remove the erroneous "version=1" from the "set-cookie" headers
 		        var removeVersion = new Regex(" version=1;", RegexOptions.IgnoreCase);
-		        IEnumerable<string> modified = newCookies.Select(x => removeVersion.Replace(x, string.Empty));
+		        IEnumerable<string> modified = (newCookies ?? Enumerable.Empty<string>()).Select(x => removeVersion.Replace(x, string.Empty));
 
 		        var mapRawCookies = SetCookieHeaderValue.ParseList(modified.ToList())
 			        .ToDictionary(x => x.Name.Value, x => x.Value.Value);
