@@ -33,7 +33,7 @@ namespace ZenriDex.Authentication
 
             if (int.TryParse(version, out int i))
             {
-                Version.TryParse(i.ToString("N1", CultureInfo.InvariantCulture.NumberFormat), out result);
+                Version.TryParse(i.ToString("F1", CultureInfo.InvariantCulture.NumberFormat), out result);
                 return result;
             }
 
