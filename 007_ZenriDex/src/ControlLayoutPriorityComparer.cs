@@ -17,7 +17,7 @@ namespace ZenriDex
             } 
             else if (!(x.BindingContext is ControlModelBase))
             {
-                return -1;
+                return (y.BindingContext is ControlModelBase) ? -1 : 0;
             } 
             else
             {
