@@ -213,6 +213,11 @@ namespace ZenriDex.Controls.BottomSheetControl.BottomSheetContentPresenter.ViewM
 
         #region Private methods
 
+        static bool CaptionEqualsNumber(string caption, decimal number)
+        {
+            return decimal.TryParse(caption, out decimal captionValue) && captionValue == number;
+        }
+
         void OnDoneTapped(object obj)
         {
             decimal parsed;
@@ -221,7 +226,7 @@ namespace ZenriDex.Controls.BottomSheetControl.BottomSheetContentPresenter.ViewM
             // Index of the first item whose caption equals Value as text or, if Value parses, as a
             // decimal, so "5.0" still matches the caption "5"; -1 when nothing matches.
             var selectedIndex = _itemsSource.OfType<BottomSheetBaseModel>().Select((model, index) => new { index, model })
-                .Where(w => w.model.Caption.Equals(Value) || (isParsed && Convert.ToDecimal(w.model.Caption).Equals(parsed)))
+                .Where(w => w.model.Caption.Equals(Value) || (isParsed && CaptionEqualsNumber(w.model.Caption, parsed)))
                 .Select(s => s.index).DefaultIfEmpty(-1).FirstOrDefault();
 
             // With no match nothing is reported and SelectedAction is not called.
@@ -281,7 +286,7 @@ namespace ZenriDex.Controls.BottomSheetControl.BottomSheetContentPresenter.ViewM
             // Same lookup as OnDoneTapped; a result of -1 disables Done and turns the text to the
             // alert color through ValidationColor.
             var selectedIndex = _itemsSource.OfType<BottomSheetBaseModel>().Select((model, index) => new { index, model })
-                .Where(w => w.model.Caption.Equals(Value) || (isParsed && Convert.ToDecimal(w.model.Caption).Equals(parsed)))
+                .Where(w => w.model.Caption.Equals(Value) || (isParsed && CaptionEqualsNumber(w.model.Caption, parsed)))
                 .Select(s => s.index).DefaultIfEmpty(-1).FirstOrDefault();
 
             var isValidUnit = selectedIndex > -1;
@@ -324,7 +329,7 @@ namespace ZenriDex.Controls.BottomSheetControl.BottomSheetContentPresenter.ViewM
                 // slider: with captions "5", "10", "15", typing "1" selects index 1 ("10"), while
                 // "7" matches nothing and falls back to index 0.
                 var selectedIndex = _itemsSource.OfType<BottomSheetBaseModel>().Select((model, index) => new { index, model })
-                                                .Where(w => w.model.Caption.StartsWith(text) || (isParsed && Convert.ToDecimal(w.model.Caption).Equals(parsed)))
+                                                .Where(w => w.model.Caption.StartsWith(text) || (isParsed && CaptionEqualsNumber(w.model.Caption, parsed)))
                                                 .Select(s => s.index).DefaultIfEmpty(-1).FirstOrDefault();
 
                 SliderSelectedValue = selectedIndex >= 0 ? selectedIndex : 0;
@@ -367,7 +372,8 @@ namespace ZenriDex.Controls.BottomSheetControl.BottomSheetContentPresenter.ViewM
 
             var possibilities = selections.Select((s, i) => new { index = i, value = Convert.ToDecimal(s.Caption) }).ToList();
 
-            var val = Convert.ToDecimal(value);
+            if (!decimal.TryParse(value, out decimal val))
+                return value;
 
             // The lower neighbor is the last value strictly below val; the upper neighbor is the
             // first value at or above val.
