@@ -36,7 +36,7 @@ namespace ZenriDex.Controls.BottomSheetControl.BottomSheetContentPresenter.Views
 
         public void PopupPageOnDisappearing(Page page, EventArgs eventArgs)
         {
-            ((EntryPresenterViewModel)BindingContext).OnViewModelActive(page, eventArgs);
+            ((EntryPresenterViewModel)BindingContext).OnViewModelInactive(page, eventArgs);
         }
     }
 }
