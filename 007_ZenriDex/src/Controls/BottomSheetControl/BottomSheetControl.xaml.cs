@@ -3,8 +3,8 @@
  * the user's choice as a task. DisplayBottomSheet creates the shared static completion source and
  * points the view model's SelectedAction at CloseAndSetResult. It then sets the content and shows
  * the popup. The task completes with the chosen value, or with null when the cancellation token
- * fires, the transparent area is tapped or the sheet is dragged down far enough. The completion
- * source is shared by all instances and is replaced on every call.
+ * fires, the transparent area is tapped, the sheet is dragged down far enough or another sheet is
+ * displayed. The completion source is shared by all instances and is replaced on every call.
  */
 using ZenriDex.Controls.BottomSheetControl.BottomSheetContentPresenter.Views;
 using ZenriDex.Helper;
@@ -90,13 +90,16 @@ namespace ZenriDex.Controls.BottomSheetControl
             _ = ((NavigableElement)((App)Application.Current).MainPage).Navigation;
 
             //new task for future result
+            completionSource?.TrySetResult(null);
             completionSource = new TaskCompletionSource<object>();
+            var source = completionSource;
+            System.Threading.CancellationTokenRegistration registration = default(System.Threading.CancellationTokenRegistration);
 
             // A registered token closes the popup and completes the task with null when it is
             // cancelled.
             if (cancellationToken != System.Threading.CancellationToken.None)
             {
-                cancellationToken.Register(() =>
+                registration = cancellationToken.Register(() =>
                 {
                     CloseAndSetResult(null);
                 });
@@ -114,7 +117,9 @@ namespace ZenriDex.Controls.BottomSheetControl
             }
 
             //await the future result
-            return await completionSource.Task;
+            var result = await source.Task;
+            registration.Dispose();
+            return result;
         }
 
         /// <summary>
