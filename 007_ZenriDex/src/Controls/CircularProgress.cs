@@ -29,7 +29,7 @@ namespace ZenriDex.Controls
         private const float refWidth = 632;
         private float deviceHeight = 1, deviceWidth = 1;
 
-        public static BindableProperty MaxProgressProperty = BindableProperty.Create("Progress", typeof(int), typeof(CircularProgress), 0, BindingMode.OneWay, propertyChanged: MaxProgressChanged);
+        public static BindableProperty MaxProgressProperty = BindableProperty.Create("MaxProgress", typeof(int), typeof(CircularProgress), 0, BindingMode.OneWay, propertyChanged: MaxProgressChanged);
         public int MaxProgress
         {
             get
@@ -262,6 +262,10 @@ namespace ZenriDex.Controls
                     sweepAngle: getSweepAngle());
 
                 canvas.DrawPath(pathToFill, filledGaugePaint);
+                pathToFill.Dispose();
+                completePath.Dispose();
+                filledGaugePaint.Dispose();
+                emptyGaugePaint.Dispose();
 
 
                 using (SKPaint scoreTextPaint = new SKPaint())
@@ -307,6 +311,8 @@ namespace ZenriDex.Controls
         {
             // Multiplies before dividing, in float, then truncates to whole degrees: Progress 30
             // of MaxProgress 80 gives 30*360/80 = 135.
+            if (MaxProgress == 0)
+                return 0;
             return (int)(Progress * COMPLETE_SWEEP_ANGLE / MaxProgress);
         }
     }
