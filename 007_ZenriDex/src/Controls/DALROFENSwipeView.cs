@@ -22,8 +22,17 @@ namespace ZenriDex.Controls
             set => SetValue(IsOpenProperty, value);
         }
 
+        private int swipeGeneration;
+        private bool restorePending;
+
         private void DALROFENSwipeView_SwipeStarted(object sender, SwipeStartedEventArgs e)
         {
+            swipeGeneration++;
+            if (restorePending)
+            {
+                restorePending = false;
+                return;
+            }
             foreach (var gestureItem in Content.GestureRecognizers)
             {
                 var gestureTap = gestureItem as Xamarin.Forms.TapGestureRecognizer;
@@ -41,20 +50,27 @@ namespace ZenriDex.Controls
 
         private void DALROFENSwipeView_SwipeEnded(object sender, SwipeEndedEventArgs e)
         {
+            var generation = swipeGeneration;
+            restorePending = true;
             Task.Run(() => {
                 System.Threading.Thread.Sleep(100);
-                foreach (var gestureItem in Content.GestureRecognizers)
-                {
-                    var gestureTap = gestureItem as Xamarin.Forms.TapGestureRecognizer;
-                    if (gestureTap != null)
+                Device.BeginInvokeOnMainThread(() => {
+                    if (generation != swipeGeneration || !restorePending)
+                        return;
+                    restorePending = false;
+                    foreach (var gestureItem in Content.GestureRecognizers)
                     {
-                        var gestureTapCommand = gestureTap.Command as DALROFENEnableToggleCommand;
-                        if (gestureTapCommand != null)
+                        var gestureTap = gestureItem as Xamarin.Forms.TapGestureRecognizer;
+                        if (gestureTap != null)
                         {
-                            gestureTapCommand.CanExecuteCommand = !gestureTapCommand.CanExecuteCommand;
+                            var gestureTapCommand = gestureTap.Command as DALROFENEnableToggleCommand;
+                            if (gestureTapCommand != null)
+                            {
+                                gestureTapCommand.CanExecuteCommand = !gestureTapCommand.CanExecuteCommand;
+                            }
                         }
                     }
-                }
+                });
             });
 
             
