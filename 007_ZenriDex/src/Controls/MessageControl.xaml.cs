@@ -187,13 +187,14 @@ namespace ZenriDex.Controls
         }
 
         /// <summary>
-        /// Shows the tap affordance only when a command exists and clicks are allowed. The
-        /// standard, pairing and time-zone arrows are hidden first, so a later null Command or a
-        /// true CantClick takes them down again.
+        /// Shows the tap affordance only when a command exists and clicks are allowed. All arrows
+        /// are hidden and the tap command detached first, so a later null Command or a true
+        /// CantClick takes them down again.
         /// </summary>
         public void SetCommands()
         {
-            pairingArrow.IsVisible = arrow.IsVisible = timeZoneArrow.IsVisible =   false;
+            pairingArrow.IsVisible = arrow.IsVisible = timeZoneArrow.IsVisible = CenteredArrow.IsVisible = false;
+            tapGestureRecognizer.Command = null;
             if (Command != null && !CantClick)
             {
                 tapGestureRecognizer.Command = OnTap;
@@ -214,10 +215,12 @@ namespace ZenriDex.Controls
                 case MessageType.Pairing:
                     IsContinuousOperation = true;
                     IsInline = false;
+                    CenteredWithImage = false;
                     break;
                 case MessageType.Timezone:
                     IsInline = true;
                     IsContinuousOperation = false;
+                    CenteredWithImage = false;
                     break;
                 case MessageType.CenteredStandard:
                     IsInline = false;
