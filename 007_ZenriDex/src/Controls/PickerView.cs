@@ -95,7 +95,7 @@ namespace ZenriDex.Controls
             {
                 Children.OfType<CustomPickerView>().ForEach(f =>
                 {
-                    f.SelectedIndexChanged += CustomPickerView_SelectedIndexChanged;
+                    f.SelectedIndexChanged -= CustomPickerView_SelectedIndexChanged;
                 });
                 Children.Clear();
             }
