@@ -46,9 +46,9 @@ namespace ZenriDex.Controls
 
         public void CustomPageError()
         {
-            if (PageNavigated != null)
+            if (PageError != null)
             {
-                PageNavigated(this, new WebNavigatedEventArgs(WebNavigationEvent.NewPage, null, null, WebNavigationResult.Failure));
+                PageError(this, new WebNavigatedEventArgs(WebNavigationEvent.NewPage, null, null, WebNavigationResult.Failure));
             }
         }
     }
