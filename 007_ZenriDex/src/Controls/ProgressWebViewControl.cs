@@ -163,6 +163,8 @@ namespace ZenriDex.Controls
         {
             if (Navigating != null)
                 Navigating(sender, e);
+            if (e.Cancel)
+                return;
             activityIndicator.IsVisible = true;
             activityIndicator.IsEnabled = true;
             activityIndicator.IsRunning = true;
