@@ -271,7 +271,7 @@ namespace ZenriDex.Controls.TemperatureSliderControl
             int currentPosition = SliderMaximum - (int)((SliderMaximum - SliderMinimum) * sKPoint.X / temperatureSlider.CanvasSize.Width);
             // A point past the right edge yields a value below SliderMinimum, and that value is
             // discarded.
-            if (currentPosition >= SliderMinimum && CurrentPosition <= SliderMaximum)
+            if (currentPosition >= SliderMinimum && currentPosition <= SliderMaximum)
             {
                 CurrentPosition = currentPosition;
                 // Moving the marker to the truncated value makes it step between whole values
