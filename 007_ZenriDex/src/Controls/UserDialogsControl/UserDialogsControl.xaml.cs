@@ -60,11 +60,13 @@ namespace ZenriDex.Controls.UserDialogsControl
         {
             var navigation = ((App)Application.Current).MainPage.Navigation;
 
-            completionSource = new TaskCompletionSource<bool?>();
+            var source = new TaskCompletionSource<bool?>();
+            completionSource = source;
 
             // On cancellation the popup is popped and the task completes with null.
+            CancellationTokenRegistration registration = default;
             if (cancellationToken != CancellationToken.None)
-                cancellationToken.Register(() => OnCompleting());
+                registration = cancellationToken.Register(() => OnCompleting());
 
             var popup = new UserDialogsControl(userDialogAlertConfig, callback: result => OnCompleting(result));
             await navigation.PushPopupAsync(popup);
@@ -74,10 +76,17 @@ namespace ZenriDex.Controls.UserDialogsControl
             async void OnCompleting(bool? result = null)
             {
                 await navigation.PopPopupAsync();
-                completionSource.TrySetResult(result);
+                source.TrySetResult(result);
             }
 
-            return await completionSource.Task;
+            try
+            {
+                return await source.Task;
+            }
+            finally
+            {
+                registration.Dispose();
+            }
         }
 
         public static void DisplayAlertDialog(UserDialogAlertConfig userDialogAlertConfig)
