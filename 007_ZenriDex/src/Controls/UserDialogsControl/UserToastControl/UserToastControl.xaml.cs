@@ -74,7 +74,7 @@ namespace ZenriDex.Controls.UserDialogsControl.UserToastControl
                     // first span holding it is rewritten.
                     if (span.Text.Split(new string[] { key }, StringSplitOptions.None).Length > 1)
                     {
-                        string[] split = span.Text.Split(new string[] { key }, StringSplitOptions.None);
+                        string[] split = span.Text.Split(new string[] { key }, 2, StringSplitOptions.None);
                         int index = fstring.Spans.IndexOf(span);
                         //Remove Old Span
                         fstring.Spans.RemoveAt(index);
