@@ -110,13 +110,12 @@ namespace ZenriDex.Core
 
         public Task GetStartupPage()
         {
-            MainThread.InvokeOnMainThreadAsync(() =>
+            return MainThread.InvokeOnMainThreadAsync(() =>
             {
                 Helper.Log($"{new string('-', 80)}>> GetStartupPage");
                 ((App)Application.Current).MainPage = new AppInitScreen();
                 Helper.Log($"{new string('-', 80)}>> Finished GetStartupPage");
             });
-            return Task.CompletedTask;
         }
 
         public Task LoadBaseThemeAsync()
