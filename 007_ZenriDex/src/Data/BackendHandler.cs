@@ -124,11 +124,10 @@ namespace ZenriDex.Data
         public async Task StartAsync(CancellationToken cancellationToken = default)
         {
             LoginResponse loginResponse = null;
+            this.Logger.LogDebug($"Executing {{{Names.ClassName}}}::{{{Names.FunctionName}}}", nameof(BackendHandler), nameof(StartAsync));
+            await this.BackendConnectionSemaphore.WaitAsync(cancellationToken);
             try
             {
-                this.Logger.LogDebug($"Executing {{{Names.ClassName}}}::{{{Names.FunctionName}}}", nameof(BackendHandler), nameof(StartAsync));
-                await this.BackendConnectionSemaphore.WaitAsync(cancellationToken);
-
                 if (!this.IsRunning)
                 {
                     await this.WebSocketHandler.ConnectAsync(new Uri(this.BackendSettings.WebSocketUrl), cancellationToken);
@@ -265,7 +264,7 @@ namespace ZenriDex.Data
                 }
                 else
                 {
-                    string errorMessage = "[null]";
+                    string errorMessage = to.Error ?? "[null]";
                     this.Logger.LogError($"{{{Names.Message.Type}}} received {{{Names.Message.Method}}} {{{Names.Message.Identifier}}} ({{{Names.Message.Size}:F1}} kb) failed with status {{{Names.Message.Status}}} ({{{Names.Message.Error}}})", Constants.Message.Response, to.Info, guid.Value, message.SizeInKb(), to.Status, to.Error);
 
                     queueItem.Task.TrySetException(new OperationFailedApiException($"The request did not succeed and failed with status {to.Status} ({errorMessage})")
@@ -326,7 +325,15 @@ namespace ZenriDex.Data
 
                 string data = this.Formatter.Serialize(typeof(TRequest), request);
 
-                await this.WebSocketHandler.SendAsync(data, cancellationToken);
+                try
+                {
+                    await this.WebSocketHandler.SendAsync(data, cancellationToken);
+                }
+                catch
+                {
+                    this.RequestsMapping.Remove(request.requestId);
+                    throw;
+                }
 
                 using (this.Logger.BeginScope(new Dictionary<String, Object>
                 {
@@ -375,11 +382,10 @@ namespace ZenriDex.Data
 
         protected async Task StopAsync(bool aborted, CancellationToken cancellationToken = default)
         {
+            this.Logger.LogDebug($"Executing {{{Names.ClassName}}}::{{{Names.FunctionName}}} (aborted: {{{aborted}}})", nameof(BackendHandler), nameof(StopAsync), aborted);
+            await BackendConnectionSemaphore.WaitAsync(cancellationToken);
             try
             {
-                this.Logger.LogDebug($"Executing {{{Names.ClassName}}}::{{{Names.FunctionName}}} (aborted: {{{aborted}}})", nameof(BackendHandler), nameof(StopAsync), aborted);
-                await BackendConnectionSemaphore.WaitAsync(cancellationToken);
-
                 if (IsRunning)
                 {
                     IsRunning = false;
@@ -406,11 +412,10 @@ namespace ZenriDex.Data
 
         protected async Task WaitForConnectionAsync(CancellationToken cancellationToken)
         {
+            this.Logger.LogDebug($"Executing {{{Names.ClassName}}}::{{{Names.FunctionName}}}", nameof(BackendHandler), nameof(WaitForConnectionAsync));
+            await BackendConnectionSemaphore.WaitAsync(cancellationToken);
             try
             {
-                this.Logger.LogDebug($"Executing {{{Names.ClassName}}}::{{{Names.FunctionName}}}", nameof(BackendHandler), nameof(WaitForConnectionAsync));
-                await BackendConnectionSemaphore.WaitAsync(cancellationToken);
-
                 if (IsRunning)
                 {
                     return;
