@@ -49,9 +49,12 @@ namespace ZenriDex.Data
 
         protected CancellationTokenSource StartStopCancellationTokenSource { get; set; }
 
+        private Int32 keepAliveGeneration;
+
         public async Task SendKeepAlives()
         {
-            while (true)
+            Int32 generation = Interlocked.Increment(ref keepAliveGeneration);
+            while (generation == Volatile.Read(ref keepAliveGeneration))
             {
                 try
                 {
@@ -144,6 +147,14 @@ namespace ZenriDex.Data
                                 {
                                     MessagingCenter.Send<Object>(this, "RequestAuthenticationEvent");
                                     PopupHelper.ClosePopup(ReconnectingPopupPage.Value);
+                                    return;
+                                }
+                                try
+                                {
+                                    await Task.Delay(BackendSettings.AuthenticationSettings.RetryDelay, cancellationToken);
+                                }
+                                catch (OperationCanceledException)
+                                {
                                     return;
                                 }
                                 break;
