@@ -4,6 +4,7 @@ using ZenriDex.Authentication;
 using ZenriDex.Data.Configuration;
 using ZenriDex.PlatformInterfaces;
 using System;
+using System.Threading;
 using Xamarin.Forms;
 
 using Logger = ZenriDex.Helper.Helper;
@@ -23,7 +24,10 @@ namespace ZenriDex.Data
 
         #region Protected Properties
 
-        protected Lazy<IAuthenticationService> AuthenticationServiceLazy => new Lazy<IAuthenticationService>(() =>
+        private Lazy<IAuthenticationService> _authenticationServiceLazy;
+        private Lazy<BackendHandlerRunner> _backendHandlerRunnerLazy;
+
+        protected Lazy<IAuthenticationService> AuthenticationServiceLazy => LazyInitializer.EnsureInitialized(ref _authenticationServiceLazy, () => new Lazy<IAuthenticationService>(() =>
         {
             var tokenStore = new TokenStore(DependencyService.Get<ISecureStorage>());
             return new AuthenticationService(
@@ -32,9 +36,9 @@ namespace ZenriDex.Data
                 DependencyService.Get<ILoggerFactory>().CreateLogger<AuthenticationService>()
             );
         }
-        );
+        ));
 
-        protected Lazy<BackendHandlerRunner> BackendHandlerRunnerLazy => new Lazy<BackendHandlerRunner>(() =>
+        protected Lazy<BackendHandlerRunner> BackendHandlerRunnerLazy => LazyInitializer.EnsureInitialized(ref _backendHandlerRunnerLazy, () => new Lazy<BackendHandlerRunner>(() =>
         {
             var tokenStore = new TokenStore(DependencyService.Get<ISecureStorage>());
 
@@ -45,7 +49,7 @@ namespace ZenriDex.Data
                 DependencyService.Get<BackendServicesFactory>().BackendHandler,
                 DependencyService.Get<ILoggerFactory>().CreateLogger<BackendHandlerRunner>()
             );
-        });
+        }));
 
         protected Lazy<IBackendSettings> BackendSettingsLazy => new Lazy<IBackendSettings>(() =>
         {
