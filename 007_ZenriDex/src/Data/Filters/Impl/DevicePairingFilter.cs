@@ -33,6 +33,7 @@ namespace ZenriDex.Data.Filters.Impl
                 if (currentGateway != null && String.Equals(pairingDevice.gatewayId, currentGateway.gatewayId))
                 {
                     devicesService.UpdatePairingDevice(pairingDevice);
+                    return true;
                 }
             }
             return false;
