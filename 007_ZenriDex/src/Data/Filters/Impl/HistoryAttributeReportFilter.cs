@@ -29,7 +29,8 @@ namespace ZenriDex.Data.Filters.Impl
             if (String.Equals("attributeReport", info))
             {
                 var attributeReport = serviceFormatter.Deserialize<Doc>(message);
-                if (String.Equals(attributeReport.gatewayId, gatewayservice.GetSelectedGateway().gatewayId))
+                var selectedGateway = gatewayservice.GetSelectedGateway();
+                if (selectedGateway != null && String.Equals(attributeReport.gatewayId, selectedGateway.gatewayId))
                 {
                     historyService.AttributeBroadCast(attributeReport);
                     isHandled = true;
