@@ -99,7 +99,7 @@ namespace ZenriDex.Data.Login
                         throw ex;
                     }
 
-                    Task.Delay(TimeSpan.FromMilliseconds(configurationService.GetReconnectDelayInterval())).Wait();
+                    await Task.Delay(TimeSpan.FromMilliseconds(configurationService.GetReconnectDelayInterval()));
                 }
                 catch (UnauthorizedException)
                 {
@@ -112,7 +112,7 @@ namespace ZenriDex.Data.Login
                                     + ", going to open login screen.", LogsToWrite.WebSocketConnection, "Authenticate");
                         throw;
                     }
-                    Task.Delay(TimeSpan.FromMilliseconds(configurationService.GetReconnectDelayInterval())).Wait();
+                    await Task.Delay(TimeSpan.FromMilliseconds(configurationService.GetReconnectDelayInterval()));
                     //Refresh the cookie and try connecting again
                     RefreshTokenIfPossible();
                     cookie = DependencyService.Get<ICookieManager>().GetCookie(configurationService.GetOAuthCookiePath(),
@@ -130,7 +130,7 @@ namespace ZenriDex.Data.Login
                         throw ex;
                     }
 
-                    Task.Delay(TimeSpan.FromMilliseconds(configurationService.GetReconnectDelayInterval())).Wait();
+                    await Task.Delay(TimeSpan.FromMilliseconds(configurationService.GetReconnectDelayInterval()));
                 }
             }
         }
@@ -151,7 +151,7 @@ namespace ZenriDex.Data.Login
                 HttpWebRequest req = (HttpWebRequest)WebRequest.CreateHttp(configurationService.GetCurrentEnvironmentOAuthSourceURL());
                 req.CookieContainer = new CookieContainer();
                 req.Headers["Origin"] = configurationService.GetCurrentEnvironmentOAuthReferrerURL();
-                req.Headers["Referrer"] = configurationService.GetCurrentEnvironmentOAuthReferrerURL();
+                req.Referer = configurationService.GetCurrentEnvironmentOAuthReferrerURL();
                 refreshCookie.Path = null;
                 HttpWebResponse response = null;
 
@@ -178,6 +178,7 @@ namespace ZenriDex.Data.Login
                 {
                     logger.Info("HTTP Response Status Code: " + response.StatusCode, LogsToWrite.DataLogs, "RefreshTokenIfPossible");
                 }
+                response?.Dispose();
 
             }
             else
