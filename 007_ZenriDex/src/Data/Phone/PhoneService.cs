@@ -413,7 +413,7 @@ namespace ZenriDex.Data.Phone
             }
             else
             {
-                foreach (var regionId in geofence.Regions.Keys)
+                foreach (var regionId in geofence.Regions.Keys.ToList())
                 {
                     if (!gatewayModels.Any(gatewayModel => string.Equals(gatewayModel.gatewayId, regionId)))
                         StopGeofenceMonitoring(regionId);
