@@ -125,11 +125,11 @@ namespace ZenriDex.Data.Rooms
                 var resp = await App.WebsocketManager.SendAsync<RoomsRequest, AddOrRemoveDevicesInRoomResponse>(request);
 
                 //Give the gateway a second to complete the job
-                System.Threading.Thread.Sleep(TimeSpan.FromSeconds(1));
+                await Task.Delay(TimeSpan.FromSeconds(1));
 
                 // A null response gives false, while a response whose status is null throws inside
-                // the try, is logged and also ends in false. The one-second pause above blocks the
-                // calling thread before this check.
+                // the try, is logged and also ends in false. The one-second pause above waits without
+                // blocking the calling thread before this check.
                 return resp?.status.Equals("ok") ?? false;
             }
             catch (Exception e)
