@@ -170,11 +170,11 @@ public static Task<TNewResult> ContinueWithAndPreserveState<TResult, TNewResult>
 
             public virtual async Task CloseAsync(CancellationToken token = default(CancellationToken))
             {
+                await ConnectionSemaphore.WaitAsync(token);
                 try
                 {
                     Logger.LogDebug("Executing {" + Names.ClassName + "}::{" + Names.FunctionName + "}", nameof(WebSocketHandler),
                         nameof(CloseAsync));
-                    await ConnectionSemaphore.WaitAsync(token);
                     if (WebSocket != null)
                     {
                         var closedEventArgs = new ClosedEventArgs
@@ -216,11 +216,11 @@ public static Task<TNewResult> ContinueWithAndPreserveState<TResult, TNewResult>
             {
                 return Task.Run(async () =>
                 {
+                    await ConnectionSemaphore.WaitAsync(cancellationToken);
                     try
                     {
                         Logger.LogDebug("Executing {" + Names.ClassName + "}::{" + Names.FunctionName + "}", nameof(WebSocketHandler),
                             nameof(ConnectAsync));
-                        await ConnectionSemaphore.WaitAsync(cancellationToken);
 
                         if (WebSocket == null)
                         {
@@ -245,6 +245,7 @@ public static Task<TNewResult> ContinueWithAndPreserveState<TResult, TNewResult>
                     catch (Exception exception)
                     {
                         Logger.LogWarning(exception, "An exception occured while trying to connect to web socket");
+                        DisposeWebSocket();
                         throw;
                     }
                     finally
