@@ -134,7 +134,7 @@ namespace ZenriDex.Data.User
         {
             GetUserListResponse currentUserListResponse = ((App)Application.Current).State.UserList;
             
-            if(string.Equals(currentUserListResponse.gatewayId, useraddResponse.gatewayId))
+            if(currentUserListResponse != null && string.Equals(currentUserListResponse.gatewayId, useraddResponse.gatewayId))
             {
                 UserListData userListData = currentUserListResponse.data.FirstOrDefault(i => i.username == useraddResponse.data.username);
                 if (userListData is object)
@@ -165,7 +165,7 @@ namespace ZenriDex.Data.User
         public void UserInviteUpdate(UserInviteResponse inviteResponse)
         {
             GetUserListResponse currentUserListResponse = ((App)Application.Current).State.UserList;
-            if (string.Equals(currentUserListResponse.gatewayId, inviteResponse.gatewayId))
+            if (currentUserListResponse != null && string.Equals(currentUserListResponse.gatewayId, inviteResponse.gatewayId))
             {
                 UserListData userListData = new UserListData();
                 userListData.level = "pending";
@@ -184,7 +184,7 @@ namespace ZenriDex.Data.User
         public void UserRemoveUpdate(UserRemoveResponse removeUser)
         {
             GetUserListResponse currentUserListResponse = ((App)Application.Current).State.UserList;
-            if (string.Equals(currentUserListResponse.gatewayId, removeUser.gatewayId))
+            if (currentUserListResponse != null && string.Equals(currentUserListResponse.gatewayId, removeUser.gatewayId))
             {
                 UserListData userListData = currentUserListResponse.data.FirstOrDefault(i => i.username == removeUser.data.username);
 
