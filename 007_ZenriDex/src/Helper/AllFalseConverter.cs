@@ -29,10 +29,10 @@ namespace ZenriDex.Helper
                 }
                 else
                 {
-                    // A value that is not a bool, null included, returns true at once. The first
+                    // A value that is not a bool, null included, returns false at once. The first
                     // true value returns false: [false, true] gives false and [false, false] gives
                     // true.
-                    return true;
+                    return false;
                 }
 
                 if (b)
