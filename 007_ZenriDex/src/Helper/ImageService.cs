@@ -92,9 +92,14 @@ namespace ZenriDex.Helper
             }
 
             string value = text.Substring(currentIndex + 1, endParenthesisposition - currentIndex - 1);
+            if (value.IndexOf(PARAM_SPLIT_TOKEN) == -1)
+            {
+                currentIndex = endParenthesisposition;
+                return null;
+            }
             // Text before the first ';' becomes the placeholder value and text after it becomes
-            // the attribute id, and any further segments are ignored. If the braces contain no
-            // ';', Split returns one element and index [1] throws.
+            // the attribute id, and any further segments are ignored. A pair whose braces contain
+            // no ';' is skipped.
             var param = new Parameter(currentIndex, endParenthesisposition, value.Split(PARAM_SPLIT_TOKEN)[1], value.Split(PARAM_SPLIT_TOKEN)[0]);
             // Resuming at the closing brace rather than after it is harmless, because the next
             // search looks for '{'.
