@@ -226,7 +226,7 @@ namespace ZenriDex.Manager.Theme
                     case Themes.System:
                         // The device setting is read at call time, so this answer follows OS
                         // changes even when the loaded dictionary has not been reloaded.
-                        if (AppInfo.RequestedTheme == AppTheme.Dark)
+                        if (AppInfo.RequestedTheme != AppTheme.Light)
                         {
                             return true;
                         }
@@ -250,7 +250,7 @@ namespace ZenriDex.Manager.Theme
 
                 if (basicTheme == BasicThemes.System)
                 {
-                    if (AppInfo.RequestedTheme == AppTheme.Dark)
+                    if (AppInfo.RequestedTheme != AppTheme.Light)
                     {
                         return true;
                     }
