@@ -8,6 +8,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Globalization;
 using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -69,8 +70,8 @@ namespace ZenriDex.Models.Device
                 }
                 else
                 {
-                    // Sorts a copy so Values keeps its insertion order. Ordering is by string
-                    // comparison of Value, not by number, and every Value must be non-null.
+                    // Sorts a copy so Values keeps its insertion order. Ordering is by number when
+                    // both Values parse as numbers, else by string comparison, and every Value must be non-null.
                     var sortedValues = new List<DeviceListSecondryAttributeValue>(Values);
                     sortedValues.Sort();
 
@@ -122,6 +123,12 @@ namespace ZenriDex.Models.Device
 
             public int CompareTo(DeviceListSecondryAttributeValue other)
             {
+                double thisNumber, otherNumber;
+                if (double.TryParse(this.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out thisNumber) &&
+                    double.TryParse(other.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out otherNumber))
+                {
+                    return thisNumber.CompareTo(otherNumber);
+                }
                 return this.Value.CompareTo(other.Value);
             }
 
@@ -142,7 +149,6 @@ namespace ZenriDex.Models.Device
                 var hashCode = -1280962178;
                 hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(this.EndPoint);
                 hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(this.ClusterId);
-                hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(this.Value);
                 return hashCode;
             }
 
