@@ -2,8 +2,9 @@
  * Shapes the hub's replies for Newtonsoft.Json to fill by key name: attribute history, device
  * reports, delayed actions, added devices, hub activation and connected modules. Device reports
  * nest endpoints, and endpoints nest incoming and outgoing capability maps. Attribute history
- * nests a Datum holding a Response with its docs. The Clone methods copy the outer object and at
- * most one list, so the inner objects stay shared between copy and original.
+ * nests a Datum holding a Response with its docs. The Clone methods copy the outer object, at
+ * most one list and the objects holding that list, so the other inner objects stay shared between
+ * copy and original.
  */
 using Newtonsoft.Json;
 using ZenriDex.Data;
@@ -61,13 +62,11 @@ namespace ZenriDex.Models.Responses
 
 		public AttributeReportsResponse Clone()
 		{
-			// MemberwiseClone copies field references only, and the next line keeps data pointing
-			// at the same Datum. The docs assignment after it therefore replaces the list on the
-			// Response the original also holds, so both see the new list, and its Doc items are
-			// shared too. A null data, response or docs throws NullReferenceException.
+			// MemberwiseClone copies field references only, so the next line gives the copy its
+			// own Datum and Response holding a new docs list. The original keeps its list, but the
+			// Doc items are shared. A null data, response or docs throws NullReferenceException.
 			AttributeReportsResponse c = (AttributeReportsResponse)this.MemberwiseClone();
-			c.data = this.data;
-			c.data.response.docs = new List<Doc>(data.response.docs.ToArray());
+			c.data = new Datum { response = new Response { docs = new List<Doc>(data.response.docs.ToArray()), numFound = data.response.numFound, start = data.response.start } };
 			return c;
 		}
 	}
