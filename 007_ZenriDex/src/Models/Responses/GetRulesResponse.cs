@@ -319,7 +319,7 @@ namespace ZenriDex.Models.Responses
 		{
             var c = (GetRulesResponse)MemberwiseClone();
             
-            c.data = new List<GetRulesDatum>(data);
+            c.data = data == null ? null : new List<GetRulesDatum>(data);
 
             return c;
 		}
