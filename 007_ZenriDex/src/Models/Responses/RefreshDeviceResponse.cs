@@ -28,7 +28,7 @@ namespace ZenriDex.Models.Responses
     }
     public class RefreshData : Dictionary<string, Object>
     {
-        public IList<string> groups { get; set; }
+        public IList<string> groups { get => TryGetValue("groups", out var value) ? value as IList<string> ?? (value as Newtonsoft.Json.Linq.JArray)?.ToObject<List<string>>() : null; set => this["groups"] = value; }
     }
 
 }
