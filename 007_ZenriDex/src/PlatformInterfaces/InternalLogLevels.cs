@@ -36,32 +36,44 @@ namespace ZenriDex.PlatformInterfaces
 
         public static string GetStringValue(this LogsToWrite value)
         {
-            if (InternalLogsDictionaryString.ContainsKey(value))
+            lock (InternalLogsDictionaryString)
             {
-                return InternalLogsDictionaryString[value];
+                if (InternalLogsDictionaryString.ContainsKey(value))
+                {
+                    return InternalLogsDictionaryString[value];
+                }
             }
             var field = value.GetType().GetRuntimeField(value.ToString());
             StringValueAttribute[] attribs = field.GetCustomAttributes(typeof(StringValueAttribute), false) as StringValueAttribute[];
             // With no attribute the result is null, and that null is still cached, so later calls
             // return null without reflecting again.
             var returnValue = attribs.Length > 0 ? attribs[0].StringValue : null;
-            InternalLogsDictionaryString[value] = returnValue;
+            lock (InternalLogsDictionaryString)
+            {
+                InternalLogsDictionaryString[value] = returnValue;
+            }
             return returnValue;
 
         }
 
         public static bool IsLoggingEnabled(this LogsToWrite value)
         {
-            if (InternalLogsDictionaryBool.ContainsKey(value))
+            lock (InternalLogsDictionaryBool)
             {
-                return InternalLogsDictionaryBool[value];
+                if (InternalLogsDictionaryBool.ContainsKey(value))
+                {
+                    return InternalLogsDictionaryBool[value];
+                }
             }
             var field = value.GetType().GetRuntimeField(value.ToString());
             StringValueAttribute[] attribs = field.GetCustomAttributes(typeof(StringValueAttribute), false) as StringValueAttribute[];
             // Without the attribute, logging counts as off; for example, a value lacking
             // StringValueAttribute returns false and stays false.
             var returnValue = attribs.Length > 0 ? attribs[0].LoggingEnabled : false;
-            InternalLogsDictionaryBool[value] = returnValue;
+            lock (InternalLogsDictionaryBool)
+            {
+                InternalLogsDictionaryBool[value] = returnValue;
+            }
             return returnValue;
         }
         #endregion
