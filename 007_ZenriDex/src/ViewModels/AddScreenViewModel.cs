@@ -156,7 +156,8 @@ namespace ZenriDex.ViewModels
                 }
                 else
                 {
-                    if (!string.IsNullOrEmpty(response.data.channelInfo.webHost) &&
+                    if (response.data.channelInfo.hubs.Count > 0 &&
+                        !string.IsNullOrEmpty(response.data.channelInfo.webHost) &&
                         !string.IsNullOrEmpty(response.data.channelInfo.webRootPath) &&
                         !string.IsNullOrEmpty(response.data.channelInfo.hubs[0].help))
                     {
