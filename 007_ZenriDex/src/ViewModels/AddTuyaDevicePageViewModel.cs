@@ -88,8 +88,17 @@ namespace ZenriDex.ViewModels
         {
             if (Interlocked.CompareExchange(ref pairingExchange, 1, 0) == 0)
             {
-                await TuyaService.ConnectDeviceInEzModeAsync(SSID, WifiPassword, Token, CancellationToken.None);
-                pairingExchange = 0;
+                try
+                {
+                    await TuyaService.ConnectDeviceInEzModeAsync(SSID, WifiPassword, Token, CancellationToken.None);
+                }
+                catch (Exception)
+                {
+                }
+                finally
+                {
+                    pairingExchange = 0;
+                }
             }
         }
         
@@ -97,8 +106,17 @@ namespace ZenriDex.ViewModels
         {
             if (Interlocked.CompareExchange(ref pairingExchange, 1, 0) == 0)
             {
-                await TuyaService.ConnectDeviceInApModeAsync(SSID, WifiPassword, Token, CancellationToken.None);
-                pairingExchange = 0;
+                try
+                {
+                    await TuyaService.ConnectDeviceInApModeAsync(SSID, WifiPassword, Token, CancellationToken.None);
+                }
+                catch (Exception)
+                {
+                }
+                finally
+                {
+                    pairingExchange = 0;
+                }
             }
         }
 
