@@ -520,7 +520,7 @@ namespace ZenriDex.ViewModels
 
                         // If the meta table entry, its endpoint data or its incaps are missing,
                         // the break leaves the value as " undefined".
-                        if (getTableData.staticEndpointData == null)
+                        if (getTableData == null || getTableData.staticEndpointData == null)
                         {
                             break;
                         }
@@ -578,7 +578,7 @@ namespace ZenriDex.ViewModels
         /// <summary>
         /// Returns the plain text from currentIndex up to the next opening brace, trimmed, and
         /// moves currentIndex onto that brace. With no brace left, it takes the rest of the text
-        /// and moves currentIndex to the end. A brace at position 0 yields no span and leaves the
+        /// and moves currentIndex to the end. A brace at currentIndex yields no span and leaves the
         /// parameter to GetParamSpan.
         /// </summary>
         private Span GetTextSpan(string bodyText, ref int currentIndex)
@@ -589,7 +589,7 @@ namespace ZenriDex.ViewModels
             {
                 span = new Span
                 {
-                    Text = bodyText.Substring(currentIndex + 1, bodyText.Length - currentIndex - 1).Trim(),
+                    Text = bodyText.Substring(currentIndex, bodyText.Length - currentIndex).Trim(),
                     FontSize = Device.GetNamedSize(NamedSize.Small, typeof(Label)),
                     FontAttributes = FontAttributes.None,
                     ForegroundColor = (Color)Application.Current.Resources["AltListViewMainLabelColor"]
@@ -598,7 +598,7 @@ namespace ZenriDex.ViewModels
             }
             else
             {
-                if (parambracketindex == 0)
+                if (parambracketindex == currentIndex)
                 {
                     return null;
                 }
