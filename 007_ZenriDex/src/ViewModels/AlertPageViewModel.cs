@@ -154,6 +154,10 @@ namespace ZenriDex.ViewModels
                 DisplayIndicator(Helper.Helper.GetLocalizedString("indicator_message"));
                 try
                 {
+                    if (AlertPageList == null)
+                    {
+                        AlertPageList = new ObservableCollection<AlertPageModel>();
+                    }
                     AttributeReportsResponse attributeReportsResponse = await historyService.GetAttributeReportMoreAsync(AlertPageList.Count, 50,
                         "alert");
                     if (attributeReportsResponse != null && attributeReportsResponse.data != null &&
@@ -217,7 +221,7 @@ namespace ZenriDex.ViewModels
 
         private void OnGatewayInfoChanged(object arg1, GatewayModel gatewayModel)
         {
-            if (string.Equals(CurrentGateway.gatewayId, gatewayModel.gatewayId))
+            if (CurrentGateway != null && string.Equals(CurrentGateway.gatewayId, gatewayModel.gatewayId))
             {
                 CurrentGateway = gatewayModel;
                 ShowAppropriateMessage();
