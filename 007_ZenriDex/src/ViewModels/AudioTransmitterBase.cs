@@ -63,7 +63,7 @@ namespace ZenriDex.ViewModels
             if (Interlocked.CompareExchange(ref state, 1, 0) == 0)
             {
                 var granted = await EnsurePermissionsAsync();
-                if (!granted)
+                if (!granted || Volatile.Read(ref state) != 1)
                 {
                     state = 0;
                     return;
