@@ -105,12 +105,15 @@ namespace ZenriDex.ViewModels
             Task.Run(() =>
             {
                 List<Models.Requests.Value> values = new List<Models.Requests.Value>();
-                values.Add(new Models.Requests.Value() { id = "0002", datatype = Constants.ToDescriptionString(Constants.DataType.Boolean), value = cameraFlipContolModel.IsFlipToggled });
+                bool requested = cameraFlipContolModel.IsFlipToggled;
+                values.Add(new Models.Requests.Value() { id = "0002", datatype = Constants.ToDescriptionString(Constants.DataType.Boolean), value = requested });
 
                 deviceService.WriteAttributes(deviceId, cameraFlipContolModel.endpoint, cameraFlipContolModel.clusterId, values).ContinueWith((task) =>
                 {
                     // Observe the exception so it is not rethrown as unobserved.
                     _ = task.Exception;
+                    if (task.IsFaulted || task.IsCanceled)
+                        Device.BeginInvokeOnMainThread(() => cameraFlipContolModel.IsFlipToggled = !requested);
                 });
             });
         }
@@ -121,12 +124,15 @@ namespace ZenriDex.ViewModels
             Task.Run(() =>
             {
                 List<Models.Requests.Value> values = new List<Models.Requests.Value>();
-                values.Add(new Models.Requests.Value() { id = "0003", datatype = Constants.ToDescriptionString(Constants.DataType.Boolean), value = cameraMirrorControlModel.IsMirrorToggled });
+                bool requested = cameraMirrorControlModel.IsMirrorToggled;
+                values.Add(new Models.Requests.Value() { id = "0003", datatype = Constants.ToDescriptionString(Constants.DataType.Boolean), value = requested });
 
                 deviceService.WriteAttributes(deviceId, cameraMirrorControlModel.endpoint, cameraMirrorControlModel.clusterId, values).ContinueWith((task) =>
                 {
                     // Observe the exception so it is not rethrown as unobserved.
                     _ = task.Exception;
+                    if (task.IsFaulted || task.IsCanceled)
+                        Device.BeginInvokeOnMainThread(() => cameraMirrorControlModel.IsMirrorToggled = !requested);
                 });
             });
         }
@@ -136,12 +142,15 @@ namespace ZenriDex.ViewModels
             Task.Run(() =>
             {
                 List<Models.Requests.Value> values = new List<Models.Requests.Value>();
-                values.Add(new Models.Requests.Value() { id = "0001", datatype = Constants.ToDescriptionString(Constants.DataType.Boolean), value = cameraMutedControlModel.IsMutedToggled });
+                bool requested = cameraMutedControlModel.IsMutedToggled;
+                values.Add(new Models.Requests.Value() { id = "0001", datatype = Constants.ToDescriptionString(Constants.DataType.Boolean), value = requested });
 
                 deviceService.WriteAttributes(deviceId, cameraMutedControlModel.endpoint, cameraMutedControlModel.clusterId, values).ContinueWith((task) =>
                 {
                     // Observe the exception so it is not rethrown as unobserved.
                     _ = task.Exception;
+                    if (task.IsFaulted || task.IsCanceled)
+                        Device.BeginInvokeOnMainThread(() => cameraMutedControlModel.IsMutedToggled = !requested);
                 });
             });
         }

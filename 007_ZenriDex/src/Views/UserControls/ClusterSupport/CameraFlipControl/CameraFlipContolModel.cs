@@ -42,8 +42,14 @@ namespace ZenriDex.Views.UserControls.ClusterSupport.CameraFlipControl
                 if (value != this.value)
                 {
                     SetProperty(ref this.value, value, propertyName);
+                    bool requested = value;
                     _ = Task.Run(() => DeviceService.WriteAttributes(DeviceID, endpoint, clusterId,
-                        new List<Value> { new Value { id = attributeId, datatype = DataType.Boolean.ToDescriptionString(), value = IsFlipToggled } }, null));
+                        new List<Value> { new Value { id = attributeId, datatype = DataType.Boolean.ToDescriptionString(), value = IsFlipToggled } }, null))
+                        .ContinueWith(task => Xamarin.Forms.Device.BeginInvokeOnMainThread(() =>
+                        {
+                            if (this.value == requested)
+                                SetProperty(ref this.value, !requested, propertyName);
+                        }), TaskContinuationOptions.NotOnRanToCompletion);
                 }
             }
         }

@@ -69,8 +69,9 @@ namespace ZenriDex.Views.UserControls.ClusterSupport.CameraMirrorControl
 
         private void OnSwitchStateChanged()
         {
-            // Runs the write off the calling thread and discards the task, so the setter returns
-            // without waiting for the device.
+            // Runs the write off the calling thread, so the setter returns without waiting for the
+            // device; a failed write turns the switch back.
+            bool requested = IsMirrorToggled;
             _ = Task.Run(() =>
             {
                 List<Value> values = new List<Value>();
@@ -82,8 +83,12 @@ namespace ZenriDex.Views.UserControls.ClusterSupport.CameraMirrorControl
                     value = IsMirrorToggled
                 });
 
-                DeviceService.WriteAttributes(DeviceID, endpoint, clusterId, values, null);
-            });
+                return DeviceService.WriteAttributes(DeviceID, endpoint, clusterId, values, null);
+            }).ContinueWith(task => Xamarin.Forms.Device.BeginInvokeOnMainThread(() =>
+            {
+                if (isMirrorToggled == requested)
+                    SetProperty(ref isMirrorToggled, !requested, nameof(IsMirrorToggled));
+            }), TaskContinuationOptions.NotOnRanToCompletion);
         }
     }
 }
