@@ -130,7 +130,9 @@ namespace ZenriDex.ViewModels
                 TempUnit = "f"
             });
             ListOfTemp = temp;
-            ListOfTemp.FirstOrDefault(i => i.TempUnit == gateway.tempUnit.ToLower()).Visibility = true;
+            var currentUnit = ListOfTemp.FirstOrDefault(i => i.TempUnit == gateway.tempUnit?.ToLower());
+            if (currentUnit != null)
+                currentUnit.Visibility = true;
         }
     }
 
