@@ -63,7 +63,11 @@ namespace ZenriDex.ViewModels
                 }
                 if (model.timezone != null)
                 {
-                    obj.timezones.FirstOrDefault(i => i.value == model.timezone).Visibility = true;
+                    var current = obj.timezones.FirstOrDefault(i => i.value == model.timezone);
+                    if (current != null)
+                    {
+                        current.Visibility = true;
+                    }
                 }
                 ListOfTimeZone = obj.timezones;
             }
