@@ -130,6 +130,7 @@ namespace ZenriDex.ViewModels
 		public async Task CallGetAttributeReports(string tag)
 		{
 			IMetaTablesService attributeService = (IMetaTablesService)DependencyService.Get<IMetaTablesService>();
+			attributeService.OnError -= OnError;
 			attributeService.OnError += OnError;
 			DisplayIndicator (Helper.Helper.GetLocalizedString("indicator_message"));
 			await Task.Run (async ()=> {
@@ -168,6 +169,7 @@ namespace ZenriDex.ViewModels
 				gatewayId = SelectedGateway.id
 			};
 			IMetaTablesService deviceService = (IMetaTablesService)DependencyService.Get<IMetaTablesService>();
+			deviceService.OnError -= OnError;
 			deviceService.OnError += OnError;
 			DisplayIndicator (Helper.Helper.GetLocalizedString("indicator_message"));
 			await Task.Run (async ()=> {
@@ -200,6 +202,7 @@ namespace ZenriDex.ViewModels
 					tableName = tableName
 				};
 			IMetaTablesService metaService = (IMetaTablesService)DependencyService.Get<IMetaTablesService>();
+			metaService.OnError -= OnError;
 			metaService.OnError += OnError;
 			DisplayIndicator (Helper.Helper.GetLocalizedString("indicator_message"));
 			await Task.Run (async ()=> {
@@ -232,6 +235,7 @@ namespace ZenriDex.ViewModels
 				tableName = tableName
 			};
 			IMetaTablesService metaService = (IMetaTablesService)DependencyService.Get<IMetaTablesService>();
+			metaService.OnError -= OnError;
 			metaService.OnError += OnError;
 			DisplayIndicator (Helper.Helper.GetLocalizedString("indicator_message"));
 			await Task.Run (async ()=> {
@@ -263,6 +267,7 @@ namespace ZenriDex.ViewModels
 				gatewayId = SelectedGateway.id
 			};
 			IMetaTablesService metaService = (IMetaTablesService)DependencyService.Get<IMetaTablesService>();
+			metaService.OnError -= OnError;
 			metaService.OnError += OnError;
 			DisplayIndicator (Helper.Helper.GetLocalizedString("indicator_message"));
 			await Task.Run (async ()=> {
@@ -296,6 +301,7 @@ namespace ZenriDex.ViewModels
 				gatewayId = SelectedGateway.id
 			};
 			IMetaTablesService metaService = (IMetaTablesService)DependencyService.Get<IMetaTablesService>();
+			metaService.OnError -= OnError;
 			metaService.OnError += OnError;
 			DisplayIndicator (Helper.Helper.GetLocalizedString("indicator_message"));
 			await Task.Run (async ()=> {
