@@ -62,22 +62,22 @@ namespace ZenriDex.ViewModels
                 // The command id and the attribute id read in MapFromIncap are different strings
                 // for the same setting. Sensitivity passes 2 to GetHexFromInt, while the other
                 // settings pass 4.
-                SendDeviceCommandAsync("03", GetHexFromInt(Sensitivity, 2));
+                SendDeviceCommandAndReportAsync("03", GetHexFromInt(Sensitivity, 2));
             });
 
             SendChangeDurationCommand = new Command(() =>
             {
-                SendDeviceCommandAsync("01", GetHexFromInt(Duration, 4));
+                SendDeviceCommandAndReportAsync("01", GetHexFromInt(Duration, 4));
             });
 
             SendChangeLightThresholdCommand = new Command(() =>
             {
-                SendDeviceCommandAsync("00", GetHexFromInt(LightThreshold, 4));
+                SendDeviceCommandAndReportAsync("00", GetHexFromInt(LightThreshold, 4));
             });
 
             SendChangeMotionRangeCommand = new Command(() =>
             {
-                SendDeviceCommandAsync("02", GetHexFromInt(MotionRange, 4));
+                SendDeviceCommandAndReportAsync("02", GetHexFromInt(MotionRange, 4));
             });
         }
 
@@ -371,16 +371,24 @@ namespace ZenriDex.ViewModels
         }
 
         /// <summary>
-        /// SendActionCommand is synchronous, so it runs on a pool thread to keep the caller from
-        /// blocking. Any exception it throws is carried in the returned task rather than thrown
-        /// here.
+        /// The command is sent from a pool thread to keep the caller from blocking. Any exception
+        /// it throws is carried in the returned task rather than thrown here.
         /// </summary>
         protected async Task SendDeviceCommandAsync(string commandId, string commandValue)
         {
-            await Task.Run(() => 
+            await Task.Run(() => DeviceService.SendActionCommand(DeviceId, EndpointId, "FF83", commandId, commandValue));
+        }
+
+        private async void SendDeviceCommandAndReportAsync(string commandId, string commandValue)
+        {
+            try
             {
-                DeviceService.SendActionCommand(DeviceId, EndpointId, "FF83", commandId, commandValue);
-            });
+                await SendDeviceCommandAsync(commandId, commandValue);
+            }
+            catch (Exception ex)
+            {
+                await Application.Current.MainPage.DisplayAlert(Title, ex.Message, "OK");
+            }
         }
 
         #endregion Protected methods
