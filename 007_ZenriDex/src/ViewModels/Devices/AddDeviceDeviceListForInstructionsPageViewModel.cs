@@ -69,7 +69,7 @@ namespace ZenriDex.ViewModels.Devices
                         DeviceInstructionModels deviceInstructionModels = new DeviceInstructionModels()
                         {
                             CategoryId = manufacturer.id,
-                            CategoryName = Helper.Helper.GetLocalizedString(string.Format("pc_{0}", manufacturer.id, manufacturer.id))
+                            CategoryName = Helper.Helper.GetLocalizedString(string.Format("pc_{0}", manufacturer.id), manufacturer.id)
                         };
 
                         if (!tempItems.Contains(deviceInstructionModels))
