@@ -171,6 +171,8 @@ namespace ZenriDex.ViewModels.Devices
             }
             catch (Exception)
             {
+                IsAddIconVisible = true;
+                IsRunning = false;
                 await UserDialogs.Instance.AlertAsync(Helper.Helper.GetLocalizedString("error_being_pair_failed"),
                     Helper.Helper.GetLocalizedString("add_rule_device_home_page_list_view_device_error_name"), Helper.Helper.GetLocalizedString("ok"), cancelSrc?.Token);
             }
@@ -182,6 +184,10 @@ namespace ZenriDex.ViewModels.Devices
             GetTableData deviceInfo;
             bool isCompletedPairingDevice;
             var pairingDeviceModels = new List<PairingDeviceModel>();
+            if (pairingDevicesBroadcasted == null)
+            {
+                return pairingDeviceModels;
+            }
 
             foreach (var pairingDevicesBroadcast in pairingDevicesBroadcasted)
             {
