@@ -153,7 +153,7 @@ namespace ZenriDex.ViewModels.Devices.Pairing.Wizard
             SelectedGroupByIndex = (int)PairingCategory;
             IsPairingActiveHintVisible = SelectedGateway != null ? SelectedGateway.pairing : false;
 
-            FillPairingCategories();
+            FillPairingCategories(searchString);
 
             ShowAppropriateMessageForGatewayState(SelectedGateway);
             MessagingCenter.Subscribe<object, GatewayModel>(this, Messages.CURRENT_GATEWAY_INFO_CHANGED, OnCurrentGatewayInfoChanged);
@@ -182,6 +182,7 @@ namespace ZenriDex.ViewModels.Devices.Pairing.Wizard
         public async Task StartBGScan()
         {
             CancellationTokenSource cancelationTokenSource = new CancellationTokenSource(TimeSpan.FromSeconds(90));
+            cancelationTokenSource.Token.Register(() => isScanning = false);
             await DependencyService.Get<ITuyaService>().StartScanBluetoothAsync(cancelationTokenSource);
         }
 
@@ -322,7 +323,7 @@ namespace ZenriDex.ViewModels.Devices.Pairing.Wizard
                 case GatewayModel x when (x.pairing == true):
                     IsPairingActiveHintVisible = true;
                     IsPairingHistoryHintVisible = false;
-                    if (foundDevices != null && foundDevices.Count == 0)
+                    if (foundDevices == null || foundDevices.Count == 0)
                     {
                         GatewayPairingStatusText = Helper.Helper.GetLocalizedString("add_rule_device_home_page_text_pairing");
                     }
