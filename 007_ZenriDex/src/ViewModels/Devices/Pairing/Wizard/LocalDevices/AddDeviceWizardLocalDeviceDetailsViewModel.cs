@@ -242,7 +242,7 @@ namespace ZenriDex.ViewModels.Devices.Pairing.Wizard.LocalDevices
         void SelectFirstOwnedPhysicalGateway()
         {
             SelectedGatewayModel = gatewayService.GetGateways()
-                .Where(x => x.level == "owner" && x.sku != "tuya")
+                .Where(x => x.level == "owner" && x.sku != "tuya" && x.kind != "virtual_gateway")
                 .OrderByDescending(x => x.status != "unreachable")
                 .FirstOrDefault();
         }
