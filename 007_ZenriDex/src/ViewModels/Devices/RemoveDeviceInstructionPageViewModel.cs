@@ -115,7 +115,7 @@ namespace ZenriDex.ViewModels.Devices
         }
         private void ShowAppropriateMessageForGatewayState(GatewayModel gatewayModel)
         {
-            if (gatewayModel.zwaveExclusionMode.Value)
+            if (gatewayModel.zwaveExclusionMode == true)
             {
                 IsForceRemoveVisible = false;
                 HeightRequest = 50;

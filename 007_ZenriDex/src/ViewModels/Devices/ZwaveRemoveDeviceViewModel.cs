@@ -95,7 +95,7 @@ namespace ZenriDex.ViewModels.Devices
         {
             if (String.Equals(((App) Application.Current).State.SelectedGateway.gatewayId, gatewayModel.gatewayId))
             {
-                if (!gatewayModel.zwaveExclusionMode.Value)
+                if (gatewayModel.zwaveExclusionMode == false)
                 {
                     IsForceRemoveVisible = true;
                     RemoveDeviceMessage = Helper.Helper.GetLocalizedString("z_wave_waiting_for_force_remove") + "\n" +
