@@ -88,7 +88,7 @@ namespace ZenriDex.ViewModels.Devices
             }
             set
             {
-                if (selectedGateway != value && !value.isUnreachable)
+                if (selectedGateway != value && value != null && !value.isUnreachable)
                 {
                     SetProperty(ref selectedGateway , value, nameof(SelectedGateway));
                     ClosePage(null);
