@@ -427,13 +427,22 @@ namespace ZenriDex.ViewModels.Devices.Tuya
                         DisplayIndicator(Helper.Helper.GetLocalizedString(StringResources.indicator_message));
                         var passwordData = new RenameOfflinePassword {name = Name, id = _passwordId};
                         var commandType = "0A";
-                        await _deviceService.SendActionCommand(deviceId, endpointId, "FF9B",
+                        var result = await _deviceService.SendActionCommand(deviceId, endpointId, "FF9B",
                             commandType, passwordData);
                         HideIndicator();
+                        if (!string.Equals(result?.status, "ok"))
+                        {
+                            ShowToast(
+                                Helper.Helper.GetLocalizedString(StringResources
+                                    .tuya_door_lock_offline_password_create_error_message),
+                                ToastLength.Short,
+                                Helper.Helper.GetLocalizedString(StringResources.toast_button_ok));
+                            return;
+                        }
                     }
 
                     // Reached whether or not a rename was sent, once the rename call returns
-                    // without an exception.
+                    // an "ok" status without an exception.
                     Helper.Helper.PopToPage(typeof(DeviceDetailsPage));
                 }
                 catch (Exception)
