@@ -431,6 +431,7 @@ namespace ZenriDex.ViewModels.Devices.Tuya
                     {
                         // The device has the outcap but no "FF00" attribute; this is shown the
                         // same way as Unknown.
+                        this.deviceFirmwareStatus = FirmwareStatusControl.FirmwareStatus.Unknown;
                         FirmwareStatus = Helper.Helper.GetLocalizedString("device_info_firmware_unknown");
                         UpdateButtonText = Helper.Helper.GetLocalizedString("device_info_firmware_check_update");
                         UpdateInProgress = false;
@@ -441,6 +442,7 @@ namespace ZenriDex.ViewModels.Devices.Tuya
                 else
                 {
                     // No "0019" outcap was found for this endpoint; this is also shown as Unknown.
+                    this.deviceFirmwareStatus = FirmwareStatusControl.FirmwareStatus.Unknown;
                     FirmwareStatus = Helper.Helper.GetLocalizedString("device_info_firmware_unknown");
                     UpdateButtonText = Helper.Helper.GetLocalizedString("device_info_firmware_check_update");
                     UpdateInProgress = false;
@@ -462,17 +464,18 @@ namespace ZenriDex.ViewModels.Devices.Tuya
         /// <param name="deviceData">The current deice data.</param>
         private void OnDeviceChanged(object arg1, Tuple<DeviceReportDatum, string, string> deviceData)
         {
-            this.device = deviceData.Item1;
+            var changedDevice = deviceData.Item1;
             // Messages about other devices are ignored by this id check.
-            if (this.device != null && this.device.id == this.deviceId)
+            if (changedDevice != null && changedDevice.id == this.deviceId)
             {
+                this.device = changedDevice;
                 // The status is rebuilt only when the message's cluster (its third item, after the
                 // endpoint) is "0019". The version below is refreshed for any change to this device.
                 if(String.Equals(deviceData.Item3, "0019"))
                 {
                     SetFirmwareStatus();
                 }
-                if(this.device.attributes.ContainsKey("0006"))
+                if(this.device.attributes?.ContainsKey("0006") == true)
                 {
                     FirmwareVersion = Helper.Helper.GetDeviceAttribute(device, "0006");
                 }
@@ -517,6 +520,8 @@ namespace ZenriDex.ViewModels.Devices.Tuya
                 // not on the thread that ran the command.
                 Task.Run(async () =>
                 {
+                    try
+                    {
                     if (string.Equals(clusterId, "0019"))
                     {
                         // The branch follows the status stored by the last SetFirmwareStatus call,
@@ -541,7 +546,7 @@ namespace ZenriDex.ViewModels.Devices.Tuya
                                 // SetFirmwareStatus then redraws from the device's cached
                                 // attributes, and where "FF00" is present there, its value
                                 // replaces this one.
-                                this.deviceFirmwareStatus = (FirmwareStatusControl.FirmwareStatus)response.data?.Value<int>("status");
+                                this.deviceFirmwareStatus = (FirmwareStatusControl.FirmwareStatus)(response.data?.Value<int>("status") ?? (int)this.deviceFirmwareStatus);
                                 SetFirmwareStatus();
                             }
                             else
@@ -569,7 +574,7 @@ namespace ZenriDex.ViewModels.Devices.Tuya
                             var response = await DependencyService.Get<IDeviceService>().WriteAttributes(device.id, this.endpoint, "0019", commands);
                             if (response != null && string.Equals(response.status, "ok"))
                             {
-                                this.deviceFirmwareStatus = (FirmwareStatusControl.FirmwareStatus)response.data?.Value<int>("status");
+                                this.deviceFirmwareStatus = (FirmwareStatusControl.FirmwareStatus)(response.data?.Value<int>("status") ?? (int)this.deviceFirmwareStatus);
                                 SetFirmwareStatus();
                             }
                             else
@@ -597,6 +602,13 @@ namespace ZenriDex.ViewModels.Devices.Tuya
                                 UpdateInProgress = false;
                             }
                         }
+                    }
+                    }
+                    catch (Exception)
+                    {
+                        UpdateButtonEnabled = true;
+                        FirmwareStatusVisible = true;
+                        UpdateInProgress = false;
                     }
                 });
             }
