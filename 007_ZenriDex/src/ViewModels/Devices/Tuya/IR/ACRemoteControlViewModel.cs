@@ -218,19 +218,19 @@ namespace ZenriDex.ViewModels.Devices.Tuya.IR
         private async void OnModeTapped(DeviceCommandModel deviceCommandModel)
         {
             if (isForTesting)
-                deviceService.SendActionCommand(DeviceId, EndpointId, "F200", "08", $"{2},{currentRemoteIndex},{deviceCommandModel.CommandValue}");
+                await SendCommandAsync("F200", "08", $"{2},{currentRemoteIndex},{deviceCommandModel.CommandValue}");
             else
             {
-                deviceService.SendActionCommand(DeviceId, EndpointId, ClusterId, deviceCommandModel.CommandId, deviceCommandModel.CommandValue);
+                await SendCommandAsync(ClusterId, deviceCommandModel.CommandId, deviceCommandModel.CommandValue);
             }
         }
         private async void OnFanTapped(DeviceCommandModel deviceCommandModel)
         {
             if (isForTesting)
-                deviceService.SendActionCommand(DeviceId, EndpointId, "F200", "08", $"{2},{currentRemoteIndex},{deviceCommandModel.CommandValue}");
+                await SendCommandAsync("F200", "08", $"{2},{currentRemoteIndex},{deviceCommandModel.CommandValue}");
             else
             {
-                deviceService.SendActionCommand(DeviceId, EndpointId, ClusterId, deviceCommandModel.CommandId, deviceCommandModel.CommandValue);
+                await SendCommandAsync(ClusterId, deviceCommandModel.CommandId, deviceCommandModel.CommandValue);
             }
         }
         private async void OnPowerTapped(object s)
@@ -245,10 +245,10 @@ namespace ZenriDex.ViewModels.Devices.Tuya.IR
                 powerValue = "02";
             }
             if (isForTesting)
-                deviceService.SendActionCommand(DeviceId, EndpointId, "F200", "08", $"{2},{currentRemoteIndex},{powerValue}");
+                await SendCommandAsync("F200", "08", $"{2},{currentRemoteIndex},{powerValue}");
             else
             {
-                deviceService.SendActionCommand(DeviceId, EndpointId, ClusterId, "00", powerValue);
+                await SendCommandAsync(ClusterId, "00", powerValue);
             }
         }
         private async void OnTemperatureTapped(object s)
@@ -295,7 +295,7 @@ namespace ZenriDex.ViewModels.Devices.Tuya.IR
             try
             {
                 Interlocked.Exchange(ref throttleCts, new CancellationTokenSource()).Cancel();
-                _ = await Task.Delay(TimeSpan.FromMilliseconds(500), throttleCts.Token)
+                _ = await await Task.Delay(TimeSpan.FromMilliseconds(500), throttleCts.Token)
                 .ContinueWith(
                     async task => await SendTemperatureValues(temperatureValue),
                     CancellationToken.None,
@@ -307,13 +307,29 @@ namespace ZenriDex.ViewModels.Devices.Tuya.IR
                 Logger.Warn($"Could not delay sending Temp values{ex.Message}", LogsToWrite.ViewmodeLogs, nameof(DelayingSendTemperatureValue));
             }
         }
+        /// <summary>
+        /// A command that fails is logged and shown to the user.
+        /// </summary>
+        private async Task SendCommandAsync(string clusterId, string command, string value)
+        {
+            try
+            {
+                await deviceService.SendActionCommand(DeviceId, EndpointId, clusterId, command, value);
+            }
+            catch (Exception ex)
+            {
+                Logger.Warn($"Could not send the command {command}: {ex.Message}", LogsToWrite.ViewmodeLogs, nameof(SendCommandAsync));
+                ShowToast(Helper.Helper.GetLocalizedString("unknown_error_message"));
+            }
+        }
+
         private async Task<bool> SendTemperatureValues(string temperatureValue)
         {
             if (isForTesting)
-                await deviceService.SendActionCommand(DeviceId, EndpointId, "F200", "08", $"{2},{currentRemoteIndex},{temperatureValue}");
+                await SendCommandAsync("F200", "08", $"{2},{currentRemoteIndex},{temperatureValue}");
             else
             {
-                await deviceService.SendActionCommand(DeviceId, EndpointId, ClusterId, "01", temperatureValue.ToString());
+                await SendCommandAsync(ClusterId, "01", temperatureValue.ToString());
             }
             return await Task.FromResult(true);
         }
