@@ -122,9 +122,10 @@ namespace ZenriDex.ViewModels.Devices.Tuya.IR
                         break;
                 }
             }
+            var sendId = cmdid;
             Task.Run(() =>
             {
-                deviceService.SendActionCommand(DeviceId, EndpointId, ClusterId, cmdid, null);
+                deviceService.SendActionCommand(DeviceId, EndpointId, ClusterId, sendId, null);
                 return;
             });
 
