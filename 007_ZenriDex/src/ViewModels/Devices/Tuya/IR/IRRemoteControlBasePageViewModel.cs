@@ -119,6 +119,10 @@ namespace ZenriDex.ViewModels.Devices.Tuya.IR
 
         private async void NextRemoteCommand()
         {
+            if (RemoteIndexes == null)
+            {
+                return;
+            }
 
             // With three indexes, the presses move the counter 1→2→3 and show "(2/3)" and then
             // "(3/3)". The fourth press finds 3 is not below 3 and asks the user instead.
