@@ -136,7 +136,7 @@ namespace ZenriDex.ViewModels.Devices.Tuya
             }
         }
 
-        private void OnFeedClicked(object obj)
+        private async void OnFeedClicked(object obj)
         {
             if (FeedPortion > 0)
             {
@@ -144,7 +144,7 @@ namespace ZenriDex.ViewModels.Devices.Tuya
                 {
                     DisplayIndicator(Helper.Helper.GetLocalizedString("indicator_message"));
 
-                    Task.Run(async () =>
+                    await Task.Run(async () =>
                     {
                         List<Value> values = new List<Value>();
                         Value value = new Value
