@@ -665,7 +665,7 @@ namespace ZenriDex.ViewModels.Devices.Tuya
 
                             if (string.Equals(response.status, GatewayConstants.ok))
                             {
-                                ShowToast(Helper.Helper.GetLocalizedString(LocKeys.edit_rule_page_save_rule), ToastNotificationType.Error, Helper.Helper.GetLocalizedString(LocKeys.toast_button_ok));
+                                ShowToast(Helper.Helper.GetLocalizedString(LocKeys.edit_rule_page_save_rule), ToastNotificationType.Success, Helper.Helper.GetLocalizedString(LocKeys.toast_button_ok));
                                 analytics.TrackSelectRuleSchedulerModes(smartModes);
                             }
                             else
@@ -711,8 +711,7 @@ namespace ZenriDex.ViewModels.Devices.Tuya
 
                     if (string.Equals(response.status, GatewayConstants.ok))
                     {
-                        DependencyService.Get<IAnalytics>().TrackError(Helper.Helper.GetLocalizedString(LocKeys.rulepage_rule_removed));
-                        ShowToast(Helper.Helper.GetLocalizedString(LocKeys.rulepage_rule_removed), ToastNotificationType.Error, Helper.Helper.GetLocalizedString(LocKeys.toast_button_ok));
+                        ShowToast(Helper.Helper.GetLocalizedString(LocKeys.rulepage_rule_removed), ToastNotificationType.Success, Helper.Helper.GetLocalizedString(LocKeys.toast_button_ok));
                     }
                     else
                     {
