@@ -294,7 +294,10 @@ namespace ZenriDex.ViewModels
 				if (rule != null)
 				{
 					rule.enabled = EditRuleModelView.enabled;
-					rule.name = EditRuleModelView.ruleName;
+					if (!(rule.name != null && rule.name.Length >= 64 && string.Equals(EditRuleModelView.ruleName, rule.name.Substring(0, 64 - 3) + "...")))
+					{
+						rule.name = EditRuleModelView.ruleName;
+					}
 				}
 
 				if (templateId != null)
@@ -1584,8 +1587,16 @@ namespace ZenriDex.ViewModels
 				case "setpoint":
 					if (check.templateParamValue != null)
 					{
-						var tempValue = Helper.Helper.GetIntFromHex(check.templateParamValue.ToString()).ToString();
-						devicename = Helper.Helper.FormatTemperature(tempValue, selectedGateway.tempUnit);
+						var tempValue = Helper.Helper.GetIntFromHex(check.templateParamValue.ToString());
+
+						if (tempValue == int.MinValue)
+						{
+							devicename = null;
+						}
+						else
+						{
+							devicename = Helper.Helper.FormatTemperature(tempValue.ToString(), selectedGateway.tempUnit);
+						}
 					}
 					else
 					{
@@ -2074,7 +2085,7 @@ namespace ZenriDex.ViewModels
 			if (isSetpointEnabled)
 			{
 				setPointSelected = null;
-				var endpointObj = deviceService.GetDevice(deviceId).endpoints.FirstOrDefault(x => x.endpoint == endpoint);
+				var endpointObj = deviceService.GetDevice(deviceId)?.endpoints.FirstOrDefault(x => x.endpoint == endpoint);
 				if (endpointObj != null)
 				{
 					foreach (var incap in endpointObj.incaps)
