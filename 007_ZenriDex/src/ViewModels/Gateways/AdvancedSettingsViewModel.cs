@@ -110,9 +110,19 @@ namespace ZenriDex.ViewModels.Gateways
 
         private async void OnAdvancedOTAUpdatesChanged()
         {
-            OTAAutoUpgradeResponse otaAutoUpgradeResponse = await gatewayService.SetOTAAutoUpgrade(AdvancedOTAUpdatesToggled);
+            bool requested = AdvancedOTAUpdatesToggled;
+            OTAAutoUpgradeResponse otaAutoUpgradeResponse = null;
+            try
+            {
+                otaAutoUpgradeResponse = await gatewayService.SetOTAAutoUpgrade(requested);
+            }
+            catch (Exception e)
+            {
+                Helper.Helper.Log($"SetOTAAutoUpgrade - {e}");
+            }
             if (otaAutoUpgradeResponse == null || !string.Equals(otaAutoUpgradeResponse.status, "ok"))
             {
+                SetProperty(ref advancedOTAUpdatesToggled, !requested, nameof(AdvancedOTAUpdatesToggled));
                 Helper.Helper.showAlert(Helper.Helper.GetLocalizedString("error"), Helper.Helper.GetLocalizedString("advanced_setting_OTA_subtitle_when_automatic_updates_error"),
                                         Helper.Helper.GetLocalizedString("ok"));
             }
