@@ -192,6 +192,7 @@ namespace ZenriDex.ViewModels.Gateways
                 ErrorWhileGetSet = true;
                 ErrorText = Helper.Helper.GetLocalizedString("sunrise_sunset_error_retrieve");
                 DependencyService.Get<ILogManager>().GetLog().Warn($"An error occurred getting the sunset/sunrise Offset Values.{ex.ToString()}", LogsToWrite.NativeLogs);
+                ActivityIndicatorActive = false;
             }
         }
 
