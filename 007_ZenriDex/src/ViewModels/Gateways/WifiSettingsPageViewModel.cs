@@ -37,7 +37,7 @@ namespace ZenriDex.ViewModels.Gateways
         {
             if (string.Equals(gatewayService.GetSelectedGateway()?.gatewayId, gatewayModel.gatewayId))
             {
-                SwitchEnabled = gatewayService.GetSelectedGateway().wireless.GetValueOrDefault(false);
+                SetProperty(ref switchEnabled, gatewayService.GetSelectedGateway().wireless.GetValueOrDefault(false), nameof(SwitchEnabled));
                 UpdateControls();
             }
         }
@@ -104,6 +104,10 @@ namespace ZenriDex.ViewModels.Gateways
         {
             ObservableCollection<BottomSheetModel<string>> observableChannels = new ObservableCollection<BottomSheetModel<string>>();
 
+            if (ListOfChannels == null)
+            {
+                return;
+            }
             foreach (string channel in ListOfChannels)
             {
                 observableChannels.Add(new BottomSheetModel<string>
@@ -173,6 +177,7 @@ namespace ZenriDex.ViewModels.Gateways
                     logger.Error("Exception: " + exception.Message, LogsToWrite.ViewmodeLogs);
                     HideIndicator();
                     MessageVisibility = true;
+                    isPageLoaded = true;
                 }
             });
         }
@@ -230,21 +235,31 @@ namespace ZenriDex.ViewModels.Gateways
                     {
                         await Task.Run(async () =>
                         {
-                            DisplayIndicator(Helper.Helper.GetLocalizedString("indicator_message"));
-                            AdvancedGatewayInfoSettings response = await gatewayService.UpdateGatewayDeviceOnToggle("wifiPower", SwitchEnabled);
-                            if (response != null && string.Equals(response.data, "ok"))
+                            try
                             {
-                                Device.BeginInvokeOnMainThread(() =>
+                                DisplayIndicator(Helper.Helper.GetLocalizedString("indicator_message"));
+                                AdvancedGatewayInfoSettings response = await gatewayService.UpdateGatewayDeviceOnToggle("wifiPower", SwitchEnabled);
+                                if (response != null && string.Equals(response.data, "ok"))
                                 {
-                                    UpdateControls();
-                                });
+                                    Device.BeginInvokeOnMainThread(() =>
+                                    {
+                                        UpdateControls();
+                                    });
+                                }
+                                else
+                                {
+                                    MessageVisibility = true;
+                                }
+                                isBtnNoClicked = false;
+                                HideIndicator();
                             }
-                            else
+                            catch (Exception exception)
                             {
+                                logger.Error("Exception: " + exception.Message, LogsToWrite.ViewmodeLogs);
                                 MessageVisibility = true;
+                                isBtnNoClicked = false;
+                                HideIndicator();
                             }
-                            isBtnNoClicked = false;
-                            HideIndicator();
                         });
                     }
                     else
@@ -260,21 +275,31 @@ namespace ZenriDex.ViewModels.Gateways
                 {
                     Task.Run(async () =>
                     {
-                        DisplayIndicator(Helper.Helper.GetLocalizedString("indicator_message"));
-                        AdvancedGatewayInfoSettings response = await gatewayService.UpdateGatewayDeviceOnToggle("wifiPower", SwitchEnabled);
-                        if (response != null && string.Equals(response.data, "ok"))
+                        try
                         {
-                            Device.BeginInvokeOnMainThread(() =>
+                            DisplayIndicator(Helper.Helper.GetLocalizedString("indicator_message"));
+                            AdvancedGatewayInfoSettings response = await gatewayService.UpdateGatewayDeviceOnToggle("wifiPower", SwitchEnabled);
+                            if (response != null && string.Equals(response.data, "ok"))
                             {
-                                UpdateControls();
-                            });
+                                Device.BeginInvokeOnMainThread(() =>
+                                {
+                                    UpdateControls();
+                                });
+                            }
+                            else
+                            {
+                                MessageVisibility = true;
+                            }
+                            HideIndicator();
+                            isBtnNoClicked = true;
                         }
-                        else
+                        catch (Exception exception)
                         {
+                            logger.Error("Exception: " + exception.Message, LogsToWrite.ViewmodeLogs);
                             MessageVisibility = true;
+                            HideIndicator();
+                            isBtnNoClicked = true;
                         }
-                        HideIndicator();
-                        isBtnNoClicked = true;
                     });
                 }
             }
