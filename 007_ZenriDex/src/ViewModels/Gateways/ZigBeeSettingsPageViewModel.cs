@@ -36,7 +36,7 @@ namespace ZenriDex.ViewModels.Gateways
         {
             if (string.Equals(gatewayService.GetSelectedGateway()?.gatewayId, gatewayModel.gatewayId))
             {
-                SwitchEnabled = gatewayService.GetSelectedGateway().zigbee.GetValueOrDefault(false);
+                SetProperty(ref switchEnabled, gatewayService.GetSelectedGateway().zigbee.GetValueOrDefault(false), nameof(SwitchEnabled));
                 UpdateControls();
             }
         }
@@ -154,6 +154,7 @@ namespace ZenriDex.ViewModels.Gateways
                     logger.Error("Exception: " + exception.Message, LogsToWrite.ViewmodeLogs);
                     HideIndicator();
                     MessageVisibility = true;
+                    isPageLoaded = true;
                 }
             });
         }
@@ -209,17 +210,25 @@ namespace ZenriDex.ViewModels.Gateways
                     {
                         await Task.Run(async () =>
                         {
-                            DisplayIndicator(Helper.Helper.GetLocalizedString("indicator_message"));
-                            AdvancedGatewayInfoSettings response = await gatewayService.UpdateGatewayDeviceOnToggle("zigbeePower", (bool)switchEnabled);
-                            if (response != null && string.Equals(response.data, "ok"))
+                            try
                             {
-                                Device.BeginInvokeOnMainThread(() =>
+                                DisplayIndicator(Helper.Helper.GetLocalizedString("indicator_message"));
+                                AdvancedGatewayInfoSettings response = await gatewayService.UpdateGatewayDeviceOnToggle("zigbeePower", (bool)switchEnabled);
+                                if (response != null && string.Equals(response.data, "ok"))
                                 {
-                                    UpdateControls();
-                                });
+                                    Device.BeginInvokeOnMainThread(() =>
+                                    {
+                                        UpdateControls();
+                                    });
+                                }
+                                else
+                                {
+                                    MessageVisibility = true;
+                                }
                             }
-                            else
+                            catch (Exception exception)
                             {
+                                logger.Error("Exception: " + exception.Message, LogsToWrite.ViewmodeLogs);
                                 MessageVisibility = true;
                             }
                             isBtnNoClicked = false;
@@ -240,20 +249,29 @@ namespace ZenriDex.ViewModels.Gateways
                 {
                     Task.Run(async () =>
                     {
-                        DisplayIndicator(Helper.Helper.GetLocalizedString("indicator_message"));
-                        AdvancedGatewayInfoSettings response = await gatewayService.UpdateGatewayDeviceOnToggle("zigbeePower", (bool)switchEnabled);
-                        if (response != null && string.Equals(response.data, "ok"))
+                        try
                         {
-                            Device.BeginInvokeOnMainThread(() =>
+                            DisplayIndicator(Helper.Helper.GetLocalizedString("indicator_message"));
+                            AdvancedGatewayInfoSettings response = await gatewayService.UpdateGatewayDeviceOnToggle("zigbeePower", (bool)switchEnabled);
+                            if (response != null && string.Equals(response.data, "ok"))
                             {
-                                UpdateControls();
-                            });
+                                Device.BeginInvokeOnMainThread(() =>
+                                {
+                                    UpdateControls();
+                                });
+                            }
+                            else
+                            {
+                                MessageVisibility = true;
+                            }
+                            HideIndicator();
                         }
-                        else
+                        catch (Exception exception)
                         {
+                            logger.Error("Exception: " + exception.Message, LogsToWrite.ViewmodeLogs);
+                            HideIndicator();
                             MessageVisibility = true;
                         }
-                        HideIndicator();
                     });
                     isBtnNoClicked = true;
                 }
