@@ -235,7 +235,7 @@ namespace ZenriDex.ViewModels
                 modelE
             };
 
-            carouselItemSource.OrderBy(f => f.PageID);
+            carouselItemSource = carouselItemSource.OrderBy(f => f.PageID).ToList();
 
             CarouselItemSource = new ObservableCollection<ILoginScreenModel>();
             CarouselItemSource.AddRange(carouselItemSource);
