@@ -101,6 +101,7 @@ namespace ZenriDex.ViewModels
         void SetModeList()
         {
             mode = selectedGateway.mode;
+            modeList.Clear();
 
             modeList.Add(new ModePageModel
             {
