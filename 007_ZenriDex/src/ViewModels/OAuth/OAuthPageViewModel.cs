@@ -220,6 +220,10 @@ namespace ZenriDex.ViewModels.OAuth
                                 Application.Current.MainPage = new LandingPage();
                         });
                         }
+                        else
+                        {
+                            Helper.Helper.LaunchPage(new LoginPage(new LoginPageViewModel()));
+                        }
                                  }
                 catch (UnauthorizedException e)
                 {
