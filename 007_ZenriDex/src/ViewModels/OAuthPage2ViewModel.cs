@@ -201,11 +201,21 @@ namespace ZenriDex.ViewModels
             catch (Exception)
             {
                 IsActivityIndicatorRunning = false;
+                ShowLoginRequestError(sender, eventArgs);
             }
 
             // This call sits outside the try block, so the page load is tracked even when fetching
             // the login request failed.
             DependencyService.Get<IAnalytics>().TrackNativeLoginPageLoad();
+        }
+
+        private async void ShowLoginRequestError(Page sender, EventArgs eventArgs)
+        {
+            bool retry = await Helper.Helper.ShowConfirmDialog("error", "connection_error", "scene_page_scene_run_error_retry", "close");
+            if (retry)
+                OnViewModelActive(sender, eventArgs);
+            else
+                ClosePopup(null);
         }
 
         public async void ReadTokens(WebNavigationResult result)
