@@ -169,9 +169,9 @@ namespace ZenriDex.ViewModels.Rooms
                                 { "{0}", deviceFromState.name },
                                 { "{1}", RoomName }
                             };
-                        Helper.Helper.ShowFormattedToast(Helper.Helper.GetLocalizedString("device_details_device_removed_from_room"), variables, 2, "ok");
                         if (await _roomsService.RemoveDeviceFromRoomAsync(_roomId, roomsDevices))
                         {
+                            Helper.Helper.ShowFormattedToast(Helper.Helper.GetLocalizedString("device_details_device_removed_from_room"), variables, 2, "ok");
                             // The item is dropped from the list only after the service reports
                             // success; otherwise the list is unchanged and a failure toast is
                             // shown.
@@ -258,6 +258,7 @@ namespace ZenriDex.ViewModels.Rooms
                     }
                 }
             }
+            IsActivityIndicatorRunning = false;
         }
 
         /// <summary>
