@@ -288,14 +288,17 @@ namespace ZenriDex.ViewModels.Rule
                 // value.
                 gatewayService.GetGatewayLocationAsync().ContinueWith(x =>
                 {
-                    if (x.Status == System.Threading.Tasks.TaskStatus.RanToCompletion)
+                    Xamarin.Forms.Device.BeginInvokeOnMainThread(() =>
                     {
-                        // The location counts as set whenever the response carries any data
-                        // object.
-                        isGatewayLocationSet = x.Result.data != null;
-                    }
+                        if (x.Status == System.Threading.Tasks.TaskStatus.RanToCompletion)
+                        {
+                            // The location counts as set whenever the response carries any data
+                            // object.
+                            isGatewayLocationSet = x.Result?.data != null;
+                        }
 
-                    ShowSunriseSunsetHint = !isGatewayLocationSet && HasSunsetOrSunriseTimeCheck();
+                        ShowSunriseSunsetHint = !isGatewayLocationSet && HasSunsetOrSunriseTimeCheck();
+                    });
                 });
             }
             else
@@ -642,13 +645,13 @@ namespace ZenriDex.ViewModels.Rule
             if (IsTimeZoneVisible)
             {
                 // If we have already saved time zone, display it.
-                if (!string.IsNullOrEmpty(TimeZone))
+                if (!string.IsNullOrEmpty(TimeZone) && TimeZone != StringResources.gateway_time_zone_not_specified.Localize())
                 {
                     // This is where a zone returned from the picker reaches the rule model.
                     AdvancedRuleUIModel.TimeZone = TimeZone;
                 }
 
-                if (SelectedGateway.sku != "tuya")
+                if (SelectedGateway?.sku != "tuya")
                     {
                     // Hub does not allow to have explicit time zone selection
                     IsHintVisible = false;
@@ -749,7 +752,7 @@ namespace ZenriDex.ViewModels.Rule
                     // setting time zone is only required when a time based trigger is added.
                     if (HasTimeCheck())
                     {
-                        getRuleRequest.timezone = TimeZone;
+                        getRuleRequest.timezone = TimeZone == StringResources.gateway_time_zone_not_specified.Localize() ? AdvancedRuleUIModel.TimeZone : TimeZone;
 
                         // We need to determine, whether time zone reference type is explicitly set, or it is a gateway reference:
                         getRuleRequest.timezoneReference = string.Equals(AdvancedRuleUIModel.TimeZone, GatewayTimeZone) ?
@@ -761,8 +764,7 @@ namespace ZenriDex.ViewModels.Rule
 
                     HideIndicator();
 
-                    // Any status other than ok counts as failure, but the flow continues and the
-                    // page still closes below.
+                    // Any status other than ok counts as failure and keeps the page open.
                     if (string.Equals(response.status, "ok"))
                     {
                         Helper.Helper.ShowToast(StringResources.edit_rule_page_save_rule.Localize(), 2,
@@ -774,18 +776,18 @@ namespace ZenriDex.ViewModels.Rule
                             .TrackError(StringResources.edit_rule_page_save_rule_error.Localize());
                         Helper.Helper.ShowToast(StringResources.edit_rule_page_save_rule_error.Localize(), 2,
                             StringResources.toast_button_ok.Localize());
+                        return;
                     }
 
 
-                    // Runs after success and failure alike; the total rule count travels with the
+                    // Runs after success only; the total rule count travels with the
                     // in-app review request.
                     var allRules = await DependencyService.Get<IRuleService>().GetRulesReadOnly();
                     if (allRules != null)
                     {
                         MessagingCenter.Send<object, Tuple<string, int>>(this, "REQUEST_IN_APP_REVIEW", new Tuple<string, int>("addRuleSuccess", allRules.Count));
                     }
-                    // The page closes after both toasts; only the exception path below keeps it
-                    // open.
+                    // The page closes after the success toast; failures keep it open.
                     Helper.Helper.PopCurrentPage();
                 }
                 else
