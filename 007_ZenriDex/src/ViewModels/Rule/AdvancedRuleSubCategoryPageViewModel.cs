@@ -106,6 +106,8 @@ namespace ZenriDex.ViewModels.Rule
         {
             if (subCategory != null)
             {
+                var previousSubTitle = advancedRuleWizardItemUIModel.SubTitle;
+                var previousAdvancedRuleItem = advancedRuleWizardItemUIModel.AdvancedRuleItem;
                 advancedRuleWizardItemUIModel.SubTitle = subCategory.ParamsCollection;
                 //get select Advanced Rule Item
                 advancedRuleWizardItemUIModel.AdvancedRuleItem = (GAdvancedRuleItem)subCategory.Tag;
@@ -154,10 +156,17 @@ namespace ZenriDex.ViewModels.Rule
                     }
                     else
                     {
+                        advancedRuleWizardItemUIModel.SubTitle = previousSubTitle;
+                        advancedRuleWizardItemUIModel.AdvancedRuleItem = previousAdvancedRuleItem;
                         Helper.Helper.showAlert(Helper.Helper.GetLocalizedString("advanced_rule_smart_mode_blocked_title"),
                                         Helper.Helper.GetLocalizedString("advanced_rule_check_action_max_occurance_reached_message"),
                                         Helper.Helper.GetLocalizedString("ok"));
                     }
+                }
+                else
+                {
+                    advancedRuleWizardItemUIModel.SubTitle = previousSubTitle;
+                    advancedRuleWizardItemUIModel.AdvancedRuleItem = previousAdvancedRuleItem;
                 }
             }
         }
@@ -922,6 +931,8 @@ namespace ZenriDex.ViewModels.Rule
                 {
                     foreach (var gAdvancedRulesDatum in advancedRuleDevice)
                     {
+                        if (gAdvancedRulesDatum.data.checks == null)
+                            continue;
                         foreach (var advRule in gAdvancedRulesDatum.data.checks)
                         {
                             if (string.Equals(advRule.@params?.FirstOrDefault()?.ruleJson.attributeId, "0100"))
