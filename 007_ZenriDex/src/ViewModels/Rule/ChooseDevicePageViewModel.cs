@@ -128,6 +128,7 @@ namespace ZenriDex.ViewModels.Rule
             // property the view binds to.
             DevicesList = devicesList;
             ListOfDevice = DevicesList;
+            SearchCommandExecute();
         }
 
         private void OnClosedCommandClicked(object obj)
