@@ -25,13 +25,13 @@ namespace ZenriDex.ViewModels.Rule
         private IList<string> modeList;
 
         /// <summary>
-        /// ModeList is the caller's own list, so toggles add to and remove from it in place. With
+        /// ModeList is a copy of the caller's list, so toggles never change the caller's list. With
         /// no incoming modes every flag is set, which through the setters fills a fresh list with
         /// away, home, night and off.
         /// </summary>
         public ChooseSmartModePopupPageViewModel(IList<string> smartModes)
         {
-            ModeList = smartModes;
+            ModeList = smartModes?.ToList();
             if (ModeList?.Count > 0)
             {
                 PopulateModes(smartModes);
