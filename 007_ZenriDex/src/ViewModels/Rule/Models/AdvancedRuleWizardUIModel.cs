@@ -62,8 +62,8 @@ namespace ZenriDex.ViewModels.Rule.Models
         }
 
         /// <summary>
-        /// Reuses the source's collection instances rather than copying them, so the placeholders
-        /// added below also appear in the source's collections. Id is reset to null, and SceneIcon
+        /// Copies the source's real entries into new collections, leaving out its placeholders, so
+        /// the placeholders added below do not appear in the source's collections. Id is reset to null, and SceneIcon
         /// and sceneIconId are left unset.
         /// </summary>
         public AdvancedRuleWizardUIModel(AdvancedRuleWizardUIModel advancedRuleWizardUIModel)
@@ -72,8 +72,8 @@ namespace ZenriDex.ViewModels.Rule.Models
             Title = Helper.Helper.GetLocalizedString("edit_rule");
             RuleName = string.Empty;
             Enabled = true;
-            ChecksCollection = advancedRuleWizardUIModel.ChecksCollection;
-            ActionsCollection = advancedRuleWizardUIModel.ActionsCollection;
+            ChecksCollection = new ObservableCollection<IAdvancedRuleWizardCheckModel>(advancedRuleWizardUIModel.ChecksCollection.Where(check => check is AdvancedRuleWizardCheckUIModel));
+            ActionsCollection = new ObservableCollection<IAdvancedRuleWizardActionModel>(advancedRuleWizardUIModel.ActionsCollection.Where(action => action is AdvancedRuleWizardActionUIModel));
             ChecksCollection.Add(new AdvancedRuleWizrdAddCheckModel()
             {
                 Caption = Helper.Helper.GetLocalizedString("advance_rule_add_check")
