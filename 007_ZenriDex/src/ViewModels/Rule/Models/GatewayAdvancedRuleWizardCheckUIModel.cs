@@ -95,7 +95,7 @@ namespace ZenriDex.ViewModels.Rule.Models
                                     string.Equals(param.categoryConfig.output, "sendActionCmd"))
                                 {
                                     int deciseconds = Helper.Helper.GetIntFromHex(Convert.ToString(check.paramValue));
-                                    Duration = TimeSpan.FromSeconds(deciseconds / 10).Ticks;
+                                    Duration = TimeSpan.FromMilliseconds(deciseconds * 100L).Ticks;
                                 }
                                 else
                                 {
@@ -209,6 +209,8 @@ namespace ZenriDex.ViewModels.Rule.Models
                     foreach (var param in AdvancedRuleItem.@params)
                     {
                         JToken value = null;
+                        modesCheck = null;
+                        delayValue = null;
                         string place = null;
                         string config = null;
                         switch (param?.category)
@@ -220,7 +222,7 @@ namespace ZenriDex.ViewModels.Rule.Models
                                         string.Equals(param.categoryConfig.output, "sendActionCmd"))
                                     {
                                         value = Helper.Helper.GetHexFromInt(
-                                            (int) (new TimeSpan(Duration).TotalSeconds / 0.1), 4);
+                                            (int) Math.Round(new TimeSpan(Duration).TotalSeconds / 0.1), 4);
                                         if (param.config != null)
                                         {
                                             config = param.config;
@@ -242,7 +244,7 @@ namespace ZenriDex.ViewModels.Rule.Models
                                         string.Equals(param.categoryConfig.output, "sendActionCmd"))
                                     {
                                         value = Helper.Helper.GetHexFromInt(
-                                            (int) (new TimeSpan(Duration).TotalSeconds / 0.1), 4);
+                                            (int) Math.Round(new TimeSpan(Duration).TotalSeconds / 0.1), 4);
                                     }
                                     else
                                     {
