@@ -203,6 +203,7 @@ namespace ZenriDex.ViewModels.Rule
             else
             {
                 PreselectSmartMode();
+                return;
             }
             clusterId = schedule.actions[0].clusterId;
             endpoint = schedule.actions[0].endpoint;
