@@ -191,6 +191,7 @@ namespace ZenriDex.ViewModels.Rule
 			else
 			{
 				PreselectSmartMode();
+				return;
 			}
 
 			clusterId = schedule.actions[0].clusterId;
@@ -717,7 +718,7 @@ namespace ZenriDex.ViewModels.Rule
 
 		void ShowThermostat(string preSelectedValue)
 		{
-			var endpoint = deviceService.GetDevice(deviceId).endpoints.FirstOrDefault(x => x.endpoint == this.endpoint);
+			var endpoint = deviceService.GetDevice(deviceId)?.endpoints.FirstOrDefault(x => x.endpoint == this.endpoint);
 
 			if (endpoint != null)
 			{
