@@ -255,22 +255,21 @@ namespace ZenriDex.ViewModels.Settings
 
             var currentGateway = gatewayService.GetSelectedGateway();
 
-            // When the gateway is missing or unreachable, nothing further happens. The lists,
-            // flags and spinner all keep their previous values.
+            // When the gateway is missing or unreachable, nothing further happens. The lists
+            // and flags keep their previous values, and only the spinner is stopped.
             if (!CheckGatewayState(currentGateway))
             {
-                // Because of ConfigureAwait(false), the rest of this method, including the merge
-                // and the list replacement, may run off the UI thread.
-                var devicesFromState = await deviceService.GetDevicesReadOnly().ConfigureAwait(false);
+                var devicesFromState = await deviceService.GetDevicesReadOnly();
 
                 if (devicesFromState != null)
                 {
-                    // An empty state list means the gateway reports no devices. Favourites are
-                    // cleared and the messages are shown, but ListOfOtherDevices is left
-                    // unchanged.
+                    // An empty state list means the gateway reports no devices. Both lists are
+                    // cleared and the messages are shown.
                     if (devicesFromState.Count == 0)
                     {
 	                    ListOfFavouriteDevices = new AsyncSortedObservableCollection<DeviceListItem>();
+	                    ListOfOtherDevices = new AsyncSortedObservableCollection<DeviceListItem>();
+	                    OtherDevicesExist = false;
 	                    NoFavouriteDevices = true;
 	                    IsActivityIndicatorRunning = false;
 	                    NoDevicesInGateway = true;
@@ -310,6 +309,7 @@ namespace ZenriDex.ViewModels.Settings
                     }
                 }
             }
+            IsActivityIndicatorRunning = false;
         }
 
         /// <summary>
@@ -583,10 +583,10 @@ namespace ZenriDex.ViewModels.Settings
 			// a single assignment, so the view receives one property change.
 			var localListOfFavDevices = new AsyncSortedObservableCollection<DeviceListItem>();
 			Helper.Helper.AddRange(localListOfFavDevices, ListOfFavouriteDevices.ToList());
-			// First throws if no favourite is marked as dragged.
-			var itemToMove = ListOfFavouriteDevices.First(i => i.IsBeingDragged);
+			// itemToMove is null if no favourite is marked as dragged.
+			var itemToMove = ListOfFavouriteDevices.FirstOrDefault(i => i.IsBeingDragged);
 			int oldIndex = ListOfFavouriteDevices.IndexOf(itemToMove);
-            oldIndex = ListOfFavouriteDevices.IndexOf(ListOfFavouriteDevices.Where(d => string.Equals(d.Name, itemToMove.Name) && string.Equals(d.Id, itemToMove.Id)).FirstOrDefault());
+            oldIndex = ListOfFavouriteDevices.IndexOf(ListOfFavouriteDevices.Where(d => string.Equals(d.Name, itemToMove?.Name) && string.Equals(d.Id, itemToMove?.Id)).FirstOrDefault());
 			var itemToInsertBefore = item;
 			// Check to see which item is the item currently being dragged and which is being dragged over
 			if (itemToMove == null || itemToInsertBefore == null || ReferenceEquals(itemToMove, itemToInsertBefore))
@@ -745,8 +745,7 @@ namespace ZenriDex.ViewModels.Settings
 
 		/// <summary>
 		/// Set to true only when the other list is empty at the start of a refresh. It is cleared
-		/// once a non-null device state has been processed, and stays as it is when the gateway is
-		/// unavailable or returns no state.
+		/// when the refresh ends, whatever its outcome.
 		/// </summary>
 		private bool isActivityIndicatorRunning;
 
