@@ -234,11 +234,11 @@ namespace ZenriDex.ViewModels.Settings
             }
 
             var gateway = gatewayService.GetSelectedGateway();
-            // When no gateway is selected or the gateway is unreachable, the lists and flags keep
-            // their previous values.
+            // When no gateway is selected or the gateway is unreachable, the lists and other flags
+            // keep their previous values and the spinner is stopped.
             if (!CheckGatewayState(gateway))
             {
-                var scenes = await ruleService.GetScenesReadOnly().ConfigureAwait(false);
+                var scenes = await ruleService.GetScenesReadOnly();
 
                 if (scenes != null)
                 {
@@ -276,13 +276,17 @@ namespace ZenriDex.ViewModels.Settings
                 {
                     // A null scene list is treated like a gateway with no scenes.
                     NoScenesInGateway = true;
-                    if (scenes != null || ListOfFavouriteScenes == null) // check null refference
+                    if (scenes == null || ListOfFavouriteScenes == null) // check null refference
                     {
-                        ListOfFavouriteScenes = null;
+                        ListOfFavouriteScenes = new ObservableCollection<SceneSpecificationModel>();
                         NoFavouriteScenes = true;
                     }
                     IsActivityIndicatorRunning = false;
                 }
+            }
+            else
+            {
+                IsActivityIndicatorRunning = false;
             }
         }
         #endregion
