@@ -131,7 +131,7 @@ namespace ZenriDex.ViewModels.Settings
             set
             {
                 SetProperty(ref _timeSliderSelectedValue, value);
-                TimeChangeEndMarker = Math.Round(_timeSliderSelectedValue, 0).ToString() + " m";
+                TimeChangeEndMarker = Math.Round(_timeSliderSelectedValue, 0).ToString() + " min";
             }
         }
 
