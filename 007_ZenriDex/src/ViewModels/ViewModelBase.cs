@@ -215,6 +215,7 @@ namespace ZenriDex.ViewModels
             MessagingCenter.Unsubscribe<object, ZWaveDskBroadcast>(this, Constants.Messages.ZWAVE_DSK_BROADCAST);
 
             MessagingCenter.Unsubscribe<object, ZWaveDskBroadcast>(this, Constants.Messages.ZWAVE_REPORTED_DSK_BROADCAST);
+            MessagingCenter.Unsubscribe<object, ZWaveRepKResponse>(this, Constants.Messages.ZWAVE_REPDK_BROADCAST);
             MessagingCenter.Unsubscribe<Object, GatewayModel>(this, Constants.Messages.GATEWAY_INFO_CHANGED);
             MessagingCenter.Unsubscribe<Object, GatewayModel>(this, Constants.Messages.CURRENT_GATEWAY_CHANGED);
         }
