@@ -92,7 +92,10 @@ namespace ZenriDex.Views.Settings
         void FavoritescenesCollectionView_DragStarting(System.Object sender, Xamarin.Forms.DragStartingEventArgs e)
         {
             if (BindableLayout.GetItemsSource(FavoritescenesCollectionView) is IList && BindableLayout.GetItemsSource(otherScenesColletionView) is IList)
+            {
                 e.Data.Properties["Favorite"] = true;
+                e.Data.Properties["ItemObject"] = (sender as BindableObject).BindingContext;
+            }
             else
                 e.Cancel = true;
         }
@@ -118,6 +121,7 @@ namespace ZenriDex.Views.Settings
         void otherScenesColletionView_DragStarting(System.Object sender, Xamarin.Forms.DragStartingEventArgs e)
         {
             e.Data.Properties["Favorite"] = false;
+            e.Data.Properties["ItemObject"] = (sender as BindableObject).BindingContext;
         }
 
         void otherScenesColletionView_Drop(System.Object sender, Xamarin.Forms.DropEventArgs e)
@@ -127,6 +131,7 @@ namespace ZenriDex.Views.Settings
             {
                 int indexTo = BindableLayout.GetItemsSource(otherScenesColletionView).OfType<object>().ToList().IndexOf((sender as BindableObject).BindingContext as object);
 
+                (BindableLayout.GetItemsSource(otherScenesColletionView) as IList).Remove(e.Data.Properties["ItemObject"]);
                 (BindableLayout.GetItemsSource(otherScenesColletionView) as IList).Add(e.Data.Properties["ItemObject"]);
                 (BindableLayout.GetItemsSource(otherScenesColletionView) as IList).Move(BindableLayout.GetItemsSource(otherScenesColletionView).OfType<object>().Count() - 1, indexTo);
             }
@@ -145,15 +150,15 @@ namespace ZenriDex.Views.Settings
                 if ( (bool)e.Data.Properties["Favorite"] )
                 {
 
-                    BindableLayout.GetItemsSource(FavoritescenesCollectionView).OfType<List<object>>().ToList().Remove(data as List<object>);
-                    BindableLayout.GetItemsSource(otherScenesColletionView).OfType<List<object>>().ToList().Add(data as List<object>);
+                    (BindableLayout.GetItemsSource(FavoritescenesCollectionView) as IList).Remove(data);
+                    (BindableLayout.GetItemsSource(otherScenesColletionView) as IList).Add(data);
                 }
                 // Other to Favorit List
                 else
                 {
                     initialDragRow = -1;
-                    BindableLayout.GetItemsSource(otherScenesColletionView).OfType<List<object>>().ToList().Remove(data as List<object>);
-                    BindableLayout.GetItemsSource(FavoritescenesCollectionView).OfType<List<object>>().ToList().Add(data as List<object>);
+                    (BindableLayout.GetItemsSource(otherScenesColletionView) as IList).Remove(data);
+                    (BindableLayout.GetItemsSource(FavoritescenesCollectionView) as IList).Add(data);
                 }
 
                 if ((data as HomeViewModel.Scene).Age > TimeSpan.FromHours(12))
@@ -166,7 +171,9 @@ namespace ZenriDex.Views.Settings
             }
             else
             {
-                (sender as Grid).Background = new Xamarin.Forms.SolidColorBrush( (Color)Application.Current.Resources["Color"] );
+                var dropGrid = (sender as Grid) ?? ((sender as Element)?.Parent as Grid);
+                if (dropGrid != null)
+                    dropGrid.Background = new Xamarin.Forms.SolidColorBrush( (Color)Application.Current.Resources["Color"] );
 
                 if ( !(bool)e.Data.Properties["Favorite"] )
                     otherScenesSeperatorfCollectionViewMargin.Padding = new Thickness(0);
