@@ -80,13 +80,15 @@ namespace ZenriDex.Views.UserControls.ClusterSupport.CameraMutedControl
             var newValue = Helper.Helper.TryGetAttribute<bool>(outcap, "0001");
             // Writes the field directly and skips the setter, so a value reported by the device is
             // not sent back to the device.
-            SetProperty(ref isMutedToggled, newValue);
+            SetProperty(ref isMutedToggled, newValue, nameof(IsMutedToggled));
         }
         #endregion
         #region Private Methods
         private void OnSwitchStateChanged()
         {
             // The write runs on a thread-pool task, and IsMutedToggled is read when the task runs.
+            // A failed write turns the switch back.
+            bool requested = IsMutedToggled;
             Task.Run(() =>
             {
                 var values = new System.Collections.Generic.List<Value>();
@@ -96,8 +98,12 @@ namespace ZenriDex.Views.UserControls.ClusterSupport.CameraMutedControl
                     datatype = Constants.ToDescriptionString(Constants.DataType.Boolean),
                     value = IsMutedToggled
                 });
-                DeviceService.WriteAttributes(DeviceID, endpoint, clusterId, values, null);
-            });
+                return DeviceService.WriteAttributes(DeviceID, endpoint, clusterId, values, null);
+            }).ContinueWith(task => Xamarin.Forms.Device.BeginInvokeOnMainThread(() =>
+            {
+                if (isMutedToggled == requested)
+                    SetProperty(ref isMutedToggled, !requested, nameof(IsMutedToggled));
+            }), TaskContinuationOptions.NotOnRanToCompletion);
         }
         #endregion
     }
