@@ -51,23 +51,35 @@ namespace ZenriDex.Views.UserControls.ClusterSupport.FibaroMotionLEDControl
 
         void OnSwitchStateChanged()
         {
-            Task.Run(() =>
+            Task.Run(async () =>
             {
+                bool requested = IsSwitchToggled;
                 var values = new List<Value>();
                 values.Add(new Value()
                 {
                     id = "0001",
                     datatype = Helper.Constants.ToDescriptionString(Helper.Constants.DataType.UInt8Bit),
-                    value = IsSwitchToggled == true ? "0A" : "00"
+                    value = requested ? "0A" : "00"
                 });
-                DeviceService.WriteAttributes(DeviceID, endpoint, clusterId, values, null);
+                try
+                {
+                    await DeviceService.WriteAttributes(DeviceID, endpoint, clusterId, values, null);
+                }
+                catch (Exception)
+                {
+                    Xamarin.Forms.Device.BeginInvokeOnMainThread(() =>
+                    {
+                        if (isSwitchToggled == requested)
+                            SetProperty(ref isSwitchToggled, !requested, nameof(IsSwitchToggled));
+                    });
+                }
             });
         }
 
         public override void UpdateControl(Incap incap)
         {
             bool ledInitialValue = GetLEDInitialValue(incap);
-            SetProperty(ref isSwitchToggled, ledInitialValue);
+            SetProperty(ref isSwitchToggled, ledInitialValue, nameof(IsSwitchToggled));
         }
 
         public bool GetLEDInitialValue(Incap incap)
@@ -75,7 +87,7 @@ namespace ZenriDex.Views.UserControls.ClusterSupport.FibaroMotionLEDControl
             string value = Helper.Helper.TryGetAttribute<string>(incap, "0001");
             if (value != null)
             {
-                if (String.Equals(value, "0"))
+                if (String.Equals(value, "0") || String.Equals(value, "00"))
                 {
                     return false;
                 }
