@@ -68,11 +68,23 @@ namespace ZenriDex.Views.UserControls.ClusterSupport.FibaroWaliLEDControl
         private void OnSwitchStateChanged()
         {
             // The closure reads IsSwitchEnabled when the task runs, not when it was queued.
-            Task.Run(() =>
+            Task.Run(async () =>
             {
+                bool requested = IsSwitchEnabled;
                 List<Value> values = new List<Value>();
-                values.Add(new Value() { id = "0002", datatype = Constants.DataType.UInt8Bit.ToDescriptionString(), value = IsSwitchEnabled ? "08" : "00" });
-                deviceService.WriteAttributes(DeviceID, endpoint, clusterId, values);
+                values.Add(new Value() { id = "0002", datatype = Constants.DataType.UInt8Bit.ToDescriptionString(), value = requested ? "08" : "00" });
+                try
+                {
+                    await deviceService.WriteAttributes(DeviceID, endpoint, clusterId, values);
+                }
+                catch (Exception)
+                {
+                    Xamarin.Forms.Device.BeginInvokeOnMainThread(() =>
+                    {
+                        if (isSwitchEnabled == requested)
+                            SetProperty(ref isSwitchEnabled, !requested, nameof(IsSwitchEnabled));
+                    });
+                }
             });
         }
     }
