@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using ZenriDex.Models.Responses;
@@ -13,7 +14,15 @@ namespace ZenriDex.Views.UserControls.ClusterSupport.MaintenanceModeControl
             InitializeComponent();
 
             // Set switch enabled state
-            bool.TryParse(incap["0000"].ToString(), out bool currentActiveState);
+            bool currentActiveState = false;
+            try
+            {
+                bool.TryParse(incap["0000"]?.ToString(), out currentActiveState);
+            }
+            catch (KeyNotFoundException)
+            {
+                currentActiveState = false;
+            }
             switchControl.IsToggled = currentActiveState;
 
             var model = new MaintenaceModeControlModel(currentActiveState,
