@@ -83,10 +83,12 @@ namespace ZenriDex.Views.UserControls.ClusterSupport.NukiDoorLockControl
                     if (string.Equals(val, "0"))
                     {
                         StatusText = Helper.Helper.GetLocalizedNukiDoorLockState(val2.Value.ToString());
+                        IsNukiControlVisible = true;
                     }
                     else if (string.Equals(val, "2"))
                     {
                         StatusText = Helper.Helper.GetLocalizedNukiDoorOpenerState(val2.Value.ToString());
+                        IsNukiControlVisible = true;
                     }
                     else
                     {
