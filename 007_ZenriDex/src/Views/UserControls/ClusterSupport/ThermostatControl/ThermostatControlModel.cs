@@ -98,14 +98,17 @@ namespace ZenriDex.Views.UserControls.ClusterSupport.ThermostatControl
                 case "00":
                     ModeValue = Helper.Helper.GetLocalizedString("thermostate_mode_off");
                     ModeImage = Helper.Helper.GetSvgImageSource("thermostat_off.svg");
+                    IsThermostatOn = false;
                     break;
                 case "01":
                     ModeValue = Helper.Helper.GetLocalizedString("thermostate_mode_heating");
                     ModeImage = Helper.Helper.GetSvgImageSource("thermostat_heating.svg");
+                    IsThermostatOn = true;
                     break;
                 case "02":
                     ModeValue = Helper.Helper.GetLocalizedString("thermostate_mode_cooling");
                     ModeImage = Helper.Helper.GetSvgImageSource("thermostat_cooling.svg");
+                    IsThermostatOn = true;
                     break;
             }
         }
