@@ -251,6 +251,7 @@ namespace ZenriDex.Views.UserControls.ClusterSupport.TuyaFanControl
         }
         public override void UpdateControl(Incap incap)
         {
+            this.incap = incap;
             SetTuyaFanUI(incap);
         }
 
