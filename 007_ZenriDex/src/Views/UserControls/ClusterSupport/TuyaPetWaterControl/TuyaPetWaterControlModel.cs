@@ -70,7 +70,7 @@ namespace ZenriDex.Views.UserControls.ClusterSupport.TuyaPetWaterControl
                 IsSwitchToggled = Helper.Helper.TryGetAttribute<bool>(incap, "0100");
         }
 
-        public override void UpdateControl(Incap incap) => SetUI(incap);
+        public override void UpdateControl(Incap incap) => SetUI(this.incap = incap);
 
         void SendWaterUVUpdateRequestIfRequired()
         {
