@@ -180,15 +180,17 @@ namespace ZenriDex.Views.UserControls.ClusterSupport.TuyaSmartDoorLockControl
         /// the running callback returns this flag to decide whether to repeat.
         /// </summary>
         private bool _continueTimer = false;
+        private int _timerGeneration;
         private void StartTimer()
         {
             if (!_continueTimer)
             {
                 _continueTimer = true;
+                int generation = _timerGeneration;
 
                 Device.StartTimer(TimeSpan.FromSeconds(1), () =>
                 {
-                    if (_endTime == null)
+                    if (_endTime == null || generation != _timerGeneration)
                     {
                         // A cleared deadline ends the callback without touching RemainingTime.
                         return false;
@@ -218,6 +220,7 @@ namespace ZenriDex.Views.UserControls.ClusterSupport.TuyaSmartDoorLockControl
             // Does not cancel the Device timer directly; the next tick reads the flag and returns
             // false.
             _continueTimer = false;
+            _timerGeneration++;
         }
 
         private void OnNavigateToTimeLimitedCode(object obj)
@@ -246,8 +249,11 @@ namespace ZenriDex.Views.UserControls.ClusterSupport.TuyaSmartDoorLockControl
             {
                 // The request runs on a background task that is not awaited, so the dialog below
                 // opens while the fetch is still in flight.
+                DynamicPassword = null;
                 Task.Run(async () =>
                 {
+                    try
+                    {
                     // Action 05 is sent on this control's cluster; a null response or null data
                     // leaves DynamicPassword as it was.
                     response = await deviceService.SendActionCommand(deviceId, endpointId, clusterId, "05");
@@ -259,6 +265,11 @@ namespace ZenriDex.Views.UserControls.ClusterSupport.TuyaSmartDoorLockControl
                         // Publishes the password under DYNAMIC_ALERT_TEXT so subscribers receive
                         // the new value.
                         MessagingCenter.Send<object, string>(this, Messages.DYNAMIC_ALERT_TEXT, DynamicPassword);
+                    }
+                    }
+                    catch (Exception exception)
+                    {
+                        _logger.Error($"{nameof(TuyaSmartDoorLockControlModel)} {nameof(OnCreateCommandClicked)}{exception.Message}", LogsToWrite.ViewmodeLogs, nameof(OnCreateCommandClicked));
                     }
                 });
 
