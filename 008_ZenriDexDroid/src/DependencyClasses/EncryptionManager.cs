@@ -34,8 +34,10 @@ namespace ZenriDex.Droid.DependencyClasses
             // returns null, while other IO errors reach the caller.
             try
             {
-                var fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read);
-                hash = md5.ComputeHash(fileStream);
+                using (var fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
+                {
+                    hash = md5.ComputeHash(fileStream);
+                }
             }
             catch (FileNotFoundException notFoundException)
             {
