@@ -28,7 +28,7 @@ namespace ZenriDex.Droid.DependencyClasses
             return Path.Combine( Environment.GetFolderPath(Environment.SpecialFolder.Personal), destinationFilename);
         }
 
-        public async void WriteStreamToFile(Stream stream, string destinationFileLocation)
+        public void WriteStreamToFile(Stream stream, string destinationFileLocation)
         {
             // Any existing file is removed before the lock is taken, then FileMode.Create writes
             // the file afresh.
