@@ -32,11 +32,11 @@ namespace ZenriDex.Droid.DependencyClasses
         }
 
         /// <summary>
-        /// callerFilePath is filled by CallerMemberName, so it holds the calling member's name
+        /// callerFilePath is filled by CallerFilePath, so it holds the calling source file's path
         /// unless a value is passed. Text up to the last '/' is dropped, so "x/Foo.cs" becomes
         /// "Foo.cs".
         /// </summary>
-        public ILogger GetLog([CallerMemberName] string callerFilePath = "")
+        public ILogger GetLog([CallerFilePath] string callerFilePath = "")
         {
             var fileName = callerFilePath;
 
