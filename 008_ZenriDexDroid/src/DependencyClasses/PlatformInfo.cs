@@ -34,6 +34,7 @@ namespace ZenriDex.Droid.DependencyClasses
     public class PlatformInfo : ZenriDex.PlatformInterfaces.IPlatformInfo
     {
         private IPlatformInfo platformInfo;
+        private NetworkCallback wifiNetworkCallback;
 
         public override string GetBuild()
         {
@@ -117,6 +118,11 @@ namespace ZenriDex.Droid.DependencyClasses
                 };
                 // Only registers the request. The outcome arrives later through the callback, not
                 // through this method's task.
+                if (wifiNetworkCallback != null)
+                {
+                    try { connectivityManager.UnregisterNetworkCallback(wifiNetworkCallback); } catch (Exception) { }
+                }
+                wifiNetworkCallback = callback;
                 connectivityManager.RequestNetwork(request, callback);
             }
         }
@@ -153,7 +159,8 @@ namespace ZenriDex.Droid.DependencyClasses
             Intent intent = new Intent(Android.Provider.Settings.ActionAppNotificationSettings);
             intent.SetFlags(ActivityFlags.NewTask);
             intent.PutExtra("android.provider.extra.APP_PACKAGE", global::Android.App.Application.Context.PackageName);
-            intent.PutExtra("android.provider.extra.CHANNEL_ID", global::Android.App.Application.Context.ApplicationInfo.Uid);
+            intent.PutExtra("app_package", global::Android.App.Application.Context.PackageName);
+            intent.PutExtra("app_uid", global::Android.App.Application.Context.ApplicationInfo.Uid);
             global::Android.App.Application.Context.StartActivity(intent);
         }
 
