@@ -197,7 +197,15 @@ namespace ZenriDex.Droid.Lib
                     Android.Net.Uri uri = intent.Data;
                     // The opened stream passes to the awaiting caller, which then owns it and must
                     // dispose it.
-                    var stream = ContentResolver.OpenInputStream(uri);
+                    Stream stream = null;
+                    try
+                    {
+                        stream = ContentResolver.OpenInputStream(uri);
+                    }
+                    catch (System.Exception)
+                    {
+                        stream = null;
+                    }
                     // Set the Stream as the completion of the Task
                     PickImageTaskCompletionSource.SetResult(stream);
                 }
