@@ -20,7 +20,7 @@ namespace ZenriDex.Droid.Lib.CustomRenderers
         {
             base.OnElementChanged(e);
 
-            Control.InputType = InputTypes.TextVariationVisiblePassword;
+            Control.InputType = InputTypes.ClassText | InputTypes.TextVariationVisiblePassword;
         }
     }
 }
