@@ -34,6 +34,7 @@ namespace Android.Graphics
 	{
 		public string FamilyName { get; private set; }
 		public static Typeface Create (string familyName, [GeneratedEnum] TypefaceStyle style) => new Typeface { FamilyName = familyName };
+		public static Typeface CreateFromFile (string path) => new Typeface { FamilyName = path };
 	}
 
 	[Register ("android/graphics/PorterDuff", DoNotGenerateAcw = true)]

@@ -87,7 +87,7 @@ namespace ZenriDex.Droid.Lib.CustomRenderers
                 var (success, fontFamily) = FontRegistrar.HasFont(Element.FontFamily);
                 if (success)
                 {
-                    CustomNumberPicker._typeface = Typeface.Create(fontFamily, TypefaceStyle.Normal);
+                    CustomNumberPicker._typeface = Typeface.CreateFromFile(fontFamily);
                 }
 
                 _picker = (CustomNumberPicker)LayoutInflater.FromContext(Context).Inflate(GetNativeControl(), null);
@@ -142,6 +142,7 @@ namespace ZenriDex.Droid.Lib.CustomRenderers
         {
             if (Element.Items.Any())
             {
+                _picker.SetDisplayedValues((string[])null);
                 _picker.MaxValue = Element.Items.Count - 1;
                 _picker.SetDisplayedValues(Element.Items.ToArray());
                 _picker.Value = Element.SelectedIndex;
