@@ -193,10 +193,12 @@ namespace ZenriDex.Droid.Lib.CustomRenderers
             else if (e.PropertyName == Slider.MinimumProperty.PropertyName)
             {
                 UpdateMinimum();
+                UpdateValue();
             }
             else if (e.PropertyName == Slider.MaximumProperty.PropertyName)
             {
                 UpdateMaximum();
+                UpdateValue();
             }
             else if (e.PropertyName == Slider.ThumbColorProperty.PropertyName)
             {
@@ -530,11 +532,14 @@ namespace ZenriDex.Droid.Lib.CustomRenderers
                     {
                         // Progress is measured from the bottom: with Max 1000 and Height 400, a
                         // touch at Y 100 gives 1000 - 250 = 750.
-                        base.Progress = Max - (int)(Max * e.GetY() / Height);
+                        var min = Build.VERSION.SdkInt >= BuildVersionCodes.O ? Min : 0;
+                        base.Progress = Max - (int)((Max - min) * e.GetY() / Height);
                     }
                     else
                     {
+                        base.SetOnSeekBarChangeListener(null);
                         base.OnTouchEvent(e);
+                        base.SetOnSeekBarChangeListener(_onSeekBarChangeListener);
                     }
 
                     // Every move is reported with fromUser true, so the renderer pushes the mapped
@@ -555,6 +560,7 @@ namespace ZenriDex.Droid.Lib.CustomRenderers
                 case MotionEventActions.Cancel:
                     Selected = false;
                     Pressed = false;
+                    _onSeekBarChangeListener?.OnStopTrackingTouch(this);
                     break;
             }
             return true;
