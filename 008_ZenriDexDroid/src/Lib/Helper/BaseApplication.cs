@@ -132,12 +132,32 @@ namespace ZenriDex.Droid.Lib.Helper
                         // to start a service.
                         using (var handler = new Handler(Looper.MainLooper))
                         {
-                            handler.Post(() => Task.Run(() => context.StartForegroundService(backgroundServiceIntent)));
+                            handler.Post(() => Task.Run(() =>
+                            {
+                                try
+                                {
+                                    context.StartForegroundService(backgroundServiceIntent);
+                                }
+                                catch (Exception ex)
+                                {
+                                    System.Console.WriteLine("Error in StartService" + ex.Message);
+                                }
+                            }));
                         }
                     }
                     else
                     {
-                        Task.Run(() => context.StartService(backgroundServiceIntent));
+                        Task.Run(() =>
+                        {
+                            try
+                            {
+                                context.StartService(backgroundServiceIntent);
+                            }
+                            catch (Exception ex)
+                            {
+                                System.Console.WriteLine("Error in StartService" + ex.Message);
+                            }
+                        });
                     }
 
                     // Cancels an alarm scheduled with a matching pending intent: the same service,
