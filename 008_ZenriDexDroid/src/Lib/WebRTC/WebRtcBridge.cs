@@ -109,7 +109,7 @@ namespace ZenriDex.Droid.Lib.WebRTC
         /// </summary>
         public override Task HandleCancelAsync()
         {
-            MicrophoneTrack.SetEnabled(false);
+            MicrophoneTrack?.SetEnabled(false);
 
             state = AudioTransmitterState.Off;
             ActiveChanged?.Invoke(this, EventArgs.Empty);
@@ -131,7 +131,7 @@ namespace ZenriDex.Droid.Lib.WebRTC
             else
             {
                 await RestartWebRTCAsync();
-                MicrophoneTrack.SetEnabled(true);
+                MicrophoneTrack?.SetEnabled(true);
             }
 
             ActiveChanged?.Invoke(this, EventArgs.Empty);
@@ -139,7 +139,7 @@ namespace ZenriDex.Droid.Lib.WebRTC
 
         public override Task HandleStopAsync()
         {
-            MicrophoneTrack.SetEnabled(false);
+            MicrophoneTrack?.SetEnabled(false);
 
             state = AudioTransmitterState.Off;
             ActiveChanged?.Invoke(this, EventArgs.Empty);
@@ -181,26 +181,35 @@ namespace ZenriDex.Droid.Lib.WebRTC
 
         /// <summary>
         /// Teardown order: drop the factory reference, close the connection unless it is already
-        /// closed, remove and dispose the microphone stream and track, release the GL context and
-        /// renderer, stop signalling, and then unhook its events.
+        /// closed, remove and dispose the microphone stream and track, dispose the connection and
+        /// factory, release the GL context and renderer, stop signalling, and then unhook its events.
         /// </summary>
         public async Task StopWebRTCAsync()
         {
+            var peerConnectionFactory = PeerConnectionFactory;
             PeerConnectionFactory = null;
 
-            if (PeerConnection.ConnectionState() != Org.Webrtc.PeerConnection.PeerConnectionState.Closed)
+            var peerConnection = PeerConnection;
+            if (PeerConnection != null && PeerConnection.ConnectionState() != Org.Webrtc.PeerConnection.PeerConnectionState.Closed)
             {
                 PeerConnection?.Close();
             }
             PeerConnection = null;
 
             // The track is taken out of the stream before the stream and the track are disposed.
+            if (MicrophoneMediaStream != null)
+            {
+                peerConnection?.RemoveStream(MicrophoneMediaStream);
+            }
             MicrophoneMediaStream?.RemoveTrack(MicrophoneTrack);
             MicrophoneMediaStream?.Dispose();
             MicrophoneMediaStream = null;
 
             MicrophoneTrack?.Dispose();
             MicrophoneTrack = null;
+
+            peerConnection?.Dispose();
+            peerConnectionFactory?.Dispose();
 
             EglBase?.Release();
             EglBase = null;
@@ -224,8 +233,18 @@ namespace ZenriDex.Droid.Lib.WebRTC
                                                               .SetFieldTrials("WebRTC-H264HighProfile/Enabled/")
                                                               .CreateInitializationOptions());
 
-            return new DefaultVideoDecoderFactory(Org.Webrtc.EglBase.Create().EglBaseContext).GetSupportedCodecs()
-                                                                                  .Any(x => x.Name == "H264");
+            var eglBase = Org.Webrtc.EglBase.Create();
+            try
+            {
+                using (var decoderFactory = new DefaultVideoDecoderFactory(eglBase.EglBaseContext))
+                {
+                    return decoderFactory.GetSupportedCodecs().Any(x => x.Name == "H264");
+                }
+            }
+            finally
+            {
+                eglBase.Release();
+            }
         }
 
         /// <summary>
@@ -262,7 +281,9 @@ namespace ZenriDex.Droid.Lib.WebRTC
                     PeerConnection.SetLocalDescription(sdpObserver, args.SessionDescription);
                     // The send task is not awaited, so the handler returns as soon as the send has
                     // been started.
-                    SignalingService.SendOfferAsync(args.SessionDescription.Description);
+                    SignalingService.SendOfferAsync(args.SessionDescription.Description)
+                                    .ContinueWith(t => ConnectionError?.Invoke(this, new ErrorEventArgs(t.Exception.GetBaseException())),
+                                                  TaskContinuationOptions.OnlyOnFaulted);
                 }
             };
 
@@ -270,6 +291,7 @@ namespace ZenriDex.Droid.Lib.WebRTC
             {
                 Log("========================= CreateFailure");
                 Error?.Invoke(this, new ErrorEventArgs(new InvalidOperationException(args.Message)));
+                ConnectionError?.Invoke(this, new ErrorEventArgs(new InvalidOperationException(args.Message)));
             };
 
             sdpObserver.SetSuccess += (sender, args) => { Log("========================= SetSuccess"); };
@@ -337,9 +359,11 @@ namespace ZenriDex.Droid.Lib.WebRTC
 
             // TrySet is used so that later success or error signals, after the task has already
             // finished, are ignored rather than throwing.
-            ConnectionSuccess += (sender, args) => { taskCompletionSource.TrySetResult(true); };
+            EventHandler<EventArgs> onConnectionSuccess = (sender, args) => { taskCompletionSource.TrySetResult(true); };
+            ConnectionSuccess += onConnectionSuccess;
 
-            ConnectionError += (sender, args) => { taskCompletionSource.TrySetException(args.Error); };
+            EventHandler<ErrorEventArgs> onConnectionError = (sender, args) => { taskCompletionSource.TrySetException(args.Error); };
+            ConnectionError += onConnectionError;
 
             // The factory must exist before CreatePeerConnection, which reads the
             // PeerConnectionFactory property.
@@ -361,7 +385,15 @@ namespace ZenriDex.Droid.Lib.WebRTC
 
             // Completes when the remote answer has been set, and faults with the exception carried
             // by ConnectionError.
-            await taskCompletionSource.Task;
+            try
+            {
+                await taskCompletionSource.Task;
+            }
+            finally
+            {
+                ConnectionSuccess -= onConnectionSuccess;
+                ConnectionError -= onConnectionError;
+            }
         }
 
         /// <summary>
@@ -432,7 +464,7 @@ namespace ZenriDex.Droid.Lib.WebRTC
             {
                 Log("========================= RemoveStream");
                 // Disposes the remote video track that OnAddStream captured.
-                VideoTrack.Dispose();
+                VideoTrack?.Dispose();
                 VideoTrack = null;
             };
 
@@ -505,7 +537,7 @@ namespace ZenriDex.Droid.Lib.WebRTC
 
         /// <summary>
         /// Applies the signalled SDP as the remote answer. Success raises ConnectionSuccess, which
-        /// ends the wait in StartWebRTCAsync; failure goes only to Error.
+        /// ends the wait in StartWebRTCAsync; failure goes to Error and ConnectionError.
         /// </summary>
         private EventHandler<AnswerReceivedEventArgs> OnAnswerReceived()
         {
@@ -526,6 +558,7 @@ namespace ZenriDex.Droid.Lib.WebRTC
                 {
                     Log("========================= SetRemoteDescription SetFailure");
                     Error?.Invoke(this, new ErrorEventArgs(new InvalidOperationException(innerArgs.Message)));
+                    ConnectionError?.Invoke(this, new ErrorEventArgs(new InvalidOperationException(innerArgs.Message)));
                 };
 
                 PeerConnection.SetRemoteDescription(sdpObserver, new SessionDescription(SessionDescription.TypeEnum.Answer, args.Sdp));
@@ -555,6 +588,7 @@ namespace ZenriDex.Droid.Lib.WebRTC
             Logger.Debug("======================== DisconnectReceived========================", LogsToWrite.Info);
 
             Error?.Invoke(this, new ErrorEventArgs(new InvalidOperationException("DisconnectReceived")));
+            ConnectionError?.Invoke(this, new ErrorEventArgs(new InvalidOperationException("DisconnectReceived")));
         }
 
         private void UnhookSignaling()
