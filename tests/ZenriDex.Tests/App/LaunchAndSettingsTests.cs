@@ -451,6 +451,19 @@ namespace ZenriDex.Tests.App
             OnMain(() => Detail.PopToRootAsync());
         }
 
+        // The backend names its versions as whole numbers, the current one at 1000 and the minimum at or below the app's
+        // version: signed in, the app offers the update in its optional dialog, not the mandatory one.
+        [Fact]
+        public void WholeNumberVersionsOfferTheOptionalUpdate()
+        {
+            var dialog = SignInWithAndroidPolicy("1", "1000");
+            var shown = ShownTexts(dialog);
+            Assert.Contains(Helper.Helper.GetLocalizedString("app_update_dialog_not_now"), shown);
+            Assert.DoesNotContain(Helper.Helper.GetLocalizedString("app_update_dialog_exit"), shown);
+            var notNow = OnMain(() => Tree(dialog).OfType<Button>().Single(b => b.IsVisible && b.Text == Helper.Helper.GetLocalizedString("app_update_dialog_not_now")));
+            OnMain(() => ((IButtonController)notNow).SendClicked());
+        }
+
         // The policy's minimum is above the app's version: signed in, the app shows the mandatory update dialog (update or
         // exit), which Back does not close.
         [Fact]
