@@ -266,6 +266,28 @@ namespace ZenriDex.Tests.App
             }
         }
 
+        // The OTA switch flips back, with its subtitle, when the hub does not take the change.
+        [Fact]
+        public async Task AdvancedSettingsOtaSwitchFlipsBackWhenTheHubRefuses()
+        {
+            var model = (AdvancedSettingsViewModel)Push(() => new AdvancedSettingsPage()).BindingContext;
+            var status = Info().S("status");
+            try
+            {
+                SignedInApp.Until(() => model.AdvancedOTAUpdatesVisible && model.AdvancedOTAUpdatesToggled, "OTA on");
+                app.Store(s => s.Gateway(Seed.Home).Info["status"] = "unreachable");
+                OnMain(() => model.AdvancedOTAUpdatesToggled = false);
+                SignedInApp.Until(() => model.AdvancedOTAUpdatesToggled
+                    && model.AdvancedOTAUpdatesSubtitle == Helper.Helper.GetLocalizedString("advanced_setting_OTA_subtitle_when_automatic_updates_enabled"), "OTA shown on again");
+                Assert.Equal("true", Info().S("otaAutoUpgrade"));
+            }
+            finally
+            {
+                app.Store(s => s.Gateway(Seed.Home).Info["status"] = status);
+                await Home();
+            }
+        }
+
         // B10: the edit-hub page's modules row lists the hue bridges; tapping one and confirming removes it.
         [Fact]
         public async Task ConnectedModulesListsAndRemovesABridge()
