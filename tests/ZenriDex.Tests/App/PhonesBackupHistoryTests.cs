@@ -334,5 +334,23 @@ namespace ZenriDex.Tests.App
             SignedInApp.Until(() => details.AlertDetailsPageModelProp?.alertName == "P3 alert", "the alert shown");
             OnMain(() => Nav.PopToRootAsync());
         }
+
+        // P3: the alert's details list the event that raised it with the event's whole text.
+        [Fact]
+        public void AlertDetailsShowTheWholeTextOfTheEvent()
+        {
+            app.WaitFor<QuickViewPage>();
+            var source = AddDoc("event", "Door opened");
+            var alert = app.Store(s => s.AddDoc(s.Gateway(Seed.Home), new JsonObject
+            {
+                ["tags"] = new JsonArray("alert"), ["deviceId"] = "000d6f0000000001", ["deviceName"] = "P", ["endpoint"] = "01", ["cluster_id"] = "0006",
+                ["defaultText"] = "P3 door alert", ["alertMsg"] = "P3 door alert", ["retired"] = false, ["sourceReports"] = new JsonArray(Ctx.Str(source["id"]))
+            }));
+            OpenPushFromBackground(Seed.Home, Ctx.Str(alert["id"]));
+            var details = (AlertDetailsViewModel)app.WaitFor<AlertDetailsPage>().BindingContext;
+            SignedInApp.Until(() => details.AlertDetailsPageModelProp?.ListOfEvents?.Count == 1, "the event listed");
+            Assert.Equal("Door opened", string.Concat(details.AlertDetailsPageModelProp.ListOfEvents[0].eventName.Spans.Select(s => s.Text)));
+            OnMain(() => Nav.PopToRootAsync());
+        }
     }
 }
