@@ -163,6 +163,18 @@ namespace ZenriDex.Tests.App
             SignedInApp.Until(() => app.Store(s => (bool?)Store.Incap(s.Gateway(Seed.Home).Device(Camera), "01", "C38A")["0003"]) == true, "mirror on at the camera");
         });
 
+        // When the camera can't take the mirror switch (it has left the home meanwhile), the switch turns back off.
+        [Fact]
+        public Task CameraSettingsMirrorTurnsBackWhenTheWriteFails() => OnCameraPage(page =>
+        {
+            OnMain(() => Views(page).OfType<CameraAdvanceSettingControl>().Select(c => (CameraAdvanceSettingControlModel)c.BindingContext).First().OnAdvanceSettingTappedCommand.Execute(null));
+            var settings = app.WaitFor<CameraAdvanceSettingsPage>();
+            var mirror = Views(settings).OfType<CameraMirrorControl>().Select(c => (CameraMirrorControlModel)c.BindingContext).First();
+            app.Store(s => s.Gateway(Seed.Home).Devices.RemoveAll(d => (string)d["id"] == Camera));
+            OnMain(() => mirror.IsMirrorToggled = true);
+            SignedInApp.Until(() => !mirror.IsMirrorToggled, "the switch off again");
+        });
+
         const string Camera = "000d6f00000c0001";
 
         /// <summary>Adds a camera to the home, has the app reload its devices, opens the camera's device page, runs body, then removes it.</summary>
