@@ -170,6 +170,25 @@ namespace ZenriDex.Tests.App
             OnMain(() => Nav.PopToRootAsync());
         }
 
+        // C5: the thermostat switched off through its mode picker shows its set-point grey, switched back to heating in
+        // the app's colour again.
+        [Fact]
+        public void ThermostatModeOffGreysTheSetPoint()
+        {
+            var thermostat = Control<ThermostatControlModel>(OpenDevice("dc_comfort", Thermostat));
+            var onColor = thermostat.ThermostatSetTempTextColor;
+            Assert.NotEqual(Color.Gray, onColor);
+            PopupAnswers.Queue.Enqueue(ZenriDex.Helper.Helper.GetLocalizedString("thermostate_mode_off"));
+            OnMain(() => thermostat.OnThermostateModeTapped.Execute(null));
+            SignedInApp.Until(() => app.Store(s => Attr(s, Thermostat, "FF80", "0000")) == "0", "mode off");
+            Assert.Equal(Color.Gray, thermostat.ThermostatSetTempTextColor);
+            PopupAnswers.Queue.Enqueue(ZenriDex.Helper.Helper.GetLocalizedString("thermostate_mode_heating"));
+            OnMain(() => thermostat.OnThermostateModeTapped.Execute(null));
+            SignedInApp.Until(() => app.Store(s => Attr(s, Thermostat, "FF80", "0000")) == "1", "mode heating");
+            Assert.Equal(onColor, thermostat.ThermostatSetTempTextColor);
+            OnMain(() => Nav.PopToRootAsync());
+        }
+
         // C6: the roller shutter's card starts its auto configuration and changes its direction.
         [Fact]
         public void RollerShutterConfiguresAndChangesDirection()
@@ -284,6 +303,23 @@ namespace ZenriDex.Tests.App
             OnMain(() => feed.FeedPortion = 3);
             OnMain(() => feed.FeedCommand.Execute(null));
             SignedInApp.Until(() => app.Store(s => Attr(s, Feeder, "FF96", "0000")) == "3", "3 portions fed");
+            OnMain(() => Nav.PopToRootAsync());
+        }
+
+        // CT4: the feeder's water UV switch shows the lamp the feeder reports switched on (after the app reloaded its devices);
+        // turned off, it switches the lamp off.
+        [Fact]
+        public void PetWaterUvSwitchTurnsOffTheLampTheFeederSwitchedOn()
+        {
+            void SetUv(bool on) => app.Store(s => { var gw = s.Gateway(Seed.Home); s.SetAttribute(gw, gw.Device(Feeder), "01", "FF96", "0100", on); s.Flush(); return 0; });
+            SetUv(false);
+            var control = Control<TuyaPetWaterControlModel>(OpenDevice("dc_appliances", Feeder));
+            SignedInApp.Until(() => control.IsWaterUVExposed && !control.IsSwitchToggled, "the UV switch off");
+            OnMain(async () => { await DependencyService.Get<ZenriDex.Data.Device.IDeviceService>().GetDevicesAsync(); });
+            SetUv(true);
+            SignedInApp.Until(() => control.IsSwitchToggled, "the UV switch on, as the feeder reports");
+            OnMain(() => control.IsSwitchToggled = false);
+            SignedInApp.Until(() => app.Store(s => Attr(s, Feeder, "FF96", "0100")) == "false", "the UV lamp off");
             OnMain(() => Nav.PopToRootAsync());
         }
 
