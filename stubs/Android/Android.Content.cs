@@ -1,6 +1,7 @@
 // Stands in for Android.Content (+ .PM, .Res) of Mono.Android (can't be had here): contexts, intents,
 // package information and resources as the code uses them. Without a device, a context answers from
-// this process: the package is the entry assembly, assets are files under the app's Assets folder,
+// this process: the package is the entry assembly, assets are files under the app's Assets folder (or
+// the folder ANDROID_ASSETS names, a run's own copy),
 // every permission is granted, and starting an activity or service runs it in-process.
 using System;
 using System.Collections.Generic;
@@ -266,6 +267,6 @@ namespace Android.Content.Res
 	[Register ("android/content/res/AssetManager", DoNotGenerateAcw = true)]
 	public sealed class AssetManager : Java.Lang.Object
 	{
-		public Stream Open (string fileName) => File.OpenRead (Path.Combine (AppContext.BaseDirectory, "Assets", fileName));
+		public Stream Open (string fileName) => File.OpenRead (Path.Combine (System.Environment.GetEnvironmentVariable ("ANDROID_ASSETS") ?? Path.Combine (AppContext.BaseDirectory, "Assets"), fileName));
 	}
 }

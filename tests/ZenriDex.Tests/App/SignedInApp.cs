@@ -36,7 +36,12 @@ namespace ZenriDex.Tests.App
                 setting.Value = setting.Value.Replace("127.0.0.1:5080", address);
             // The brand's App.config asset (which the widget reads beside them) too, by host name: the widget's
             // WebSocket library loses a connect to an IP address that completes at once (see WidgetJobsTests).
-            var asset = Path.Combine(AppContext.BaseDirectory, "Assets", "App.config");
+            // The run's own copy of the assets, so that runs side by side each name their own stand-in.
+            var assets = Directory.CreateDirectory(Path.Combine(data, "Assets")).FullName;
+            foreach (var file in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "Assets")))
+                File.Copy(file, Path.Combine(assets, Path.GetFileName(file)));
+            Environment.SetEnvironmentVariable("ANDROID_ASSETS", assets);
+            var asset = Path.Combine(assets, "App.config");
             File.WriteAllText(asset, Regex.Replace(File.ReadAllText(asset), @"(127\.0\.0\.1|localhost):\d+", "localhost:" + new Uri(Server.Url).Port));
 
             var demo = Server.Store.UserByName("demo");
