@@ -221,7 +221,8 @@ namespace ZalsaTor.Widget.Backend
 
                                 var signalled = semaphoreSlim.Wait(15000);
 
-                                webSocket.MessageReceived -= OnReceived;
+                                // OnReceived stays hooked until the socket is disposed: the library reads its handler
+                                // without a lock, so unhooking it while a later push comes in throws on the socket's thread.
                                 webSocket.Opened -= OnOpened;
                                 webSocket.Error -= OnError;
 
