@@ -89,7 +89,7 @@ namespace Backend
             return null;
         }
 
-        /// <summary>H1 login page and H2 refresh: a valid refresh cookie rotates both tokens, a bad one is 401.</summary>
+        /// <summary>The login page and the refresh: a valid refresh cookie rotates both tokens, a bad one is 401.</summary>
         IResult Authorize(HttpContext ctx)
         {
             var refresh = ctx.Request.Cookies[RefreshCookie];
@@ -124,7 +124,7 @@ namespace Backend
             return Page(200, "<p>Signed out.</p>");
         }
 
-        /// <summary>H4: {id, loc, ts, gwId} with the access token in Authorization; loc "home" or "away" is stored on the
+        /// <summary>{id, loc, ts, gwId} with the access token in Authorization; loc "home" or "away" is stored on the
         /// phone's FFAD 0002 as the number the app reads (0 until the phone reports, 1 home, 2 away).</summary>
         async Task<IResult> PhoneStatus(HttpContext ctx)
         {

@@ -87,10 +87,10 @@ namespace Backend
                 ((JsonObject)remote["data"])["endpoint"] = "01";
                 s.Tables["rocid_dict"].Add(remote);
             }
-            // Devices of issue 23: a roller shutter in the bedroom (window covering 0102: 0011 auto configuration running, 0017 mode, FF00 direction).
+            // A roller shutter in the bedroom (window covering 0102: 0011 auto configuration running, 0017 mode, FF00 direction).
             home.Devices.Add(Device("000d6f0000000401", "Roller shutter", "DALROFEN0901", "0202", "r2", Cap("0102", ("0011", 0), ("0017", 0), ("FF00", false))));
             s.Tables["rocid_dict"].Add(Rocid("DALROFEN0901", "dc_shade", "roller_shutter", "shutter"));
-            // Device of issue 39: a colour light in the living room (colour control 0300: 0003 and 0004 CIE x and y in 1/65536, 0007 colour temperature in mireds).
+            // A colour light in the living room (colour control 0300: 0003 and 0004 CIE x and y in 1/65536, 0007 colour temperature in mireds).
             home.Devices.Add(Device("000d6f0000000402", "Colour light", "DALROFEN0103", "0102", "r1", Cap("0006", ("0000", false)), Cap("0300", ("0003", 30000), ("0004", 26900), ("0007", 370))));
             s.Tables["rocid_dict"].Add(Rocid("DALROFEN0103", "dc_lights", "color_light", "light_color"));
             // A template: its body names each parameter as {id;placeholder}; a device parameter lists the device types it takes (config)

@@ -1,6 +1,6 @@
 // The Android-only jobs of the Brivalia head, each started from its entry class on the Android stand-in
-// against the running signed-in app: the home-screen widget (Q1, Q2), the splash hand-off (R1) and pushes it hands on
-// from the background (P3, K6), an invitation link (R2), the geofence foreground service (R3) and local notifications (R4).
+// against the running signed-in app: the home-screen widget, the splash hand-off and pushes it hands on
+// from the background, an invitation link, the geofence foreground service and local notifications.
 using System.Linq;
 using System.Text.Json.Nodes;
 using Android.Appwidget;
@@ -37,7 +37,7 @@ namespace ZenriDex.Tests.Android
         static Notification Shown(string title) => ((NotificationManager)Context.GetSystemService(Context.NotificationService))
             .GetActiveNotifications().Select(n => n.Notification).LastOrDefault(n => n.Extras.GetString("android.title") == title);
 
-        // Q1: the widget's update button (on the home screen, the app in the background) fetches the home's state: a cached
+        // The widget's update button (on the home screen, the app in the background) fetches the home's state: a cached
         // "unreachable" gives way to the mode buttons, the backend's mode highlighted.
         [Fact]
         public void WidgetUpdateShowsTheHomesModeFromTheBackend()
@@ -61,7 +61,7 @@ namespace ZenriDex.Tests.Android
             }
         }
 
-        // Q1: with the home's gateway not ready, the widget's update shows the app's "gateway unreachable" text.
+        // With the home's gateway not ready, the widget's update shows the app's "gateway unreachable" text.
         [Fact]
         public void WidgetUpdateShowsAnUnreachableHome()
         {
@@ -83,7 +83,7 @@ namespace ZenriDex.Tests.Android
             }
         }
 
-        // Q2: the widget's mode buttons set the home's mode.
+        // The widget's mode buttons set the home's mode.
         [Fact]
         public void WidgetModeButtonsSetTheHomeMode()
         {
@@ -101,7 +101,7 @@ namespace ZenriDex.Tests.Android
             }
         }
 
-        // R1: a tapped push opens the launcher (splash), which hands the push's data and its link on to the running main
+        // A tapped push opens the launcher (splash), which hands the push's data and its link on to the running main
         // activity; back in front, the app opens the push's device.
         [Fact]
         public void SplashHandsPushDataAndLinkToTheApp()
@@ -149,7 +149,7 @@ namespace ZenriDex.Tests.Android
             Context.StartActivity(intent);
         }
 
-        // K6: a "what's new" push tapped while the app is shown opens what's new once the app is back in front.
+        // A "what's new" push tapped while the app is shown opens what's new once the app is back in front.
         [Fact]
         public void WhatsNewPushOpensWhatsNew()
         {
@@ -160,7 +160,7 @@ namespace ZenriDex.Tests.Android
             SignedInApp.Until(() => ZenriDex.App.WebsocketManager.IsRunning, "the app connected again");
         }
 
-        // P3: an alert push opens the alert; the next push, of a device in the other home, switches to that home and opens
+        // An alert push opens the alert; the next push, of a device in the other home, switches to that home and opens
         // the device, not the alert again.
         [Fact]
         public void DevicePushOfTheOtherHomeSwitchesHomeAndOpensTheDevice()
@@ -190,7 +190,7 @@ namespace ZenriDex.Tests.Android
             }
         }
 
-        // R2: an invitation link opens the invitation popup; accepting it joins the home and switches to it.
+        // An invitation link opens the invitation popup; accepting it joins the home and switches to it.
         [Fact]
         public void InvitationLinkJoinsTheInvitedHome()
         {
@@ -220,7 +220,7 @@ namespace ZenriDex.Tests.Android
             service.RequestMetadata(state.GetLoginResponse).Wait();
         }
 
-        // R3: the app's start message runs the geofence service in the foreground with its notification; the stop message ends it.
+        // The app's start message runs the geofence service in the foreground with its notification; the stop message ends it.
         [Fact]
         public void GeofenceServiceShowsItsNotificationWhileRunning()
         {
@@ -230,7 +230,7 @@ namespace ZenriDex.Tests.Android
             SignedInApp.Until(() => Shown("Brivalia") == null, "the notification gone");
         }
 
-        // R4: a local notification broadcast shows a system notification with its title and message.
+        // A local notification broadcast shows a system notification with its title and message.
         [Fact]
         public void AlarmBroadcastShowsANotification()
         {

@@ -31,22 +31,22 @@ namespace ZenriDex.Tests.Android
 {
     public class ObrobexJobsTests
     {
-        // M6: wizard > Tuya > a Tuya device > Wi-Fi details > help > next: the Android Tuya service (001, registered by its
+        // Wizard > Tuya > a Tuya device > Wi-Fi details > help > next: the Android Tuya service (001, registered by its
         // [assembly: Dependency]) starts the Tuya SDK's EZ configuration with the home Wi-Fi and the backend's token.
         [Fact]
         public void TuyaWizardStartsEzPairingInTheTuyaSdk() => Run(nameof(TuyaWizardStartsEzPairingInTheTuyaSdk));
 
-        // R1, P3: a tapped push starts the closed app (the launcher, the splash, hands it to the main activity): once the
+        // A tapped push starts the closed app (the launcher, the splash, hands it to the main activity): once the
         // landing page is up, the app switches to the push's home, the second one, and opens the push's device there.
         [Fact]
         public void PushThatStartsTheAppOpensItsDeviceInItsHome() => Run(nameof(PushThatStartsTheAppOpensItsDeviceInItsHome));
 
-        // P3 in the background: Home is pressed and a device push tapped; the splash's hand-off creates a second main
+        // A device push in the background: Home is pressed and a device push tapped; the splash's hand-off creates a second main
         // activity (SingleTop, the splash on top), whose app comes up signed in and opens the push's device.
         [Fact]
         public void DevicePushTappedInTheBackgroundOpensItsDevice() => Run(nameof(DevicePushTappedInTheBackgroundOpensItsDevice));
 
-        // A2 after the README start: a new user (nothing stored) signs in at the login page's web form and lands on the
+        // After the README start: a new user (nothing stored) signs in at the login page's web form and lands on the
         // dashboard; when the backend is then lost, the app keeps trying with the reconnecting popup up.
         [Fact]
         public void NewUserSignedInKeepsReconnectingWhenTheBackendIsLost() => Run(nameof(NewUserSignedInKeepsReconnectingWhenTheBackendIsLost));

@@ -85,7 +85,7 @@ namespace ZenriDex.Tests.App
         void Report(string id, Action<JsonObject> change) =>
             app.Store(s => { var gw = s.Gateway(Seed.Home); var device = gw.Device(id); change(device); Handlers.DeviceReport(s, gw, device); s.Flush(); return 0; });
 
-        // C1: a dashboard category tile opens the list of that category's devices.
+        // A dashboard category tile opens the list of that category's devices.
         [Fact]
         public void DashboardTileListsTheCategorysDevices()
         {
@@ -97,7 +97,7 @@ namespace ZenriDex.Tests.App
             Assert.DoesNotContain("Smart plug", names);
         }
 
-        // C1: a room in the room list opens the list of that room's devices, each reachable row with its switch.
+        // A room in the room list opens the list of that room's devices, each reachable row with its switch.
         [Fact]
         public void RoomListsItsDevices()
         {
@@ -121,7 +121,7 @@ namespace ZenriDex.Tests.App
             Assert.True(rows.Single(r => r.Name == "Dimmer").SwitchVisible);
         }
 
-        // C2: a row's switch turns the device on; the row follows the state the device reports.
+        // A row's switch turns the device on; the row follows the state the device reports.
         [Fact]
         public void RowSwitchTurnsThePlugOnAndFollowsItsReports()
         {
@@ -135,7 +135,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => Nav.PopToRootAsync());
         }
 
-        // C3 + C4: tapping the dimmer's row opens its page; its slider dims the lamp.
+        // Tapping the dimmer's row opens its page; its slider dims the lamp.
         [Fact]
         public void DimmerPageSliderSetsTheLevel()
         {
@@ -146,7 +146,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => Nav.PopToRootAsync());
         }
 
-        // C4: the colour light's white slider sends its colour temperature, its colour slider its colour.
+        // The colour light's white slider sends its colour temperature, its colour slider its colour.
         [Fact]
         public void ColorLightSlidersSendTemperatureAndColor()
         {
@@ -158,7 +158,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => Nav.PopToRootAsync());
         }
 
-        // C5: the thermostat's set-point picker sends the chosen temperature.
+        // The thermostat's set-point picker sends the chosen temperature.
         [Fact]
         public void ThermostatTemperatureIsSet()
         {
@@ -170,7 +170,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => Nav.PopToRootAsync());
         }
 
-        // C5: the thermostat switched off through its mode picker shows its set-point grey, switched back to heating in
+        // The thermostat switched off through its mode picker shows its set-point grey, switched back to heating in
         // the app's colour again.
         [Fact]
         public void ThermostatModeOffGreysTheSetPoint()
@@ -189,7 +189,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => Nav.PopToRootAsync());
         }
 
-        // C6: the roller shutter's card starts its auto configuration and changes its direction.
+        // The roller shutter's card starts its auto configuration and changes its direction.
         [Fact]
         public void RollerShutterConfiguresAndChangesDirection()
         {
@@ -205,7 +205,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => Nav.PopToRootAsync());
         }
 
-        // C6: the shutter's report that its configuration is done (0011 = 0) offers Start again on its card.
+        // The shutter's report that its configuration is done (0011 = 0) offers Start again on its card.
         [Fact]
         public void RollerShutterOffersStartAgainWhenItsConfigurationIsDone()
         {
@@ -217,7 +217,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => Nav.PopToRootAsync());
         }
 
-        // C6: the door lock's switch unlocks and locks the door.
+        // The door lock's switch unlocks and locks the door.
         [Fact]
         public void DoorLockSwitchUnlocksAndLocks()
         {
@@ -229,7 +229,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => Nav.PopToRootAsync());
         }
 
-        // C7: the sensor's temperature tile opens a chart of its reports; its history tile lists its events.
+        // The sensor's temperature tile opens a chart of its reports; its history tile lists its events.
         [Fact]
         public void SensorGraphAndHistoryShowItsReports()
         {
@@ -245,7 +245,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => Nav.PopToRootAsync());
         }
 
-        // C8: the motion settings card opens the settings page, whose sensitivity goes to the sensor.
+        // The motion settings card opens the settings page, whose sensitivity goes to the sensor.
         [Fact]
         public void MotionSettingsSendTheSensitivity()
         {
@@ -259,7 +259,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => Nav.PopToRootAsync());
         }
 
-        // C9: a timer switches the plug off after the chosen time, not before; stopping it cancels the switch-off.
+        // A timer switches the plug off after the chosen time, not before; stopping it cancels the switch-off.
         [Fact]
         public void TimerSwitchesOffAfterTheChosenTimeUnlessStopped()
         {
@@ -279,7 +279,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => Nav.PopToRootAsync());
         }
 
-        // CT3: the robot vacuum's mode picker sets the cleaning mode.
+        // The robot vacuum's mode picker sets the cleaning mode.
         [Fact]
         public void VacuumModePickerSetsTheMode()
         {
@@ -293,7 +293,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => Nav.PopToRootAsync());
         }
 
-        // CT4: feeding now dispenses the feeder's set portion.
+        // Feeding now dispenses the feeder's set portion.
         [Fact]
         public void PetFeederFeedsThePortion()
         {
@@ -306,7 +306,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => Nav.PopToRootAsync());
         }
 
-        // CT4: the feeder's water UV switch shows the lamp the feeder reports switched on (after the app reloaded its devices);
+        // The feeder's water UV switch shows the lamp the feeder reports switched on (after the app reloaded its devices);
         // turned off, it switches the lamp off.
         [Fact]
         public void PetWaterUvSwitchTurnsOffTheLampTheFeederSwitchedOn()
@@ -323,7 +323,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => Nav.PopToRootAsync());
         }
 
-        // C12: the device info opens its firmware page, which schedules the available upgrade and follows the device's
+        // The device info opens its firmware page, which schedules the available upgrade and follows the device's
         // progress to its new version.
         [Fact]
         public void FirmwareUpgradeShowsProgressAndTheNewVersion()

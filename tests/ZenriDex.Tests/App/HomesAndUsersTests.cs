@@ -58,7 +58,7 @@ namespace ZenriDex.Tests.App
 
         string Selected => ((ZenriDex.State.DALROFENState)app.App.State).CurrentGatewayId;
 
-        // B1: the menu's home switcher makes another home the active one; picking the first home switches back.
+        // The menu's home switcher makes another home the active one; picking the first home switches back.
         [Fact]
         public async Task SelectHubSwitchesTheActiveHome()
         {
@@ -78,7 +78,7 @@ namespace ZenriDex.Tests.App
             }
         }
 
-        // B2: the dashboard's add screen leads to the activation page, whose two codes activate the unclaimed gateway.
+        // The dashboard's add screen leads to the activation page, whose two codes activate the unclaimed gateway.
         [Fact]
         public async Task AddHubActivatesAGatewayByItsCodes()
         {
@@ -109,7 +109,7 @@ namespace ZenriDex.Tests.App
             }
         }
 
-        // B2: a code the backend doesn't know shows the check's own error, and no gateway is claimed.
+        // A code the backend doesn't know shows the check's own error, and no gateway is claimed.
         [Fact]
         public async Task AddHubWithAWrongCodeShowsTheChecksError()
         {
@@ -133,7 +133,7 @@ namespace ZenriDex.Tests.App
             }
         }
 
-        // B3: the edit-hub page's name prompt renames the home in the backend and on the page.
+        // The edit-hub page's name prompt renames the home in the backend and on the page.
         [Fact]
         public async Task EditHubRenamesTheHome()
         {
@@ -150,7 +150,7 @@ namespace ZenriDex.Tests.App
             finally { await Home(); }
         }
 
-        // B4: the edit-hub page's time zone list sets the home's time zone.
+        // The edit-hub page's time zone list sets the home's time zone.
         [Fact]
         public async Task TimeZonePageSetsTheHomeTimeZone()
         {
@@ -169,7 +169,7 @@ namespace ZenriDex.Tests.App
             finally { await Home(); }
         }
 
-        // B5: the edit-hub page's unit list switches the home between °F and °C.
+        // The edit-hub page's unit list switches the home between °F and °C.
         [Fact]
         public async Task TempUnitPageSetsTheHomeUnit()
         {
@@ -188,7 +188,7 @@ namespace ZenriDex.Tests.App
             finally { await Home(); }
         }
 
-        // B6: the hub location page, opened as the rule wizard's location command opens it (the wizard page itself can't be
+        // The hub location page, opened as the rule wizard's location command opens it (the wizard page itself can't be
         // built on the host: its toolbar item edits the toolbar list inline), shows the saved pin, saves a tapped one and removes it.
         [Fact]
         public async Task HubLocationPageSavesAndRemovesTheLocation()
@@ -212,7 +212,7 @@ namespace ZenriDex.Tests.App
             }
         }
 
-        // B7: the time offset page (nothing opens it; started as its own entry) loads and saves the sun offsets.
+        // The time offset page (nothing opens it; started as its own entry) loads and saves the sun offsets.
         [Fact]
         public async Task TimeOffsetPageSavesTheSunOffsets()
         {
@@ -235,7 +235,7 @@ namespace ZenriDex.Tests.App
             }
         }
 
-        // B9: the advanced settings page (nothing opens it) switches OTA auto-upgrade and leads to the Zigbee and Wi-Fi channels.
+        // The advanced settings page (nothing opens it) switches OTA auto-upgrade and leads to the Zigbee and Wi-Fi channels.
         [Fact]
         public async Task AdvancedSettingsSetOtaAndChannels()
         {
@@ -288,7 +288,7 @@ namespace ZenriDex.Tests.App
             }
         }
 
-        // B10: the edit-hub page's modules row lists the hue bridges; tapping one and confirming removes it.
+        // The edit-hub page's modules row lists the hue bridges; tapping one and confirming removes it.
         [Fact]
         public async Task ConnectedModulesListsAndRemovesABridge()
         {
@@ -306,7 +306,7 @@ namespace ZenriDex.Tests.App
             finally { await Home(); }
         }
 
-        // B11 + B12: a virtual home is created on the create-homes page (opened only by the setup flow's first question, which
+        // A virtual home is created on the create-homes page (opened only by the setup flow's first question, which
         // nothing opens), becomes the active home and is removed on the remove-home page (nothing opens it).
         [Fact]
         public async Task VirtualHomeIsCreatedAndRemoved()
@@ -333,7 +333,7 @@ namespace ZenriDex.Tests.App
             }
         }
 
-        // B11 (migrate): the confirm page (opened by the setup flow's first question; started there) moves the active
+        // Migrating: the confirm page (opened by the setup flow's first question; started there) moves the active
         // physical gateway's devices, rooms, rules and scenes into a new home.
         [Fact]
         public async Task PhysicalGatewayIsMigratedIntoANewHome()
@@ -363,7 +363,7 @@ namespace ZenriDex.Tests.App
 
         static ZenriDex.Data.Gateway.IGatewayService DependencyServiceGateway() => DependencyService.Get<ZenriDex.Data.Gateway.IGatewayService>();
 
-        // I1 + I3: the menu's user list shows owner, user and pending invitation; tapping a user and confirming removes the user.
+        // The menu's user list shows owner, user and pending invitation; tapping a user and confirming removes the user.
         [Fact]
         public async Task ManageUsersListsAndRemovesAUser()
         {
@@ -384,7 +384,7 @@ namespace ZenriDex.Tests.App
             }
         }
 
-        // I2: the add-user page invites an e-mail address; the invitation appears in the backend.
+        // The add-user page invites an e-mail address; the invitation appears in the backend.
         [Fact]
         public async Task AddNewUserInvitesByEmail()
         {

@@ -35,7 +35,7 @@ namespace ZenriDex.Tests.App
 
         public LaunchAndSettingsTests(SignedInApp app) { this.app = app.Home(); }
 
-        // A4: the menu's logout ends the session at the backend, forgets the tokens and shows the login page.
+        // The menu's logout ends the session at the backend, forgets the tokens and shows the login page.
         [Fact]
         public void MenuLogoutRevokesTheTokensAndShowsTheLoginPage()
         {
@@ -49,7 +49,7 @@ namespace ZenriDex.Tests.App
             app.WaitFor<QuickViewPage>();
         }
 
-        // A2: signed out (here by the reconnect popup, shown when the connection is lost), the login page's web
+        // Signed out (here by the reconnect popup, shown when the connection is lost), the login page's web
         // form signs in: a wrong password keeps the form, the right one stores the user's tokens and lands on the dashboard.
         [Fact]
         public void LoginFormSignsInAndLandsOnTheDashboard()
@@ -76,7 +76,7 @@ namespace ZenriDex.Tests.App
             SignInAtTheWebForm("demo", "demo");
         }
 
-        // A1: with no token stored, the start screen signs in with the token cookie the web sign-in left in the web view.
+        // With no token stored, the start screen signs in with the token cookie the web sign-in left in the web view.
         [Fact]
         public void StoredCookieSignsInFromTheStartScreen()
         {
@@ -93,7 +93,7 @@ namespace ZenriDex.Tests.App
             }
         }
 
-        // A1: a token cookie the backend has revoked (its refresh cookie too) is rejected at the connection's upgrade: the
+        // A token cookie the backend has revoked (its refresh cookie too) is rejected at the connection's upgrade: the
         // start screen clears the cookies and opens the web sign-in, whose new cookie then signs in.
         [Fact]
         public void RevokedCookieFromTheStartScreenOpensTheWebSignIn()
@@ -114,7 +114,7 @@ namespace ZenriDex.Tests.App
             global::Android.Webkit.CookieManager.Instance.RemoveAllCookie();
         }
 
-        // A1: a web sign-in whose page fails to load (its host unreachable) opens the login form with the connection error.
+        // A web sign-in whose page fails to load (its host unreachable) opens the login form with the connection error.
         [Fact]
         public void WebSignInThatFailsToLoadOpensTheLoginFormWithTheConnectionError()
         {
@@ -144,7 +144,7 @@ namespace ZenriDex.Tests.App
             }
         }
 
-        // A3: back from the background with its access token expired, the app gets new tokens with its refresh
+        // Back from the background with its access token expired, the app gets new tokens with its refresh
         // token (which the backend then retires) and connects again, still on the dashboard.
         [Fact]
         public void ResumeWithAnExpiredTokenRefreshesTheTokensAndReconnects()
@@ -161,7 +161,7 @@ namespace ZenriDex.Tests.App
             Assert.IsType<QuickViewPage>(app.Shown);
         }
 
-        // A3: resumed when the backend no longer takes the refresh token, the app forgets its tokens and asks to sign in.
+        // Resumed when the backend no longer takes the refresh token, the app forgets its tokens and asks to sign in.
         [Fact]
         public void ResumeWithARejectedRefreshTokenShowsTheLoginPage()
         {
@@ -177,7 +177,7 @@ namespace ZenriDex.Tests.App
             app.WaitFor<QuickViewPage>();
         }
 
-        // K1: About (menu) shows the app's version; its imprint opens the channel's imprint page, its licences the libraries.
+        // About (menu) shows the app's version; its imprint opens the channel's imprint page, its licences the libraries.
         [Fact]
         public void AboutShowsTheVersionTheImprintAndTheLicences()
         {
@@ -194,7 +194,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => Detail.PopToRootAsync());
         }
 
-        // K1: menu > app settings: ten taps on the version number turn expert mode (the build line) on, kept for
+        // Menu > app settings: ten taps on the version number turn expert mode (the build line) on, kept for
         // the page opened again; ten more turn it off.
         [Fact]
         public void TenTapsOnTheVersionToggleExpertMode()
@@ -210,7 +210,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => Detail.PopToRootAsync());
         }
 
-        // K2: menu > app settings > appearance switches the app to the brand's dark theme and keeps the choice, and back.
+        // Menu > app settings > appearance switches the app to the brand's dark theme and keeps the choice, and back.
         [Fact]
         public void AppearanceSwitchesToTheDarkThemeAndBack()
         {
@@ -227,7 +227,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => Detail.PopToRootAsync());
         }
 
-        // K3: My account (menu) shows the signed-in user's account.
+        // My account (menu) shows the signed-in user's account.
         [Fact]
         public void MyAccountShowsTheUsersAccount()
         {
@@ -240,7 +240,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => Detail.PopToRootAsync());
         }
 
-        // K5: Support (menu) offers the channel's news and opens its contact page.
+        // Support (menu) offers the channel's news and opens its contact page.
         [Fact]
         public void SupportOpensTheContactPage()
         {
@@ -253,7 +253,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => Detail.PopToRootAsync());
         }
 
-        // K5: Support (menu) > submit feedback: the rating and the comment go to the backend with the user; a low rating
+        // Support (menu) > submit feedback: the rating and the comment go to the backend with the user; a low rating
         // is thanked for.
         [Fact]
         public void FeedbackSendsTheRatingAndTheComment()
@@ -278,7 +278,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => Detail.PopToRootAsync());
         }
 
-        // K7: the favourite devices page (its menu row) keeps a device added to the home's favourites (its row's add
+        // The favourite devices page (its menu row) keeps a device added to the home's favourites (its row's add
         // icon), shown among them when the page is opened again; removed (its row's remove icon), it is among the others again.
         [Fact]
         public void FavouriteDeviceIsKeptForTheHome()
@@ -297,7 +297,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => Detail.PopToRootAsync());
         }
 
-        // K7: on the favourite devices page, favourites added (their rows' add icon) come last, a favourite's row dragged onto
+        // On the favourite devices page, favourites added (their rows' add icon) come last, a favourite's row dragged onto
         // the row above it goes before it, and the page opened again from the menu shows that order.
         [Fact]
         public void FavouriteDeviceDraggedUpKeepsItsPlace()
@@ -333,7 +333,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => Detail.PopToRootAsync());
         }
 
-        // K7: the favourite scenes page (its menu row) keeps the home's scene chosen as favourite (its row's add icon),
+        // The favourite scenes page (its menu row) keeps the home's scene chosen as favourite (its row's add icon),
         // shown among them when the page is opened again.
         [Fact]
         public void FavouriteSceneIsKeptForTheHome()

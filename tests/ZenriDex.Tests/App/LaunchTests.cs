@@ -14,7 +14,7 @@ namespace ZenriDex.Tests.App
 
         public LaunchTests(SignedInApp app) { this.app = app.Home(); }
 
-        // A1: with stored tokens the app signs in by itself and lands on the dashboard of the first home.
+        // With stored tokens the app signs in by itself and lands on the dashboard of the first home.
         [Fact]
         public void StoredTokensLandOnTheHomeDashboard()
         {
@@ -24,7 +24,7 @@ namespace ZenriDex.Tests.App
             Assert.NotNull(dashboard.BindingContext);
         }
 
-        // B8: the dashboard's mode buttons set the home's mode in the backend.
+        // The dashboard's mode buttons set the home's mode in the backend.
         [Fact]
         public void DashboardModeButtonSetsTheHomeMode()
         {

@@ -29,7 +29,7 @@ namespace ZenriDex.Tests.App
 
         Xamarin.Forms.INavigation Nav => ((LandingPage)app.App.MainPage).Detail.Navigation;
 
-        // M1: dashboard "+" > add device > a device's instructions > pair: the gateway pairs and the joined device is listed.
+        // Dashboard "+" > add device > a device's instructions > pair: the gateway pairs and the joined device is listed.
         [Fact]
         public async Task AddDeviceFromTheInstructionListPairsADevice()
         {
@@ -49,7 +49,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => Nav.PopToRootAsync());
         }
     
-        // M3: menu > edit home > Z-Wave: exclusion mode puts the gateway's controller in exclusion; a confirmed reset ends it.
+        // Menu > edit home > Z-Wave: exclusion mode puts the gateway's controller in exclusion; a confirmed reset ends it.
         [Fact]
         public async Task ZWaveSettingsStartExclusionAndResetTheController()
         {
@@ -67,7 +67,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => Nav.PopToRootAsync());
         }
 
-        // M4: in a secure Z-Wave inclusion the gateway asks for S2 keys, then for the DSK: the popup grants the keys left on,
+        // In a secure Z-Wave inclusion the gateway asks for S2 keys, then for the DSK: the popup grants the keys left on,
         // the prompt reports the typed DSK.
         [Fact]
         public void ZWaveS2KeyRequestAndDskPromptAnswerTheGateway()
@@ -87,7 +87,7 @@ namespace ZenriDex.Tests.App
             SignedInApp.Until(() => app.Store(s => (string)s.Gateway(Seed.Home).Info["zwaveDsk"]) == "12345", "the DSK at the gateway");
         }
 
-        // C11: a failed Z-Wave node's removal page > force remove: the gateway drops the node and the page closes once, though
+        // A failed Z-Wave node's removal page > force remove: the gateway drops the node and the page closes once, though
         // both the tap and the gateway's removal message close it.
         [Fact]
         public async Task ForceRemoveDropsTheNodeAndClosesItsPageOnce()
@@ -106,7 +106,7 @@ namespace ZenriDex.Tests.App
             Assert.IsType<QuickViewPage>(app.Shown);
         }
     
-        // N1: a camera's device page > watch stream: the camera page asks the backend (C38A) for the stream and hands its URL to the player.
+        // A camera's device page > watch stream: the camera page asks the backend (C38A) for the stream and hands its URL to the player.
         [Fact]
         public Task CameraWatchStreamGetsTheStreamUrl() => OnCameraPage(page =>
         {
@@ -115,7 +115,7 @@ namespace ZenriDex.Tests.App
             SignedInApp.Until(() => stream.StreamUrl == "rtsp://127.0.0.1:8554/" + Camera, "the stream URL");
         });
 
-        // N2: dashboard > Cameras > Front door camera > watch: the player plays the stream and the countdown runs from 60; at the
+        // Dashboard > Cameras > Front door camera > watch: the player plays the stream and the countdown runs from 60; at the
         // minute's end the player stops and the continue button shows, and continue plays the stream again; back stops the player.
         [Fact]
         public void WatchedCameraCountsDownAndContinuePlaysAgain()
@@ -153,7 +153,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => Nav.PopToRootAsync());
         }
 
-        // N3: a camera's device page > advanced settings > mirror switch: the camera's mirror attribute is written.
+        // A camera's device page > advanced settings > mirror switch: the camera's mirror attribute is written.
         [Fact]
         public Task CameraSettingsMirrorIsWrittenToTheCamera() => OnCameraPage(page =>
         {

@@ -61,7 +61,7 @@ namespace ZenriDex.Tests.App
         // The location page, opened from its menu row.
         ManageLocationViewModel OpenManageLocation() => (ManageLocationViewModel)Menu<ManageLocationPage>("manage_location_page_title").BindingContext;
 
-        // J1: "this phone" on the location page opens the smartphone wizard, which registers the phone on the home;
+        // "this phone" on the location page opens the smartphone wizard, which registers the phone on the home;
         // back on the location page, it is shown as this phone.
         [Fact]
         public void ThisPhoneIsRegisteredAsPresenceDevice()
@@ -90,7 +90,7 @@ namespace ZenriDex.Tests.App
             return manage;
         }
 
-        // R3: this phone registered on the home with its tracking turned on in its location settings (which watches the
+        // This phone registered on the home with its tracking turned on in its location settings (which watches the
         // home's region): entering the region reports the phone at home to the backend, leaving it away.
         [Fact]
         public void EnteringAndLeavingTheHomeReportThePhonesPresence()
@@ -115,7 +115,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => Nav.PopToRootAsync());
         }
 
-        // J4: another paired phone is listed on the location page and deleted there.
+        // Another paired phone is listed on the location page and deleted there.
         [Fact]
         public void OtherPhoneIsListedAndDeleted()
         {
@@ -129,7 +129,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => Nav.PopToRootAsync());
         }
 
-        // J2: the location page's home location entry saves a tapped position with geofencing on and its radius.
+        // The location page's home location entry saves a tapped position with geofencing on and its radius.
         [Fact]
         public void HomeLocationAndGeofenceRadiusAreSaved()
         {
@@ -189,7 +189,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => DependencyService.Get<IGatewayService>().SelectGatewayAsync(Seed.Home));
         }
 
-        // J3: a phone opened from the location page turns its presence tracking off in its location settings sheet.
+        // A phone opened from the location page turns its presence tracking off in its location settings sheet.
         [Fact]
         public void PhoneTrackingIsTurnedOff()
         {
@@ -238,7 +238,7 @@ namespace ZenriDex.Tests.App
             ["defaultText"] = text, ["alertMsg"] = text, ["retired"] = false, ["sourceReports"] = new JsonArray()
         }));
 
-        // P1: the history tab lists the home's events; its filter shows the alerts alone.
+        // The history tab lists the home's events; its filter shows the alerts alone.
         [Fact]
         public void HistoryTabListsEventsAndFiltersAlerts()
         {
@@ -260,7 +260,7 @@ namespace ZenriDex.Tests.App
             });
         }
 
-        // P1/P2: while the history tab is shown, a new event of the home comes as a row showing its text and its time.
+        // While the history tab is shown, a new event of the home comes as a row showing its text and its time.
         [Fact]
         public void HistoryTabShowsANewEventWithItsTextAndTime()
         {
@@ -293,7 +293,7 @@ namespace ZenriDex.Tests.App
             SignedInApp.Until(() => ZenriDex.App.WebsocketManager.IsRunning, "the app connected again");
         }
 
-        // O1: the only page that reads the integrations is the pairing wizard's partner step: after the partner's sign-in
+        // The only page that reads the integrations is the pairing wizard's partner step: after the partner's sign-in
         // it looks the partner up among the account's active integrations and closes once it is linked.
         [Fact]
         public void LinkedPartnerIsFoundAmongActiveIntegrations()
@@ -307,7 +307,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => Nav.PopToRootAsync());
         }
 
-        // O2: with the connected-car integration on the account the home is a car gateway, and its alert push opens the car page.
+        // With the connected-car integration on the account the home is a car gateway, and its alert push opens the car page.
         [Fact]
         public async Task CarAlertPushOpensTheCarPage()
         {
@@ -324,7 +324,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => gateways.SelectGatewayAsync(Seed.Home));
         }
 
-        // P3: a tapped alert push (gateway and alert id) opens the alert's details when the app comes back to the front.
+        // A tapped alert push (gateway and alert id) opens the alert's details when the app comes back to the front.
         [Fact]
         public async Task AlertPushOpensTheAlertDetails()
         {
@@ -335,7 +335,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => Nav.PopToRootAsync());
         }
 
-        // P3: the alert's details list the event that raised it with the event's whole text.
+        // The alert's details list the event that raised it with the event's whole text.
         [Fact]
         public void AlertDetailsShowTheWholeTextOfTheEvent()
         {

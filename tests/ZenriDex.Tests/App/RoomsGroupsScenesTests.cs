@@ -49,7 +49,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => Nav.PopToRootAsync());
         }
 
-        // D1: the side menu's rooms entry lists the home's rooms.
+        // The side menu's rooms entry lists the home's rooms.
         [Fact]
         public void RoomsMenuListsTheHomeRooms()
         {
@@ -57,7 +57,7 @@ namespace ZenriDex.Tests.App
             Until(() => new[] { "Living room", "Bedroom" }.All(n => rooms.RoomsList.Any(r => r.Name == n)), "the seed rooms");
         }
 
-        // D2: add room, pick a predefined room, save: the home has the room and the room list shows it.
+        // Add room, pick a predefined room, save: the home has the room and the room list shows it.
         [Fact]
         public async Task CreateRoomAddsItToTheHomeAndTheList()
         {
@@ -76,7 +76,7 @@ namespace ZenriDex.Tests.App
             Until(() => rooms.RoomsList.Any(r => r.Name == pick.Name), "the room in the list");
         }
 
-        // D3: the device's room picker puts the smart plug into the bedroom (moved back at the end).
+        // The device's room picker puts the smart plug into the bedroom (moved back at the end).
         [Fact]
         public async Task SelectRoomPutsTheDeviceInTheRoom()
         {
@@ -97,7 +97,7 @@ namespace ZenriDex.Tests.App
             }
         }
 
-        // D4: editing the room list and dragging the last room to the top saves that order; the room list follows it.
+        // Editing the room list and dragging the last room to the top saves that order; the room list follows it.
         [Fact]
         public async Task ReorderRoomsSavesTheNewOrder()
         {
@@ -122,7 +122,7 @@ namespace ZenriDex.Tests.App
             Assert.Equal(last.Id, State.RoomsOrder.Last());
         }
 
-        // D4: the living room's "move to another room" page moves the ceiling light into the bedroom (picked on the room
+        // The living room's "move to another room" page moves the ceiling light into the bedroom (picked on the room
         // picker), and the bedroom's device editor takes it out of the room (confirmed); it goes back at the end.
         [Fact]
         public async Task MoveDevicesBetweenRoomsStoresThem()
@@ -160,7 +160,7 @@ namespace ZenriDex.Tests.App
             }
         }
 
-        // D5: removing a room in the room editor (confirmed) deletes it in the home and drops it from the room list.
+        // Removing a room in the room editor (confirmed) deletes it in the home and drops it from the room list.
         [Fact]
         public async Task RemoveRoomDeletesIt()
         {
@@ -179,7 +179,7 @@ namespace ZenriDex.Tests.App
             Until(() => rooms.RoomsList.All(r => r.Id != id), "the room gone from the list");
         }
 
-        // E1: the add screen's group entry: name, pick the ceiling light, create: the home has the group, the app lists it.
+        // The add screen's group entry: name, pick the ceiling light, create: the home has the group, the app lists it.
         [Fact]
         public async Task AddScreenCreatesAGroup()
         {
@@ -200,7 +200,7 @@ namespace ZenriDex.Tests.App
             await Devices.DeviceRemoveAsync(id);
         }
 
-        // E2: the device's add-to-group page: tapping a group puts the dimmer into it (the group is removed at the end).
+        // The device's add-to-group page: tapping a group puts the dimmer into it (the group is removed at the end).
         [Fact]
         public async Task AddGroupPagePutsTheDeviceIntoTheGroup()
         {
@@ -257,7 +257,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => sheet.CancelCommand.Execute(null));
         }
 
-        // F1: the scenes tab's add: a new scene "Movie time" with the gateway's mode command (night, picked on its value) is saved.
+        // The scenes tab's add: a new scene "Movie time" with the gateway's mode command (night, picked on its value) is saved.
         [Fact]
         public void NewSceneWithAModeActionIsSaved()
         {
@@ -328,7 +328,7 @@ namespace ZenriDex.Tests.App
             OnMain(() => scene.RunSceneCommand.Execute(null));
         }
 
-        // F1: the scenes tab's add: "Party lights" with a device command (Ceiling light > switch on, offered among the light's
+        // The scenes tab's add: "Party lights" with a device command (Ceiling light > switch on, offered among the light's
         // commands) is saved; run from its wizard, it switches the light on (and the light is switched off again).
         [Fact]
         public async Task NewSceneWithADeviceCommandRunsIt()
@@ -345,7 +345,7 @@ namespace ZenriDex.Tests.App
             }
         }
 
-        // F1: a new scene "Dim lights" with the Dimmer's level command, its level (20 %) picked on its value with the dim-level
+        // A new scene "Dim lights" with the Dimmer's level command, its level (20 %) picked on its value with the dim-level
         // slider, is saved; run from its wizard, it sets the dimmer's level (51 of 255) in the home.
         [Fact]
         public async Task NewSceneWithADimLevelRunsIt()
@@ -375,7 +375,7 @@ namespace ZenriDex.Tests.App
             }
         }
 
-        // F1: a new scene's level command (the Dimmer's) with no level picked can't be saved: its Save stays off.
+        // A new scene's level command (the Dimmer's) with no level picked can't be saved: its Save stays off.
         [Fact]
         public void NewSceneWithALevelCommandNeedsItsLevel()
         {
@@ -384,7 +384,7 @@ namespace ZenriDex.Tests.App
             Assert.False(OnMain(() => values.IsSaveEnabled));
         }
 
-        // F1: a new scene (a copy of "Good night") saved, "create rule" picked on the sheet that follows and the rule wizard left:
+        // A new scene (a copy of "Good night") saved, "create rule" picked on the sheet that follows and the rule wizard left:
         // back on the scene wizard, renamed and saved again, the scene it created is updated (no second scene).
         [Fact]
         public async Task NewSceneSavedAgainUpdatesIt()
@@ -414,7 +414,7 @@ namespace ZenriDex.Tests.App
             finally { DropScenes("Copy of Good night"); DropScenes("Party copy"); }
         }
 
-        // F1: the home's own scene ("Good night", as the stand-in holds it) duplicated from its wizard: saving the copy creates
+        // The home's own scene ("Good night", as the stand-in holds it) duplicated from its wizard: saving the copy creates
         // "Copy of Good night" with the same actions.
         [Fact]
         public async Task DuplicateSceneSavesACopy()
@@ -436,7 +436,7 @@ namespace ZenriDex.Tests.App
             finally { app.Store(s => s.Gateway(Seed.Home).Scenes.RemoveAll(x => (string)x["name"] == "Copy of Good night")); }
         }
 
-        // F2: the wizard's run button runs the saved scene: the plug goes on (and is switched off again).
+        // The wizard's run button runs the saved scene: the plug goes on (and is switched off again).
         [Fact]
         public async Task RunSceneRunsItsActions()
         {
@@ -453,7 +453,7 @@ namespace ZenriDex.Tests.App
             }
         }
 
-        // F3: the editor's delete item asks first: Cancel keeps the scene, confirming deletes it and closes the editor.
+        // The editor's delete item asks first: Cancel keeps the scene, confirming deletes it and closes the editor.
         [Fact]
         public async Task RemoveSceneDeletesIt()
         {

@@ -120,7 +120,7 @@ namespace ZenriDex.Tests.App
             });
         }
 
-        // G1: the rules tab lists the home's rules and its switch disables one in the backend; the tab reloads on the backend's
+        // The rules tab lists the home's rules and its switch disables one in the backend; the tab reloads on the backend's
         // report of the change, and only then (its own load announces no change, so it does not reload itself over and over). A save the backend refuses flips the switch back.
         [Fact]
         public void RulesTabListsRulesAndItsSwitchDisablesOne()
@@ -160,7 +160,7 @@ namespace ZenriDex.Tests.App
             }
         }
 
-        // G1 from a device: the motion sensor's page > rules lists the rules that use it.
+        // Rules from a device: the motion sensor's page > rules lists the rules that use it.
         [Fact]
         public void DevicePageRulesListTheDeviceRules()
         {
@@ -173,7 +173,7 @@ namespace ZenriDex.Tests.App
             });
         }
 
-        // G2: add screen > rule > category > template: the editor shows the template's sentence; tapping its parts picks the devices
+        // Add screen > rule > category > template: the editor shows the template's sentence; tapping its parts picks the devices
         // (the hall motion detector, the dimmer), the time and the mode, and the sentence shows them; save: the backend has the new
         // rule checking the picked sensor, its actions on the picked light and mode, and back on the rules tab it is listed.
         [Fact]
@@ -229,7 +229,7 @@ namespace ZenriDex.Tests.App
             finally { app.Store(s => s.Gateway(Seed.Home).Rules.Select(r => (string)r["id"]).Except(before).ToList()).ForEach(Drop); }
         }
 
-        // G3: the rules tab opens an advanced rule (two time checks, a mode action) in its wizard; renamed and saved, the
+        // The rules tab opens an advanced rule (two time checks, a mode action) in its wizard; renamed and saved, the
         // backend has the new name and the same checks and action, still tied to their building blocks.
         [Fact]
         public void AdvancedRuleEditedInTheWizardKeepsItsChecksAndActions()
@@ -311,7 +311,7 @@ namespace ZenriDex.Tests.App
             SignedInApp.Until(() => app.Store(s => s.Gateway(Seed.Home).Rules.Any(r => (string)r["name"] == name)), "the rule in the backend");
         }
 
-        // G3: a new advanced rule (as the scene sheet's "create rule" opens it): a time check (21:15, picked on its time) and the
+        // A new advanced rule (as the scene sheet's "create rule" opens it): a time check (21:15, picked on its time) and the
         // gateway's mode command (away, picked on its value); saved, the backend has both, tied to their building blocks.
         [Fact]
         public void AdvancedRuleCreatedInTheWizardIsSaved()
@@ -338,7 +338,7 @@ namespace ZenriDex.Tests.App
             finally { app.Store(s => s.Gateway(Seed.Home).Rules.Where(r => (string)r["name"] == "Evening away").Select(r => (string)r["id"]).ToList()).ForEach(Drop); }
         }
 
-        // G3: with the home's location not set, a rule checking "at sunset" shows the hint to set it, which opens the location page;
+        // With the home's location not set, a rule checking "at sunset" shows the hint to set it, which opens the location page;
         // the location saved there, back on the rule the hint is gone; saved, the backend has the sunset check.
         [Fact]
         public void AdvancedRuleAtSunsetHintsAtTheHomesLocation()
@@ -376,7 +376,7 @@ namespace ZenriDex.Tests.App
             }
         }
 
-        // G4: the rules tab's swipe "delete", confirmed, deletes the rule in the backend and drops its row.
+        // The rules tab's swipe "delete", confirmed, deletes the rule in the backend and drops its row.
         [Fact]
         public void RulesTabDeleteRemovesTheRule()
         {
@@ -395,7 +395,7 @@ namespace ZenriDex.Tests.App
             finally { Drop("g4"); }
         }
 
-        // H1: a device's page > scheduler: the list shows the device's schedules.
+        // A device's page > scheduler: the list shows the device's schedules.
         [Fact]
         public void DeviceSchedulerListsTheDeviceSchedules()
         {
@@ -411,7 +411,7 @@ namespace ZenriDex.Tests.App
             finally { Drop("h1"); }
         }
 
-        // H2: a pet feeder's page > scheduler > "add": a feeding plan (Monday, one portion) saved through the gateway's saveRules.
+        // A pet feeder's page > scheduler > "add": a feeding plan (Monday, one portion) saved through the gateway's saveRules.
         [Fact]
         public void PetFeederScheduleIsSaved()
         {
@@ -449,7 +449,7 @@ namespace ZenriDex.Tests.App
             }
         }
 
-        // H2 on/off: the smart plug's page > scheduler > "add": a schedule (19:45 on Tuesdays and Thursdays, switch on) saved;
+        // An on/off schedule: the smart plug's page > scheduler > "add": a schedule (19:45 on Tuesdays and Thursdays, switch on) saved;
         // the backend has it and the plug's schedule list shows it.
         [Fact]
         public void OnOffScheduleIsSaved()
@@ -484,7 +484,7 @@ namespace ZenriDex.Tests.App
             finally { app.Store(s => s.Gateway(Seed.Home).Rules.Where(r => (string)r["name"] == "Evening plug").Select(r => (string)r["id"]).ToList()).ForEach(Drop); }
         }
 
-        // H3: the schedule list's "delete", confirmed, deletes the schedule in the backend and drops its row.
+        // The schedule list's "delete", confirmed, deletes the schedule in the backend and drops its row.
         [Fact]
         public void DeviceSchedulerDeleteRemovesTheSchedule()
         {
@@ -504,7 +504,7 @@ namespace ZenriDex.Tests.App
             finally { Drop("h3"); }
         }
 
-        // G3 with a device check: rules tab > new advanced rule > add check > device > Smart plug > "Is switched on", then the mode
+        // An advanced rule with a device check: rules tab > new advanced rule > add check > device > Smart plug > "Is switched on", then the mode
         // night; saved, the backend has the plug's check, and the rule opened again from the tab shows it.
         [Fact]
         public void AdvancedRuleWithADeviceCheckIsSavedAndShownAgain()

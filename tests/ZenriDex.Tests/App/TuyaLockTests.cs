@@ -107,7 +107,7 @@ namespace ZenriDex.Tests.App
                 "the calendar closed and " + dateLabel + " showing " + shown.ToString("yyyy-MM-dd"));
         }
 
-        // CT1: the lock asks for a remote unlock (after the app reloaded its devices); its page opens the popup, which counts
+        // The lock asks for a remote unlock (after the app reloaded its devices); its page opens the popup, which counts
         // down the request's time left, the unlock reaches the lock and the page follows its report.
         [Fact]
         public void RemoteUnlockOpensTheLock()
@@ -132,7 +132,7 @@ namespace ZenriDex.Tests.App
             SignedInApp.OnMain(() => Nav.PopToRootAsync());
         }
 
-        // CT2: a time-limited offline code is generated and shown; a guest password is created and listed.
+        // A time-limited offline code is generated and shown; a guest password is created and listed.
         [Fact]
         public void OfflineCodeAndGuestPasswordAreCreated()
         {
@@ -189,7 +189,7 @@ namespace ZenriDex.Tests.App
             SignedInApp.OnMain(() => Nav.PopToRootAsync());
         }
 
-        // CT2: a guest password's start and end days are picked in the calendar; a day past the calendar's end can't be picked.
+        // A guest password's start and end days are picked in the calendar; a day past the calendar's end can't be picked.
         [Fact]
         public void GuestPasswordDaysArePickedInTheCalendar()
         {
@@ -202,7 +202,7 @@ namespace ZenriDex.Tests.App
             SignedInApp.OnMain(() => Nav.PopToRootAsync());
         }
 
-        // CT2: an offline code that would end before it starts shows the error and sends nothing; the corrected one is generated.
+        // An offline code that would end before it starts shows the error and sends nothing; the corrected one is generated.
         [Fact]
         public void OfflineCodeEndingBeforeItStartsIsNotSent()
         {

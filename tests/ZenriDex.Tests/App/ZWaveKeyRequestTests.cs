@@ -6,7 +6,7 @@ using ZenriDex.Views;
 
 namespace ZenriDex.Tests.App
 {
-    // M4: the Z-Wave S2 key requests of secure inclusions, one after the other.
+    // The Z-Wave S2 key requests of secure inclusions, one after the other.
     [Collection("App settings")]
     public class ZWaveKeyRequestTests
     {
@@ -14,7 +14,7 @@ namespace ZenriDex.Tests.App
 
         public ZWaveKeyRequestTests(SignedInApp app) { this.app = app.Home(); }
 
-        // M4: each secure inclusion's key request opens the key popup, the second one too (after the first was answered);
+        // Each secure inclusion's key request opens the key popup, the second one too (after the first was answered);
         // each grants the keys left on.
         [Fact]
         public void EverySecureInclusionAsksForItsKeys()
