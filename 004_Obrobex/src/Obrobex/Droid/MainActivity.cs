@@ -53,7 +53,7 @@ namespace Obrobex.Droid
             FacebookSdk.SdkInitialize(ApplicationContext);
            
 
-            var analaticsService = new FirebaseAnalyticsService();
+            var analyticsService = new FirebaseAnalyticsService();
             string facebookAppId = FacebookSdk.ApplicationId;
 
             // The app ID may still hold an unreplaced build placeholder; Facebook events are only
@@ -67,12 +67,12 @@ namespace Obrobex.Droid
                 var analyticsNext = new FacebookAnalyticsService();
                 // Firebase stays first in the chain, with Facebook added behind it as the next
                 // analytics target.
-                analaticsService.SetNextAnalytic(analyticsNext);
+                analyticsService.SetNextAnalytic(analyticsNext);
             }
 
             // The analytics singleton is registered before base.OnCreate, so code started by the
             // base class can already resolve IAnalytics.
-            DependencyService.RegisterSingleton<IAnalytics>(analaticsService);
+            DependencyService.RegisterSingleton<IAnalytics>(analyticsService);
 
             // The Tuya library registers its service with [assembly: Dependency]; Forms.Init in base.OnCreate has the
             // DependencyService scan the loaded assemblies, so the library's assembly is loaded before it.
