@@ -82,8 +82,8 @@ namespace Obrobex.Droid
 
             // This lookup needs the dependency registrations done in base.OnCreate, so it must
             // come after that call.
-            IConfigurationService _configurationUtility = DependencyService.Get<IConfigurationService>(DependencyFetchTarget.GlobalInstance);
-            _configurationUtility.SaveAppFlavor(AppFlavors.Obrobex);
+            IConfigurationService configurationService = DependencyService.Get<IConfigurationService>(DependencyFetchTarget.GlobalInstance);
+            configurationService.SaveAppFlavor(AppFlavors.Obrobex);
         }
 
         public override void OnSupportActionModeStarted(ActionMode mode)
