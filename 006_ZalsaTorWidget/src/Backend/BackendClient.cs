@@ -139,12 +139,12 @@ namespace ZalsaTor.Widget.Backend
                                     {
                                         string responseId = null;
 
-                                        var matchCollection = Regex.Match(eventArgs.Message,
+                                        var responseIdMatch = Regex.Match(eventArgs.Message,
                                             "(?:\\\"|\\')responseId(?:\\\"|\\')[\\s]*:[\\s]*(?:\\\"|\\')([0-9a-zA-Z\\+\\-\\,\\.]*)(?:\\\"|\\')");
 
-                                        if (matchCollection.Success)
+                                        if (responseIdMatch.Success)
                                         {
-                                            responseId = matchCollection.Groups.Cast<Group>().Last().Value;
+                                            responseId = responseIdMatch.Groups.Cast<Group>().Last().Value;
                                         }
 
                                         if (waitingForLoginResponse)
