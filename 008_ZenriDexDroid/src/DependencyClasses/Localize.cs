@@ -28,13 +28,13 @@ namespace ZenriDex.Droid.DependencyClasses
         {
             // Stays empty when the key has no string resource or the lookup throws, so callers get
             // "" rather than null.
-            string x = string.Empty;
+            string text = string.Empty;
             try
             {
-                int x_id = global::Android.App.Application.Context.Resources.GetIdentifier(key, "string", global::Android.App.Application.Context.PackageName);
-                if (x_id != 0)
+                int resourceId = global::Android.App.Application.Context.Resources.GetIdentifier(key, "string", global::Android.App.Application.Context.PackageName);
+                if (resourceId != 0)
                 {
-                    x = global::Android.App.Application.Context.Resources.GetText(x_id);
+                    text = global::Android.App.Application.Context.Resources.GetText(resourceId);
                 }
             }
             catch (System.Exception ex)
@@ -42,7 +42,7 @@ namespace ZenriDex.Droid.DependencyClasses
                 DependencyService.Get<ILogManager>().GetLog().Warn("Could not get the translation for key: " + key + "." + ex.ToString(), LogsToWrite.Localization, "GetValue");
             }
 
-            return x;
+            return text;
         }
 
         public CultureInfo GetCurrentCultureInfo()
