@@ -79,17 +79,17 @@ namespace ZenriDex.Droid
                         .SetStorageBucket(result.project_info.storage_bucket)
                         .SetGcmSenderId(result.project_info.project_number)
                         .Build();
-                    bool flag = false;
+                    bool defaultAppExists = false;
                     IList<Firebase.FirebaseApp> apps = Firebase.FirebaseApp.GetApps(this);
                     foreach (Firebase.FirebaseApp app in apps)
                     {
 
                         if (app.Name.Equals("[DEFAULT]"))
                         {
-                            flag = true;
+                            defaultAppExists = true;
                         }
                     }
-                    if (!flag)
+                    if (!defaultAppExists)
                     {
                         Firebase.FirebaseApp.InitializeApp(this, options);
                     }
