@@ -44,8 +44,7 @@ namespace ZenriDex.Droid.DependencyClasses
             {
                 fileName = fileName[(fileName.LastIndexOf("/") + 1)..];
             }
-            var platformLog = new NLogLogger(LogManager.GetLogger(fileName));
-            return platformLog;
+            return new NLogLogger(LogManager.GetLogger(fileName));
         }
     }
 }

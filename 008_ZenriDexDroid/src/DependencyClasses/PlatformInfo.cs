@@ -58,8 +58,7 @@ namespace ZenriDex.Droid.DependencyClasses
 
             // Produces a string such as "App 1.2 rv:45 (Maker Model [Physical - Phone]; Android
             // 13; de-DE)", with the language taken from ILocalize.
-            string ret = $"{appInfo} ({android}; {language})";
-            return ret;
+            return $"{appInfo} ({android}; {language})";
         }
 
         public override string GetVersion()

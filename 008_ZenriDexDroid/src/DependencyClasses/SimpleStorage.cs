@@ -35,16 +35,12 @@ namespace ZenriDex.Droid.DependencyClasses
 
         public string Get(string key)
         {
-            string value = Preferences.Get(key, null, Group);
-
-            return value;
+            return Preferences.Get(key, null, Group);
         }
 
         public string Get(string key, string defaultValue)
         {
-            string value = Preferences.Get(key, defaultValue, Group);
-
-            return value;
+            return Preferences.Get(key, defaultValue, Group);
         }
 
         /// <summary>

@@ -16,8 +16,7 @@ namespace ZenriDex.Droid.Extensions
             if (input.Count == 0)
                 return new Java.Util.ArrayList();
 
-            var arrlist = new Java.Util.ArrayList(input);
-            return arrlist;
+            return new Java.Util.ArrayList(input);
         }
     }
 }

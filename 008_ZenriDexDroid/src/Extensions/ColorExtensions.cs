@@ -15,8 +15,7 @@ namespace ZenriDex.Droid.Extensions
         {
             TypedValue value = new TypedValue();
             context.Theme.ResolveAttribute(resId, value, true);
-            var color = new Color(value.Data);
-            return color;
+            return new Color(value.Data);
         }
     }
 }
