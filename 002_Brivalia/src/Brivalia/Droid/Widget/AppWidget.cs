@@ -121,8 +121,7 @@ namespace Brivalia.Droid.Widget
 
         protected ZalsaTor.Widget.Configuration GetConfiguration(Context context)
         {
-            WidgetSettings widgetSettings = new WidgetSettings(context);
-            return widgetSettings.GetConfiguration();
+            return new WidgetSettings(context).GetConfiguration();
         }
 
         protected Task GetGatewayInfoAsync(Context context, string gatewayId, bool refreshOnError)
