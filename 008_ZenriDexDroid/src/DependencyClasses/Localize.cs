@@ -155,10 +155,10 @@ namespace ZenriDex.Droid.DependencyClasses
         {
             // Strips a trailing extension, because resource names have none: "logo.png" becomes
             // "logo" and "a.b.png" becomes "a.b". A dot at index 0 is left in place.
-            int first = drawableKey.LastIndexOf('.');
-            if (first > 0)
+            int lastDot = drawableKey.LastIndexOf('.');
+            if (lastDot > 0)
             {
-                drawableKey = drawableKey[..first];
+                drawableKey = drawableKey[..lastDot];
             }
 
             var resource = global::Android.App.Application.Context.Resources.GetIdentifier(drawableKey, "drawable", global::Android.App.Application.Context.PackageName);
