@@ -65,8 +65,7 @@ namespace ZenriDex.Droid.Lib.CustomRenderers
             // the range only yields eight copies of the same radius.
             var selection = new ShapeDrawable(new RoundRectShape(Enumerable.Range(1, 8).Select(s => radius).ToArray(), null, null));
             selection.Paint.Color = ThemeManager.PrimaryColor.MultiplyAlpha(0.07).ToAndroid();
-            var backgroundColor = new Drawable[] { selection };
-            var backgroundLayer = new LayerDrawable(backgroundColor);
+            var backgroundLayer = new LayerDrawable(new Drawable[] { selection });
 
             int margin = (int)this.Context.ConvertDpToPixel(65);
 
