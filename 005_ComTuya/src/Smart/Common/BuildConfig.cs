@@ -21,8 +21,7 @@ namespace Com.Tuya.Smart.Common
 		[global::Android.Runtime.Register ("DEBUG")]
 		public static bool Debug {
 			get {
-				var value = _members.StaticFields.GetBooleanValue ("DEBUG.Z");
-				return value;
+				return _members.StaticFields.GetBooleanValue ("DEBUG.Z");
 			}
 		}
 
