@@ -36,7 +36,7 @@ namespace ZenriDex.ViewModels.Devices.Tuya.IR
         /// <summary>
         /// Backing field for TestRemoteControl.
         /// </summary>
-        private bool hcb;
+        private bool testRemoteControl;
 
         /// <summary>
         /// Stays unset when the constructor receives null or an empty list.
@@ -81,15 +81,15 @@ namespace ZenriDex.ViewModels.Devices.Tuya.IR
         /// </summary>
         public bool TestRemoteControl
         {
-            get => hcb;
+            get => testRemoteControl;
             set
             {
-                if (hcb == value)
+                if (testRemoteControl == value)
                 {
                     return;
                 }
 
-                hcb = value;
+                testRemoteControl = value;
                 OnPropertyChanged(nameof(TestRemoteControl));
             }
         }
