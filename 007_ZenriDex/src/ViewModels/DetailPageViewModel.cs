@@ -43,7 +43,7 @@ namespace ZenriDex.ViewModels
 			set 
 			{
 				SetProperty( ref selectedGateway,value);
-				((IROCState)DependencyService.Get<IROCState>()).HistoryPageFilterList = new ObservableCollection<HistoryPageModel>();
+				DependencyService.Get<IROCState>().HistoryPageFilterList = new ObservableCollection<HistoryPageModel>();
 				CheckForExistingValuesAndGetData ();
 			}
 		}
@@ -84,7 +84,7 @@ namespace ZenriDex.ViewModels
 
 			this.labelText = labelText;
 			this.quickViewPageVM = quickViewPageVM;
-			LoginResponse = ((IROCState)DependencyService.Get<IROCState>()).GetLoginResponse;
+			LoginResponse = DependencyService.Get<IROCState>().GetLoginResponse;
 		}
 
 		#endregion
@@ -104,8 +104,8 @@ namespace ZenriDex.ViewModels
 
 		private async Task CheckForExistingValuesAndGetData()
 		{
-			await CallGetAttributeReports (((IROCState)DependencyService.Get<IROCState>()).FilterTag);
-			await ((IRuleService)DependencyService.Get<IRuleService>()).GetRulesAsync();
+			await CallGetAttributeReports (DependencyService.Get<IROCState>().FilterTag);
+			await DependencyService.Get<IRuleService>().GetRulesAsync();
 		}
 
 		private bool KeyPresentInProperties(string key)
@@ -129,7 +129,7 @@ namespace ZenriDex.ViewModels
 		//Start DeviceReport
 		public async Task CallGetAttributeReports(string tag)
 		{
-			IMetaTablesService attributeService = (IMetaTablesService)DependencyService.Get<IMetaTablesService>();
+			IMetaTablesService attributeService = DependencyService.Get<IMetaTablesService>();
 			attributeService.OnError -= OnError;
 			attributeService.OnError += OnError;
 			DisplayIndicator (Helper.Helper.GetLocalizedString("indicator_message"));
@@ -168,7 +168,7 @@ namespace ZenriDex.ViewModels
 				action = "getDeviceReports",
 				gatewayId = SelectedGateway.id
 			};
-			IMetaTablesService deviceService = (IMetaTablesService)DependencyService.Get<IMetaTablesService>();
+			IMetaTablesService deviceService = DependencyService.Get<IMetaTablesService>();
 			deviceService.OnError -= OnError;
 			deviceService.OnError += OnError;
 			DisplayIndicator (Helper.Helper.GetLocalizedString("indicator_message"));
@@ -201,7 +201,7 @@ namespace ZenriDex.ViewModels
 					action = "getTable",
 					tableName = tableName
 				};
-			IMetaTablesService metaService = (IMetaTablesService)DependencyService.Get<IMetaTablesService>();
+			IMetaTablesService metaService = DependencyService.Get<IMetaTablesService>();
 			metaService.OnError -= OnError;
 			metaService.OnError += OnError;
 			DisplayIndicator (Helper.Helper.GetLocalizedString("indicator_message"));
@@ -234,7 +234,7 @@ namespace ZenriDex.ViewModels
 				action = "getTable",
 				tableName = tableName
 			};
-			IMetaTablesService metaService = (IMetaTablesService)DependencyService.Get<IMetaTablesService>();
+			IMetaTablesService metaService = DependencyService.Get<IMetaTablesService>();
 			metaService.OnError -= OnError;
 			metaService.OnError += OnError;
 			DisplayIndicator (Helper.Helper.GetLocalizedString("indicator_message"));
@@ -266,7 +266,7 @@ namespace ZenriDex.ViewModels
 				action = "get_rules",
 				gatewayId = SelectedGateway.id
 			};
-			IMetaTablesService metaService = (IMetaTablesService)DependencyService.Get<IMetaTablesService>();
+			IMetaTablesService metaService = DependencyService.Get<IMetaTablesService>();
 			metaService.OnError -= OnError;
 			metaService.OnError += OnError;
 			DisplayIndicator (Helper.Helper.GetLocalizedString("indicator_message"));
@@ -284,7 +284,7 @@ namespace ZenriDex.ViewModels
 				}
 				catch(Exception e)
 				{
-					((IROCState)DependencyService.Get<IROCState>()).ListOfDevice = null;
+					DependencyService.Get<IROCState>().ListOfDevice = null;
 
 					logger.Error ("Exception: " + e.Message, LogsToWrite.ViewmodeLogs, "CallGetRules");
 					HideIndicator ();
@@ -300,7 +300,7 @@ namespace ZenriDex.ViewModels
 				action = "getUserList",
 				gatewayId = SelectedGateway.id
 			};
-			IMetaTablesService metaService = (IMetaTablesService)DependencyService.Get<IMetaTablesService>();
+			IMetaTablesService metaService = DependencyService.Get<IMetaTablesService>();
 			metaService.OnError -= OnError;
 			metaService.OnError += OnError;
 			DisplayIndicator (Helper.Helper.GetLocalizedString("indicator_message"));
@@ -318,7 +318,7 @@ namespace ZenriDex.ViewModels
 				}
 				catch(Exception e)
 				{
-					((IROCState)DependencyService.Get<IROCState>()).ListOfDevice = null;
+					DependencyService.Get<IROCState>().ListOfDevice = null;
 
 					logger.Error ("Exception: " + e.Message, LogsToWrite.ViewmodeLogs, "CallGetUserList");
 					HideIndicator ();
