@@ -213,7 +213,7 @@ namespace ZenriDex.ViewModels.Gateways
                             try
                             {
                                 DisplayIndicator(Helper.Helper.GetLocalizedString("indicator_message"));
-                                AdvancedGatewayInfoSettings response = await gatewayService.UpdateGatewayDeviceOnToggle("zigbeePower", (bool)switchEnabled);
+                                AdvancedGatewayInfoSettings response = await gatewayService.UpdateGatewayDeviceOnToggle("zigbeePower", switchEnabled);
                                 if (response != null && string.Equals(response.data, "ok"))
                                 {
                                     Device.BeginInvokeOnMainThread(() =>
@@ -252,7 +252,7 @@ namespace ZenriDex.ViewModels.Gateways
                         try
                         {
                             DisplayIndicator(Helper.Helper.GetLocalizedString("indicator_message"));
-                            AdvancedGatewayInfoSettings response = await gatewayService.UpdateGatewayDeviceOnToggle("zigbeePower", (bool)switchEnabled);
+                            AdvancedGatewayInfoSettings response = await gatewayService.UpdateGatewayDeviceOnToggle("zigbeePower", switchEnabled);
                             if (response != null && string.Equals(response.data, "ok"))
                             {
                                 Device.BeginInvokeOnMainThread(() =>
