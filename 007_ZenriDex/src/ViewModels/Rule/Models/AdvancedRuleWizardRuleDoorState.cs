@@ -7,7 +7,7 @@ namespace ZenriDex.ViewModels.Rule.Models
         public static DeviceAdvancedRuleWizardActionUIModel.AdvancedRuleWizardRulePickerApplianceDoorState ToAdvancedRuleWizardRulePickerDoorState(
              this DoorStateEnum value)
         {
-            if ((int)DoorStateEnum.open == (int)value)
+            if (DoorStateEnum.open == value)
             {
                 return new DeviceAdvancedRuleWizardActionUIModel.AdvancedRuleWizardRulePickerApplianceDoorState
                 {
