@@ -65,7 +65,7 @@ namespace ZenriDex.ViewModels.Devices
             {
                 if (selectedGateway != null)
                 {
-                    ((AddDeviceWizardLocalDeviceDetailsViewModel)((BindableObject)page).BindingContext).SelectedGatewayModel = gatewayService.GetGateway(selectedGateway.gatewayId);
+                    ((AddDeviceWizardLocalDeviceDetailsViewModel)page.BindingContext).SelectedGatewayModel = gatewayService.GetGateway(selectedGateway.gatewayId);
                 }
             }
         }
