@@ -253,7 +253,7 @@ namespace ZenriDex.ViewModels.Scenes
                 }
             }
 
-            var favouriteScenes = (configurationService.GetFavouriteScenes(gatewayService.GetSelectedGateway()?.gatewayId, gatewayService.GetSelectedGateway()?.srcGw)) as List<FavoriteScene>;
+            var favouriteScenes = configurationService.GetFavouriteScenes(gatewayService.GetSelectedGateway()?.gatewayId, gatewayService.GetSelectedGateway()?.srcGw);
 
             if (favouriteScenes != null && favouriteScenes.Count > 0)
             {
@@ -602,7 +602,7 @@ namespace ZenriDex.ViewModels.Scenes
         /// </summary>
         private void OnRemoveFromFavourite()
         {
-            var favouriteScenes = (configurationService.GetFavouriteScenes(gatewayService.GetSelectedGateway()?.gatewayId, gatewayService.GetSelectedGateway()?.srcGw)) as List<FavoriteScene>;
+            var favouriteScenes = configurationService.GetFavouriteScenes(gatewayService.GetSelectedGateway()?.gatewayId, gatewayService.GetSelectedGateway()?.srcGw);
             favouriteScenes?.Remove(favouriteScenes?.Find(i => string.Equals(i.Name, AdvancedRuleUIModel.RuleName) && string.Equals(i.Id, sceneId)));
             configurationService.SaveFavouriteScenes(favouriteScenes, gatewayService.GetSelectedGateway()?.gatewayId);
             IsFavorite = false;
@@ -613,7 +613,7 @@ namespace ZenriDex.ViewModels.Scenes
         /// </summary>
         private async void OnAddToFavourite()
         {
-            var favouriteScenes = (configurationService.GetFavouriteScenes(gatewayService.GetSelectedGateway()?.gatewayId, gatewayService.GetSelectedGateway()?.srcGw)) as List<FavoriteScene>;
+            var favouriteScenes = configurationService.GetFavouriteScenes(gatewayService.GetSelectedGateway()?.gatewayId, gatewayService.GetSelectedGateway()?.srcGw);
             if (favouriteScenes == null)
             {
                 favouriteScenes = new List<FavoriteScene>();

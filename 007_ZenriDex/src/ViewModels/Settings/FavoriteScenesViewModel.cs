@@ -406,7 +406,7 @@ namespace ZenriDex.ViewModels.Settings
             // The saved favourites are looked up by the gateway's id and srcGw; if the service
             // returns any type other than List of FavoriteScene, the cast yields null and every
             // scene is treated as an other.
-            var favsList = configurationService.GetFavouriteScenes(gatewayService.GetSelectedGateway()?.gatewayId, gatewayService.GetSelectedGateway()?.srcGw) as List<FavoriteScene>;
+            var favsList = configurationService.GetFavouriteScenes(gatewayService.GetSelectedGateway()?.gatewayId, gatewayService.GetSelectedGateway()?.srcGw);
 
             if (favsList != null && favsList.Count > 0)
             {
