@@ -246,16 +246,16 @@ namespace ZenriDex.ViewModels
             {
                 switch (key)
                 {
-                    case "1":
+                    case S2_2Key:
                         this.SwitchS22Toggled = true;
                         break;
-                    case "2":
+                    case S2_1Key:
                         this.SwitchS21Toggled = true;
                         break;
-                    case "3":
+                    case S2_0Key:
                         this.SwitchS20Toggled = true;
                         break;
-                    case "4":
+                    case S0Key:
                         this.SwitchS0Toggled = true;
                         break;
                 }
