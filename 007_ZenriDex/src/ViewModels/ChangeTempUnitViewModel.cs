@@ -91,18 +91,18 @@ namespace ZenriDex.ViewModels
                 HideIndicator();
                 if (string.Equals(temperatureResponse.status, "ok"))
                 {
-                    ShowToast(Helper.Helper.GetLocalizedString("temp_changed"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+                    ShowToast(Helper.Helper.GetLocalizedString("temp_changed"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
                 }
                 else
                 {
-                    ShowToast(Helper.Helper.GetLocalizedString("error_temp"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+                    ShowToast(Helper.Helper.GetLocalizedString("error_temp"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
                 }
             }
             catch (Exception e)
             {
                 logger.Error($"Exception: {e.Message}", PlatformInterfaces.LogsToWrite.ViewmodeLogs);
                 HideIndicator();
-                ShowToast(Helper.Helper.GetLocalizedString("error_temp"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+                ShowToast(Helper.Helper.GetLocalizedString("error_temp"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
             }
 
         }

@@ -116,11 +116,11 @@ namespace ZenriDex.ViewModels
                 HideIndicator();
                 if (string.Equals(response.status, "ok"))
                 {
-                    ShowToast(Helper.Helper.GetLocalizedString("timezone_changed"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+                    ShowToast(Helper.Helper.GetLocalizedString("timezone_changed"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
                 }
                 else
                 {
-                    ShowToast(Helper.Helper.GetLocalizedString("error_time"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+                    ShowToast(Helper.Helper.GetLocalizedString("error_time"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
 
                 }
 
@@ -129,7 +129,7 @@ namespace ZenriDex.ViewModels
             {
                 logger.Error($"Exception: {e.Message}", PlatformInterfaces.LogsToWrite.ViewmodeLogs);
                 HideIndicator();
-                ShowToast(Helper.Helper.GetLocalizedString("error_time"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+                ShowToast(Helper.Helper.GetLocalizedString("error_time"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
             }
         }
 

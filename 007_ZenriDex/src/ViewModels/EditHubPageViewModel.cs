@@ -166,12 +166,12 @@ namespace ZenriDex.ViewModels
                         HideIndicator();
                         if (returnVal)
                         {
-                            ShowToast(Helper.Helper.GetLocalizedString("image_changed"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+                            ShowToast(Helper.Helper.GetLocalizedString("image_changed"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
 
                         }
                         else
                         {
-                            ShowToast(Helper.Helper.GetLocalizedString("image_changed_error"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+                            ShowToast(Helper.Helper.GetLocalizedString("image_changed_error"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
 
                         }
                     }
@@ -182,7 +182,7 @@ namespace ZenriDex.ViewModels
                     logger.Error("Exception: " + e.Message, LogsToWrite.ViewmodeLogs, "PickImageFromGalleryAsync");
 
                     HideIndicator();
-                    ShowToast(Helper.Helper.GetLocalizedString("image_changed_error"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+                    ShowToast(Helper.Helper.GetLocalizedString("image_changed_error"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
                 }
 
         }
@@ -264,12 +264,12 @@ namespace ZenriDex.ViewModels
 
                 if (string.Equals(response.status, "ok"))
                 {
-                    ShowToast(Helper.Helper.GetLocalizedString("gateway_info"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+                    ShowToast(Helper.Helper.GetLocalizedString("gateway_info"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
                     
                 }
                 else
                 {
-                    ShowToast(Helper.Helper.GetLocalizedString("error_gateway"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+                    ShowToast(Helper.Helper.GetLocalizedString("error_gateway"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
                 }
             }catch(Exception e)
             {
@@ -277,7 +277,7 @@ namespace ZenriDex.ViewModels
                 logger.Error("Exception: " + e.Message, LogsToWrite.ViewmodeLogs, "CallGatewayInfoRequest");
 
                 HideIndicator();
-                ShowToast(Helper.Helper.GetLocalizedString("error_gateway"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+                ShowToast(Helper.Helper.GetLocalizedString("error_gateway"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
             }         
         }
 

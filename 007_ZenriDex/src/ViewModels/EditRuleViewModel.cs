@@ -318,7 +318,7 @@ namespace ZenriDex.ViewModels
 			}
 			else
 			{
-				ShowToast(Helper.Helper.GetLocalizedString("edit_rule_page_empty_name"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+				ShowToast(Helper.Helper.GetLocalizedString("edit_rule_page_empty_name"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
 			}
 		}
 
@@ -430,11 +430,11 @@ namespace ZenriDex.ViewModels
 
 						if (string.Equals(resp.status, "ok"))
 						{
-							ShowToast(Helper.Helper.GetLocalizedString("edit_rule_page_save_rule"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+							ShowToast(Helper.Helper.GetLocalizedString("edit_rule_page_save_rule"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
 						}
 						else
 						{
-							ShowToast(Helper.Helper.GetLocalizedString("edit_rule_page_save_rule_error"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+							ShowToast(Helper.Helper.GetLocalizedString("edit_rule_page_save_rule_error"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
 						}
 
 						Device.BeginInvokeOnMainThread(async () =>
@@ -454,7 +454,7 @@ namespace ZenriDex.ViewModels
 			}
 			catch (Exception ex)
 			{
-				ShowToast(Helper.Helper.GetLocalizedString("edit_rule_page_save_rule_error"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+				ShowToast(Helper.Helper.GetLocalizedString("edit_rule_page_save_rule_error"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
 				logger.Error("Exception Rule edit: " + ex.Message, LogsToWrite.ViewmodeLogs, nameof(SaveRuleAsync));
 				HideIndicator();
 			}
@@ -669,11 +669,11 @@ namespace ZenriDex.ViewModels
 					HideIndicator();
 					if (string.Equals(resp.status, "ok"))
 					{
-						ShowToast(Helper.Helper.GetLocalizedString("rulepage_rule_removed"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+						ShowToast(Helper.Helper.GetLocalizedString("rulepage_rule_removed"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
 					}
 					else
 					{
-						ShowToast(Helper.Helper.GetLocalizedString("rule_page_rule_remove_error"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+						ShowToast(Helper.Helper.GetLocalizedString("rule_page_rule_remove_error"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
 					}
 
 					Device.BeginInvokeOnMainThread(() =>
@@ -683,7 +683,7 @@ namespace ZenriDex.ViewModels
 				}
 				catch (Exception ex)
 				{
-					ShowToast(Helper.Helper.GetLocalizedString("rule_page_rule_remove_error"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+					ShowToast(Helper.Helper.GetLocalizedString("rule_page_rule_remove_error"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
 					logger.Error("Exception Rule remove: " + ex.Message, LogsToWrite.ViewmodeLogs, nameof(RemoveRuleAsync));
 					HideIndicator();
 				}
@@ -1011,12 +1011,12 @@ namespace ZenriDex.ViewModels
 					}
 					else
 					{
-						ShowToast(Helper.Helper.GetLocalizedString("edit_rule_rule_not_found"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+						ShowToast(Helper.Helper.GetLocalizedString("edit_rule_rule_not_found"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
 					}
 				}
 				else
 				{
-					ShowToast(Helper.Helper.GetLocalizedString("edit_rule_rule_not_found"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+					ShowToast(Helper.Helper.GetLocalizedString("edit_rule_rule_not_found"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
 				}
 			}
 			else if (templateId != null)
@@ -1040,12 +1040,12 @@ namespace ZenriDex.ViewModels
 				}
 				else
 				{
-					ShowToast(Helper.Helper.GetLocalizedString("edit_rule_invalid_template"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+					ShowToast(Helper.Helper.GetLocalizedString("edit_rule_invalid_template"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
 				}
 			}
 			else
 			{
-				ShowToast(Helper.Helper.GetLocalizedString("edit_rule_template_not_initialised"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+				ShowToast(Helper.Helper.GetLocalizedString("edit_rule_template_not_initialised"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
 			}
 		}
 
@@ -1964,7 +1964,7 @@ namespace ZenriDex.ViewModels
 			}
 			else
 			{
-				Helper.Helper.ShowToast(string.Format(Helper.Helper.GetLocalizedString("rule_missing_device"), eventArgs.Span.DefautText), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+				Helper.Helper.ShowToast(string.Format(Helper.Helper.GetLocalizedString("rule_missing_device"), eventArgs.Span.DefautText), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
 			}
 		}
 
@@ -2120,7 +2120,7 @@ namespace ZenriDex.ViewModels
 					}
 				}
 
-				Helper.Helper.ShowToast(string.Format(Helper.Helper.GetLocalizedString("edit_rule_set_point_specify_thermosate"), deviceName), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+				Helper.Helper.ShowToast(string.Format(Helper.Helper.GetLocalizedString("edit_rule_set_point_specify_thermosate"), deviceName), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
 			}
 		}
 
@@ -2152,7 +2152,7 @@ namespace ZenriDex.ViewModels
 		/// <param name="eventArgs">event args</param>
 		private static void SpanSelected(object sender, SpanClickEventArgs eventArgs)
 		{
-			Helper.Helper.ShowToast("Undefine parameter type.", 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+			Helper.Helper.ShowToast("Undefine parameter type.", Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
 		}
 
 		#endregion Callback spans

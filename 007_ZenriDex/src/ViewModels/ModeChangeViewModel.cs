@@ -227,7 +227,7 @@ namespace ZenriDex.ViewModels
                 {
                     await gatewayService.ChangeMode(selectedGateway.gatewayId, selectedMode.mode);
                     HideIndicator();
-                    ShowToast(Helper.Helper.GetLocalizedString("updated_mode"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+                    ShowToast(Helper.Helper.GetLocalizedString("updated_mode"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
                 }
                 catch (Exception ex)
                 {
@@ -235,7 +235,7 @@ namespace ZenriDex.ViewModels
                     {
                         logger.Error($"Exception: {ex}", LogsToWrite.ViewmodeLogs, nameof(CallChangeModeRequest));
                         HideIndicator();
-                        ShowToast(Helper.Helper.GetLocalizedString("error_update_mode"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+                        ShowToast(Helper.Helper.GetLocalizedString("error_update_mode"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
                     });
                 }
             });  

@@ -193,7 +193,7 @@ namespace ZenriDex.ViewModels
                     {
                         HideIndicator();
                         ShowMode(gateway);
-                        ShowToast(Helper.Helper.GetLocalizedString("updated_mode"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+                        ShowToast(Helper.Helper.GetLocalizedString("updated_mode"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
                     });
                 }
                 catch (Exception e)
@@ -202,7 +202,7 @@ namespace ZenriDex.ViewModels
                     Device.BeginInvokeOnMainThread(() =>
                     {
                         HideIndicator();
-                        ShowToast(Helper.Helper.GetLocalizedString("error_update_mode"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+                        ShowToast(Helper.Helper.GetLocalizedString("error_update_mode"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
                     });
                 }
             });

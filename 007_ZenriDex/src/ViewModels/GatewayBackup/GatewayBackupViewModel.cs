@@ -32,12 +32,12 @@ namespace ZenriDex.ViewModels.GatewayBackup
                 var request = new ExportCloudRequest(Passphrase, ((App)Application.Current).State.CurrentGatewayId);
                 var response = await DependencyService.Get<BackendServicesFactory>().BackendHandler.SendAsync<ExportCloudRequest, BackendResponse>(request);
                 HideIndicator();
-                ShowToast(Helper.Helper.GetLocalizedString(response?.status == "ok" ? "done" : "unknown_error_message"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+                ShowToast(Helper.Helper.GetLocalizedString(response?.status == "ok" ? "done" : "unknown_error_message"), Helper.Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
             }
             catch (Exception)
             {
                 HideIndicator();
-                ShowToast(Helper.Helper.GetLocalizedString("unknown_error_message"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+                ShowToast(Helper.Helper.GetLocalizedString("unknown_error_message"), Helper.Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
             }
         }
     }

@@ -767,14 +767,14 @@ namespace ZenriDex.ViewModels.Rule
                     // Any status other than ok counts as failure and keeps the page open.
                     if (string.Equals(response.status, "ok"))
                     {
-                        Helper.Helper.ShowToast(StringResources.edit_rule_page_save_rule.Localize(), 2,
+                        Helper.Helper.ShowToast(StringResources.edit_rule_page_save_rule.Localize(), Constants.TOAST_DURATION,
                             StringResources.toast_button_ok.Localize());
                     }
                     else
                     {
                         DependencyService.Get<IAnalytics>()
                             .TrackError(StringResources.edit_rule_page_save_rule_error.Localize());
-                        Helper.Helper.ShowToast(StringResources.edit_rule_page_save_rule_error.Localize(), 2,
+                        Helper.Helper.ShowToast(StringResources.edit_rule_page_save_rule_error.Localize(), Constants.TOAST_DURATION,
                             StringResources.toast_button_ok.Localize());
                         return;
                     }
@@ -804,7 +804,7 @@ namespace ZenriDex.ViewModels.Rule
                 // can try again.
                 DependencyService.Get<IAnalytics>()
                     .TrackError(StringResources.edit_rule_page_save_rule_error.Localize());
-                Helper.Helper.ShowToast(StringResources.edit_rule_page_save_rule_error.Localize(), 2,
+                Helper.Helper.ShowToast(StringResources.edit_rule_page_save_rule_error.Localize(), Constants.TOAST_DURATION,
                     StringResources.toast_button_ok.Localize());
                 logger.Error("Exception Advanced Rule edit: " + e.Message, LogsToWrite.ViewmodeLogs);
                 HideIndicator();
@@ -840,14 +840,14 @@ namespace ZenriDex.ViewModels.Rule
 
                     if (string.Equals(response.status, "ok"))
                     {
-                        Helper.Helper.ShowToast(StringResources.rulepage_rule_removed.Localize(), 2,
+                        Helper.Helper.ShowToast(StringResources.rulepage_rule_removed.Localize(), Constants.TOAST_DURATION,
                             StringResources.toast_button_ok.Localize());
                     }
                     else
                     {
                         DependencyService.Get<IAnalytics>()
                             .TrackError(StringResources.rule_page_rule_remove_error.Localize());
-                        Helper.Helper.ShowToast(StringResources.rule_page_rule_remove_error.Localize(), 2,
+                        Helper.Helper.ShowToast(StringResources.rule_page_rule_remove_error.Localize(), Constants.TOAST_DURATION,
                             StringResources.toast_button_ok.Localize());
                     }
                     // Leaves the page whether or not the delete succeeded; only an exception keeps
@@ -858,7 +858,7 @@ namespace ZenriDex.ViewModels.Rule
                 {
                     DependencyService.Get<IAnalytics>()
                         .TrackError(StringResources.rule_page_rule_remove_error.Localize());
-                    Helper.Helper.ShowToast(StringResources.rule_page_rule_remove_error.Localize(), 2,
+                    Helper.Helper.ShowToast(StringResources.rule_page_rule_remove_error.Localize(), Constants.TOAST_DURATION,
                         StringResources.toast_button_ok.Localize());
                     logger.Error("Exception Rule remove: " + e.Message, LogsToWrite.ViewmodeLogs);
                     HideIndicator();

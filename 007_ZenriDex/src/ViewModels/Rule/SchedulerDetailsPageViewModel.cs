@@ -401,7 +401,7 @@ namespace ZenriDex.ViewModels.Rule
 
             if (days == null || days.Count == 0)
             {
-                ShowToast(Helper.Helper.GetLocalizedString("scheduler_details_specify_day"), 2,
+                ShowToast(Helper.Helper.GetLocalizedString("scheduler_details_specify_day"), Constants.TOAST_DURATION,
                     Helper.Helper.GetLocalizedString("toast_button_ok"));
                 return;
             }

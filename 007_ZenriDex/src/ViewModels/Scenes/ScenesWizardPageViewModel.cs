@@ -383,7 +383,7 @@ namespace ZenriDex.ViewModels.Scenes
 
                     if (string.Equals(response?.status, "ok"))
                     {
-                        Helper.Helper.ShowToast(Helper.Helper.GetLocalizedString("edit_scene_page_save_scene"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+                        Helper.Helper.ShowToast(Helper.Helper.GetLocalizedString("edit_scene_page_save_scene"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
                         if (isNewRule)
                         {
                             // A later Save (back from the rule the sheet offers) updates the scene just created.
@@ -400,7 +400,7 @@ namespace ZenriDex.ViewModels.Scenes
                     else
                     {
                         DependencyService.Get<IAnalytics>().TrackError(Helper.Helper.GetLocalizedString("edit_scene_page_save_scene_error"));
-                        Helper.Helper.ShowToast(Helper.Helper.GetLocalizedString("edit_scene_page_save_rule_error"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+                        Helper.Helper.ShowToast(Helper.Helper.GetLocalizedString("edit_scene_page_save_rule_error"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
                     }
 
                     // Scene creation / edit Success request in App review check
@@ -424,7 +424,7 @@ namespace ZenriDex.ViewModels.Scenes
             catch (System.Exception ex)
             {
                 DependencyService.Get<IAnalytics>().TrackError(Helper.Helper.GetLocalizedString("edit_scene_page_save_rule_error"));
-                Helper.Helper.ShowToast(Helper.Helper.GetLocalizedString("edit_scene_page_save_rule_error"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+                Helper.Helper.ShowToast(Helper.Helper.GetLocalizedString("edit_scene_page_save_rule_error"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
                 logger.Error("Exception Scene edit: " + ex.Message, LogsToWrite.ViewmodeLogs);
                 HideIndicator();
             }
@@ -456,12 +456,12 @@ namespace ZenriDex.ViewModels.Scenes
 
                     if (string.Equals(response.status, "ok"))
                     {
-                        Helper.Helper.ShowToast(Helper.Helper.GetLocalizedString("scenepage_rule_removed"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+                        Helper.Helper.ShowToast(Helper.Helper.GetLocalizedString("scenepage_rule_removed"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
                     }
                     else
                     {
                         DependencyService.Get<IAnalytics>().TrackError(Helper.Helper.GetLocalizedString("scene_page_scene_remove_error"));
-                        Helper.Helper.ShowToast(Helper.Helper.GetLocalizedString("scene_page_scene_remove_error"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+                        Helper.Helper.ShowToast(Helper.Helper.GetLocalizedString("scene_page_scene_remove_error"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
                     }
 
                     NavigateToRulePageAsync();
@@ -470,7 +470,7 @@ namespace ZenriDex.ViewModels.Scenes
                 catch (Exception ex)
                 {
                     DependencyService.Get<IAnalytics>().TrackError(Helper.Helper.GetLocalizedString("scene_page_scene_remove_error"));
-                    Helper.Helper.ShowToast(Helper.Helper.GetLocalizedString("scene_page_scene_remove_error"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+                    Helper.Helper.ShowToast(Helper.Helper.GetLocalizedString("scene_page_scene_remove_error"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
                     logger.Error("Exception Scene remove: " + ex.Message, LogsToWrite.ViewmodeLogs);
                     HideIndicator();
                 }

@@ -48,7 +48,7 @@ namespace ZenriDex.ViewModels.User
                     var responseResult = (await userService.InviteUser(email));
                     if (string.Equals(responseResult.status, "ok"))
                     {
-                        Helper.Helper.ShowToast(Helper.Helper.GetLocalizedString("add_user_email_sent"), 2, Helper.Helper.GetLocalizedString("add_user_dialog_ok"));
+                        Helper.Helper.ShowToast(Helper.Helper.GetLocalizedString("add_user_email_sent"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("add_user_dialog_ok"));
                         Device.BeginInvokeOnMainThread(() =>
                         {
                             navigation.PopAsync();

@@ -167,7 +167,7 @@ namespace ZenriDex.ViewModels.Devices.Tuya
             }
             else
             {
-                ShowToast(Helper.Helper.GetLocalizedString("pet_feeder_scheduler_specify_feed_portion"), 2, Helper.Helper.GetLocalizedString("toast_button_ok"));
+                ShowToast(Helper.Helper.GetLocalizedString("pet_feeder_scheduler_specify_feed_portion"), Constants.TOAST_DURATION, Helper.Helper.GetLocalizedString("toast_button_ok"));
             }
         }
     }
