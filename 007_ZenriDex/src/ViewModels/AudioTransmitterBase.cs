@@ -17,14 +17,14 @@ namespace ZenriDex.ViewModels
         /// Field that holds the current state of the pressed record button.
         /// Values can be: 0 is idle, 1 is running, 2 is stopping.
         /// </summary>
-        protected int state = 0;
+        protected int state = TransmissionState.Inactive;
 
         public abstract event EventHandler<EventArgs> ActiveChanged;
 
         /// <summary>
         /// Gets a <see cref="bool"/> value indicating whether this instance is in running state or not.
         /// </summary>
-        public bool IsActive => state != 0;
+        public bool IsActive => state != TransmissionState.Inactive;
 
         /// <summary>
         /// Gets the transmission method that is used by the implementation.
@@ -60,12 +60,12 @@ namespace ZenriDex.ViewModels
         public async Task StartAsync()
         {
             
-            if (Interlocked.CompareExchange(ref state, 1, 0) == 0)
+            if (Interlocked.CompareExchange(ref state, 1, TransmissionState.Inactive) == TransmissionState.Inactive)
             {
                 var granted = await EnsurePermissionsAsync();
                 if (!granted || Volatile.Read(ref state) != 1)
                 {
-                    state = 0;
+                    state = TransmissionState.Inactive;
                     return;
                 }
                 await HandleStartAsync();
