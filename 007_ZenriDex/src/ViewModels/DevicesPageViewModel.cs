@@ -218,7 +218,7 @@ namespace ZenriDex.ViewModels
             if (thermostat != null)
             {
                 row.ThermostatSetTemperature = Helper.Helper.SetThermostateTempUi(thermostat.Item2);
-                row.IsSetThermostatTempEnabled = Helper.Helper.GetThermostatMode(thermostat.Item2) != 0;
+                row.IsSetThermostatTempEnabled = Helper.Helper.GetThermostatMode(thermostat.Item2) != Constants.Z_Wave_ThermostateConstants.ZWaveThermostateModeOff;
                 row.ThermostatSetTempVisible = !row.Unreachable;
             }
             row.DeviceImageSource = Helper.Helper.GetImage(row.IsActive, device)[0];
