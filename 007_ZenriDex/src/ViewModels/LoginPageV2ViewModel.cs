@@ -316,7 +316,7 @@ namespace ZenriDex.ViewModels
         private void OnTappedCommand(object s)
         {
             tapCount++;
-            if(tapCount  == 5)
+            if(tapCount  == Constants.NO_OF_CLICK_TO_CHANGE_ENVIRON)
             {
                 LayoutVisibility = true;
             }

@@ -57,7 +57,7 @@ namespace ZenriDex.ViewModels
         private void OnTapped()
         {
             tapCount++;
-            if (tapCount == 5)
+            if (tapCount == Helper.Constants.NO_OF_CLICK_TO_CHANGE_ENVIRON)
             {
                 LayoutVisibility = true;
             }
