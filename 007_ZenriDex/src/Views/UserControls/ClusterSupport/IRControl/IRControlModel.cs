@@ -32,14 +32,14 @@ namespace ZenriDex.Views.UserControls.ClusterSupport.IRControl
         #endregion
 
         #region Private variables
-        private ICollection<string> ccl;
+        private ICollection<string> remoteChildrenIds;
         #endregion
 
         #region Public Properties
 
         public ICollection<string> RemoteChildrenIds
         {
-            get => ccl;
+            get => remoteChildrenIds;
             set
             {
                 // List does not override Equals, so a freshly deserialized list with the same ids
@@ -49,7 +49,7 @@ namespace ZenriDex.Views.UserControls.ClusterSupport.IRControl
                     return;
                 }
 
-                ccl = value;
+                remoteChildrenIds = value;
                 OnPropertyChanged(nameof(ChildrenCount));
                 OnPropertyChanged(nameof(HasChildren));
                 OnPropertyChanged(nameof(Icon));
