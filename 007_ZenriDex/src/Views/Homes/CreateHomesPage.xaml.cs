@@ -19,7 +19,7 @@ namespace ZenriDex.Views.Homes
         public CreateHomesPage(string deviceId = null)
         {
             InitializeComponent();
-            BindableLayout.SetItemTemplate(list, new DataTemplate(() => new io { parentValues = new object[] { this } }.LoadDataTemplate()));
+            BindableLayout.SetItemTemplate(list, new DataTemplate(() => new RoomItemTemplate { parentValues = new object[] { this } }.LoadDataTemplate()));
             BindingContext = new CreateHomesViewModel(deviceId);
         }
 
@@ -44,7 +44,7 @@ namespace ZenriDex.Views.Homes
             set => ViewModel.AddRoomsToList(value);
         }
 
-        private sealed partial class io
+        private sealed partial class RoomItemTemplate
         {
             internal object[] parentValues;
 

@@ -47,7 +47,7 @@ namespace ZenriDex.Views.Rule
         {
             var selector = (AdvancedRulesWizardDataTemplateSelector)Resources["AdvancedRulesDataTemplateSelector"];
             selector.CheckTemplate = new DataTemplate(() => new CheckItemTemplate { parentValues = new object[] { this } }.LoadDataTemplate());
-            selector.ActionTemplate = new DataTemplate(() => new hw { parentValues = new object[] { this } }.LoadDataTemplate());
+            selector.ActionTemplate = new DataTemplate(() => new ActionItemTemplate { parentValues = new object[] { this } }.LoadDataTemplate());
             selector.AddCheckTemplate = CreateAddCheckItemTemplate();
             selector.AddActionTemplate = new DataTemplate(CreateAddActionTemplate);
         }
@@ -198,7 +198,7 @@ namespace ZenriDex.Views.Rule
             }
         }
 
-        private sealed partial class hw
+        private sealed partial class ActionItemTemplate
         {
             internal object[] parentValues;
 

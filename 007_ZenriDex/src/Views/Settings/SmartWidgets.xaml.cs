@@ -363,11 +363,11 @@ namespace ZenriDex.Views.Settings
 			return rootLayout;
 		}
 
-        private object LoadFavoriteWidgetTemplate() => new hk { parentValues = new object[] { this } }.LoadDataTemplate();
+        private object LoadFavoriteWidgetTemplate() => new FavoriteWidgetTemplate { parentValues = new object[] { this } }.LoadDataTemplate();
 
-        private object LoadUnavailableWidgetTemplate() => new hm { parentValues = new object[] { this } }.LoadDataTemplate();
+        private object LoadUnavailableWidgetTemplate() => new UnavailableWidgetTemplate { parentValues = new object[] { this } }.LoadDataTemplate();
 
-        private sealed partial class hk {
+        private sealed partial class FavoriteWidgetTemplate {
             internal object[] parentValues;
             internal object LoadDataTemplate() {
                 var itemLayout = new StackLayout();
@@ -525,7 +525,7 @@ namespace ZenriDex.Views.Settings
             }
         }
 
-        private sealed partial class hm {
+        private sealed partial class UnavailableWidgetTemplate {
             internal object[] parentValues;
             internal object LoadDataTemplate() {
                 Xamarin.Forms.StackLayout stackLayout = new Xamarin.Forms.StackLayout() {
