@@ -39,8 +39,8 @@ namespace ZenriDex.Views
 
         public void OnItemToggled(object sender, ToggledEventArgs e)
         {
-            var cc = ((Switch)sender);
-            ((RulesPageViewModel)BindingContext).ToggleRule(cc.BindingContext as RuleModel, e.Value);
+            var ruleSwitch = ((Switch)sender);
+            ((RulesPageViewModel)BindingContext).ToggleRule(ruleSwitch.BindingContext as RuleModel, e.Value);
         }
 
         protected override void OnSizeAllocated(double width, double height)

@@ -110,9 +110,9 @@ namespace ZenriDex.Views.GatewayBackup
                        timestampRow.SetBinding(Label.TextProperty, nameof(GatewayRestoreItemViewModel.Timestamp));
                        listContainerGrid.Children.Add(timestampRow);
 
-                       Label workedSwitchesCount = new Label { Style = (Style)Application.Current.Resources["SemiBold14"] };
-                       workedSwitchesCount.SetBinding(Label.TextProperty, nameof(GatewayRestoreItemViewModel.DevicesCount));
-                       listContainerGrid.Children.Add(workedSwitchesCount);
+                       Label devicesCount = new Label { Style = (Style)Application.Current.Resources["SemiBold14"] };
+                       devicesCount.SetBinding(Label.TextProperty, nameof(GatewayRestoreItemViewModel.DevicesCount));
+                       listContainerGrid.Children.Add(devicesCount);
 
 
                        Label rulesCount = new Label { Style = (Style)Application.Current.Resources["SemiBold14"] };
@@ -131,7 +131,7 @@ namespace ZenriDex.Views.GatewayBackup
 
                        Grid.SetRow(labelTopTextRow, 0);
                        Grid.SetRow(timestampRow, 1);
-                       Grid.SetRow(workedSwitchesCount, 2);
+                       Grid.SetRow(devicesCount, 2);
                        Grid.SetRow(rulesCount, 3);
 
                        frame.Content = listContainerGrid;

@@ -70,24 +70,24 @@ namespace ZenriDex.Views.UserControls.ClusterSupport.NukiDoorLockControl
         /// </summary>
         private void GetDoorLockState(Incap incap)
         {
-            string val = Helper.Helper.TryGetAttribute<string>(incap, 
+            string deviceType = Helper.Helper.TryGetAttribute<string>(incap, 
                                                                 "0000");
-            if (!string.IsNullOrEmpty(val))
+            if (!string.IsNullOrEmpty(deviceType))
             {
-                int? val2 = Helper.Helper.TryGetAttribute<int?>(incap, "0001");
+                int? state = Helper.Helper.TryGetAttribute<int?>(incap, "0001");
 
                 // When the type is present but the state is missing, the text reads unknown and
                 // the card stays visible.
-                if (val2 != null)
+                if (state != null)
                 {
-                    if (string.Equals(val, "0"))
+                    if (string.Equals(deviceType, "0"))
                     {
-                        StatusText = Helper.Helper.GetLocalizedNukiDoorLockState(val2.Value.ToString());
+                        StatusText = Helper.Helper.GetLocalizedNukiDoorLockState(state.Value.ToString());
                         IsNukiControlVisible = true;
                     }
-                    else if (string.Equals(val, "2"))
+                    else if (string.Equals(deviceType, "2"))
                     {
-                        StatusText = Helper.Helper.GetLocalizedNukiDoorOpenerState(val2.Value.ToString());
+                        StatusText = Helper.Helper.GetLocalizedNukiDoorOpenerState(state.Value.ToString());
                         IsNukiControlVisible = true;
                     }
                     else
