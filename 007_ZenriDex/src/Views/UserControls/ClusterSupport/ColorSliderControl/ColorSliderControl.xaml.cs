@@ -33,13 +33,13 @@ namespace ZenriDex.Views.UserControls.ClusterSupport.ColorSliderControl
             {
                 int temperatureValue;
                 Int32.TryParse(incap["0007"].ToString(), out temperatureValue);
-                if (temperatureValue > 500)
+                if (temperatureValue > Constants.PredefinedColoredTemplate.DEFAULT_TEMP_MAX_VALUE)
                 {
-                    selectedColorTemperatue = 500;
+                    selectedColorTemperatue = Constants.PredefinedColoredTemplate.DEFAULT_TEMP_MAX_VALUE;
                 }
-                else if (temperatureValue < 153)
+                else if (temperatureValue < Constants.PredefinedColoredTemplate.DEFAULT_TEMP_MIN_VALUE)
                 {
-                    selectedColorTemperatue = 153;
+                    selectedColorTemperatue = Constants.PredefinedColoredTemplate.DEFAULT_TEMP_MIN_VALUE;
                 }
                 else
                 {
