@@ -324,7 +324,7 @@ namespace ZenriDex.Views
                 contentLayout.Style = FindStyle("BaseStackLayoutStyle");
 
                 var logoImage = new TintedImage();
-                var logoSource = ((IMarkupExtension)new ImageResolverExtension { Source = "nav_logo.svg" }).ProvideValue(null);
+                var logoSource = new ImageResolverExtension { Source = "nav_logo.svg" }.ProvideValue(null);
                 logoImage.Source = (ImageSource)logoSource;
                 logoImage.HeightRequest = 100d;
 

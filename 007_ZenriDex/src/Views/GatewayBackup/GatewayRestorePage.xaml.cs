@@ -120,7 +120,7 @@ namespace ZenriDex.Views.GatewayBackup
                        listContainerGrid.Children.Add(rulesCount);
 
                         TintedImage listItemArrowImage = new TintedImage { Style = (Style)Application.Current.Resources["ArrowGrayColorListItemArrowImageStyle"] ,
-                            Source = (ImageSource)((IMarkupExtension)new Helper.ImageResolverExtension { Source = "list_arrowright.svg" }).ProvideValue(null),
+                            Source = (ImageSource)new Helper.ImageResolverExtension { Source = "list_arrowright.svg" }.ProvideValue(null),
                             HorizontalOptions = LayoutOptions.EndAndExpand,
                             VerticalOptions = LayoutOptions.Center
                         };

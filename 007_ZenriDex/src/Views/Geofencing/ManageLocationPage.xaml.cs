@@ -273,12 +273,12 @@ namespace ZenriDex.Views.Geofencing
 
         private static string Translate(string key)
         {
-            return (string)((IMarkupExtension)new TranslateExtension { Text = key }).ProvideValue(null);
+            return (string)new TranslateExtension { Text = key }.ProvideValue(null);
         }
 
         private static ImageSource ResolveImage(string source)
         {
-            return (ImageSource)((IMarkupExtension)new ImageResolverExtension { Source = source }).ProvideValue(null);
+            return (ImageSource)new ImageResolverExtension { Source = source }.ProvideValue(null);
         }
 
         private static Style GetStyle(string key)
@@ -369,7 +369,7 @@ namespace ZenriDex.Views.Geofencing
 
             private static ImageSource ResolveImage(string source) {
                 var extension = new ImageResolverExtension { Source = source };
-                return (ImageSource)((global::Xamarin.Forms.Xaml.IMarkupExtension)extension).ProvideValue(new global::Xamarin.Forms.Xaml.Internals.XamlServiceProvider());
+                return (ImageSource)extension.ProvideValue(new global::Xamarin.Forms.Xaml.Internals.XamlServiceProvider());
             }
         }
     }

@@ -401,13 +401,13 @@ namespace ZenriDex.Views.Rule
 
                 var addImage = new TintedImage
                 {
-                    Source = (ImageSource)((IMarkupExtension)new ImageResolverExtension { Source = "list_addplus.svg" }).ProvideValue(null),
+                    Source = (ImageSource)new ImageResolverExtension { Source = "list_addplus.svg" }.ProvideValue(null),
                     Style = FindStyle("MainAppColorBaseLegendImageStyle")
                 };
 
                 var addLabel = new Label
                 {
-                    Text = (string)((IMarkupExtension)new TranslateExtension { Text = "advance_rule_add_check" }).ProvideValue(null),
+                    Text = (string)new TranslateExtension { Text = "advance_rule_add_check" }.ProvideValue(null),
                     Style = FindStyle("ListeItemHeaderLabelStyle")
                 };
 
@@ -451,13 +451,13 @@ namespace ZenriDex.Views.Rule
 
             var addImage = new TintedImage
             {
-                Source = (ImageSource)((IMarkupExtension)new ImageResolverExtension { Source = "list_addplus.svg" }).ProvideValue(null),
+                Source = (ImageSource)new ImageResolverExtension { Source = "list_addplus.svg" }.ProvideValue(null),
                 Style = GetStyle("MainAppColorBaseLegendImageStyle")
             };
 
             var addLabel = new Label
             {
-                Text = (string)((IMarkupExtension)new TranslateExtension { Text = "advance_rule_add_action" }).ProvideValue(null),
+                Text = (string)new TranslateExtension { Text = "advance_rule_add_action" }.ProvideValue(null),
                 Style = GetStyle("ListeItemHeaderLabelStyle")
             };
 

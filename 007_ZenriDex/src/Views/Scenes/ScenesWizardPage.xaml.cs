@@ -181,7 +181,7 @@ namespace ZenriDex.Views.Scenes
 
                 var removeIcon = new TintedImage
                 {
-                    Source = (ImageSource)((IMarkupExtension)new ImageResolverExtension { Source = "remove_user.svg" }).ProvideValue(null)
+                    Source = (ImageSource)new ImageResolverExtension { Source = "remove_user.svg" }.ProvideValue(null)
                 };
                 removeIcon.SetDynamicResource(TintedImage.TintColorProperty, "primary_color");
                 removeIcon.VerticalOptions = LayoutOptions.Center;

@@ -21,7 +21,7 @@ namespace ZenriDex.Views.Settings
 
             var addFavouriteImage = new TintedImage()
             {
-                Source = (ImageSource)( (IMarkupExtension)new ImageResolverExtension() { Source = "add_favourite.svg" } ).ProvideValue( null ),
+                Source = (ImageSource)new ImageResolverExtension() { Source = "add_favourite.svg" }.ProvideValue( null ),
                 Style = FindTemplateStyle( "ListItemArrowImageStyle" ),
             };
             Grid.SetColumn( addFavouriteImage, 0 );
@@ -253,7 +253,7 @@ namespace ZenriDex.Views.Settings
 
             private static ImageSource ResolveImage(string source)
             {
-                return (ImageSource)((IMarkupExtension)new ImageResolverExtension { Source = source }).ProvideValue(null);
+                return (ImageSource)new ImageResolverExtension { Source = source }.ProvideValue(null);
             }
 
             private static object FindResource(string key)

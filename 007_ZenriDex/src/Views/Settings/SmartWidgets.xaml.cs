@@ -330,7 +330,7 @@ namespace ZenriDex.Views.Settings
 
 			var addFavouriteImage = new TintedImage ();
 			Grid.SetColumn (addFavouriteImage, 0);
-			addFavouriteImage.Source = (ImageSource)((IMarkupExtension)new ImageResolverExtension { Source = "add_favourite.svg" }).ProvideValue (null);
+			addFavouriteImage.Source = (ImageSource)new ImageResolverExtension { Source = "add_favourite.svg" }.ProvideValue (null);
 			addFavouriteImage.Style = (Style)FindResource ("ListItemArrowImageStyle");
 			var addFavouriteTap = new TapGestureRecognizer ();
 			addFavouriteTap.SetBinding (TapGestureRecognizer.CommandProperty,
@@ -497,7 +497,7 @@ namespace ZenriDex.Views.Settings
 
             private static ImageSource ResolveImage(string source) {
                 var resolver = new ImageResolverExtension { Source = source };
-                return (ImageSource)((global::Xamarin.Forms.Xaml.IMarkupExtension)resolver).ProvideValue(null);
+                return (ImageSource)resolver.ProvideValue(null);
             }
 
             private object FindResource(string key) {

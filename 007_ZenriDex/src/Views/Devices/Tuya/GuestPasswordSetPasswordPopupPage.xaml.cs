@@ -285,12 +285,12 @@ namespace ZenriDex.Views.Devices.Tuya
 
         private static T Translate<T>(string key, object target, object property)
         {
-            return (T)((IMarkupExtension)new TranslateExtension { Text = key }).ProvideValue(new ValueTarget(target, property));
+            return (T)new TranslateExtension { Text = key }.ProvideValue(new ValueTarget(target, property));
         }
 
         private static object ResolveImage(string source, object target, object property)
         {
-            return ((IMarkupExtension)new ImageResolverExtension { Source = source }).ProvideValue(new ValueTarget(target, property));
+            return new ImageResolverExtension { Source = source }.ProvideValue(new ValueTarget(target, property));
         }
 
         private sealed class ValueTarget : IServiceProvider, IProvideValueTarget

@@ -249,12 +249,12 @@ namespace ZenriDex.Views.UserControls.ClusterSupport.TuyaSmartDoorLockControl
 
         private static string Translate(string key)
         {
-            return (string)((IMarkupExtension)new TranslateExtension { Text = key }).ProvideValue(null);
+            return (string)new TranslateExtension { Text = key }.ProvideValue(null);
         }
 
         private static ImageSource ResolveImage(string source)
         {
-            return (ImageSource)((IMarkupExtension)new ImageResolverExtension { Source = source }).ProvideValue(null);
+            return (ImageSource)new ImageResolverExtension { Source = source }.ProvideValue(null);
         }
     }
 }

@@ -248,7 +248,7 @@ namespace ZenriDex.Views.Devices.Pairing.Wizard.LocalDevices
 
             private static ImageSource ResolveImage(string source)
             {
-                return (ImageSource)((IMarkupExtension)new ImageResolverExtension { Source = source }).ProvideValue(null);
+                return (ImageSource)new ImageResolverExtension { Source = source }.ProvideValue(null);
             }
         }
     }
