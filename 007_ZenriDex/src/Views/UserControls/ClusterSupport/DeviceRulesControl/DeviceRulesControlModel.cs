@@ -57,7 +57,7 @@ namespace ZenriDex.Views.UserControls.ClusterSupport.DeviceRulesControl
             MessagingCenter.Unsubscribe<object, GetRulesDatum>(this, Messages.RULE_DELETED);        
         }
 
-        private void OnRuleChanged(object arg1, GetRulesDatum getRulesDatum)
+        private void OnRuleChanged(object sender, GetRulesDatum getRulesDatum)
         {
             UpdateRulesCount();
         }
