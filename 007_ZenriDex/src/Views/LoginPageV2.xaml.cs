@@ -324,8 +324,7 @@ namespace ZenriDex.Views
                 contentLayout.Style = FindStyle("BaseStackLayoutStyle");
 
                 var logoImage = new TintedImage();
-                var logoSource = new ImageResolverExtension { Source = "nav_logo.svg" }.ProvideValue(null);
-                logoImage.Source = (ImageSource)logoSource;
+                logoImage.Source = (ImageSource)new ImageResolverExtension { Source = "nav_logo.svg" }.ProvideValue(null);
                 logoImage.HeightRequest = 100d;
 
                 var tapGestureRecognizer = new TapGestureRecognizer();

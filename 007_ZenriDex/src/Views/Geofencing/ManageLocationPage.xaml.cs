@@ -368,8 +368,7 @@ namespace ZenriDex.Views.Geofencing
             }
 
             private static ImageSource ResolveImage(string source) {
-                var extension = new ImageResolverExtension { Source = source };
-                return (ImageSource)extension.ProvideValue(new global::Xamarin.Forms.Xaml.Internals.XamlServiceProvider());
+                return (ImageSource)new ImageResolverExtension { Source = source }.ProvideValue(new global::Xamarin.Forms.Xaml.Internals.XamlServiceProvider());
             }
         }
     }

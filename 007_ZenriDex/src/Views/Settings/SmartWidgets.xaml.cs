@@ -496,8 +496,7 @@ namespace ZenriDex.Views.Settings
             }
 
             private static ImageSource ResolveImage(string source) {
-                var resolver = new ImageResolverExtension { Source = source };
-                return (ImageSource)resolver.ProvideValue(null);
+                return (ImageSource)new ImageResolverExtension { Source = source }.ProvideValue(null);
             }
 
             private object FindResource(string key) {

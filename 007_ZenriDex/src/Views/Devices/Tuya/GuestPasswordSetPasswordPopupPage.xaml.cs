@@ -41,8 +41,7 @@ namespace ZenriDex.Views.Devices.Tuya
             if (newText == null)
                 return;
 
-            var length = newText.Length;
-            if (length == 7)
+            if (newText.Length == 7)
             {
                 HintFrame.IsVisible = false;
             } else
