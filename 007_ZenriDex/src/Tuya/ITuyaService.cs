@@ -137,7 +137,7 @@ namespace ZenriDex.Tuya
 
             // Stops the scan whenever the source is cancelled, by the caller or by
             // TriggerCurrentTokenCancelation.
-            this.cancellationToken.Token.Register((System.Action)(() => StopScanBluetoothAsync()));
+            this.cancellationToken.Token.Register(() => StopScanBluetoothAsync());
 
             // Hands the stored source to the abstract overload that performs the scan.
             return StartScanBluetoothAsync(this.cancellationToken);

@@ -87,7 +87,7 @@ namespace ZenriDex.Controls.BottomSheetControl
 
         public static async Task<object> DisplayBottomSheet(IBottomSheetControl bottomSheetControl, System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
         {
-            _ = ((NavigableElement)((App)Application.Current).MainPage).Navigation;
+            _ = ((App)Application.Current).MainPage.Navigation;
 
             //new task for future result
             completionSource?.TrySetResult(null);

@@ -148,7 +148,7 @@ namespace ZenriDex.Data.Login
             {
                 logger.Debug("Refresh Cookie: " + refreshCookie.Name, LogsToWrite.WebViewLogs, "RefreshTokenIfPossible");
                 Uri.TryCreate(configurationService.GetRefreshCookiePath(), UriKind.Absolute, out var refreshCookieUri);
-                HttpWebRequest req = (HttpWebRequest)WebRequest.CreateHttp(configurationService.GetCurrentEnvironmentOAuthSourceURL());
+                HttpWebRequest req = WebRequest.CreateHttp(configurationService.GetCurrentEnvironmentOAuthSourceURL());
                 req.CookieContainer = new CookieContainer();
                 req.Headers["Origin"] = configurationService.GetCurrentEnvironmentOAuthReferrerURL();
                 req.Referer = configurationService.GetCurrentEnvironmentOAuthReferrerURL();

@@ -312,7 +312,7 @@ namespace ZenriDex.Data.Rooms
                 // A device's room is taken from its first endpoint only. A device with an empty
                 // endpoint list has a null room_id and would match only a null roomId. Cloning
                 // keeps callers from changing State.Devices.
-                var devicesInRoom = devices.Where(w => w.endpoints != null && string.Equals(w.endpoints.FirstOrDefault()?.room_id, roomId)).Select(s => (DeviceReportDatum)s.Clone()).OrderBy(o => o.name).ToList();
+                var devicesInRoom = devices.Where(w => w.endpoints != null && string.Equals(w.endpoints.FirstOrDefault()?.room_id, roomId)).Select(s => s.Clone()).OrderBy(o => o.name).ToList();
 
                 var savedOrderInDevicesInRooms = _configurationService.GetDevicesForRoom(roomId, SelectedGateway.gatewayId, SelectedGateway.srcGw);
                 // With no saved order, an empty list is stored in State.DevicesOrderInRooms, so

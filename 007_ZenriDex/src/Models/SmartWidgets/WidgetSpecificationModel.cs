@@ -176,7 +176,7 @@ namespace ZenriDex.Models.SmartWidgets
             {
                 // Stores the Clone result, cast back to DeviceReportDatum, instead of the argument
                 // itself.
-                CachedDevices.Add((DeviceReportDatum)deviceReportDatum.Clone());
+                CachedDevices.Add(deviceReportDatum.Clone());
             }
             else //if it's found, copy in the report datum to the existing device in the widget.
             {
