@@ -92,8 +92,7 @@ namespace ZenriDex.Helper
         {
             // This reruns the whole selection and returns null when no policy matches.
             var upgradePolicy = GetValidVersioningPolicy().versioningPolicy;
-            var newVersion = upgradePolicy?.CurrentApplicationVersion;
-            return newVersion;
+            return upgradePolicy?.CurrentApplicationVersion;
         }
 
         // Description: Function for Check new update if update available then display update dialog

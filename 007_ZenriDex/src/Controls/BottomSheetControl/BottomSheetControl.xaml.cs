@@ -148,8 +148,7 @@ namespace ZenriDex.Controls.BottomSheetControl
                 case GestureStatus.Completed:
                     y = popupContent.Content.TranslationY;
 
-                    var screenPercentage = topSpace;
-                    double condition = popupContent.Content.Height * screenPercentage;
+                    double condition = popupContent.Content.Height * topSpace;
 
                     // For example, with height 400 and y 70, 330 <= 340 closes the sheet. With y
                     // 50, 350 > 340 animates it back to 0 over 250 ms.

@@ -56,8 +56,7 @@ namespace ZenriDex.Data.Phone
             {
                 GatewayInfoPhoneRequest request = new GatewayInfoPhoneRequest { gatewayId = gatewayId, phoneId = Helper.Helper.GetDeviceIdForPhone(), action = "gatewayInfo", channel = "brivalia" };
                 GatewayInfoResponse response = await App.WebsocketManager.SendAsync<GatewayInfoPhoneRequest, GatewayInfoResponse>(request,default);
-                GatewayInfoData gatewayinfoData = response.data;
-                return gatewayinfoData;
+                return response.data;
             }
             catch (Exception ex)
             {
@@ -200,8 +199,7 @@ namespace ZenriDex.Data.Phone
         /// </summary>
         public PhoneModel GetPhone(string phoneId)
         {
-            PhoneModel phone = GetAllPhones().FirstOrDefault(x => x.Id.Equals(phoneId));
-            return phone;
+            return GetAllPhones().FirstOrDefault(x => x.Id.Equals(phoneId));
         }
 
         /// <summary>

@@ -108,8 +108,7 @@ namespace ZenriDex.Data.User
             WebSocketOperation webSocketOperation = new WebSocketOperation(inviteUserRequest, int.Parse(ConfigurationManager.AppSettings["websocket_duration"]));
             try
             {
-                InviteUserResponse userListResponse = await App.WebsocketManager.SendMessageAsync<InviteUserResponse>(webSocketOperation);
-                return userListResponse;
+                return await App.WebsocketManager.SendMessageAsync<InviteUserResponse>(webSocketOperation);
             }
             catch (Exception ex)
             {
