@@ -168,8 +168,8 @@ namespace ZenriDex.Data.MetaTables
                         }
                     };
                     logger.Info("GetAttribute:Event: " + Helper.Helper.currentEnvironmentUrl(), LogsToWrite.DataLogs, "GetAttributeReports");
-                    var aeventttributereportresponse = await SendService<AtttributeReportEventFilter, AttributeReportsResponse>(eventrequest);
-                    DependencyService.Get<IROCState>().GetAttributeResponse = aeventttributereportresponse;
+                    var attributeeventresponse = await SendService<AtttributeReportEventFilter, AttributeReportsResponse>(eventrequest);
+                    DependencyService.Get<IROCState>().GetAttributeResponse = attributeeventresponse;
                     break;
                 default:
                     break;
@@ -287,7 +287,7 @@ namespace ZenriDex.Data.MetaTables
                 historylist = new ObservableCollection<HistoryPageModel>();
             }
             var loginresponse = DependencyService.Get<IROCState>().GetLoginResponse;
-            foreach (var docs in attributeresponse.data.response.docs)
+            foreach (var doc in attributeresponse.data.response.docs)
             {
                 try
                 {
@@ -295,25 +295,25 @@ namespace ZenriDex.Data.MetaTables
                     switch (filterTag)
                     {
                         case "rule":
-                            deviceName = docs.ruleName;
+                            deviceName = doc.ruleName;
                             break;
                         case "alert":
-                            deviceName = docs.alertMsg;
+                            deviceName = doc.alertMsg;
                             break;
                         default:
-                            deviceName = docs.defaultText.Replace("{DEVICENAME}",docs.deviceName);
+                            deviceName = doc.defaultText.Replace("{DEVICENAME}",doc.deviceName);
                             break;
 
                     }
-                    DateTime date7;
-                    DateTime.TryParseExact(docs._gagent_ts,
+                    DateTime reportTime;
+                    DateTime.TryParseExact(doc._gagent_ts,
                                  "yyyy-MM-dd\\THH:mm:ss.fff\\Z",
                                  CultureInfo.InvariantCulture,
                                  DateTimeStyles.AssumeUniversal,
-                                 out date7);
+                                 out reportTime);
 
-                    String timetext = date7.ToString("hh:mm:ss tt", CultureInfo.InvariantCulture);
-                    DateTime dateonly = date7.Date;
+                    String timetext = reportTime.ToString("hh:mm:ss tt", CultureInfo.InvariantCulture);
+                    DateTime dateonly = reportTime.Date;
                     string dateString = dateonly.ToString("dd-MM-yyyy");
 
                     DateTime dateonlynow = DateTime.Now.Date;
@@ -531,15 +531,15 @@ namespace ZenriDex.Data.MetaTables
 
         public GRulesMetaTableResponse GetGRulesData(string categoryId)
         {
-            GRulesMetaTableResponse response1 = ((App)Xamarin.Forms.Application.Current).State.GRuleMetaTable;
-            response1 = new GRulesMetaTableResponse();
-            response1.info = ((App)Xamarin.Forms.Application.Current).State.GRuleMetaTable.info;
-            response1.responseId = ((App)Xamarin.Forms.Application.Current).State.GRuleMetaTable.responseId;
-            response1.status = ((App)Xamarin.Forms.Application.Current).State.GRuleMetaTable.status;
-            response1.tableName = ((App)Xamarin.Forms.Application.Current).State.GRuleMetaTable.tableName;
-            response1.data = new List<GRuleDatum>();
-            addFilteredRuleTemplates(((App)Xamarin.Forms.Application.Current).State.GRuleMetaTable.data, response1.data, categoryId);
-            return response1;
+            GRulesMetaTableResponse response = ((App)Xamarin.Forms.Application.Current).State.GRuleMetaTable;
+            response = new GRulesMetaTableResponse();
+            response.info = ((App)Xamarin.Forms.Application.Current).State.GRuleMetaTable.info;
+            response.responseId = ((App)Xamarin.Forms.Application.Current).State.GRuleMetaTable.responseId;
+            response.status = ((App)Xamarin.Forms.Application.Current).State.GRuleMetaTable.status;
+            response.tableName = ((App)Xamarin.Forms.Application.Current).State.GRuleMetaTable.tableName;
+            response.data = new List<GRuleDatum>();
+            addFilteredRuleTemplates(((App)Xamarin.Forms.Application.Current).State.GRuleMetaTable.data, response.data, categoryId);
+            return response;
         }
 
         private void addFilteredRuleTemplates(List<GRuleDatum> originalList, List<GRuleDatum> filteredList, string categoryId)

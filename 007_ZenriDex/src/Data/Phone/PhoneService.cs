@@ -316,8 +316,8 @@ namespace ZenriDex.Data.Phone
                 // The mode's integer value is converted by GetHexFromInt with a width argument of
                 // 2, and the result is sent as the last argument of the "FFAD" action command.
                 // Failures are logged and swallowed.
-                var gmode = Helper.Helper.GetHexFromInt((int)mode, 2);
-                await DependencyService.Get<IDeviceService>().SendActionCommand(phoneId, "01", "FFAD", "00", gmode);
+                var hexMode = Helper.Helper.GetHexFromInt((int)mode, 2);
+                await DependencyService.Get<IDeviceService>().SendActionCommand(phoneId, "01", "FFAD", "00", hexMode);
             }
             catch (Exception ex)
             {

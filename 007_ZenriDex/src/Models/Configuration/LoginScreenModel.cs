@@ -46,10 +46,10 @@ namespace ZenriDex.Models.Configuration
             // buttons. The value is split on semicolons and upper-cased: "dev;prod" gives buttons
             // titled DEV and PROD. An empty value still yields one button with an empty title.
             var config = DependencyService.Get<IConfigurationService>().GetApplicationConfigurationValue("environments");
-            var budget_messages = config.Split(';');
-            for (var i = 0; i < budget_messages.Length; i++)
+            var environments = config.Split(';');
+            for (var i = 0; i < environments.Length; i++)
             {
-                Buttons.Add(new SydaTec { Title = budget_messages[i].ToUpper() });
+                Buttons.Add(new SydaTec { Title = environments[i].ToUpper() });
             }
         }
 

@@ -198,8 +198,8 @@ namespace ZenriDex.Models.SmartWidgets
         /// </summary>
         public void UpdateWidget(bool saveWidgets = true)
         {
-            var wilgetService = DependencyService.Get<ISmartWidgetService>();
-            _ = wilgetService.UpdateSmartWidget(this, saveWidgets: saveWidgets);
+            var widgetService = DependencyService.Get<ISmartWidgetService>();
+            _ = widgetService.UpdateSmartWidget(this, saveWidgets: saveWidgets);
         }
     }
 }

@@ -122,10 +122,10 @@ namespace ZenriDex.Controls.UserDialogsControl.UserToastControl
 
         public static void DisplayFormattedStringWithButton(string basemessage, Dictionary<string, string> keyValuePairs, Action action, string actionText, int duration = 3)
         {
-            UserToastControl toastpupup = new UserToastControl(SetupFormattedString(basemessage, keyValuePairs), action, actionText, duration);
-            if (!PopupHelper.IsPopupOpen(toastpupup))
+            UserToastControl toastpopup = new UserToastControl(SetupFormattedString(basemessage, keyValuePairs), action, actionText, duration);
+            if (!PopupHelper.IsPopupOpen(toastpopup))
             {
-                PopupHelper.ShowPopup(toastpupup);
+                PopupHelper.ShowPopup(toastpopup);
             }
         }
     }
