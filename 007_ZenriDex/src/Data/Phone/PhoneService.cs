@@ -230,8 +230,7 @@ namespace ZenriDex.Data.Phone
                                 object phoneModeobj = incap["0001"];
                                 if (phoneModeobj is long)
                                 {
-                                    long phoneMode1 = (long)phoneModeobj;
-                                    phonemode = (int)phoneMode1;
+                                    phonemode = (int)(long)phoneModeobj;
                                 }
                                 else
                                 {
@@ -244,8 +243,7 @@ namespace ZenriDex.Data.Phone
                                 object status = incap["0002"];
                                 if (status is long)
                                 {
-                                    long status1 = (long)status;
-                                    Status = (int)status1;
+                                    Status = (int)(long)status;
                                 }
                                 else
                                 {
@@ -522,8 +520,7 @@ namespace ZenriDex.Data.Phone
                         object phoneModeobj = incap["0001"];
                         if (phoneModeobj is long)
                         {
-                            long phoneMode1 = (long)phoneModeobj;
-                            phonemode = (int)phoneMode1;
+                            phonemode = (int)(long)phoneModeobj;
                         }
                         else
                         {
@@ -534,8 +531,7 @@ namespace ZenriDex.Data.Phone
                         object status = incap["0002"];
                         if (status is long)
                         {
-                            long status1 = (long)status;
-                            Status = (int)status1;
+                            Status = (int)(long)status;
                         }
                         else
                         {
