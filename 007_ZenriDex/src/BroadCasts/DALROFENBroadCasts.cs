@@ -31,10 +31,10 @@ namespace ZenriDex.BroadCasts
         public void UpdateAttribute(AttributeBroadCast broadcastresponse)
         {
             var responseLogin = DependencyService.Get<IROCState>().GetLoginResponse;
-            var responseBR = DependencyService.Get<IROCState>().HistoryPageFilterList;
-            if (responseBR is null)
+            var historyList = DependencyService.Get<IROCState>().HistoryPageFilterList;
+            if (historyList is null)
             {
-                responseBR = new System.Collections.ObjectModel.ObservableCollection<HistoryPageModel>();
+                historyList = new System.Collections.ObjectModel.ObservableCollection<HistoryPageModel>();
             }
             string filterTag = DependencyService.Get<IROCState>().FilterTag;
             if (filterTag != null)
@@ -87,13 +87,13 @@ namespace ZenriDex.BroadCasts
                                 var newHistoryItem = new HistoryPageModel { deviceText = deviceText, gagent_ts = gagent_ts };
                                 // Both branches leave the new entry at index 0, so the list reads
                                 // newest first.
-                                if (responseBR.Count > 0)
+                                if (historyList.Count > 0)
                                 {
-                                    responseBR.Insert(0, newHistoryItem);
+                                    historyList.Insert(0, newHistoryItem);
                                 }
                                 else
                                 {
-                                    responseBR.Add(newHistoryItem);
+                                    historyList.Add(newHistoryItem);
                                 }
 
                             }
@@ -106,7 +106,7 @@ namespace ZenriDex.BroadCasts
                         }
 
                         // Runs for every non-gateway tag, whether or not it matched the filter.
-                        DependencyService.Get<IROCState>().HistoryPageFilterList = responseBR;
+                        DependencyService.Get<IROCState>().HistoryPageFilterList = historyList;
                     }
                 }
             }
@@ -139,30 +139,30 @@ namespace ZenriDex.BroadCasts
         public void UpdateRule(GetRulesResponse responseBR)
         {
             var rulesData = DependencyService.Get<IROCState>().RulesResponse;
-            foreach (var br_response_list in responseBR.data)
+            foreach (var broadcastRule in responseBR.data)
             {
-                var rule = rulesData.data.FirstOrDefault(x => x.id == br_response_list.id);
+                var rule = rulesData.data.FirstOrDefault(x => x.id == broadcastRule.id);
                 if (rule != null)
                 {
-                    rule.actions = br_response_list.actions;
-                    rule.name = br_response_list.name;
-                    rule.linkId = br_response_list.linkId;
-                    rule.id = br_response_list.id;
-                    rule.state = br_response_list.state;
-                    rule.templateId = br_response_list.templateId;
-                    rule.type = br_response_list.type;
-                    rule.checks = br_response_list.checks;
+                    rule.actions = broadcastRule.actions;
+                    rule.name = broadcastRule.name;
+                    rule.linkId = broadcastRule.linkId;
+                    rule.id = broadcastRule.id;
+                    rule.state = broadcastRule.state;
+                    rule.templateId = broadcastRule.templateId;
+                    rule.type = broadcastRule.type;
+                    rule.checks = broadcastRule.checks;
 
-                    if (rule.enabled != br_response_list.enabled)
+                    if (rule.enabled != broadcastRule.enabled)
                     {
-                        rule.enabled = br_response_list.enabled;
+                        rule.enabled = broadcastRule.enabled;
                     }
                 }
                 else
                 {
                     // If new rules A and then B arrive in one broadcast, each goes to index 0, so
                     // the order becomes B, A, then the older rules.
-                    rulesData.data.Insert(0, br_response_list);
+                    rulesData.data.Insert(0, broadcastRule);
                 }
             }
 
@@ -175,16 +175,16 @@ namespace ZenriDex.BroadCasts
         /// </summary>
         public void UpdateMode(AttributeBroadCast response)
         {
-            var responseBR = DependencyService.Get<IROCState>().GatewayInfoResponseList;
-            if (responseBR != null)
+            var gatewayInfoList = DependencyService.Get<IROCState>().GatewayInfoResponseList;
+            if (gatewayInfoList != null)
             {
-                var gateway = responseBR.FirstOrDefault(x => x.gatewayId == response.gatewayId);
+                var gateway = gatewayInfoList.FirstOrDefault(x => x.gatewayId == response.gatewayId);
                 if (gateway != null)
                 {
                     gateway.data.mode = response.smart_mode;
                     gateway.status = response.status;
                 }
-                DependencyService.Get<IROCState>().GatewayInfoResponseList = responseBR;
+                DependencyService.Get<IROCState>().GatewayInfoResponseList = gatewayInfoList;
             }
         }
 

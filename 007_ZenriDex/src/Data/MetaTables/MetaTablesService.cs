@@ -450,11 +450,11 @@ namespace ZenriDex.Data.MetaTables
 
         public void SetHubGroup(LoginResponse loginResponse)
         {
-            var alldata = loginResponse.data.gateways;
+            var gateways = loginResponse.data.gateways;
             var groups = new ObservableCollection<HubViewModel>();
             var selectedgateway = DependencyService.Get<IROCState>().CurrentGateway;
 
-            foreach (var hub in alldata)
+            foreach (var hub in gateways)
             {
                 var categoryName = Helper.Helper.GetLocalizedString(hub.level);
 

@@ -76,13 +76,13 @@ namespace ZenriDex.Data.User
             WebSocketOperation webSocketOperation = new WebSocketOperation(disInviteUserRequest, int.Parse(ConfigurationManager.AppSettings["websocket_duration"]));
             try
             {
-                DisInviteResponse userListResponse = await App.WebsocketManager.SendMessageAsync<DisInviteResponse>(webSocketOperation);
+                DisInviteResponse disInviteResponse = await App.WebsocketManager.SendMessageAsync<DisInviteResponse>(webSocketOperation);
 
-                if (userListResponse.status.Equals("ok"))
+                if (disInviteResponse.status.Equals("ok"))
                 {
                     UserDisInvited(username);
                 }
-                return userListResponse;
+                return disInviteResponse;
 
             }
             catch (Exception ex)
