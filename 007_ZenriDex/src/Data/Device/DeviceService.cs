@@ -150,9 +150,9 @@ namespace ZenriDex.Data.Device
 
         static object ChildValue(ChildDocument child)
         {
-            object text = child.val_string ?? child.val_enum ?? child.val_bitmap ?? child.val_bm ?? child.val_byte ?? child.val_json ?? child.val_float ?? child.val;
-            if (text != null)
-                return text;
+            object value = child.val_string ?? child.val_enum ?? child.val_bitmap ?? child.val_bm ?? child.val_byte ?? child.val_json ?? child.val_float ?? child.val;
+            if (value != null)
+                return value;
             if (child.val_int != null)
                 return child.val_int;
             if (child.val_uint != null)
