@@ -94,7 +94,7 @@ namespace ZenriDex.Controls
         {
             // Unsubscribing from the previous list stops its later changes from rebuilding this
             // panel.
-            if (oldValue != null && (oldValue as INotifyCollectionChanged) is INotifyCollectionChanged oldNotifyCollectionChanged)
+            if (oldValue != null && oldValue is INotifyCollectionChanged oldNotifyCollectionChanged)
             {
                 oldNotifyCollectionChanged.CollectionChanged -= OnCollectionChanged;
             }
@@ -105,7 +105,7 @@ namespace ZenriDex.Controls
             }
             FillContainer(newValue);
 
-            if ((newValue as INotifyCollectionChanged) is INotifyCollectionChanged notifyCollectionChanged)
+            if (newValue is INotifyCollectionChanged notifyCollectionChanged)
             {
                 notifyCollectionChanged.CollectionChanged += OnCollectionChanged;
             }
