@@ -7,12 +7,12 @@ namespace ZenriDex.Data.Filters.Impl
 {
     public class UserInfoFilter : IBroadcastMessageFilter, IBroadcastFilter
     {
-        private readonly IUserService userServcie;
+        private readonly IUserService userService;
         private readonly IServiceFormatter serviceFormatter;
 
         public UserInfoFilter()
         {
-            userServcie = DependencyService.Get<IUserService>();
+            userService = DependencyService.Get<IUserService>();
             serviceFormatter = DependencyService.Get<IServiceFormatter>();
         }
 
@@ -28,7 +28,7 @@ namespace ZenriDex.Data.Filters.Impl
                 case "userAdd":
                     {
                         var userAddResponse = serviceFormatter.Deserialize<UserAddResponse>(message);
-                        userServcie.UserAddUpdate(userAddResponse);
+                        userService.UserAddUpdate(userAddResponse);
                         isHandled = true;
                     }
                     break;
@@ -36,7 +36,7 @@ namespace ZenriDex.Data.Filters.Impl
                 case "userInvite":
                     {
                         var userInviteResponse = serviceFormatter.Deserialize<UserInviteResponse>(message);
-                        userServcie.UserInviteUpdate(userInviteResponse);
+                        userService.UserInviteUpdate(userInviteResponse);
                         isHandled = true;
                     }
                     break;
@@ -44,7 +44,7 @@ namespace ZenriDex.Data.Filters.Impl
                 case "userRemove":
                     {
                         var userRemoveResponse = serviceFormatter.Deserialize<UserRemoveResponse>(message);
-                        userServcie.UserRemoveUpdate(userRemoveResponse);
+                        userService.UserRemoveUpdate(userRemoveResponse);
                         isHandled = true;
                     }
                     break;
