@@ -25,8 +25,8 @@ namespace ZenriDex.Models.Responses
         {
             get
             {
-                var jobj = DependencyService.Get<IServiceFormatter>().Serialize(jObjectActions);
-                return DependencyService.Get<IServiceFormatter>().Deserialize<List<Action>>(jobj);
+                var actionsJson = DependencyService.Get<IServiceFormatter>().Serialize(jObjectActions);
+                return DependencyService.Get<IServiceFormatter>().Deserialize<List<Action>>(actionsJson);
             }
         }
 
