@@ -230,15 +230,15 @@ namespace ZenriDex.Data
                 this.Logger.LogInformation(message);
             }
 
-            MessageHeader to = this.Formatter.ParseHeader(message);
+            MessageHeader header = this.Formatter.ParseHeader(message);
 
-            if (to.ResponseId != null)
+            if (header.ResponseId != null)
             {
-                Guid? guid = Guid.TryParse(to.ResponseId, out Guid r) ? r : (Guid?)null;
+                Guid? guid = Guid.TryParse(header.ResponseId, out Guid r) ? r : (Guid?)null;
 
                 if (!guid.HasValue)
                 {
-                    this.Logger.LogError($"Unknown {{{Names.Message.Type}}} identifier {{{Names.Message.Identifier}}}", Constants.Message.Response, to.ResponseId);
+                    this.Logger.LogError($"Unknown {{{Names.Message.Type}}} identifier {{{Names.Message.Identifier}}}", Constants.Message.Response, header.ResponseId);
                     return;
                 }
 
@@ -247,7 +247,7 @@ namespace ZenriDex.Data
                     [Names.Message.Data] = message
                 }))
                 {
-                    this.Logger.LogInformation($"{{{Names.Message.Type}}} received {{{Names.Message.Method}}} {{{Names.Message.Identifier}}} ({{{Names.Message.Size}:F1}} kb)", Constants.Message.Response, to.Info, guid.Value, message.SizeInKb());
+                    this.Logger.LogInformation($"{{{Names.Message.Type}}} received {{{Names.Message.Method}}} {{{Names.Message.Identifier}}} ({{{Names.Message.Size}:F1}} kb)", Constants.Message.Response, header.Info, guid.Value, message.SizeInKb());
                 }
 
                 this.RequestsMapping.TryGetValue(guid.Value, out BackendRequestQueueItem queueItem);
@@ -258,19 +258,19 @@ namespace ZenriDex.Data
                     return;
                 }
 
-                if (to.Status == "OK")
+                if (header.Status == "OK")
                 {
                     queueItem.Task.TrySetResult(message);
                 }
                 else
                 {
-                    string errorMessage = to.Error ?? "[null]";
-                    this.Logger.LogError($"{{{Names.Message.Type}}} received {{{Names.Message.Method}}} {{{Names.Message.Identifier}}} ({{{Names.Message.Size}:F1}} kb) failed with status {{{Names.Message.Status}}} ({{{Names.Message.Error}}})", Constants.Message.Response, to.Info, guid.Value, message.SizeInKb(), to.Status, to.Error);
+                    string errorMessage = header.Error ?? "[null]";
+                    this.Logger.LogError($"{{{Names.Message.Type}}} received {{{Names.Message.Method}}} {{{Names.Message.Identifier}}} ({{{Names.Message.Size}:F1}} kb) failed with status {{{Names.Message.Status}}} ({{{Names.Message.Error}}})", Constants.Message.Response, header.Info, guid.Value, message.SizeInKb(), header.Status, header.Error);
 
-                    queueItem.Task.TrySetException(new OperationFailedApiException($"The request did not succeed and failed with status {to.Status} ({errorMessage})")
+                    queueItem.Task.TrySetException(new OperationFailedApiException($"The request did not succeed and failed with status {header.Status} ({errorMessage})")
                     {
                         Request = queueItem.Request,
-                        Status = to.Status,
+                        Status = header.Status,
                         Response = errorMessage
                     });
                 }
@@ -284,29 +284,29 @@ namespace ZenriDex.Data
                     [Names.Message.Data] = message
                 }))
                 {
-                    this.Logger.LogInformation($"{{{Names.Message.Type}}} received {{{Names.Message.Method}}} ({{{Names.Message.Size}:F1}} kb)", Constants.Message.Broadcast, to.Info, message.SizeInKb());
+                    this.Logger.LogInformation($"{{{Names.Message.Type}}} received {{{Names.Message.Method}}} ({{{Names.Message.Size}:F1}} kb)", Constants.Message.Broadcast, header.Info, message.SizeInKb());
 
-                    if (this.KnownBroadcasts.TryGetValue(to.Info, out Type broadcastType))
+                    if (this.KnownBroadcasts.TryGetValue(header.Info, out Type broadcastType))
                     {
                         try
                         {
                             if (this.Formatter.Deserialize(broadcastType, message) is IBroadcast broadcast)
                             {
-                                this.BroadcastHandler.HandleBroadcastAsync(to.Info, broadcast);
+                                this.BroadcastHandler.HandleBroadcastAsync(header.Info, broadcast);
                             }
                             else
                             {
-                                this.Logger.LogError($"Couldn't deserialize {{{Names.Message.Type}}} {{{Names.Message.Method}}} into {{{Names.Message.Class}}}", Constants.Message.Broadcast, to.Info, broadcastType.Name);
+                                this.Logger.LogError($"Couldn't deserialize {{{Names.Message.Type}}} {{{Names.Message.Method}}} into {{{Names.Message.Class}}}", Constants.Message.Broadcast, header.Info, broadcastType.Name);
                             }
                         }
                         catch (Exception ex)
                         {
-                            this.Logger.LogError(ex, $"Couldn't deserialize {{{Names.Message.Type}}} {{{Names.Message.Method}}} into {{{Names.Message.Class}}}", Constants.Message.Broadcast, to.Info, broadcastType.Name);
+                            this.Logger.LogError(ex, $"Couldn't deserialize {{{Names.Message.Type}}} {{{Names.Message.Method}}} into {{{Names.Message.Class}}}", Constants.Message.Broadcast, header.Info, broadcastType.Name);
                         }
                     }
                     else
                     {
-                        this.Logger.LogError($"Unknown {{{Names.Message.Type}}} method {{{Names.Message.Method}}}", Constants.Message.Broadcast, to.Info);
+                        this.Logger.LogError($"Unknown {{{Names.Message.Type}}} method {{{Names.Message.Method}}}", Constants.Message.Broadcast, header.Info);
                     }
                 }
             }
