@@ -23,7 +23,7 @@ namespace ZenriDex.Views
             var environments = ConfigurationManager.AppSettings["environments"].Split(';');
             for (int i = 0; i < environments.Length; i++)
             {
-                segmentedButtonGroup.SegmentedButtons.Add(new Controls.SydaTec() { Title = environments[i].ToUpper() });
+                segmentedButtonGroup.SegmentedButtons.Add(new Controls.SegmentedButton() { Title = environments[i].ToUpper() });
             }
         }
     }

@@ -263,7 +263,7 @@ namespace ZenriDex.Views
             return new DataTemplate(() =>
             {
                 var grid = new Grid();
-                var segmentedButtonGroup = new SydaTecGroup();
+                var segmentedButtonGroup = new SegmentedButtonGroup();
 
                 var nameScope = new NameScope();
                 NameScope.SetNameScope(grid, nameScope);
@@ -334,14 +334,14 @@ namespace ZenriDex.Views
                 contentLayout.Children.Add(logoImage);
 
                 segmentedButtonGroup.Style = FindStyle("MainSegmentedControlStyle");
-                segmentedButtonGroup.SetBinding(SydaTecGroup.SourceProperty, "Buttons");
+                segmentedButtonGroup.SetBinding(SegmentedButtonGroup.SourceProperty, "Buttons");
                 segmentedButtonGroup.VerticalOptions = LayoutOptions.Center;
                 segmentedButtonGroup.SetBinding(VisualElement.IsVisibleProperty,
                     new Binding("BindingContext.LayoutVisibility", source: carousel));
                 segmentedButtonGroup.HeightRequest = 30d;
                 segmentedButtonGroup.Margin = new Thickness(0d, 20d, 0d, 0d);
                 segmentedButtonGroup.Padding = new Thickness(40d, 0d, 40d, 0d);
-                segmentedButtonGroup.SetBinding(SydaTecGroup.SelectedIndexProperty,
+                segmentedButtonGroup.SetBinding(SegmentedButtonGroup.SelectedIndexProperty,
                     new Binding("BindingContext.SelectedIndex", BindingMode.TwoWay, source: carousel));
                 segmentedButtonGroup.LabelStyle = FindStyle("SegmentedControlLabelStyle");
                 contentLayout.Children.Add(segmentedButtonGroup);

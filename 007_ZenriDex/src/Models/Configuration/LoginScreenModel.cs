@@ -41,7 +41,7 @@ namespace ZenriDex.Models.Configuration
                 // serves both media kinds.
                 ImageUrl = ContentUrl;
             }
-            Buttons = new List<SydaTec>();
+            Buttons = new List<SegmentedButton>();
             // Every slide reads the same "environments" value, so all slides show the same
             // buttons. The value is split on semicolons and upper-cased: "dev;prod" gives buttons
             // titled DEV and PROD. An empty value still yields one button with an empty title.
@@ -49,12 +49,12 @@ namespace ZenriDex.Models.Configuration
             var environments = config.Split(';');
             for (var i = 0; i < environments.Length; i++)
             {
-                Buttons.Add(new SydaTec { Title = environments[i].ToUpper() });
+                Buttons.Add(new SegmentedButton { Title = environments[i].ToUpper() });
             }
         }
 
-        private List<SydaTec> buttons;
-        public List<SydaTec> Buttons
+        private List<SegmentedButton> buttons;
+        public List<SegmentedButton> Buttons
         {
             get => buttons;
             set => SetProperty(ref buttons, value);

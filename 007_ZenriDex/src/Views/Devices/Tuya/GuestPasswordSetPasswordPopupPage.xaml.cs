@@ -19,7 +19,7 @@ namespace ZenriDex.Views.Devices.Tuya
     public partial class GuestPasswordSetPasswordPopupPage : PopupPage
     {
         private MessageControl HintFrame;
-        private SydaTecGroup segmented_control;
+        private SegmentedButtonGroup segmented_control;
         private Entry txtPassword;
 
         public GuestPasswordSetPasswordPopupPage()
@@ -91,24 +91,24 @@ namespace ZenriDex.Views.Devices.Tuya
             HintFrame.SetValue(MessageControl.MessageLevelProperty, MessageControl.MessageLevelEnum.Info);
             stack.Children.Add(HintFrame);
 
-            segmented_control = new SydaTecGroup
+            segmented_control = new SegmentedButtonGroup
             {
                 Style = GetStyle("MainSegmentedControlStyle"),
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 BackgroundColor = Color.Transparent
             };
-            segmented_control.SetBinding(SydaTecGroup.SelectedIndexProperty, new Binding("SelectedIndex", BindingMode.TwoWay));
-            segmented_control.SetValue(SydaTecGroup.OffColorProperty, Color.Transparent);
-            segmented_control.SetValue(SydaTecGroup.SelectedTextColorProperty, Color.White);
-            segmented_control.SetDynamicResource(SydaTecGroup.OnColorProperty, "main_app_color");
+            segmented_control.SetBinding(SegmentedButtonGroup.SelectedIndexProperty, new Binding("SelectedIndex", BindingMode.TwoWay));
+            segmented_control.SetValue(SegmentedButtonGroup.OffColorProperty, Color.Transparent);
+            segmented_control.SetValue(SegmentedButtonGroup.SelectedTextColorProperty, Color.White);
+            segmented_control.SetDynamicResource(SegmentedButtonGroup.OnColorProperty, "main_app_color");
             segmented_control.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(8, 0));
             segmented_control.LabelStyle = GetStyle("SegmentedControlLabelStyle");
 
-            var titleProperty = typeof(SydaTec).GetRuntimeProperty("Title");
-            var keyPadOneToFive = new SydaTec();
+            var titleProperty = typeof(SegmentedButton).GetRuntimeProperty("Title");
+            var keyPadOneToFive = new SegmentedButton();
             keyPadOneToFive.Title = Translate<string>("tuya_door_lock_guest_password_set_password_key_pad_1_5", keyPadOneToFive, titleProperty);
             segmented_control.SegmentedButtons.Add(keyPadOneToFive);
-            var keyPadZeroToNine = new SydaTec();
+            var keyPadZeroToNine = new SegmentedButton();
             keyPadZeroToNine.Title = Translate<string>("tuya_door_lock_guest_password_set_password_key_pad_0_9", keyPadZeroToNine, titleProperty);
             segmented_control.SegmentedButtons.Add(keyPadZeroToNine);
             stack.Children.Add(segmented_control);

@@ -1,10 +1,10 @@
 namespace ZenriDex.Controls
 {
-    public class SydaTec
+    public class SegmentedButton
     {
         public string Title { get; set; }
 
-        public SydaTec()
+        public SegmentedButton()
         {
         }
     }

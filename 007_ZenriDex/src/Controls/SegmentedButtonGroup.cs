@@ -1,8 +1,8 @@
 /*
- * A segmented control: one row of segments, each titled by a SydaTec, of which the one at
+ * A segmented control: one row of segments, each titled by a SegmentedButton, of which the one at
  * SelectedIndex is drawn in OnColor with SelectedTextColor text and the others in OffColor with
- * OnColor text. The segments are the SydaTec children written in XAML (SegmentedButtons) or, when
- * Source is bound, one per item of Source (a SydaTec item or any object, whose text is the title).
+ * OnColor text. The segments are the SegmentedButton children written in XAML (SegmentedButtons) or, when
+ * Source is bound, one per item of Source (a SegmentedButton item or any object, whose text is the title).
  * Tapping a segment selects it.
  */
 using System.Collections;
@@ -14,43 +14,43 @@ using Xamarin.Forms;
 namespace ZenriDex.Controls
 {
     [ContentProperty(nameof(SegmentedButtons))]
-    public class SydaTecGroup : ContentView
+    public class SegmentedButtonGroup : ContentView
     {
         public static readonly BindableProperty SelectedIndexProperty =
-            BindableProperty.Create(nameof(SelectedIndex), typeof(int), typeof(SydaTecGroup), 0, BindingMode.TwoWay,
-                propertyChanged: (b, o, n) => ((SydaTecGroup)b).Build());
+            BindableProperty.Create(nameof(SelectedIndex), typeof(int), typeof(SegmentedButtonGroup), 0, BindingMode.TwoWay,
+                propertyChanged: (b, o, n) => ((SegmentedButtonGroup)b).Build());
 
         public static readonly BindableProperty SourceProperty =
-            BindableProperty.Create(nameof(Source), typeof(IEnumerable), typeof(SydaTecGroup),
-                propertyChanged: (b, o, n) => ((SydaTecGroup)b).OnSourceChanged());
+            BindableProperty.Create(nameof(Source), typeof(IEnumerable), typeof(SegmentedButtonGroup),
+                propertyChanged: (b, o, n) => ((SegmentedButtonGroup)b).OnSourceChanged());
 
         public static readonly BindableProperty OnColorProperty =
-            BindableProperty.Create(nameof(OnColor), typeof(Color), typeof(SydaTecGroup), Color.Accent,
-                propertyChanged: (b, o, n) => ((SydaTecGroup)b).Build());
+            BindableProperty.Create(nameof(OnColor), typeof(Color), typeof(SegmentedButtonGroup), Color.Accent,
+                propertyChanged: (b, o, n) => ((SegmentedButtonGroup)b).Build());
 
         public static readonly BindableProperty OffColorProperty =
-            BindableProperty.Create(nameof(OffColor), typeof(Color), typeof(SydaTecGroup), Color.Transparent,
-                propertyChanged: (b, o, n) => ((SydaTecGroup)b).Build());
+            BindableProperty.Create(nameof(OffColor), typeof(Color), typeof(SegmentedButtonGroup), Color.Transparent,
+                propertyChanged: (b, o, n) => ((SegmentedButtonGroup)b).Build());
 
         public static readonly BindableProperty SelectedTextColorProperty =
-            BindableProperty.Create(nameof(SelectedTextColor), typeof(Color), typeof(SydaTecGroup), Color.White,
-                propertyChanged: (b, o, n) => ((SydaTecGroup)b).Build());
+            BindableProperty.Create(nameof(SelectedTextColor), typeof(Color), typeof(SegmentedButtonGroup), Color.White,
+                propertyChanged: (b, o, n) => ((SegmentedButtonGroup)b).Build());
 
         public static readonly BindableProperty CornerRadiusProperty =
-            BindableProperty.Create(nameof(CornerRadius), typeof(float), typeof(SydaTecGroup), 0f,
-                propertyChanged: (b, o, n) => ((SydaTecGroup)b).Build());
+            BindableProperty.Create(nameof(CornerRadius), typeof(float), typeof(SegmentedButtonGroup), 0f,
+                propertyChanged: (b, o, n) => ((SegmentedButtonGroup)b).Build());
 
         public static readonly BindableProperty LabelStyleProperty =
-            BindableProperty.Create(nameof(LabelStyle), typeof(Style), typeof(SydaTecGroup),
-                propertyChanged: (b, o, n) => ((SydaTecGroup)b).Build());
+            BindableProperty.Create(nameof(LabelStyle), typeof(Style), typeof(SegmentedButtonGroup),
+                propertyChanged: (b, o, n) => ((SegmentedButtonGroup)b).Build());
 
-        public SydaTecGroup()
+        public SegmentedButtonGroup()
         {
-            SegmentedButtons = new ObservableCollection<SydaTec>();
+            SegmentedButtons = new ObservableCollection<SegmentedButton>();
             SegmentedButtons.CollectionChanged += (sender, e) => Build();
         }
 
-        public ObservableCollection<SydaTec> SegmentedButtons { get; }
+        public ObservableCollection<SegmentedButton> SegmentedButtons { get; }
 
         public int SelectedIndex
         {
@@ -101,7 +101,7 @@ namespace ZenriDex.Controls
             {
                 foreach (var item in Source)
                 {
-                    SegmentedButtons.Add(item as SydaTec ?? new SydaTec { Title = item?.ToString() });
+                    SegmentedButtons.Add(item as SegmentedButton ?? new SegmentedButton { Title = item?.ToString() });
                 }
             }
             if (Source is INotifyCollectionChanged observable)
