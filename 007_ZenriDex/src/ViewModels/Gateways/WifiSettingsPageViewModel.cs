@@ -250,16 +250,14 @@ namespace ZenriDex.ViewModels.Gateways
                                 {
                                     MessageVisibility = true;
                                 }
-                                isBtnNoClicked = false;
-                                HideIndicator();
                             }
                             catch (Exception exception)
                             {
                                 logger.Error("Exception: " + exception.Message, LogsToWrite.ViewmodeLogs);
                                 MessageVisibility = true;
-                                isBtnNoClicked = false;
-                                HideIndicator();
                             }
+                            isBtnNoClicked = false;
+                            HideIndicator();
                         });
                     }
                     else
@@ -290,16 +288,14 @@ namespace ZenriDex.ViewModels.Gateways
                             {
                                 MessageVisibility = true;
                             }
-                            HideIndicator();
-                            isBtnNoClicked = true;
                         }
                         catch (Exception exception)
                         {
                             logger.Error("Exception: " + exception.Message, LogsToWrite.ViewmodeLogs);
                             MessageVisibility = true;
-                            HideIndicator();
-                            isBtnNoClicked = true;
                         }
+                        HideIndicator();
+                        isBtnNoClicked = true;
                     });
                 }
             }

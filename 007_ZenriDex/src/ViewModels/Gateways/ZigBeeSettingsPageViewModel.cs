@@ -264,14 +264,13 @@ namespace ZenriDex.ViewModels.Gateways
                             {
                                 MessageVisibility = true;
                             }
-                            HideIndicator();
                         }
                         catch (Exception exception)
                         {
                             logger.Error("Exception: " + exception.Message, LogsToWrite.ViewmodeLogs);
-                            HideIndicator();
                             MessageVisibility = true;
                         }
+                        HideIndicator();
                     });
                     isBtnNoClicked = true;
                 }
