@@ -27,7 +27,7 @@ namespace ZenriDex.ViewModels.General
         /// </summary>
         /// <param name="url">The URL.</param>
         /// <param name="headers">The headers.</param>
-        public EditAccountDALROFENWebPageViewModel( string url, IDictionary<string, string> headers ) : base( url, headers )
+        public EditAccountDALROFENWebPageViewModel( string url, IDictionary<string, string> headers ) : base( url )
         {
             PageLoadedCommand = new Command( PageLoaded );
 
