@@ -21,13 +21,13 @@ namespace ZenriDex.Views.Devices.Tuya
         protected override void OnAppearing()
         {
             base.OnAppearing();
-            ((AddTuyaDeviceAvailableModesViewModel)BindingContext).OnViewModelActiveAsync(this, EventArgs.Empty);
+            ((AddTuyaDeviceAvailableModesViewModel)BindingContext)?.OnViewModelActiveAsync(this, EventArgs.Empty);
         }
 
         protected override void OnDisappearing()
         {
             base.OnDisappearing();
-            ((AddTuyaDeviceAvailableModesViewModel)BindingContext).OnViewModelInactiveAsync(this, EventArgs.Empty);
+            ((AddTuyaDeviceAvailableModesViewModel)BindingContext)?.OnViewModelInactiveAsync(this, EventArgs.Empty);
         }
     }
 }
