@@ -38,7 +38,7 @@ namespace Backend
                 {
                     ["channelInfo"] = ChannelInfo(c.Store, c.S("channel") ?? "brivalia"),
                     ["gateways"] = new JsonArray(c.Store.GatewaysOf(c.User).Select(g => (JsonNode)c.Store.GatewayForUser(g, c.User)).ToArray()),
-                    ["tableVersions"] = new JsonObject(c.Store.Tables.Keys.Select(k => KeyValuePair.Create(k, (JsonNode)1))),
+                    ["tableVersions"] = new JsonObject(c.Store.Tables.Keys.Select(k => KeyValuePair.Create(k, (JsonNode)c.Store.TableVersions.GetValueOrDefault(k, 1)))),
                     ["user"] = new JsonObject
                     {
                         ["email"] = Email(c.User), ["sub"] = c.User.Sub, ["name"] = c.User.Name, ["given_name"] = c.User.GivenName,

@@ -84,6 +84,7 @@ namespace Backend
                     if (!LoggedIn && c.Action != "login") throw new BackendError("not_logged_in");
                     var handler = Handlers.Find(c.Action, c.Module, c.Function) ?? throw new BackendError("unknown_action");
                     c.CheckAccess();
+                    if (server.Store.Fails(c)) throw new BackendError("internal_error");
                     handler(c);
                 }
                 catch (Exception e)

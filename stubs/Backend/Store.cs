@@ -34,6 +34,10 @@ namespace Backend
         public readonly List<UserAccount> Users = new List<UserAccount>();
         public readonly Dictionary<string, Gw> Gateways = new Dictionary<string, Gw>();
         public readonly Dictionary<string, JsonArray> Tables = new Dictionary<string, JsonArray>();
+        /// <summary>The tables' versions the login names (1 where none is set; a test may raise one).</summary>
+        public readonly Dictionary<string, int> TableVersions = new Dictionary<string, int>();
+        /// <summary>The requests the backend fails, answered with an error (none by default; a test may set it).</summary>
+        public Func<Ctx, bool> Fails = c => false;
         public readonly List<JsonObject> Integrations = new List<JsonObject>(), OAuthIntegrations = new List<JsonObject>(), Feedback = new List<JsonObject>();
         /// <summary>The versioning policies the login's channel info carries (none by default), in the app's form.</summary>
         public readonly List<JsonObject> VersioningPolicies = new List<JsonObject>();

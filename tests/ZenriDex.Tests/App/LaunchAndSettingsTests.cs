@@ -177,6 +177,28 @@ namespace ZenriDex.Tests.App
             app.WaitFor<QuickViewPage>();
         }
 
+        // A newer device table that the backend fails to send when the app connects is asked for again at the next connection.
+        [Fact]
+        public void DeviceTableThatFailedToLoadIsAskedForAgainAtTheNextConnection()
+        {
+            app.WaitFor<QuickViewPage>();
+            var asked = 0;
+            app.Store(s => { s.TableVersions["rocid_dict"] = 2; s.Fails = c => c.Action == "getTable" && c.S("tableName") == "rocid_dict" && ++asked == 1; return 0; });
+            try
+            {
+                for (var connection = 0; connection < 2; connection++)
+                {
+                    app.App.BackendHandlerRunner.StopAsync().Wait();
+                    app.App.BackendHandlerRunner.StartAsync().Wait();
+                }
+                Assert.Equal(2, app.Store(s => asked));
+            }
+            finally
+            {
+                app.Store(s => { s.TableVersions.Remove("rocid_dict"); s.Fails = c => false; return 0; });
+            }
+        }
+
         // About (menu) shows the app's version; its imprint opens the channel's imprint page, its licences the libraries.
         [Fact]
         public void AboutShowsTheVersionTheImprintAndTheLicences()

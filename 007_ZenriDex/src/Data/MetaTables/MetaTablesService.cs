@@ -351,9 +351,8 @@ namespace ZenriDex.Data.MetaTables
             {
                 if (CompareValues(Convert.ToInt32(localStorage.Get("DalrofenIdDicVer")), loginResponse.data.tableVersions.rocid_dict))
                 {
-                    await CallGetDalrofenMetaTable("rocid_dict", "DALROFENMetaTableResponse");
-                    await CallGetGRuleTable("grules", "GRulesMetaTableResponse");
-                    localStorage.Put("DalrofenIdDicVer", loginResponse.data.tableVersions.rocid_dict);
+                    if (await CallGetDalrofenMetaTable("rocid_dict", "DALROFENMetaTableResponse") & await CallGetGRuleTable("grules", "GRulesMetaTableResponse"))
+                        localStorage.Put("DalrofenIdDicVer", loginResponse.data.tableVersions.rocid_dict);
                 }
                 else
                 {
@@ -363,9 +362,8 @@ namespace ZenriDex.Data.MetaTables
             }
             else
             {
-                await CallGetDalrofenMetaTable("rocid_dict", "DALROFENMetaTableResponse");
-                await CallGetGRuleTable("grules", "GRulesMetaTableResponse");
-                localStorage.Put("DalrofenIdDicVer", loginResponse.data.tableVersions.rocid_dict);
+                if (await CallGetDalrofenMetaTable("rocid_dict", "DALROFENMetaTableResponse") & await CallGetGRuleTable("grules", "GRulesMetaTableResponse"))
+                    localStorage.Put("DalrofenIdDicVer", loginResponse.data.tableVersions.rocid_dict);
             }
             await CallGetAdvancedRulesTable("gadvancedrules");
         }
@@ -412,7 +410,7 @@ namespace ZenriDex.Data.MetaTables
             }
             return false;
         }
-        public async Task CallGetDalrofenMetaTable(string tableName, string storageKey)
+        public async Task<bool> CallGetDalrofenMetaTable(string tableName, string storageKey)
         {
             var metaTableRequest = new GetTableRequest()
             {
@@ -423,14 +421,16 @@ namespace ZenriDex.Data.MetaTables
             {
                 var response = await GetDalrofenMetaTable(metaTableRequest, storageKey);
                 ((App)Xamarin.Forms.Application.Current).State.DalrofenMetaTable = response;
+                return true;
             }
             catch (Exception e)
             {
                 logger.Error("Exception: " + e.ToString(), LogsToWrite.DataLogs, "CallGetDalrofenMetaTable");
+                return false;
             }
         }
 
-        public async Task CallGetGRuleTable(string tableName, string storageKey)
+        public async Task<bool> CallGetGRuleTable(string tableName, string storageKey)
         {
             var metaTableRequest = new GetTableRequest()
             {
@@ -441,10 +441,12 @@ namespace ZenriDex.Data.MetaTables
             {
                 var response = await GetGRulesTable(metaTableRequest, storageKey);
                 ((App)Xamarin.Forms.Application.Current).State.GRuleMetaTable = response;
+                return true;
             }
             catch (Exception e)
             {
                 logger.Error("Exception: " + e.ToString(), LogsToWrite.DataLogs, "CallGetGRuleTable");
+                return false;
             }
         }
 
