@@ -486,6 +486,7 @@ namespace ZenriDex.Data.MetaTables
                     group = new HubViewModel { HubCategory = categoryName };
                     groups.Add(group);
                 }
+                group.Add(hub);
             }
             DependencyService.Get<IROCState>().GroupOfHub = groups;
         }
