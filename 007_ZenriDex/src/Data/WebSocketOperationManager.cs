@@ -152,7 +152,7 @@ namespace ZenriDex.Data
 				SendMessageToServer(message);
 			}
 
-			if (webSocketOperation.AutoResetEvent.WaitOne(webSocketOperation.Timeout))
+			if (await Task.Run(() => webSocketOperation.AutoResetEvent.WaitOne(webSocketOperation.Timeout)))
 			{
 				try
 				{
