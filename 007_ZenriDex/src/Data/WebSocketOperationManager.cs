@@ -295,7 +295,7 @@ namespace ZenriDex.Data
 							try
 							{
 								Open(url, headers, cookie);
-								SendLoginMessageAsync<LoginResponse>(loginMessage);
+								SendLoginMessageAsync<LoginResponse>(loginMessage).GetAwaiter().GetResult();
 								logger.Info("Connection was established successfully.", LogsToWrite.WebSocketConnection);
 								break;
 							}
