@@ -191,6 +191,22 @@ public static Task<TNewResult> ContinueWithAndPreserveState<TResult, TNewResult>
 
                         await AwaitSendTask();
 
+                        // The requests still queued are not sent: their senders get the failure rather than wait forever
+                        // (a cancelled dequeue returns what is queued, then throws).
+                        while (true)
+                        {
+                            WebSocketRequest request;
+                            try
+                            {
+                                request = await SendBuffer.DequeueAsync(new CancellationToken(true));
+                            }
+                            catch (OperationCanceledException)
+                            {
+                                break;
+                            }
+                            request.Task.TrySetException(new WebSocketApiException("Web socket connection is closed"));
+                        }
+
                         SendBuffer = null;
                         SendAsyncCancellationTokenSource = null;
 
