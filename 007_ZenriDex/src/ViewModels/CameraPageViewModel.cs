@@ -151,6 +151,7 @@ namespace ZenriDex.ViewModels
         {
             MessagingCenter.Unsubscribe<Object>(this, "Playing");
             MessagingCenter.Unsubscribe<Object>(this, "Stopped");
+            DependencyService.Get<IStreamService>().OnError -= OnStreamServiceError;
             deviceTimer.Stop();
             base.OnViewModelInactiveAsync(sender, eventArgs);
         }
@@ -164,6 +165,7 @@ namespace ZenriDex.ViewModels
         public async Task StartStreaming()
         {
             IStreamService streamService = DependencyService.Get<IStreamService>();
+            streamService.OnError -= OnStreamServiceError;
             streamService.OnError += OnStreamServiceError;
 
             try
@@ -218,7 +220,7 @@ namespace ZenriDex.ViewModels
             ContinueStreamButtonVisible = true;
             CountdownLabelVisible = false;
             PlayerVisible = false;
-            if (!deviceTimer.IsRunning)
+            if (deviceTimer.IsRunning)
             {
                 deviceTimer.Stop();
             }

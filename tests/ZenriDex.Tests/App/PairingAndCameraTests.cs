@@ -153,6 +153,28 @@ namespace ZenriDex.Tests.App
             OnMain(() => Nav.PopToRootAsync());
         }
 
+        // The player stopping by itself (its "Stopped", as when the stream ends) stops the countdown too: no later tick
+        // reaches zero and sends "Stop" to the player that has already stopped.
+        [Fact]
+        public Task CameraCountdownStopsWhenThePlayerStops() => OnCameraPage(page =>
+        {
+            OnMain(() => Views(page).OfType<CameraControl>().Select(c => (CameraControlModel)c.BindingContext).First().WatchStreamCommand.Execute(null));
+            var camera = (CameraPageViewModel)app.WaitFor<CameraPage>().BindingContext;
+            SignedInApp.Until(() => camera.CountdownLabelVisible, "the countdown");
+            var stops = 0;
+            Xamarin.Forms.MessagingCenter.Subscribe<object>(this, "Stop", _ => stops++);
+            OnMain(() =>
+            {
+                // One second left, so a countdown that ran on would reach zero at its next tick.
+                typeof(CameraPageViewModel).GetField("playingTimeRemaining", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(camera, 1);
+                Xamarin.Forms.MessagingCenter.Send(new object(), "Stopped");
+            });
+            System.Threading.Thread.Sleep(1500);
+            OnMain(() => Xamarin.Forms.MessagingCenter.Unsubscribe<object>(this, "Stop"));
+            Assert.True(camera.ContinueStreamButtonVisible);
+            Assert.Equal(0, stops);
+        });
+
         // A camera's device page > advanced settings > mirror switch: the camera's mirror attribute is written.
         [Fact]
         public Task CameraSettingsMirrorIsWrittenToTheCamera() => OnCameraPage(page =>
