@@ -52,6 +52,13 @@ namespace ZenriDex.ViewModels
         {
             var streamService = DependencyService.Get<IStreamService>();
             var result = await streamService.GetWebRTCConfigurationResponse<TuyaWebRTCConfigurationResponseData>(DeviceId, EndpointId);
+            // When the status is an error, this returns false before the configuration, which an error
+            // answer need not carry, is read, so playback never starts.
+            if (string.Equals(result.status, Helper.Constants.STATUS_ERRORS.STATUS_ERROR))
+            {
+                return false;
+            }
+
             var tuyaConfigResponseData = result.data.Data;
 
             // A URL is kept only if its text begins with "stun" or "turn". For example,
@@ -64,12 +71,6 @@ namespace ZenriDex.ViewModels
             });
 
             ISignalingService tuyaSignalingService = new TuyaSignalingService(tuyaConfigResponseData, tuyaConfigResponseData.WebRTC.Id);
-            // When the status is an error, this returns false before PlayCommand runs, so playback
-            // never starts.
-            if (string.Equals(result.status, Helper.Constants.STATUS_ERRORS.STATUS_ERROR))
-            {
-                return false;
-            }
 
             // Playback is started on the main thread. The command receives a single tuple holding
             // the signalling service and the ICE servers, so its handler has to unpack both.
