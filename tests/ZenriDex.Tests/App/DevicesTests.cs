@@ -354,5 +354,24 @@ namespace ZenriDex.Tests.App
             SignedInApp.Until(() => update.UpdateButtonEnabled && update.UpdateAvailableVisible && update.UpdateButtonText == schedule, "the upgrade available");
             OnMain(() => Nav.PopToRootAsync());
         }
+
+        // The firmware page's check-update answer changes what its view binds to on the main thread.
+        [Fact]
+        public void FirmwareCheckAnswerIsShownOnTheMainThread()
+        {
+            Report(Lock, d => { Ota(d)["FF00"] = 1; Ota(d).Remove("FF01"); });
+            var deviceInfo = Control<DeviceInfoControlModel>(OpenDevice("dc_access", Lock));
+            SignedInApp.OnMain(() => deviceInfo.DeviceInfoTappedCommand.Execute(null));
+            var info = (DeviceFirmwarePageViewModel)app.WaitFor<DeviceFirmwarePage>().BindingContext;
+            SignedInApp.OnMain(() => info.FirmwareTappedCommand.Execute(null));
+            var update = (DeviceFirmwareUpdatePageViewModel)app.WaitFor<DeviceFirmwareUpdatePage>().BindingContext;
+            SignedInApp.Until(() => update.UpdateButtonEnabled && update.UpdateSuccessVisible, "the latest firmware shown");
+            var offMain = false;
+            update.PropertyChanged += (s, e) => offMain |= Device.IsInvokeRequired;
+            SignedInApp.OnMain(() => update.UpdateFirmwareCommand.Execute(null));
+            SignedInApp.Until(() => update.UpdateButtonEnabled && update.UpdateAvailableVisible, "the upgrade available");
+            OnMain(() => Nav.PopToRootAsync());
+            Assert.False(offMain);
+        }
     }
 }

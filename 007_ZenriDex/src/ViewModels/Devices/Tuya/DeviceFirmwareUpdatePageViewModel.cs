@@ -516,9 +516,9 @@ namespace ZenriDex.ViewModels.Devices.Tuya
                 UpdateInProgress = true;
                 UpdateButtonEnabled = false;
                 FirmwareStatusVisible = false;
-                // The request and the property updates that follow it run on a thread-pool thread,
-                // not on the thread that ran the command.
-                Task.Run(async () =>
+                // The request and the property updates that follow it run on the main thread, where
+                // the page's bindings read them.
+                Device.BeginInvokeOnMainThread(async () =>
                 {
                     try
                     {
