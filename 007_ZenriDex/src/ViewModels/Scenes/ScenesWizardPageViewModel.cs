@@ -410,7 +410,7 @@ namespace ZenriDex.ViewModels.Scenes
                         MessagingCenter.Send<object, Tuple<string, int>>(this, "REQUEST_IN_APP_REVIEW", new Tuple<string, int>("addRuleSuccess", rules.Count));
                     }
 
-                    if (!isNewRule)
+                    if (!isNewRule && string.Equals(response?.status, "ok"))
                     {
                         Helper.Helper.PopCurrentPage();
                     }
