@@ -436,6 +436,38 @@ namespace ZenriDex.Tests.App
             finally { app.Store(s => s.Gateway(Seed.Home).Scenes.RemoveAll(x => (string)x["name"] == "Copy of Good night")); }
         }
 
+        // A favourite scene (its wizard's star) renamed and saved: its wizard's remove-star takes it off the favourites.
+        [Fact]
+        public async Task RenamedFavouriteSceneIsRemovedFromFavourites()
+        {
+            var config = DependencyService.Get<ZenriDex.Data.Configuration.IConfigurationService>();
+            var id = await NewSceneAsync("Scene F5", PlugOn);
+            bool Favourite() => config.GetFavouriteScenes(Seed.Home, null)?.Any(f => f.Id == id) == true;
+            try
+            {
+                var scene = await OpenSceneAsync(id);
+                OnMain(() => scene.AddToFavouriteCommand.Execute(null));
+                Until(Favourite, "the favourite saved");
+                OnMain(() =>
+                {
+                    scene.AdvancedRuleUIModel.RuleName = "Scene F5 renamed";
+                    scene.SaveScenesCommand.Execute(null);
+                });
+                Until(() => !(app.Shown is ScenesWizardPage), "the wizard closed");
+                OnMain(async () => { await DependencyService.Get<ZenriDex.Data.Rules.IRuleService>().GetScenesReadOnly(); });
+                scene = await OpenSceneAsync(id);
+                Until(() => scene.IsFavorite, "the star shown");
+                OnMain(() => scene.RemoveFromFavouriteCommand.Execute(null));
+                Assert.False(OnMain(() => scene.IsFavorite || Favourite()));
+            }
+            finally
+            {
+                config.SaveFavouriteScenes(new System.Collections.Generic.List<ZenriDex.Models.Scenes.FavoriteScene>(), Seed.Home);
+                DropScenes("Scene F5");
+                DropScenes("Scene F5 renamed");
+            }
+        }
+
         // The wizard's run button runs the saved scene: the plug goes on (and is switched off again).
         [Fact]
         public async Task RunSceneRunsItsActions()

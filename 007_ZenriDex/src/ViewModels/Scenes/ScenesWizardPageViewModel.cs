@@ -603,7 +603,7 @@ namespace ZenriDex.ViewModels.Scenes
         private void OnRemoveFromFavourite()
         {
             var favouriteScenes = configurationService.GetFavouriteScenes(gatewayService.GetSelectedGateway()?.gatewayId, gatewayService.GetSelectedGateway()?.srcGw);
-            favouriteScenes?.Remove(favouriteScenes?.Find(i => string.Equals(i.Name, AdvancedRuleUIModel.RuleName) && string.Equals(i.Id, sceneId)));
+            favouriteScenes?.Remove(favouriteScenes?.Find(i => string.Equals(i.Id, sceneId)));
             configurationService.SaveFavouriteScenes(favouriteScenes, gatewayService.GetSelectedGateway()?.gatewayId);
             IsFavorite = false;
         }
