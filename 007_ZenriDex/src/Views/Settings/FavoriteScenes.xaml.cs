@@ -161,7 +161,7 @@ namespace ZenriDex.Views.Settings
                     (BindableLayout.GetItemsSource(FavoritescenesCollectionView) as IList).Add(data);
                 }
 
-                if ((data as HomeViewModel.Scene).Age > TimeSpan.FromHours(12))
+                if (!(bool)e.Data.Properties["Favorite"] && (data as HomeViewModel.Scene)?.Age > TimeSpan.FromHours(12))
                     (BindableLayout.GetItemsSource(otherScenesColletionView) as IList).Add(data );
 
                 (BindableLayout.GetItemsSource(FavoritescenesCollectionView) as IList).Move(BindableLayout.GetItemsSource(FavoritescenesCollectionView).OfType<object>().ToList().IndexOf(data), indexTo);
