@@ -164,7 +164,8 @@ namespace ZenriDex.Views.Settings
                 if (!(bool)e.Data.Properties["Favorite"] && (data as HomeViewModel.Scene)?.Age > TimeSpan.FromHours(12))
                     (BindableLayout.GetItemsSource(otherScenesColletionView) as IList).Add(data );
 
-                (BindableLayout.GetItemsSource(FavoritescenesCollectionView) as IList).Move(BindableLayout.GetItemsSource(FavoritescenesCollectionView).OfType<object>().ToList().IndexOf(data), indexTo);
+                if (!(bool)e.Data.Properties["Favorite"])
+                    (BindableLayout.GetItemsSource(FavoritescenesCollectionView) as IList).Move(BindableLayout.GetItemsSource(FavoritescenesCollectionView).OfType<object>().ToList().IndexOf(data), indexTo);
 
                 // Hide upper separator
                 otherScenesSeperatorfCollectionViewMargin.Padding = new Thickness(0);
