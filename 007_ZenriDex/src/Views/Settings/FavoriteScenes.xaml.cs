@@ -159,13 +159,12 @@ namespace ZenriDex.Views.Settings
                     initialDragRow = -1;
                     (BindableLayout.GetItemsSource(otherScenesColletionView) as IList).Remove(data);
                     (BindableLayout.GetItemsSource(FavoritescenesCollectionView) as IList).Add(data);
-                }
 
-                if (!(bool)e.Data.Properties["Favorite"] && (data as HomeViewModel.Scene)?.Age > TimeSpan.FromHours(12))
-                    (BindableLayout.GetItemsSource(otherScenesColletionView) as IList).Add(data );
+                    if ((data as HomeViewModel.Scene)?.Age > TimeSpan.FromHours(12))
+                        (BindableLayout.GetItemsSource(otherScenesColletionView) as IList).Add(data );
 
-                if (!(bool)e.Data.Properties["Favorite"])
                     (BindableLayout.GetItemsSource(FavoritescenesCollectionView) as IList).Move(BindableLayout.GetItemsSource(FavoritescenesCollectionView).OfType<object>().ToList().IndexOf(data), indexTo);
+                }
 
                 // Hide upper separator
                 otherScenesSeperatorfCollectionViewMargin.Padding = new Thickness(0);
